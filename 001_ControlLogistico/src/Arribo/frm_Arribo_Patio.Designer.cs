@@ -1,0 +1,217 @@
+namespace Control_Logistico.Arribo
+{
+    partial class frm_Arribo_Patio
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance2 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance3 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance4 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance5 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance6 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance7 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance8 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance9 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance10 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance11 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance12 = new Infragistics.Win.Appearance();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frm_Arribo_Patio));
+            Infragistics.Win.Appearance appearance13 = new Infragistics.Win.Appearance();
+            this.ultraPanel1 = new Infragistics.Win.Misc.UltraPanel();
+            this.bRefrescar = new Infragistics.Win.Misc.UltraButton();
+            this.ultraPanel2 = new Infragistics.Win.Misc.UltraPanel();
+            this.gArribos = new Infragistics.Win.UltraWinGrid.UltraGrid();
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.ultraPictureBox1 = new Infragistics.Win.UltraWinEditors.UltraPictureBox();
+            this.lblTitulo = new Infragistics.Win.Misc.UltraLabel();
+            this.ultraPanel1.ClientArea.SuspendLayout();
+            this.ultraPanel1.SuspendLayout();
+            this.ultraPanel2.ClientArea.SuspendLayout();
+            this.ultraPanel2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gArribos)).BeginInit();
+            this.groupBox1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // ultraPanel1
+            // 
+            this.ultraPanel1.ClientArea.Controls.Add(this.groupBox1);
+            this.ultraPanel1.ClientArea.Controls.Add(this.bRefrescar);
+            this.ultraPanel1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.ultraPanel1.Location = new System.Drawing.Point(0, 0);
+            this.ultraPanel1.Name = "ultraPanel1";
+            this.ultraPanel1.Size = new System.Drawing.Size(800, 112);
+            this.ultraPanel1.TabIndex = 0;
+            // 
+            // bRefrescar
+            // 
+            this.bRefrescar.Location = new System.Drawing.Point(7, 83);
+            this.bRefrescar.Name = "bRefrescar";
+            this.bRefrescar.Size = new System.Drawing.Size(75, 23);
+            this.bRefrescar.TabIndex = 0;
+            this.bRefrescar.Text = "Refrescar";
+            this.bRefrescar.Click += new System.EventHandler(this.bRefrescar_Click);
+            // 
+            // ultraPanel2
+            // 
+            this.ultraPanel2.ClientArea.Controls.Add(this.gArribos);
+            this.ultraPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ultraPanel2.Location = new System.Drawing.Point(0, 112);
+            this.ultraPanel2.Name = "ultraPanel2";
+            this.ultraPanel2.Size = new System.Drawing.Size(800, 338);
+            this.ultraPanel2.TabIndex = 1;
+            // 
+            // gArribos
+            // 
+            appearance1.BackColor = System.Drawing.SystemColors.Window;
+            appearance1.BorderColor = System.Drawing.SystemColors.InactiveCaption;
+            this.gArribos.DisplayLayout.Appearance = appearance1;
+            this.gArribos.DisplayLayout.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;
+            this.gArribos.DisplayLayout.CaptionVisible = Infragistics.Win.DefaultableBoolean.False;
+            appearance2.BackColor = System.Drawing.SystemColors.ActiveBorder;
+            appearance2.BackColor2 = System.Drawing.SystemColors.ControlDark;
+            appearance2.BackGradientStyle = Infragistics.Win.GradientStyle.Vertical;
+            appearance2.BorderColor = System.Drawing.SystemColors.Window;
+            this.gArribos.DisplayLayout.GroupByBox.Appearance = appearance2;
+            appearance3.ForeColor = System.Drawing.SystemColors.GrayText;
+            this.gArribos.DisplayLayout.GroupByBox.BandLabelAppearance = appearance3;
+            this.gArribos.DisplayLayout.GroupByBox.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;
+            this.gArribos.DisplayLayout.GroupByBox.Hidden = true;
+            appearance4.BackColor = System.Drawing.SystemColors.ControlLightLight;
+            appearance4.BackColor2 = System.Drawing.SystemColors.Control;
+            appearance4.BackGradientStyle = Infragistics.Win.GradientStyle.Horizontal;
+            appearance4.ForeColor = System.Drawing.SystemColors.GrayText;
+            this.gArribos.DisplayLayout.GroupByBox.PromptAppearance = appearance4;
+            this.gArribos.DisplayLayout.MaxColScrollRegions = 1;
+            this.gArribos.DisplayLayout.MaxRowScrollRegions = 1;
+            appearance5.BackColor = System.Drawing.SystemColors.Window;
+            appearance5.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.gArribos.DisplayLayout.Override.ActiveCellAppearance = appearance5;
+            appearance6.BackColor = System.Drawing.SystemColors.Highlight;
+            appearance6.ForeColor = System.Drawing.SystemColors.HighlightText;
+            this.gArribos.DisplayLayout.Override.ActiveRowAppearance = appearance6;
+            this.gArribos.DisplayLayout.Override.BorderStyleCell = Infragistics.Win.UIElementBorderStyle.Dotted;
+            this.gArribos.DisplayLayout.Override.BorderStyleRow = Infragistics.Win.UIElementBorderStyle.Dotted;
+            appearance7.BackColor = System.Drawing.SystemColors.Window;
+            this.gArribos.DisplayLayout.Override.CardAreaAppearance = appearance7;
+            appearance8.BorderColor = System.Drawing.Color.Silver;
+            appearance8.TextTrimming = Infragistics.Win.TextTrimming.EllipsisCharacter;
+            this.gArribos.DisplayLayout.Override.CellAppearance = appearance8;
+            this.gArribos.DisplayLayout.Override.CellClickAction = Infragistics.Win.UltraWinGrid.CellClickAction.EditAndSelectText;
+            this.gArribos.DisplayLayout.Override.CellPadding = 0;
+            appearance9.BackColor = System.Drawing.SystemColors.Control;
+            appearance9.BackColor2 = System.Drawing.SystemColors.ControlDark;
+            appearance9.BackGradientAlignment = Infragistics.Win.GradientAlignment.Element;
+            appearance9.BackGradientStyle = Infragistics.Win.GradientStyle.Horizontal;
+            appearance9.BorderColor = System.Drawing.SystemColors.Window;
+            this.gArribos.DisplayLayout.Override.GroupByRowAppearance = appearance9;
+            appearance10.TextHAlignAsString = "Left";
+            this.gArribos.DisplayLayout.Override.HeaderAppearance = appearance10;
+            this.gArribos.DisplayLayout.Override.HeaderClickAction = Infragistics.Win.UltraWinGrid.HeaderClickAction.SortMulti;
+            this.gArribos.DisplayLayout.Override.HeaderStyle = Infragistics.Win.HeaderStyle.WindowsXPCommand;
+            appearance11.BackColor = System.Drawing.SystemColors.Window;
+            appearance11.BorderColor = System.Drawing.Color.Silver;
+            this.gArribos.DisplayLayout.Override.RowAppearance = appearance11;
+            this.gArribos.DisplayLayout.Override.RowSelectors = Infragistics.Win.DefaultableBoolean.False;
+            appearance12.BackColor = System.Drawing.SystemColors.ControlLight;
+            this.gArribos.DisplayLayout.Override.TemplateAddRowAppearance = appearance12;
+            this.gArribos.DisplayLayout.ScrollBounds = Infragistics.Win.UltraWinGrid.ScrollBounds.ScrollToFill;
+            this.gArribos.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
+            this.gArribos.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
+            this.gArribos.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gArribos.Location = new System.Drawing.Point(0, 0);
+            this.gArribos.Name = "gArribos";
+            this.gArribos.Size = new System.Drawing.Size(800, 338);
+            this.gArribos.TabIndex = 0;
+            this.gArribos.Text = "ultraGrid1";
+            this.gArribos.InitializeLayout += new Infragistics.Win.UltraWinGrid.InitializeLayoutEventHandler(this.gArribos_InitializeLayout);
+            this.gArribos.ClickCellButton += new Infragistics.Win.UltraWinGrid.CellEventHandler(this.gArribos_ClickCellButton);
+            // 
+            // groupBox1
+            // 
+            this.groupBox1.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+            this.groupBox1.Controls.Add(this.ultraPictureBox1);
+            this.groupBox1.Controls.Add(this.lblTitulo);
+            this.groupBox1.Location = new System.Drawing.Point(7, 8);
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.Size = new System.Drawing.Size(785, 69);
+            this.groupBox1.TabIndex = 50;
+            this.groupBox1.TabStop = false;
+            // 
+            // ultraPictureBox1
+            // 
+            this.ultraPictureBox1.BorderShadowColor = System.Drawing.Color.Empty;
+            this.ultraPictureBox1.Image = ((object)(resources.GetObject("ultraPictureBox1.Image")));
+            this.ultraPictureBox1.Location = new System.Drawing.Point(6, 13);
+            this.ultraPictureBox1.Name = "ultraPictureBox1";
+            this.ultraPictureBox1.Size = new System.Drawing.Size(150, 50);
+            this.ultraPictureBox1.TabIndex = 2;
+            // 
+            // lblTitulo
+            // 
+            appearance13.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(192)))));
+            appearance13.TextVAlignAsString = "Middle";
+            this.lblTitulo.Appearance = appearance13;
+            this.lblTitulo.Font = new System.Drawing.Font("Calibri", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblTitulo.Location = new System.Drawing.Point(162, 13);
+            this.lblTitulo.Name = "lblTitulo";
+            this.lblTitulo.Size = new System.Drawing.Size(617, 50);
+            this.lblTitulo.TabIndex = 1;
+            // 
+            // frm_Arribo_Patio
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(800, 450);
+            this.Controls.Add(this.ultraPanel2);
+            this.Controls.Add(this.ultraPanel1);
+            this.MinimumSize = new System.Drawing.Size(816, 489);
+            this.Name = "frm_Arribo_Patio";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Consultar unidades en el Patio";
+            this.Load += new System.EventHandler(this.frm_Arribo_Patio_Load);
+            this.ultraPanel1.ClientArea.ResumeLayout(false);
+            this.ultraPanel1.ResumeLayout(false);
+            this.ultraPanel2.ClientArea.ResumeLayout(false);
+            this.ultraPanel2.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.gArribos)).EndInit();
+            this.groupBox1.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private Infragistics.Win.Misc.UltraPanel ultraPanel1;
+        private Infragistics.Win.Misc.UltraButton bRefrescar;
+        private Infragistics.Win.Misc.UltraPanel ultraPanel2;
+        private Infragistics.Win.UltraWinGrid.UltraGrid gArribos;
+        private System.Windows.Forms.GroupBox groupBox1;
+        private Infragistics.Win.UltraWinEditors.UltraPictureBox ultraPictureBox1;
+        private Infragistics.Win.Misc.UltraLabel lblTitulo;
+    }
+}

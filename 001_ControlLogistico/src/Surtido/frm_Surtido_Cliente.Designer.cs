@@ -1,0 +1,398 @@
+namespace Control_Logistico.Surtido
+{
+    partial class frm_Surtido_Cliente
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance2 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance3 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance4 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance5 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance6 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance7 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance8 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance9 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance10 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance11 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance12 = new Infragistics.Win.Appearance();
+            Infragistics.Win.ValueListItem valueListItem1 = new Infragistics.Win.ValueListItem();
+            Infragistics.Win.ValueListItem valueListItem2 = new Infragistics.Win.ValueListItem();
+            Infragistics.Win.ValueListItem valueListItem3 = new Infragistics.Win.ValueListItem();
+            Infragistics.Win.Appearance appearance13 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance14 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance15 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance16 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance17 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance18 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance19 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance20 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance21 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance22 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance23 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance24 = new Infragistics.Win.Appearance();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frm_Surtido_Cliente));
+            Infragistics.Win.Appearance appearance25 = new Infragistics.Win.Appearance();
+            this.ultraPanel1 = new Infragistics.Win.Misc.UltraPanel();
+            this.cbCliente = new Infragistics.Win.UltraWinGrid.UltraCombo();
+            this.ultraLabel3 = new Infragistics.Win.Misc.UltraLabel();
+            this.ckInv = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
+            this.bSurtir = new Infragistics.Win.Misc.UltraButton();
+            this.bBuscar = new Infragistics.Win.Misc.UltraButton();
+            this.uosTipo = new Infragistics.Win.UltraWinEditors.UltraOptionSet();
+            this.dtFinal = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
+            this.ultraLabel2 = new Infragistics.Win.Misc.UltraLabel();
+            this.dtInicial = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
+            this.ultraLabel1 = new Infragistics.Win.Misc.UltraLabel();
+            this.ultraPanel2 = new Infragistics.Win.Misc.UltraPanel();
+            this.gResultado = new Infragistics.Win.UltraWinGrid.UltraGrid();
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.ultraPictureBox1 = new Infragistics.Win.UltraWinEditors.UltraPictureBox();
+            this.lblTitulo = new Infragistics.Win.Misc.UltraLabel();
+            this.ultraPanel1.ClientArea.SuspendLayout();
+            this.ultraPanel1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.cbCliente)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ckInv)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.uosTipo)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtFinal)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtInicial)).BeginInit();
+            this.ultraPanel2.ClientArea.SuspendLayout();
+            this.ultraPanel2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gResultado)).BeginInit();
+            this.groupBox1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // ultraPanel1
+            // 
+            this.ultraPanel1.ClientArea.Controls.Add(this.groupBox1);
+            this.ultraPanel1.ClientArea.Controls.Add(this.cbCliente);
+            this.ultraPanel1.ClientArea.Controls.Add(this.ultraLabel3);
+            this.ultraPanel1.ClientArea.Controls.Add(this.ckInv);
+            this.ultraPanel1.ClientArea.Controls.Add(this.bSurtir);
+            this.ultraPanel1.ClientArea.Controls.Add(this.bBuscar);
+            this.ultraPanel1.ClientArea.Controls.Add(this.uosTipo);
+            this.ultraPanel1.ClientArea.Controls.Add(this.dtFinal);
+            this.ultraPanel1.ClientArea.Controls.Add(this.ultraLabel2);
+            this.ultraPanel1.ClientArea.Controls.Add(this.dtInicial);
+            this.ultraPanel1.ClientArea.Controls.Add(this.ultraLabel1);
+            this.ultraPanel1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.ultraPanel1.Location = new System.Drawing.Point(0, 0);
+            this.ultraPanel1.Name = "ultraPanel1";
+            this.ultraPanel1.Size = new System.Drawing.Size(944, 190);
+            this.ultraPanel1.TabIndex = 10;
+            // 
+            // cbCliente
+            // 
+            appearance1.BackColor = System.Drawing.SystemColors.Window;
+            appearance1.BorderColor = System.Drawing.SystemColors.InactiveCaption;
+            this.cbCliente.DisplayLayout.Appearance = appearance1;
+            this.cbCliente.DisplayLayout.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;
+            this.cbCliente.DisplayLayout.CaptionVisible = Infragistics.Win.DefaultableBoolean.False;
+            appearance2.BackColor = System.Drawing.SystemColors.ActiveBorder;
+            appearance2.BackColor2 = System.Drawing.SystemColors.ControlDark;
+            appearance2.BackGradientStyle = Infragistics.Win.GradientStyle.Vertical;
+            appearance2.BorderColor = System.Drawing.SystemColors.Window;
+            this.cbCliente.DisplayLayout.GroupByBox.Appearance = appearance2;
+            appearance3.ForeColor = System.Drawing.SystemColors.GrayText;
+            this.cbCliente.DisplayLayout.GroupByBox.BandLabelAppearance = appearance3;
+            this.cbCliente.DisplayLayout.GroupByBox.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;
+            appearance4.BackColor = System.Drawing.SystemColors.ControlLightLight;
+            appearance4.BackColor2 = System.Drawing.SystemColors.Control;
+            appearance4.BackGradientStyle = Infragistics.Win.GradientStyle.Horizontal;
+            appearance4.ForeColor = System.Drawing.SystemColors.GrayText;
+            this.cbCliente.DisplayLayout.GroupByBox.PromptAppearance = appearance4;
+            this.cbCliente.DisplayLayout.MaxColScrollRegions = 1;
+            this.cbCliente.DisplayLayout.MaxRowScrollRegions = 1;
+            appearance5.BackColor = System.Drawing.SystemColors.Window;
+            appearance5.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.cbCliente.DisplayLayout.Override.ActiveCellAppearance = appearance5;
+            appearance6.BackColor = System.Drawing.SystemColors.Highlight;
+            appearance6.ForeColor = System.Drawing.SystemColors.HighlightText;
+            this.cbCliente.DisplayLayout.Override.ActiveRowAppearance = appearance6;
+            this.cbCliente.DisplayLayout.Override.BorderStyleCell = Infragistics.Win.UIElementBorderStyle.Dotted;
+            this.cbCliente.DisplayLayout.Override.BorderStyleRow = Infragistics.Win.UIElementBorderStyle.Dotted;
+            appearance7.BackColor = System.Drawing.SystemColors.Window;
+            this.cbCliente.DisplayLayout.Override.CardAreaAppearance = appearance7;
+            appearance8.BorderColor = System.Drawing.Color.Silver;
+            appearance8.TextTrimming = Infragistics.Win.TextTrimming.EllipsisCharacter;
+            this.cbCliente.DisplayLayout.Override.CellAppearance = appearance8;
+            this.cbCliente.DisplayLayout.Override.CellClickAction = Infragistics.Win.UltraWinGrid.CellClickAction.EditAndSelectText;
+            this.cbCliente.DisplayLayout.Override.CellPadding = 0;
+            appearance9.BackColor = System.Drawing.SystemColors.Control;
+            appearance9.BackColor2 = System.Drawing.SystemColors.ControlDark;
+            appearance9.BackGradientAlignment = Infragistics.Win.GradientAlignment.Element;
+            appearance9.BackGradientStyle = Infragistics.Win.GradientStyle.Horizontal;
+            appearance9.BorderColor = System.Drawing.SystemColors.Window;
+            this.cbCliente.DisplayLayout.Override.GroupByRowAppearance = appearance9;
+            appearance10.TextHAlignAsString = "Left";
+            this.cbCliente.DisplayLayout.Override.HeaderAppearance = appearance10;
+            this.cbCliente.DisplayLayout.Override.HeaderClickAction = Infragistics.Win.UltraWinGrid.HeaderClickAction.SortMulti;
+            this.cbCliente.DisplayLayout.Override.HeaderStyle = Infragistics.Win.HeaderStyle.WindowsXPCommand;
+            appearance11.BackColor = System.Drawing.SystemColors.Window;
+            appearance11.BorderColor = System.Drawing.Color.Silver;
+            this.cbCliente.DisplayLayout.Override.RowAppearance = appearance11;
+            this.cbCliente.DisplayLayout.Override.RowSelectors = Infragistics.Win.DefaultableBoolean.False;
+            appearance12.BackColor = System.Drawing.SystemColors.ControlLight;
+            this.cbCliente.DisplayLayout.Override.TemplateAddRowAppearance = appearance12;
+            this.cbCliente.DisplayLayout.ScrollBounds = Infragistics.Win.UltraWinGrid.ScrollBounds.ScrollToFill;
+            this.cbCliente.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
+            this.cbCliente.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
+            this.cbCliente.Location = new System.Drawing.Point(89, 85);
+            this.cbCliente.Name = "cbCliente";
+            this.cbCliente.Size = new System.Drawing.Size(394, 22);
+            this.cbCliente.TabIndex = 1;
+            this.cbCliente.InitializeLayout += new Infragistics.Win.UltraWinGrid.InitializeLayoutEventHandler(this.cbCliente_InitializeLayout);
+            this.cbCliente.ValueChanged += new System.EventHandler(this.cbCliente_ValueChanged);
+            // 
+            // ultraLabel3
+            // 
+            this.ultraLabel3.AutoSize = true;
+            this.ultraLabel3.Location = new System.Drawing.Point(43, 88);
+            this.ultraLabel3.Name = "ultraLabel3";
+            this.ultraLabel3.Size = new System.Drawing.Size(40, 14);
+            this.ultraLabel3.TabIndex = 18;
+            this.ultraLabel3.Text = "Cliente";
+            // 
+            // ckInv
+            // 
+            this.ckInv.Location = new System.Drawing.Point(498, 112);
+            this.ckInv.Name = "ckInv";
+            this.ckInv.Size = new System.Drawing.Size(261, 20);
+            this.ckInv.TabIndex = 5;
+            this.ckInv.Text = "Solo considerar los códigos con inventario";
+            this.ckInv.Visible = false;
+            // 
+            // bSurtir
+            // 
+            this.bSurtir.Location = new System.Drawing.Point(657, 142);
+            this.bSurtir.Name = "bSurtir";
+            this.bSurtir.Size = new System.Drawing.Size(75, 23);
+            this.bSurtir.TabIndex = 7;
+            this.bSurtir.Text = "Surtir";
+            this.bSurtir.Click += new System.EventHandler(this.bSurtir_Click);
+            // 
+            // bBuscar
+            // 
+            this.bBuscar.Location = new System.Drawing.Point(576, 142);
+            this.bBuscar.Name = "bBuscar";
+            this.bBuscar.Size = new System.Drawing.Size(75, 23);
+            this.bBuscar.TabIndex = 6;
+            this.bBuscar.Text = "Buscar";
+            this.bBuscar.Click += new System.EventHandler(this.bBuscar_Click);
+            // 
+            // uosTipo
+            // 
+            this.uosTipo.BorderStyle = Infragistics.Win.UIElementBorderStyle.None;
+            valueListItem1.DataValue = "Default Item";
+            valueListItem1.DisplayText = "Orden de Salida - Cliente - Código";
+            valueListItem2.DataValue = "ValueListItem1";
+            valueListItem2.DisplayText = "Cliente - Código - Orden de Salida";
+            valueListItem3.DataValue = "ValueListItem2";
+            valueListItem3.DisplayText = "Código - Orden de Salida - Cliente";
+            this.uosTipo.Items.AddRange(new Infragistics.Win.ValueListItem[] {
+            valueListItem1,
+            valueListItem2,
+            valueListItem3});
+            this.uosTipo.ItemSpacingVertical = 5;
+            this.uosTipo.Location = new System.Drawing.Point(202, 113);
+            this.uosTipo.Name = "uosTipo";
+            this.uosTipo.Size = new System.Drawing.Size(281, 61);
+            this.uosTipo.TabIndex = 4;
+            this.uosTipo.ValueChanged += new System.EventHandler(this.uosTipo_ValueChanged);
+            // 
+            // dtFinal
+            // 
+            this.dtFinal.Location = new System.Drawing.Point(89, 142);
+            this.dtFinal.Name = "dtFinal";
+            this.dtFinal.Size = new System.Drawing.Size(94, 21);
+            this.dtFinal.TabIndex = 3;
+            this.dtFinal.ValueChanged += new System.EventHandler(this.dtFinal_ValueChanged);
+            // 
+            // ultraLabel2
+            // 
+            this.ultraLabel2.AutoSize = true;
+            this.ultraLabel2.Location = new System.Drawing.Point(22, 145);
+            this.ultraLabel2.Name = "ultraLabel2";
+            this.ultraLabel2.Size = new System.Drawing.Size(63, 14);
+            this.ultraLabel2.TabIndex = 12;
+            this.ultraLabel2.Text = "Fecha Final";
+            // 
+            // dtInicial
+            // 
+            this.dtInicial.Location = new System.Drawing.Point(89, 113);
+            this.dtInicial.Name = "dtInicial";
+            this.dtInicial.Size = new System.Drawing.Size(96, 21);
+            this.dtInicial.TabIndex = 2;
+            this.dtInicial.ValueChanged += new System.EventHandler(this.dtInicial_ValueChanged);
+            // 
+            // ultraLabel1
+            // 
+            this.ultraLabel1.AutoSize = true;
+            this.ultraLabel1.Location = new System.Drawing.Point(18, 116);
+            this.ultraLabel1.Name = "ultraLabel1";
+            this.ultraLabel1.Size = new System.Drawing.Size(68, 14);
+            this.ultraLabel1.TabIndex = 10;
+            this.ultraLabel1.Text = "Fecha Inicial";
+            // 
+            // ultraPanel2
+            // 
+            this.ultraPanel2.ClientArea.Controls.Add(this.gResultado);
+            this.ultraPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ultraPanel2.Location = new System.Drawing.Point(0, 190);
+            this.ultraPanel2.Name = "ultraPanel2";
+            this.ultraPanel2.Size = new System.Drawing.Size(944, 313);
+            this.ultraPanel2.TabIndex = 11;
+            // 
+            // gResultado
+            // 
+            appearance13.BackColor = System.Drawing.SystemColors.Window;
+            appearance13.BorderColor = System.Drawing.SystemColors.InactiveCaption;
+            this.gResultado.DisplayLayout.Appearance = appearance13;
+            this.gResultado.DisplayLayout.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;
+            this.gResultado.DisplayLayout.CaptionVisible = Infragistics.Win.DefaultableBoolean.False;
+            appearance14.BackColor = System.Drawing.SystemColors.ActiveBorder;
+            appearance14.BackColor2 = System.Drawing.SystemColors.ControlDark;
+            appearance14.BackGradientStyle = Infragistics.Win.GradientStyle.Vertical;
+            appearance14.BorderColor = System.Drawing.SystemColors.Window;
+            this.gResultado.DisplayLayout.GroupByBox.Appearance = appearance14;
+            appearance15.ForeColor = System.Drawing.SystemColors.GrayText;
+            this.gResultado.DisplayLayout.GroupByBox.BandLabelAppearance = appearance15;
+            this.gResultado.DisplayLayout.GroupByBox.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;
+            this.gResultado.DisplayLayout.GroupByBox.Hidden = true;
+            appearance16.BackColor = System.Drawing.SystemColors.ControlLightLight;
+            appearance16.BackColor2 = System.Drawing.SystemColors.Control;
+            appearance16.BackGradientStyle = Infragistics.Win.GradientStyle.Horizontal;
+            appearance16.ForeColor = System.Drawing.SystemColors.GrayText;
+            this.gResultado.DisplayLayout.GroupByBox.PromptAppearance = appearance16;
+            this.gResultado.DisplayLayout.MaxColScrollRegions = 1;
+            this.gResultado.DisplayLayout.MaxRowScrollRegions = 1;
+            appearance17.BackColor = System.Drawing.SystemColors.Window;
+            appearance17.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.gResultado.DisplayLayout.Override.ActiveCellAppearance = appearance17;
+            appearance18.BackColor = System.Drawing.SystemColors.Highlight;
+            appearance18.ForeColor = System.Drawing.SystemColors.HighlightText;
+            this.gResultado.DisplayLayout.Override.ActiveRowAppearance = appearance18;
+            this.gResultado.DisplayLayout.Override.BorderStyleCell = Infragistics.Win.UIElementBorderStyle.Dotted;
+            this.gResultado.DisplayLayout.Override.BorderStyleRow = Infragistics.Win.UIElementBorderStyle.Dotted;
+            appearance19.BackColor = System.Drawing.SystemColors.Window;
+            this.gResultado.DisplayLayout.Override.CardAreaAppearance = appearance19;
+            appearance20.BorderColor = System.Drawing.Color.Silver;
+            appearance20.TextTrimming = Infragistics.Win.TextTrimming.EllipsisCharacter;
+            this.gResultado.DisplayLayout.Override.CellAppearance = appearance20;
+            this.gResultado.DisplayLayout.Override.CellClickAction = Infragistics.Win.UltraWinGrid.CellClickAction.EditAndSelectText;
+            this.gResultado.DisplayLayout.Override.CellPadding = 0;
+            appearance21.BackColor = System.Drawing.SystemColors.Control;
+            appearance21.BackColor2 = System.Drawing.SystemColors.ControlDark;
+            appearance21.BackGradientAlignment = Infragistics.Win.GradientAlignment.Element;
+            appearance21.BackGradientStyle = Infragistics.Win.GradientStyle.Horizontal;
+            appearance21.BorderColor = System.Drawing.SystemColors.Window;
+            this.gResultado.DisplayLayout.Override.GroupByRowAppearance = appearance21;
+            appearance22.TextHAlignAsString = "Left";
+            this.gResultado.DisplayLayout.Override.HeaderAppearance = appearance22;
+            this.gResultado.DisplayLayout.Override.HeaderClickAction = Infragistics.Win.UltraWinGrid.HeaderClickAction.SortMulti;
+            this.gResultado.DisplayLayout.Override.HeaderStyle = Infragistics.Win.HeaderStyle.WindowsXPCommand;
+            appearance23.BackColor = System.Drawing.SystemColors.Window;
+            appearance23.BorderColor = System.Drawing.Color.Silver;
+            this.gResultado.DisplayLayout.Override.RowAppearance = appearance23;
+            this.gResultado.DisplayLayout.Override.RowSelectors = Infragistics.Win.DefaultableBoolean.False;
+            appearance24.BackColor = System.Drawing.SystemColors.ControlLight;
+            this.gResultado.DisplayLayout.Override.TemplateAddRowAppearance = appearance24;
+            this.gResultado.DisplayLayout.ScrollBounds = Infragistics.Win.UltraWinGrid.ScrollBounds.ScrollToFill;
+            this.gResultado.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
+            this.gResultado.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
+            this.gResultado.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gResultado.Location = new System.Drawing.Point(0, 0);
+            this.gResultado.Name = "gResultado";
+            this.gResultado.Size = new System.Drawing.Size(944, 313);
+            this.gResultado.TabIndex = 7;
+            this.gResultado.Text = "ultraGrid1";
+            this.gResultado.InitializeLayout += new Infragistics.Win.UltraWinGrid.InitializeLayoutEventHandler(this.gResultado_InitializeLayout);
+            // 
+            // groupBox1
+            // 
+            this.groupBox1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.groupBox1.Controls.Add(this.ultraPictureBox1);
+            this.groupBox1.Controls.Add(this.lblTitulo);
+            this.groupBox1.Location = new System.Drawing.Point(8, 5);
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.Size = new System.Drawing.Size(927, 69);
+            this.groupBox1.TabIndex = 53;
+            this.groupBox1.TabStop = false;
+            // 
+            // ultraPictureBox1
+            // 
+            this.ultraPictureBox1.BorderShadowColor = System.Drawing.Color.Empty;
+            this.ultraPictureBox1.Image = ((object)(resources.GetObject("ultraPictureBox1.Image")));
+            this.ultraPictureBox1.Location = new System.Drawing.Point(6, 13);
+            this.ultraPictureBox1.Name = "ultraPictureBox1";
+            this.ultraPictureBox1.Size = new System.Drawing.Size(150, 50);
+            this.ultraPictureBox1.TabIndex = 2;
+            // 
+            // lblTitulo
+            // 
+            appearance25.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(192)))));
+            appearance25.TextVAlignAsString = "Middle";
+            this.lblTitulo.Appearance = appearance25;
+            this.lblTitulo.Font = new System.Drawing.Font("Calibri", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblTitulo.Location = new System.Drawing.Point(162, 13);
+            this.lblTitulo.Name = "lblTitulo";
+            this.lblTitulo.Size = new System.Drawing.Size(609, 50);
+            this.lblTitulo.TabIndex = 1;
+            // 
+            // frm_Surtido_Cliente
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(944, 503);
+            this.Controls.Add(this.ultraPanel2);
+            this.Controls.Add(this.ultraPanel1);
+            this.MinimumSize = new System.Drawing.Size(960, 542);
+            this.Name = "frm_Surtido_Cliente";
+            this.Text = "Surtido de Ordenes de Salida para Clientes";
+            this.Load += new System.EventHandler(this.frm_Surtido_Cliente_Load);
+            this.ultraPanel1.ClientArea.ResumeLayout(false);
+            this.ultraPanel1.ClientArea.PerformLayout();
+            this.ultraPanel1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.cbCliente)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ckInv)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.uosTipo)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtFinal)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtInicial)).EndInit();
+            this.ultraPanel2.ClientArea.ResumeLayout(false);
+            this.ultraPanel2.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.gResultado)).EndInit();
+            this.groupBox1.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+
+        private Infragistics.Win.Misc.UltraPanel ultraPanel1;
+        private Infragistics.Win.Misc.UltraPanel ultraPanel2;
+        private Infragistics.Win.UltraWinEditors.UltraCheckEditor ckInv;
+        private Infragistics.Win.Misc.UltraButton bSurtir;
+        private Infragistics.Win.Misc.UltraButton bBuscar;
+        private Infragistics.Win.UltraWinEditors.UltraOptionSet uosTipo;
+        private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor dtFinal;
+        private Infragistics.Win.Misc.UltraLabel ultraLabel2;
+        private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor dtInicial;
+        private Infragistics.Win.Misc.UltraLabel ultraLabel1;
+        private Infragistics.Win.UltraWinGrid.UltraGrid gResultado;
+        private Infragistics.Win.UltraWinGrid.UltraCombo cbCliente;
+        private Infragistics.Win.Misc.UltraLabel ultraLabel3;
+        private System.Windows.Forms.GroupBox groupBox1;
+        private Infragistics.Win.UltraWinEditors.UltraPictureBox ultraPictureBox1;
+        private Infragistics.Win.Misc.UltraLabel lblTitulo;
+    }
+}

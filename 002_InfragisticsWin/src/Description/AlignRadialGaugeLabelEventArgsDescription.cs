@@ -1,0 +1,24 @@
+using System;
+using Infragistics.Win.DataVisualization;
+using Infragistics.Win.Description;
+using Infragistics.Portable.Runtime;
+
+namespace Infragistics.Win.Description
+{
+    /// <summary>
+    /// Alignment event arguments that reuse the radial gauge format event's properties unchanged.
+    /// </summary>
+    [DontHide]
+    [DontObfuscate]
+    public class AlignRadialGaugeLabelEventArgsDescription : FormatRadialGaugeLabelEventArgsDescription
+    {
+        public override string Type
+        {
+            get
+            {
+                return "AlignRadialGaugeLabelEventArgs";
+            }
+        }
+
+    }
+}

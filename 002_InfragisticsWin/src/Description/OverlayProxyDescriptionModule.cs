@@ -1,0 +1,20 @@
+using Infragistics.Portable.Runtime;
+using Infragistics.Portable.Serialization;
+using Infragistics.Win.Resources;
+
+namespace Infragistics.Win.Description
+{
+	/// <summary>
+	/// Intentionally registers nothing; callers may still invoke it like any other module.
+	/// </summary>
+	[DontObfuscate]
+	public class OverlayProxyDescriptionModule
+	{
+		/// <summary>
+		/// Registers the type description for the module.
+		/// </summary>
+		public static void Register(TypeDescriptionContext context)
+		{
+		}
+	}
+}

@@ -1,0 +1,77 @@
+using System;
+
+using Infragistics;
+using Infragistics.Portable.Runtime;
+
+
+#region Metadata
+namespace Infragistics.Win.Description
+{
+	/// <summary>
+	/// Property-type table for TemplateHeaderCellUpdatingEventArgs, which is always empty.
+	/// </summary>
+	public class TemplateHeaderCellUpdatingEventArgsDescriptionMetadata
+	{
+		#region Fields 
+		
+		static System.Collections.Generic.Dictionary<string, string> _metadata;
+		#endregion 
+		
+		#region Methods 
+		
+		/// <summary>
+		/// Builds the shared empty table once; a context that already holds it returns early.
+		/// </summary>
+		private static void EnsureMetadata(TypeDescriptionContext context)
+		{
+			if (_metadata == null)
+			{
+				_metadata = new System.Collections.Generic.Dictionary<string, string>();
+				FillMetadata(_metadata);
+			}
+			if (context.HasMetadata(_metadata))
+				return;
+			context.MarkSeen(_metadata);
+		}
+		internal static void FillMetadata(System.Collections.Generic.Dictionary<string, string> metadata)
+		{
+		}
+		public static void Register(TypeDescriptionContext context)
+		{
+			EnsureMetadata(context);
+			// The key must equal TemplateHeaderCellUpdatingEventArgsDescription.Type for the
+			// factory to be found.
+			context.RegisterDescriptionConstructor("TemplateHeaderCellUpdatingEventArgs", () => new TemplateHeaderCellUpdatingEventArgsDescription());
+			context.Register("TemplateHeaderCellUpdatingEventArgs", _metadata);
+		}
+		#endregion 
+	}
+}
+#endregion 
+#region Description
+namespace Infragistics.Win.Description
+{
+	/// <summary>
+	/// Generates a TemplateHeaderCellUpdatingEventArgs (TYPE:ig.TemplateHeaderCellUpdatingEventArgs)
+	/// </summary>
+	[DontHide]
+	[DontObfuscate]
+	public class TemplateHeaderCellUpdatingEventArgsDescription : Description
+	{
+		#region Properties 
+		
+		/// <summary>
+		/// Declared virtual rather than override, so subclasses may replace the key.
+		/// </summary>
+		public virtual string Type
+		{
+			get
+			{
+				return "TemplateHeaderCellUpdatingEventArgs";
+			}
+		}
+		
+		#endregion 
+	}
+}
+#endregion 

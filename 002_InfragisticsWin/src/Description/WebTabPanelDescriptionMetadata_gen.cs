@@ -1,0 +1,47 @@
+namespace Infragistics.Win.Description
+{
+    /// <summary>
+    /// A class that can register a type called TabPanel.
+    /// </summary>
+    public partial class WebTabPanelDescriptionMetadata
+    {
+        private static System.Collections.Generic.Dictionary<string, string> _metadata;
+        
+        private static void EnsureMetadata(TypeDescriptionContext context)
+        {
+            if (_metadata == null)
+            {
+                _metadata = new System.Collections.Generic.Dictionary<string, string>();
+                FillMetadata(_metadata);
+            }
+            
+            if (context.HasMetadata(_metadata))
+            {
+                return;
+            }
+            
+            context.MarkSeen(_metadata);
+        }
+        
+        internal static void FillMetadata(System.Collections.Generic.Dictionary<string, string> metadata)
+        {
+            metadata["__qualifiedNameTS"] = "String:TabPanel";
+            // The web component tag name used for this type.
+            metadata["__tagNameWC"] = "String:igc-tab-panel";
+            metadata["__skipModuleRegisterWebComponents"] = "Boolean";
+            metadata["__importTypesWebComponents"] = "String:igniteui-webcomponents";
+        }
+        
+        /// <summary>
+        /// Registers a description constructor and metadata in a given type description context.
+        /// </summary>
+        /// <param name="context">The type description context in which to register.</param>
+        public static void Register(TypeDescriptionContext context)
+        {
+            EnsureMetadata(context);
+            
+            context.RegisterDescriptionConstructor("WebTabPanel", () => new WebTabPanelDescription());
+            context.Register("WebTabPanel", _metadata);
+        }
+    }
+}

@@ -1,0 +1,23 @@
+namespace Infragistics.Win.Description
+{
+    /// <summary>
+    /// WebTabPanel
+    /// </summary>
+    [Infragistics.Portable.Runtime.DontHideAttribute]
+    [Infragistics.Portable.Runtime.DontObfuscateAttribute]
+    public partial class WebTabPanelDescription : Description
+    {
+        /// <summary>
+        /// Gets the type of this object.
+        /// </summary>
+        /// <value>"WebTabPanel"</value>
+        public virtual string Type
+        {
+            get
+            {
+                // This type declares no properties; only tag and import metadata describe it.
+                return "WebTabPanel";
+            }
+        }
+    }
+}

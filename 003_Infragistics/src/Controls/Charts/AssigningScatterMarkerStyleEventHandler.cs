@@ -1,0 +1,25 @@
+using Infragistics.Portable.Runtime;
+
+namespace Infragistics.Controls.Charts;
+
+//
+// Summary:
+//     Represents the method to invoke when the
+//     XamDataChart::AssigningScatterMarkerStyle
+//     event is raised.
+//
+// Parameters:
+//   sender:
+//     The object that raised the event.
+//
+//   args:
+//     Provides parameters for the
+//     AssigningScatterMarkerStyleEventHandler
+//     delegate.
+[XamWidget]
+[UwpWidget]
+[WFWidget]
+[SwiftWidget]
+[DartWidget]
+[JAVAWidget]
+internal delegate void AssigningScatterMarkerStyleEventHandler(object sender, AssigningScatterMarkerStyleEventArgs args);

@@ -1,0 +1,20 @@
+using Infragistics.Portable.Runtime;
+
+#nullable enable
+
+namespace Infragistics.Controls.Charts;
+
+//
+// Summary:
+//     Event handler for the DataChart.CalloutStyleUpdating event.
+//
+// Parameters:
+//   sender:
+//     Reference to the sender object.
+//
+//   args:
+//     Event parameters.
+[XamWidget]
+[UwpWidget]
+[WFWidget]
+internal delegate void CalloutStyleUpdatingEventHandler(object sender, CalloutStyleUpdatingEventArgs args);

@@ -1,0 +1,22 @@
+using System;
+using Strings = System.String;
+using RectStruct = Infragistics.Portable.Rectangle;
+using System.Windows;
+using Infragistics.Portable;
+
+namespace Infragistics.Controls.Charts
+{
+    /// <summary>
+    /// Location and size of one tooltip, kept with an Index.
+    /// </summary>
+    internal class CategoryToolTipCollisionInfo
+    {
+        public Point Position { get; set; }
+
+        public int Index { get; set; }
+
+        public double Width { get; set; }
+
+        public double Height { get; set; }
+    }
+}

@@ -1,0 +1,34 @@
+using System.ComponentModel;
+using System.Windows.Shapes;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using Infragistics.Controls.Charts;
+using Infragistics.Portable.Components.UI;
+using Infragistics.Portable.Components;
+using Infragistics.Portable.Components.Rendering;
+using Infragistics.Portable.Framework;
+using FrameworkElement = Infragistics.Portable.Components.UI.FrameworkElement;
+using Line = Infragistics.Portable.Components.UI.Line;
+using Path = Infragistics.Portable.Components.UI.Path;
+using Infragistics.Portable.Graphics.Media;
+using Infragistics.Portable.Components.Layout;
+using Infragistics.Portable.Graphics;
+using Infragistics.Controls.NativeShims;
+using Coordinates = Infragistics.Portable.Coordinates;
+using Infragistics.Portable.Graphics.Primitives;
+
+namespace Infragistics.Controls.Charts
+{
+    /// <summary>
+    /// Adds nothing to AxisAnnotationFrame, so final-value markers animate exactly as axis
+    /// annotations do.
+    /// </summary>
+    [EditorBrowsable(EditorBrowsableState.Never)]
+    internal class FinalValueLayerFrame : AxisAnnotationFrame
+    {
+        public FinalValueLayerFrame()
+        {
+        }
+    }
+}

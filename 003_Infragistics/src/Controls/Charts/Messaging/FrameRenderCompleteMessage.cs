@@ -1,0 +1,14 @@
+using Infragistics.Portable;
+using Infragistics.Controls.Charts;
+using Infragistics.Controls.Charts.Util;
+
+namespace Infragistics.Controls.Charts.Messaging
+{
+	/// <summary>
+	/// Marker message with no fields; handlers match it by type alone.
+	/// </summary>
+	internal class FrameRenderCompleteMessage : RenderingMessage 
+	{
+		
+	}
+}

@@ -1,0 +1,16 @@
+#if WPF4 || SILVERLIGHT || NETFX_CORE
+using System.Windows;
+#elif !MIGRATION
+using Infragistics.Shared;
+#endif
+
+namespace Infragistics.Controls.Charts
+{
+    internal class SeriesComponentsFromView
+    {
+        public SeriesComponentsFromView()
+        {
+            
+        }
+    }
+}

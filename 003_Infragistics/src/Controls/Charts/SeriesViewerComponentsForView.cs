@@ -1,0 +1,15 @@
+#if WPF4 || SILVERLIGHT || NETFX_CORE
+using System.Windows;
+using AppStyling = Infragistics.Controls.AppStyling.LiveTile.Charts;
+#elif !MIGRATION
+using System.Drawing;
+using Brushes = Infragistics.Drawing.Brushes;
+using Infragistics.Shared;
+#endif
+
+namespace Infragistics.Controls.Charts
+{
+    internal class SeriesViewerComponentsForView
+    {
+	}
+}

@@ -1,0 +1,47 @@
+using Infragistics.Controls.Charts.Util;
+
+
+using Infragistics.PlatformServices;
+
+using Infragistics.Graphics2D;
+using Factory = Infragistics.PlatformServices.Factory;
+using Rect = Infragistics.Portable.Rect;  
+using Point = Infragistics.Portable.Point;
+namespace Infragistics.Controls.Charts
+{
+	/// <summary>
+	/// Stacked line view; it adds only the default marker type.
+	/// </summary>
+	internal class StackedLineSeriesView : StackedSeriesView
+	{
+		#region Constructor
+
+		/// <summary>
+		/// Initializes a new instance of the <see cref="StackedLineSeriesView"/> class with the specified model.
+		/// </summary>
+		/// <param name="model">
+		/// An <see cref="StackedLineSeries"/> instance that contains the data to be drawn.
+		/// </param>
+		public StackedLineSeriesView(StackedLineSeries model)
+			: base(model)
+		{
+		}
+		/// <summary>
+		/// This method is used to initialize a <see cref="StackedLineSeriesView"/> when it is produced by a Preparer object and OnInit() is called on it.
+		/// </summary>
+		/// <remarks>This method is called when the DataContext of the related series View instance has been set.</remarks>
+		public override void OnInit()
+		{
+			// This runs first so the marker type set below replaces any value the base
+			// initialization assigned.
+			base.OnInit();
+
+			// thumbnails do not support markers
+			if (!this.IsThumbnailView)
+			{
+				StackedModel.MarkerType = Defaults.MarkerSeries_MarkerType;
+			}
+		}
+		#endregion //Constructor
+	}
+}

@@ -1,0 +1,5 @@
+using Infragistics.Portable.Runtime;
+
+namespace Infragistics.Portable.Charts
+{   
+}
