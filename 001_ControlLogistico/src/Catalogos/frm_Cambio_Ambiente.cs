@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
-using Control_Logistico.cCnn;
 
 namespace Control_Logistico.Catalogos
 {

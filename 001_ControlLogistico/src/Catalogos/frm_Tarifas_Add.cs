@@ -1,4 +1,4 @@
-using Control_Logistico.wmsProPlus;
+using wmsProPlus;
 using Infragistics.Win.UltraWinGrid;
 using System;
 using System.Data;

@@ -1,5 +1,6 @@
 using Control_Logistico.Catalogos;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Infragistics.Win;
 using Newtonsoft.Json;
 using System;

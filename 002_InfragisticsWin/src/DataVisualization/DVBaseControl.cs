@@ -5,6 +5,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.DataVisualization
 {
+    using Graphics = System.Drawing.Graphics;
     [ToolboxItem(false)]
     public class DVBaseControl : Control
     {

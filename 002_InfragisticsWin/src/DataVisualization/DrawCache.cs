@@ -1,10 +1,6 @@
 using System;
 using SD = System.Drawing;
-using IND = Infragistics.Drawing;
-using INT = Infragistics.Framework;
 using INGL = Infragistics.Portable.Graphics;
-using INWI = Infragistics.Portable.Widgets;
-using INGM = Infragistics.Portable.Graphics.Math;
 
 namespace Infragistics.Win.DataVisualization
 {

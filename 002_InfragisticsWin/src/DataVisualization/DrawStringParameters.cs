@@ -3,6 +3,7 @@ using System.Drawing;
 
 namespace Infragistics.Win.DataVisualization
 {
+    using Graphics = System.Drawing.Graphics;
     // Represents parameters passed into DrawString method.
     //
     internal struct DrawStringParameters

@@ -7,6 +7,7 @@ using Infragistics.Portable.Controls;
 
 namespace Infragistics.Win.DataVisualization
 {
+    using Graphics = System.Drawing.Graphics;
     /// <summary>
     /// Hosts chart rendering in a Windows Forms control; each rendering context owns an off-screen
     /// bitmap layer that is composed onto the control's Graphics.

@@ -9,6 +9,7 @@ using System.Text;
 
 namespace Infragistics.Win.DataVisualization
 {
+    using Graphics = System.Drawing.Graphics;
     /// <summary>
     /// An internal class containing utility methods.
     /// </summary>

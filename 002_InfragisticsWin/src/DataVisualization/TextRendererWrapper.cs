@@ -6,6 +6,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.DataVisualization
 {
+    using Graphics = System.Drawing.Graphics;
     /// <summary>
     /// Class that helps drawing closest text to the one used in Windows Forms (OS independend). 
     /// </summary>

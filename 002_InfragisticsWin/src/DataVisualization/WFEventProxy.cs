@@ -1,12 +1,8 @@
 using Infragistics.Portable;
 using System;
-using SPF = Infragistics.Portable.Framework;
 using ININ = Infragistics.Portable.Input;
-using INWI = Infragistics.Portable.Widgets;
 using INGL = Infragistics.Portable.Graphics;
 using PCO = Infragistics.Portable.Controls;
-using INFA = Infragistics.Framework;
-using IND = Infragistics.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using Infragistics.Win.DataVisualization.Touch;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Infragistics.Portable.Runtime;
 using Infragistics.Portable.Serialization;
-using Infragistics.Win.Resources;
 
 namespace Infragistics.Win.Description
 {

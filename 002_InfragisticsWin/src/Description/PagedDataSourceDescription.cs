@@ -1,7 +1,6 @@
 using System;
 using Infragistics.Portable.Runtime;
 using Infragistics.Portable.Serialization;
-using Infragistics.Win.Resources;
 using System.Collections.Generic;
 
 namespace Infragistics.Win.Description

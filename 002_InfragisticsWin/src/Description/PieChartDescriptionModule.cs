@@ -1,6 +1,5 @@
 using Infragistics.Portable.Runtime;
 using Infragistics.Portable.Serialization;
-using Infragistics.Win.Resources;
 
 namespace Infragistics.Win.Description
 {

@@ -1,6 +1,5 @@
 using System.CodeDom;
 using System.Collections.Generic;
-using Infragistics.Web.UI;
 
 namespace Infragistics.Win.Description
 {

@@ -3,11 +3,7 @@ using System.CodeDom;
 
 using Infragistics.Portable.Runtime;
 
-using Infragistics.Web.Shared;
-using Infragistics.Web.UI;
-using Infragistics.Web.UI.Shared;
 
-using Strings = Infragistics.Web.Shared;
 
 namespace Infragistics.Win.Description
 {

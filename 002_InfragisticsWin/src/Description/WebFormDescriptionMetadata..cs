@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.CodeDom;
 
-using Infragistics.Web.UI;
 
 namespace Infragistics.Win.Description
 {

@@ -1,6 +1,5 @@
 using Infragistics.Portable.Runtime;
 
-using Infragistics.Web.UI;
 
 namespace Infragistics.Win.Description
 {

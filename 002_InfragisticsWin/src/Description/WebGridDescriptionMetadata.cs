@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using Infragistics.Controls;
-using Infragistics.Portable.Drawing;
 using Infragistics.Portable.Runtime;
 
 namespace Infragistics.Win.Description

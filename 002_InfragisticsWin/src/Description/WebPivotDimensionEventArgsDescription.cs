@@ -2,7 +2,6 @@
 
 using System;
 using System.Collections.Generic;
-using Infragistics.Portable.Designer;
 using Infragistics.Portable.Runtime;
 
 namespace Infragistics.Win.Description

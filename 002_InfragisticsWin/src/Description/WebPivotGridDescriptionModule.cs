@@ -1,6 +1,5 @@
 #pragma warning disable CS1591,CS1574
 
-using Infragistics.Portable.Designer;
 using Infragistics.Portable.Runtime;
 
 namespace Infragistics.Win.Description

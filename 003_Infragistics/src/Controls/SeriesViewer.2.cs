@@ -412,11 +412,6 @@ internal abstract partial class SeriesViewer : Control, IWidgetInternalObject, S
         new PropertyMetadata(double.NaN, (sender, e) => ((SeriesViewer)sender).RaisePropertyChanged(WindowPositionVerticalPropertyName, e.OldValue, e.NewValue)));
 
     /// <summary>
-    /// A standard rect representing the entire series viewer
-    /// </summary>
-    public static readonly Rect StandardRect = Rect.Empty;
-
-    /// <summary>
     /// Identifies the <see cref="ZoombarStyle"/> dependency property.
     /// </summary>
     public static readonly DependencyProperty ZoombarStyleProperty = DependencyProperty.Register(ZoombarStylePropertyName, typeof(Style), typeof(SeriesViewer),

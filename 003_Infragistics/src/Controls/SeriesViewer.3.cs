@@ -262,7 +262,7 @@ namespace Infragistics.Controls
 			this.CanvasRenderScheduler = new CanvasRenderScheduler();
 			this.ThumbnailCanvasRenderScheduler = new CanvasRenderScheduler();
 			this.AlternateViewRenderScheduler = new CanvasRenderScheduler();
-			this.StandardRect = new Rect(0, 0, 1, 1);
+			StandardRect = new Rect(0, 0, 1, 1);
 
 			this.SyncSettings = new SyncSettings
 			{

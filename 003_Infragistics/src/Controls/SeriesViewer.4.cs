@@ -9,19 +9,11 @@ using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Collections;
 using Infragistics.Portable.Graphics;
 using Infragistics.Portable.Graphics.Media;
-using Infragistics.Controls.ChartsStubs;
-using Infragistics.Portable.Graphics.Media.Transform2D;
-using Infragistics.Portable.Controls.Bar.Primitives;
 using Infragistics.Portable.Primitives;
-using Infragistics.Portable.Vector2d;
 using Infragistics.Portable.Components;
 using Infragistics.Controls.Charts;
-using Infragistics.Portable.Panels;
 using Infragistics.Portable.Input;
 using Infragistics.Controls.Toolbar;
-using Infragistics.Portable.Media.Transform2D;
-using Infragistics.Portable.TypeUtilities;
-using Infragistics.Portable.Components.UI.Input;
 namespace Infragistics.Controls
 {
 	/// <summary>

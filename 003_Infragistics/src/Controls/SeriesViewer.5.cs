@@ -36,11 +36,6 @@ namespace Infragistics.Controls
 			get { return (int)this.GetValue(ZoomTileCacheSizeProperty); }
 			set { this.SetValue(ZoomTileCacheSizeProperty, value); }
 		}
-		/// <summary>
-		/// Backing field for the effective cache size; it can be set only inside this class, apart
-		/// from direct field access.
-		/// </summary>
-		internal int _actualZoomTileCacheSize;
 		internal protected int ActualZoomTileCacheSize
 		{
 			get { return _actualZoomTileCacheSize; }
@@ -298,7 +293,6 @@ namespace Infragistics.Controls
 		/// Leaving the Dragging state for any other state triggers the drag-zoom end check. Setting
 		/// the same value does nothing at all.
 		/// </summary>
-		InteractionState _state;
 		internal InteractionState State
 		{
 			get { return _state; }

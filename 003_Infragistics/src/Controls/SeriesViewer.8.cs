@@ -1,12 +1,10 @@
 using System;
 using System.Linq;
 using Infragistics.Controls.Charts;
-using Infragistics.Platform;
 using Infragistics.Portable;
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.Data;
 using Infragistics.Portable.Components.UI;
-using Infragistics.Portable.CoreUtilities;
 using Infragistics.Portable.Graphics;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Runtime;
@@ -723,6 +721,27 @@ namespace Infragistics.Controls
         double IInternalLegendOwner.GetFontHeight()
         {
             return this.View.FontHeight;
+        }
+        #endregion
+
+        #region IDataLegendTarget Members
+
+        void IDataLegendTarget.AttachDataLegend(IDataLegend legend)
+        {
+            if (legend != null && !_dataLegends.Contains(legend))
+            {
+                _dataLegends.Add(legend);
+            }
+        }
+
+        void IDataLegendTarget.DetachDataLegend(IDataLegend legend)
+        {
+            _dataLegends.Remove(legend);
+        }
+
+        IDataLegendSeries[] IDataLegendTarget.GetDataLegendSeries()
+        {
+            return this.Series.OfType<IDataLegendSeries>().ToArray();
         }
         #endregion
         #endregion Internal Members

@@ -1,15 +1,12 @@
 using Infragistics.Controls;
-using Infragistics.Controls.Chart;
 using Infragistics.Controls.Charts;
 using Infragistics.Controls.Charts.Util;
 using Infragistics.Portable.Runtime;
 using Infragistics.Shared;
-using Infragistics.Portable.Util;
 using Infragistics.Portable.Primitives;
 using Infragistics.Portable.Rendering;
 using System;
 using System.Linq;
-using Infragistics.Portable.Runtime.Adapters.Shared;
 
 namespace Infragistics.Controls
 {

@@ -1,4 +1,3 @@
-using Infragistics.Controls.Theming.Implementation;
 using Infragistics.Portable;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Graphics.Media;

@@ -6,7 +6,6 @@ using Infragistics.Portable.Rendering;
 using Infragistics.Controls;
 using Infragistics.Portable.Graphics.Shapes;
 using Infragistics.Portable.Runtime;
-using Infragistics.Portable.Algorithms;
 
 
 

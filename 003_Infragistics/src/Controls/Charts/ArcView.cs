@@ -1,34 +1,12 @@
-using Infragistics.Portable.Components.Primitives;
 using Infragistics.Portable.Graphics;
 using System.Windows;
-using Infragistics.Rendering;
-using Infragistics.Canvas;
 using Infragistics.Portable.Components.UI;
-using Infragistics.Canvas.Clipping;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Collections;
-using Infragistics.Canvas.Shapes;
-using Infragistics.Canvas.Text;
 using Infragistics.Portable;
 using Infragistics;
-using Infragistics.Portable.Services;
 using Infragistics.Portable.DataBinding;
-using Infragistics.UI;
-using Infragistics.Portable.Components.Editors;
-using Infragistics.Portable.Coordinates;
-using Infragistics.Portable.Factories;
-using Infragistics.Portable.Components.Virtualization;
-using Infragistics.UI.DataModel;
-using Infragistics.UI.Rendering;
-using Infragistics.Portable.Components.Primitives.Interactions;
-using Infragistics.Portable.Graphics.Imaging;
-using Infragistics.Series;
-using Polygon = Infragistics.Canvas.Shapes.Polygon;
-using Ellipse = Infragistics.Portable.Graphics.Ellipse;
-using Color = Infragistics.Portable.Graphics.Color;
-using Rectangle = Infragistics.Canvas.Shapes.Rectangle;
 using Infragistics.Portable.Graphics.Shapes;
-using Infragistics.Portable.Graphics.Shapes.Text;
 
 namespace Infragistics.Controls.Charts
 {

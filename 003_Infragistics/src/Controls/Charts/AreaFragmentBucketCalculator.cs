@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Infragistics.Portable.Render.Charts.Visualization;
 
 namespace Infragistics.Controls.Charts
 {

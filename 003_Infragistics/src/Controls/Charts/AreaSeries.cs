@@ -9,11 +9,9 @@ using Infragistics.Portable.Runtime;
 using Infragistics.Portable.Graphics.Shapes;
 using Infragistics.Portable.Graphics.Transformations;
 using Infragistics.Portable;
-using Infragistics.Portable.WidgetImpl;
 using System;
 using System.Linq;
 using Infragistics.Controls.Charts.Util;	
-using Infragistics.Controls.Charts.Resources.Text;	
 
 namespace Infragistics.Controls.Charts
 {

@@ -7,17 +7,10 @@ using Infragistics.Portable.Runtime;
 
 
 using Infragistics.Portable.Graphics.Media;
-using Infragistics.Controls.Layouts;
 using Infragistics.Portable.Graphics;
-using Infragistics.Portable.Graphics.Routing;
-using Infragistics.Portable.Components.Animation;
-using Infragistics.Portable.DataSources.Interfaces;
 using Infragistics.Portable.DataSources;
-using Infragistics.Portable.Components.Events;
 using Infragistics.Portable.Components;
-using Infragistics.Portable.Components.UI.Events;
 using Infragistics.Portable.Components.UI;
-using Infragistics.Portable.Components.Description;
 using Infragistics.Portable.Components.Rendering;
 
 namespace Infragistics.Controls.Charts

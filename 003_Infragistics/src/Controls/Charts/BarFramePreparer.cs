@@ -3,9 +3,6 @@ using System;
 using System.Collections.Generic;
 using Infragistics.Controls.Charts.Util;
 
-using Infragistics.PlatformServices;
-using Infragistics.Utilities;
-using rounding = Infragistics.Controls.Charts.Util.MathUtility;
 using Infragistics.Portable.Runtime;
 using Infragistics.Portable.Controls.Charts.Util;
 namespace Infragistics.Controls.Charts

@@ -1,6 +1,5 @@
 using System;
 using Infragistics.Portable;
-using Infragistics.Portable.Components.Graphics.Internal;
 using Infragistics.Portable.Runtime;
 using Infragistics;
 

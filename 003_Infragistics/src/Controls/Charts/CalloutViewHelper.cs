@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Infragistics.Controls.Interactions;
 using Infragistics.Collections;
 using Infragistics.Controls.Charts.Util;
 using Infragistics.Portable.Graphics;

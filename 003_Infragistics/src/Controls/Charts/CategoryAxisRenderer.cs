@@ -3,7 +3,6 @@ using Infragistics.Controls.Charts.Util;
 using Infragistics.Portable;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Runtime;
-using Infragistics.Portable.Graphics.Text;
 using Infragistics.Portable.Graphics;
 
 

@@ -1,7 +1,6 @@
 using Infragistics.Controls.Charts.Util;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Graphics;
-using Infragistics.Portable.Graphics.Text;
 
 namespace Infragistics.Controls.Charts
 {

@@ -14,7 +14,6 @@ using Infragistics.Controls.Charts;
 using Infragistics.Controls.Charts.Util;
 using Infragistics.Portable.Components;
 using Infragistics.Win.DataVisualization.DataAdapters;
-using Infragistics.Win.DataVisualization.DataAdapters.Rules;
 using Infragistics.Controls.Charts.Itemized;
 namespace Infragistics.Controls.Charts
 {

@@ -5,7 +5,6 @@ using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Graphics;
 using Infragistics.Portable.Graphics.Shapes;
-using Infragistics.Portable.LicenseManagementWrapper;
 using Infragistics.Portable.Runtime;
 
 #endregion

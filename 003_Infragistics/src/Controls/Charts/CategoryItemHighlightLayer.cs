@@ -3,13 +3,11 @@ using Infragistics.Portable;
 using Infragistics.Portable.Collections;
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.Data;
-using Infragistics.Portable.Components.Main;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Graphics.Core;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Graphics.Shapes;
 using Infragistics.Portable.Runtime;
-using Infragistics.Portable.Services;
 using P = Infragistics.Portable.Components.UI;
 
 namespace Infragistics.Controls.Charts

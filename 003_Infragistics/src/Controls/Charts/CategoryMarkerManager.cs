@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Events;
-using Infragistics.Portable.Data;
 using Infragistics.Portable;
-using Infragistics.Utility;
 using Infragistics.Portable.Components;
 
 namespace Infragistics.Controls.Charts

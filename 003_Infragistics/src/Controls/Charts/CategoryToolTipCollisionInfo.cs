@@ -1,6 +1,5 @@
 using System;
 using Strings = System.String;
-using RectStruct = Infragistics.Portable.Rectangle;
 using System.Windows;
 using Infragistics.Portable;
 

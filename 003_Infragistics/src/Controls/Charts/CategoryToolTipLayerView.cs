@@ -4,14 +4,10 @@ using System.Linq;
 
 #region Infragistics References
 
-using StyleSetter = Infragistics.Portable.Components.Style.StyleSetter<object>;
 
 
 using Color = Infragistics.Portable.Graphics.Media.Color;
-using FontWeight = Infragistics.Portable.Components.UI.FontWeight;
-using FontStyle = Infragistics.Portable.Components.UI.FontStyle;
 using TextTrimming = Infragistics.Portable.Components.UI.TextTrimming;
-using Margin = Infragistics.Portable.Components.UI.Thickness;
 using CustomContent = Infragistics.Portable.CustomContent;
 
 #endregion // Infragistics References

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using Strings = System.String;
-using RectStruct = Infragistics.Portable.Rectangle;
 using System.Windows;
 using Infragistics.Portable;
 

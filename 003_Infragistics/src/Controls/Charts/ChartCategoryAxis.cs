@@ -5,6 +5,7 @@ using Infragistics.Portable.DataBinding;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Graphics;
 using Infragistics.Portable.Collections;
+using InterpolationMode = Infragistics.Portable.InterpolationMode;
 
 namespace Infragistics.Controls.Charts
 {

@@ -10,15 +10,9 @@ using Infragistics.Controls.Charts;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.Rendering;
-using Infragistics.Portable.Framework;
 using FrameworkElement = Infragistics.Portable.Components.UI.FrameworkElement;
-using Line = Infragistics.Portable.Components.UI.Line;
-using Path = Infragistics.Portable.Components.UI.Path;
 using Infragistics.Portable.Graphics.Media;
-using Infragistics.Portable.Components.Layout;
 using Infragistics.Portable.Graphics;
-using Infragistics.Controls.NativeShims;
-using Coordinates = Infragistics.Portable.Coordinates;
 using Infragistics.Portable.Graphics.Primitives;
 using InterpolationMode = Infragistics.Portable.InterpolationMode;
 

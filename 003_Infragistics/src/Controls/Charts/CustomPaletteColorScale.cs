@@ -7,17 +7,11 @@ namespace Infragistics.Controls.Charts {
 	using Infragistics.Portable.Runtime;
 	using Infragistics.Portable.Input;
     using Infragistics.Portable;
-    using Infragistics.Portable.Printing;
     using Infragistics.Portable.Graphics;
     using Infragistics.Portable.Components;
-    using Infragistics.Portable.Components.Media;
     using Infragistics.Portable.Components.UI;
-    using Infragistics.Portable.Components.UI.Events;
-    using Infragistics.Portable.Components.UI.Panels;
     using Infragistics.Portable.Components.UI.Primitives;
-    using Infragistics.Portable.Components.UI.Primitives.ComponentModel;
     using Infragistics.Portable.Components.UI.Utilities;
-    using Infragistics.Shared.Serialization;
     using Infragistics;
 
     /// <summary>

@@ -1,8 +1,5 @@
 using Infragistics.Portable.Graphics;
 using Infragistics.Portable.Components;
-using Infragistics.Portable.Graphics.Text;
-using Infragistics.Portable.CalcEngine.ExcelFormula;
-using Infragistics.Portable.Events.Primitives;
 
 namespace Infragistics.Controls.Charts
 {

@@ -1,7 +1,6 @@
 using Infragistics.Portable.Runtime;
 using Infragistics.Portable;
 using Infragistics.Portable.Component;
-using Infragistics.Drawing;
 using System.Collections.Generic;
 using Infragistics.Collections;
 using System.ComponentModel;
@@ -19,10 +18,6 @@ using Infragistics.Controls.Charts.DataAdapters.Implementation;
 using Infragistics.Controls.Charts.Util;
 using Infragistics.Controls.Charts.Trendlines;
 using Infragistics.Controls.Charts.Components;
-using DataColumn = Infragistics.Portable.Data.Types.DataColumn; 
-using DataRow = Infragistics.Portable.Data.Types.DataRow; 
-using DataTable = Infragistics.Portable.Data.Types.DataTable; 
-using SignificantDigitsRoundingMode = Infragistics.Shared.SignificantDigitsRoundingMode; 
 namespace Infragistics.Controls.Charts
 {
     /// <summary>

@@ -12,13 +12,10 @@ using Infragistics.Win.DataVisualization.DataSource;
 using Infragistics.Controls.Charts.Util;
 using Infragistics.Portable.Collections;
 using Infragistics.Portable.Graphics.Media;
-using Infragistics.Windows.DataVisualization;
 using Infragistics.Controls.Charts.MassVectorCharts;
-using Infragistics.Windows.DataVisualization.Primitives;
 using Infragistics.Controls.Charts.DataAdapters;
 using Infragistics.Controls.Toolbar;
 using Infragistics.Portable.Collections.Syncable;
-using Infragistics.Script.Extensions;
 using AppearingCellClippingMode = Infragistics.Controls.Charts.AppearingCellClippingType;
 
 namespace Infragistics.Controls.Charts {

@@ -8,8 +8,6 @@ using System.Linq;
 using Infragistics.Portable.Graphics;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable;
-using Infragistics.DataVisualization;
-using Infragistics.Controls.PortableDataVisualization;
 using Infragistics.Controls.Charts;
 
 namespace Infragistics.Controls.Charts

@@ -3,12 +3,9 @@ using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.ComponentModel;
 using Infragistics.Portable.Controls;
 using Infragistics.Portable.Components.Data;
-using Infragistics.Portable.Components.Drawing;
-using Infragistics.Portable.Components.Windows;
 using Infragistics.Portable.Components.Shapes;
 using Infragistics.Portable.Runtime;
 using System.Collections.Generic;
-using Infragistics.Portable.Helpers;
 
 namespace Infragistics.Controls.Charts
 {

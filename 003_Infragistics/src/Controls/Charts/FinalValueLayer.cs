@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Infragistics.Portable;
 using Infragistics.Portable.Runtime;
 using Infragistics.Portable.Components;
-using Infragistics.Portable.ComponentModel;
 using Infragistics.Portable.Graphics;
 using Infragistics.Portable.Graphics.Media;
 
@@ -489,7 +488,7 @@ namespace Infragistics.Controls.Charts
 			FinalValueSelectionMode selectionMode = this.FinalValueSelectionMode;
 			// None does not suppress the label here. It is handled the same as FinalVisible, so a
 			// position is still computed.
-			if (selectionMode == FinalValueSelectionMode.None)
+			if (selectionMode == FinalValueSelectionMode.Auto)
 				selectionMode = FinalValueSelectionMode.FinalVisible;
 
 			var useInterpolation = false;

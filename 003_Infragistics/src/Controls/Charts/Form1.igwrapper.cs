@@ -6,12 +6,9 @@ using System.Windows.Forms;
 
 using Infragistics.Controls.Charts;
 using Infragistics.Win.DataVisualization;
-using Infragistics.Portable.Components.Collections;
-using Infragistics.WinForms.DataVisualization.Localization;
 using IGCommon = Infragistics.Win.DataVisualization;
 using UserControl = Infragistics.Portable.Components.UI.UserControl;
 using Infragistics.Controls.Charts.Util;
-using Infragistics.Win.DataVisualization.OptionsSchema;
 
 namespace Infragistics.Controls.Charts
 {

@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
-using Infragistics.Portable.DataSources.Management;
 using System.Windows;
 using Infragistics.Portable.Graphics.Shapes;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Graphics;
-using Infragistics.Portable.Graphics.Text;
 
 namespace Infragistics.Controls.Charts
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Windows;
-using Infragistics.DataVisualization;
 using Infragistics.Portable.Components;
-using Infragistics.Portable.Components.DataVisualization.Charts;
 using Infragistics.Portable.Components.ComponentModel;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Runtime;

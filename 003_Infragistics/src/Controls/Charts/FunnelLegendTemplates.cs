@@ -3,7 +3,6 @@ using Infragistics.Portable.Components.Data;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Graphics.Shapes;
-using Infragistics.Portable.Graphics.Text;
 
 namespace Infragistics.Controls.Charts
 {

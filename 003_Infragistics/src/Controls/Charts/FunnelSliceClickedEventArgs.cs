@@ -4,9 +4,7 @@ using Infragistics.Portable.Components.ComponentModel;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Graphics;
 using Infragistics.Portable.Graphics.Media;
-using Infragistics.Portable.Graphics.Text;
 using Infragistics.Portable.Runtime;
-using Infragistics.Primitives;
 using ColorUtil = Infragistics.Portable.Graphics.Media.ColorUtil;
 
 #pragma warning disable

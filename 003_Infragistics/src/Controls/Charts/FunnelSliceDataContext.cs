@@ -1,5 +1,4 @@
 using Infragistics;
-using Infragistics.DataVisualization;
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Graphics;

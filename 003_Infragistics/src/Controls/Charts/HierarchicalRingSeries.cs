@@ -1,10 +1,7 @@
-using Infragistics.Greatqueue;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using Infragistics.Portable.Components;
-using Infragistics.Portable.Components.DataVisualization.Charts;
-using Infragistics.Portable.Components.DataVisualization.Charts.PropertyUpdated;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Runtime;
@@ -13,7 +10,6 @@ using System.Windows;
 using System.Xml.Linq;
 using Infragistics.Controls.Charts;
 using Infragistics.Portable.Components.ComponentModel;
-using Infragistics.Portable.Components.DataVisualization.Charts.PropertyUpdated.Infrastructure;
 
 #pragma warning disable
 namespace Infragistics.Controls.Charts

@@ -6,7 +6,6 @@ using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Graphics;
 using Infragistics.Portable.Graphics.Shapes;
-using Infragistics.Portable.Util;
 
 namespace Infragistics.Controls.Charts
 {

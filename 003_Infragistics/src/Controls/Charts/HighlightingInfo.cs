@@ -1,5 +1,4 @@
 using System;
-using IGResources = Infragistics.Portable.Runtime.Resources;
 
 namespace Infragistics.Controls.Charts
 {

@@ -4,8 +4,6 @@ using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.ComponentModel;
 using Infragistics.Portable.Controls;
 using Infragistics.Portable.Components.Data;
-using Infragistics.Portable.Components.Drawing;
-using Infragistics.Portable.Components.Windows;
 using Infragistics.Portable.Components.Shapes;
 
 namespace Infragistics.Controls.Charts

@@ -55,7 +55,7 @@ namespace Infragistics.Controls.Charts
 		/// Returns the calculation strategy.
 		/// </summary>
 		/// <value>The calculation strategy.</value>
-		protected override Infragistics.Controls.Charts.CalculationStrategies.IndicatorCalculationStrategy CalculationStrategy
+		protected override Infragistics.Controls.Charts.IndicatorCalculationStrategy CalculationStrategy
 		{
 			get
 			{

@@ -25,7 +25,7 @@ namespace Infragistics.Controls.Charts
 		internal ItemLegend ItemModel { get; set; }
 		#endregion // Properties
 
-		internal override void OnInit()
+		internal protected override void OnInit()
 		{
 			base.OnInit();
 		}

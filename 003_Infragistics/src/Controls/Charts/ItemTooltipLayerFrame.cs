@@ -2,9 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 #region Infragistics Namespaces
 using Point = Infragistics.Portable.Point;
-using TextBlock = Infragistics.Portable.Controls.TextBlock;
 using HorizontalAlignment = Infragistics.Portable.Components.UI.HorizontalAlignment;
-using FontWeight = Infragistics.Portable.Components.UI.FontWeight;
 using InterpolationUtil = Infragistics.Portable.Controls.InterpolationUtil;
 using InterpolationMode = Infragistics.Portable.InterpolationMode;
 #endregion

@@ -4,7 +4,6 @@ namespace Infragistics.Controls.Charts
     using Infragistics.Portable;
 
 #if !SILVERLIGHT
-    using Keyboard = Infragistics.Portable.Input.Keyboard;
 #else
     using Keyboard = System.Windows.Input.Keyboard;
 #endif

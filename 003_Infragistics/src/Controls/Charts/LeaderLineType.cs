@@ -5,7 +5,6 @@ namespace Infragistics.Controls.Charts
 
 #if !SILVERLIGHT
     using Infragistics.Portable.Graphics.Shapes;
-    using Infragistics.WM;
 #endif
 
     /// <summary>

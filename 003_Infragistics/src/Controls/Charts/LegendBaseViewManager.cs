@@ -5,7 +5,6 @@ using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Components;
 using Infragistics.Portable;
 using System.Windows.Forms;
-using Point = Infragistics.Portable.Graphics.Point;
 using Infragistics.Controls.Charts.Util;
 using Ext = Infragistics.Controls.Charts;
 using Infragistics.Portable.Delegates;

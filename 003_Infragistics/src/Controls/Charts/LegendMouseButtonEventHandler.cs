@@ -4,7 +4,6 @@ namespace Infragistics.Controls.Charts
     using Infragistics.Portable.Runtime;
 
 #if !SILVERLIGHT
-    using Keyboard = Infragistics.Portable.Input.Keyboard;
 #else
     using System.Windows.Input;
 #endif

@@ -9,12 +9,7 @@ namespace Infragistics.Controls.Charts
 	using Infragistics.Portable.Graphics.Media;
 	using Infragistics.Portable.Graphics.Shapes;
 	using Infragistics.Portable.Primitives;
-	using Infragistics.Runtime;
-	using Animation = Infragistics.Portable.Primitives.Animation;
-	using Color = Infragistics.Portable.Graphics.Color;
-	using AnimationDirection = Infragistics.Portable.Components.Primitives.AnimationDirection;
 	using PortableRect = Infragistics.Portable.Rect;
-	using AnimationStateChangedEventArgs = Infragistics.Portable.Components.Primitives.AnimationStateChangedEventArgs;
 	using LinearGradientBrush = Infragistics.Portable.Graphics.Media.LinearGradientBrush;
 	using GradientStop = Infragistics.Portable.Graphics.Media.GradientStop;
 

@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
-using Infragistics.Portable.Data;
 using Infragistics.Portable;
 using Infragistics.Portable.Runtime;
-using Infragistics.Utility;
 
 namespace Infragistics.Controls.Charts
 {

@@ -4,7 +4,6 @@ using Infragistics.Portable;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Runtime;
 using Infragistics.Portable.Graphics;
-using Infragistics.Portable.Graphics.Text;
 
 namespace Infragistics.Controls.Charts
 {

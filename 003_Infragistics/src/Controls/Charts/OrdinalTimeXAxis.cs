@@ -5,7 +5,6 @@ using Infragistics.Portable;
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Runtime;
 using System.Collections;
-using Infragistics.Portable.Collections.Specialized;
 using Infragistics.Controls.Charts.Util;
 
 namespace Infragistics.Controls.Charts

@@ -5,7 +5,6 @@ using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Graphics.Shapes;
 using Infragistics.Portable.Runtime;
-using Infragistics.Portable.FastReflection;
 using Infragistics.Portable.Components.UI.Controls;
 using Infragistics.Portable.Components.Data;
 

@@ -4,7 +4,6 @@ namespace Infragistics.Controls.Charts
 	using System.Collections.Generic;
 	using System.Linq;
 	using Infragistics.Portable.Components;
-	using Infragistics.Runtime;
 
 	/// <summary>
 	/// Fixed sample data of five items whose values sum to 41. "Item C" (15) is the largest slice,

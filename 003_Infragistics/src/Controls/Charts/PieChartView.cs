@@ -8,18 +8,11 @@ namespace Infragistics.Controls.Charts
 	using System.Collections.ObjectModel;
 	using Infragistics.Portable.Graphics.Shapes;
 	using Infragistics.Portable.Components.UI.Controls;
-	using Infragistics.Portable.Components.UI.Controls.Internal;
-	using SwayType = Infragistics.Controls.Charts.Util.SwayType;
 	using Infragistics.Controls.Charts.Util;
 	using Infragistics.Portable.Components;
 	using Infragistics.Portable.Graphics;
 	using Infragistics.Portable.Components.UI;
 	using Infragistics.Portable.Graphics.Media;
-	using Animation = Infragistics.Portable.Primitives.Animation;
-	using AnimationSelectionType = Infragistics.Portable.Primitives.AnimationSelectionType;
-	using AnimationType = Infragistics.Portable.Primitives.AnimationType;
-	using AnimationDirection = Portable.Components.Primitives.AnimationDirection;
-	using EasingFunctions = Portable.Components.Primitives.EasingFunctions;
 
     /// <summary>
     /// Maps slices to the owning chart's selection in three modes. An others slice stands for an

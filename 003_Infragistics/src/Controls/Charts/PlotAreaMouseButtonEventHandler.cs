@@ -1,6 +1,5 @@
 using Infragistics.Portable.Runtime;
 using Infragistics.Portable.Input;
-using Keyboard = Infragistics.Portable.Input.Keyboard;
 
 namespace Infragistics.Controls.Charts
 {

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.UI;
-using Infragistics.Portable.Components.UI.Rendering;
 using Infragistics.Portable.Graphics;
-using Infragistics.Portable.Graphics.Text;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable;
 using Infragistics.Portable.Controls.Charts;
@@ -11,8 +9,6 @@ using Infragistics.Controls.Charts.Services;
 using Infragistics.Portable.Shared;
 using Infragistics.Portable.Graphics.Shapes;
 using Infragistics.Portable.Runtime;
-using CoreUtilities = Infragistics.Portable.Extensions.CoreUtilities;
-using PolarExtensions = Infragistics.Portable.Extensions;
 
 namespace Infragistics.Controls.Charts
 {

@@ -8,27 +8,15 @@ using Infragistics.Portable;
 using Infragistics.Portable.Controls.Charts;
 using Infragistics.Controls.Charts.Services;
 using Infragistics.Portable.Shared;
-using Infragistics.Portable.Components.Calc;
-using Infragistics.Portable.Components.UI.Rendering;
 using Infragistics.Portable.Components.UI;
-using Infragistics.Stylers;
-using Infragistics.Portable.Renderers;
-using Infragistics.Portable.Services;
-using Infragistics.Portable.Core;
 using Infragistics.Portable.Events;
-using Infragistics.Portable.Services.Rendering;
 
 
-using PolarExtensions = Infragistics.Portable.Extensions;
 using Infragistics.Portable.Runtime;
 
 using Infragistics.Portable.Controls.Charts.Util;
-using CoreUtilities = Infragistics.Portable.Extensions.CoreUtilities;
 using Infragistics.Portable.DataSources;
 using Infragistics.Portable.Collections;
-using Infragistics.Portable.DataSources.SelfDescribing;
-using Infragistics.Portable.DataSources.Schema;
-using IRenderingContext = Infragistics.Controls.Charts.Services.IRenderingContext;
 
 namespace Infragistics.Controls.Charts
 {

@@ -2,7 +2,6 @@ using Infragistics.Portable.Controls.Charts.Util;
 
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Graphics;
-using Infragistics.Portable.Style;
 using Infragistics.Portable;
 using Infragistics.Portable.Controls.Charts;
 using Infragistics.Controls.Charts.Services;
@@ -10,7 +9,6 @@ using Infragistics.Portable.Shared;
 using Infragistics.Portable.Collections;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Runtime;
-using CoreUtilities = Infragistics.Portable.Extensions.CoreUtilities;
 
 namespace Infragistics.Controls.Charts
 {

@@ -1,7 +1,6 @@
 using Infragistics.Portable.Controls.Charts.Util;
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.UI;
-using Infragistics.Portable.Components.UI.Rendering;
 using Infragistics.Portable.Graphics;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Graphics.Shapes;
@@ -10,8 +9,6 @@ using Infragistics.Portable.Controls.Charts;
 using Infragistics.Controls.Charts.Services;
 using Infragistics.Portable.Shared;
 using Infragistics.Portable.Runtime;
-using CoreUtilities = Infragistics.Portable.Extensions.CoreUtilities;
-using PolarExtensions = Infragistics.Portable.Extensions;
 using System.Collections.Generic;
 
 namespace Infragistics.Controls.Charts

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using Infragistics.Portable.Runtime;
-using Infragistics.Portable.Core;
 
 namespace Infragistics.Controls.Charts
 {

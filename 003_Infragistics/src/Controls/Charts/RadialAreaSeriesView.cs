@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Infragistics.Portable;
 using Infragistics.Shared;
 using Infragistics.Portable.Graphics.Shapes;
-using Infragistics.Portable.Graphics.Media.Animation;
 using Infragistics.Portable.Runtime;
 using Infragistics.Portable.Shared;
 

@@ -6,10 +6,7 @@ using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Graphics;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Graphics.Shapes;
-using Infragistics.Portable.Graphics.Text;
-using Infragistics.Portable.Licensing;
 using Infragistics.Portable.Runtime;
-using Infragistics.Portable.Util;
 
 namespace Infragistics.Controls.Charts
 {

@@ -4,7 +4,6 @@ using Infragistics.Portable.Graphics;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Graphics.Shapes;
 using Infragistics.Portable.Runtime;
-using Infragistics.Portable.Util;
 
 namespace Infragistics.Controls.Charts
 {

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using Infragistics.Portable;
 using Infragistics.Portable.Components.UI;
-using Infragistics.Portable.Components.Primitives;
-using Infragistics.Series;
 
 namespace Infragistics.Controls.Charts
 {

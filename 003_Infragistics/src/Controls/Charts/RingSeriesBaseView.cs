@@ -6,19 +6,8 @@ using Infragistics.Portable.Graphics;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Shared;
 using Infragistics.Portable.Components.Data;
-using Infragistics.Portable.Components.Primitives.Interface;
-using Infragistics.Canvas.Clipping;
-using Infragistics.Portable.Graphics.Shapes.Text;
-using Infragistics.Canvas;
-using Infragistics.Portable.LayoutEngine;
-using Infragistics.Portable.Services.Primitives;
 using Infragistics.Portable.Graphics.Shapes;
 using Infragistics.Portable.DataBinding;
-using Infragistics.Rendering;
-using Infragistics.Dependencies;
-using Infragistics.Canvas.Common;
-using Infragistics.Portable.Services;
-using Infragistics.Series;
 
 namespace Infragistics.Controls.Charts
 {

@@ -7,8 +7,6 @@ using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Primitives;
 using Infragistics.Portable.Runtime;
 using Infragistics.Portable.Graphics.Media;
-using Infragistics.Win.Portable.Core;
-using Infragistics.Portable.Menus;
 using System.Linq;
 using Infragistics.Portable.Events;
 using Infragistics.Portable.Collections;

@@ -1,16 +1,6 @@
 using System.Linq;
-using Infragistics.Portable.Render.Charts.Painters;
-using Infragistics.Portable.Render.Charts.Visualization;
-using VisualModelBase = Infragistics.Portable.Render.Charts.Visualization.VisualModelBase;
 using Infragistics.Portable.Graphics.Shapes;
-using Infragistics.Portable.Render.Charts;
 using Infragistics.Portable.Graphics;
-using Infragistics.Utility;
-using Infragistics.Portable.Render;
-using Infragistics.Portable.Render.Charts.Painters.Media;
-using Infragistics.Portable.Render.Charts.Painters.Shapes;
-using Infragistics.Portable.Graphics.Transformation;
-using Point = Infragistics.Portable.Graphics.Point;
 
 namespace Infragistics.Controls.Charts
 {

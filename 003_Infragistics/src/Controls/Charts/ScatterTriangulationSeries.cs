@@ -4,15 +4,9 @@ using System.Collections.Generic;
 using System.Linq;
 using Infragistics.Collections;
 using Infragistics.Portable.Components;
-using Infragistics.Portable.Core.Utilities;
 using Infragistics.Portable.Core.Collections;using Infragistics.Portable;
 using Infragistics.Portable.Runtime;
 using Infragistics.Portable.Rendering;
-using Infragistics.Portable.Media.Animation.Core;
-using Infragistics.Portable.Media;
-using Ig.Graphics;
-using Infragistics.Portable.Rendering.Graphics;
-using Infragistics.Portable.Rendering.Xaml;
 
 
 

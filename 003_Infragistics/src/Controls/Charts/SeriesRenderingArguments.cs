@@ -3,7 +3,6 @@ using Infragistics.Portable;
 using Infragistics.Portable.Collections;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Components;
-using Infragistics.Portable.Data;
 
 namespace Infragistics.Controls.Charts
 {

@@ -3,7 +3,6 @@ using System.Windows;
 using AppStyling = Infragistics.Controls.AppStyling.LiveTile.Charts;
 #elif !MIGRATION
 using System.Drawing;
-using Brushes = Infragistics.Drawing.Brushes;
 using Infragistics.Shared;
 #endif
 

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using Infragistics.Portable;
 using Infragistics.Portable.Graphics;
 using Infragistics.Portable.Graphics.Media;
-using Infragistics.Portable.Hosting.Imaging;
 using Infragistics.Portable.Runtime;
 
 namespace Infragistics.Controls.Charts

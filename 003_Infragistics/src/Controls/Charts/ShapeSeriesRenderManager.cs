@@ -1,4 +1,3 @@
-using Infragistics.Portable.Components.UI.ComponentStyling;
 using Infragistics.Portable.Graphics.Shapes;
 using Infragistics.Portable;
 using Infragistics.Portable.Graphics.Primitives;

@@ -1,6 +1,4 @@
-using Infragistics.PlatformServices;
 
-using Infragistics.Graphics2D;
 using Point = Infragistics.Portable.Point;
 
 namespace Infragistics.Controls.Charts

@@ -1,14 +1,11 @@
 using Infragistics.Controls.Charts.Util;
 
 
-using Infragistics.PlatformServices;
 
-using Infragistics.Graphics2D;
 using Infragistics.Portable.Graphics.Media;
 using Color = Infragistics.Portable.Graphics.Media.Color;
 using Rect = Infragistics.Portable.Rect;  
 using Point = Infragistics.Portable.Point;
-using Factory = Infragistics.PlatformServices.Factory;
 
 namespace Infragistics.Controls.Charts
 {

@@ -1,4 +1,3 @@
-using Infragistics.PlatformServices;
 
 namespace Infragistics.Controls.Charts
 {

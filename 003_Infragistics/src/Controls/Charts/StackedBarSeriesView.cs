@@ -1,8 +1,6 @@
 using Infragistics.Controls.Charts.Util;
 
-using Infragistics.PlatformServices;
 
-using Infragistics.Graphics2D;
 using Infragistics.Portable.Runtime;
 using Rect = Infragistics.Portable.Rect;  
 using Point = Infragistics.Portable.Point;

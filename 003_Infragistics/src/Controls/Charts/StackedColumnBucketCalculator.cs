@@ -1,8 +1,5 @@
 using System;
 using System.Linq;
-using Infragistics.Portable.Render.Charts.Painters;
-using Infragistics.Portable.Render.Charts.Painters.Shapes;
-using Infragistics.Portable.Render.Charts.Visualization;
 
 namespace Infragistics.Controls.Charts
 {

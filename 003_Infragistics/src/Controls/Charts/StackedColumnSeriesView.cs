@@ -1,8 +1,5 @@
-using Infragistics.PlatformServices;
 
-using Infragistics.Graphics2D;
 using Color = Infragistics.Portable.Graphics.Media.Color;
-using LinearGradientStop = Infragistics.Portable.Graphics.Media.LinearGradientStop;
 using Point = Infragistics.Portable.Point;
 using Rect = Infragistics.Portable.Rect;
 

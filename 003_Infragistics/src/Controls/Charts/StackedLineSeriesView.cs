@@ -1,10 +1,7 @@
 using Infragistics.Controls.Charts.Util;
 
 
-using Infragistics.PlatformServices;
 
-using Infragistics.Graphics2D;
-using Factory = Infragistics.PlatformServices.Factory;
 using Rect = Infragistics.Portable.Rect;  
 using Point = Infragistics.Portable.Point;
 namespace Infragistics.Controls.Charts

@@ -1,9 +1,7 @@
 using Infragistics.Controls.Charts.Util;
 
-using Infragistics.PlatformServices;
 using Rect = Infragistics.Portable.Rect;  
 using Point = Infragistics.Portable.Point;
-using Factory = Infragistics.PlatformServices.Factory;
 
 
 

@@ -1,7 +1,6 @@
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Runtime;
 using Infragistics.Controls.Charts.Util;
-using Infragistics.Portable.Services;
 
 namespace Infragistics.Controls.Charts
 {

@@ -1,7 +1,5 @@
 using System;
-using Infragistics.Graphics2D;
 using Infragistics.Controls.Charts.Util;
-using Infragistics.PlatformServices;
 
 namespace Infragistics.Controls.Charts
 {

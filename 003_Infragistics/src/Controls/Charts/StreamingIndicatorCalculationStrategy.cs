@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Infragistics.Portable.Core;
 using Infragistics.Portable.Charts;
 using Infragistics.Portable.Graphics;
 

@@ -11,10 +11,6 @@ namespace Infragistics.Controls.Charts
 
     using Infragistics.Portable.Components;
     using Infragistics.Shared;
-    using ExchangeGradientStop = Infragistics.Controls.Charts.ExchangeGradientStop;
-    using ExchangeGradientStopCollection = Infragistics.Controls.Charts.ExchangeGradientStopCollection;
-    using Infragistics.Portable.Services;
-    using Portable.DataVisualization.Works;
     using Infragistics.Portable.Runtime;
 
     #region SyncSettings, SyncSettingsConverter

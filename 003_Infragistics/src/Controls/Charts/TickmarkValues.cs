@@ -1,6 +1,5 @@
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.ComponentModel;
-using Infragistics.Portable.Components.ComponentModel.Internal;
 
 namespace Infragistics.Controls.Charts
 {

@@ -11,7 +11,6 @@ using Infragistics.Controls;
 using Infragistics.Portable.Runtime;
 using Infragistics.Portable.Components.ObjectModel;
 using Infragistics.Portable.Graphics.Core;
-using Infragistics.ComponentModel.Internal;
 using Infragistics.Controls.Charts.Internal;
 
 namespace Infragistics.Controls.Charts

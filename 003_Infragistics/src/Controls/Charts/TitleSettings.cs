@@ -4,8 +4,6 @@ using Infragistics.Shared;
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Runtime;
-using Infragistics.Shared.Serialization;
-using HriCollections = Infragistics.Portable.Core.Collections;
 
 namespace Infragistics.Controls.Charts
 {

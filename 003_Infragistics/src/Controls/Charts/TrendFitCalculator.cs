@@ -5,8 +5,6 @@ namespace Infragistics.Controls.Charts
 
     using Infragistics.Portable.Controls.Charts.Util;
     
-	using Infragistics.Portable.Services;
-    using Portable.DataVisualization.Works;
     using Infragistics.Portable.Runtime;
 
     internal class TrendResolutionParams

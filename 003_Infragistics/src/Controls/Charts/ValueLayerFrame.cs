@@ -3,7 +3,6 @@ namespace Infragistics.Controls.Charts
     using System.Collections.Generic;
 	using Infragistics.Portable;
     using Infragistics.Portable.Graphics.Media;
-	using Infragistics.Portable.Intervals;
     using System.ComponentModel;
 
 	[EditorBrowsable(EditorBrowsableState.Never)]

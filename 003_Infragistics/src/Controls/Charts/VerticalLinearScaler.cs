@@ -4,14 +4,11 @@ using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.ComponentModel;
 using Infragistics.Portable.Controls;
 using Infragistics.Portable.Components.Data;
-using Infragistics.Portable.Components.Drawing;
-using Infragistics.Portable.Components.Windows;
 using Infragistics.Portable.Components.Shapes;
 using System.Collections.Generic;
 
 namespace Infragistics.Controls.Charts
 {
-	using Infragistics.Portable.Helpers;
 	using Infragistics.Portable.Runtime;
 
 	/// <summary>

@@ -1,6 +1,5 @@
 using System;
 using Infragistics.Portable.Runtime;
-using Infragistics.Portable.Runtime.Serialization;
 using Infragistics.Portable;
 
 namespace Infragistics.Controls.Charts

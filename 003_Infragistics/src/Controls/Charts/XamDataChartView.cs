@@ -1,6 +1,5 @@
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Graphics;
-using Infragistics.Portable.Interactivity;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Graphics.Primitives;
 using Infragistics.Portable.Graphics.Shapes;

@@ -6,8 +6,6 @@ using System.Collections.Specialized;
 using System.Collections.Generic;
 using Infragistics.Portable.Runtime;
 using Infragistics;
-using Infragistics.Computations.IG;
-using Infragistics.Portable.Components.Paint;
 using System;
 using Infragistics.Win.DataVisualization;
 

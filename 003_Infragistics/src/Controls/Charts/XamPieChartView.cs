@@ -1,27 +1,17 @@
 using Infragistics.Controls.Charts.Services;
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.UI;
-using Infragistics.Portable.Components.UI.Rendering;
 using Infragistics.Portable.Events;
 using Infragistics.Portable.Graphics;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Graphics.Shapes;
-using Infragistics.Portable.Graphics.Text;
 using Infragistics.Portable;
 using Infragistics.Portable.Rendering;
-using Infragistics.Portable.Components.Calc;
 using Infragistics.Portable.Controls.Charts;
-using Infragistics.Portable.Services;
 using Infragistics.Portable.Controls.Charts.Util;
 using Infragistics.Portable.Collections;
 using Infragistics.Portable.DataSources;
-using Infragistics.Portable.DataSources.SelfDescribing;
-using Infragistics.Portable.DataSources.Schema;
 using Infragistics.Portable.Runtime;
-using CoreUtilities = Infragistics.Portable.Extensions.CoreUtilities;
-using Infragistics.Portable.Services.Rendering;
-using SpecialAttributes = Infragistics.Portable.Core.SpecialAttributes;
-using Material = Infragistics.Portable.Graphics.Media.Material;
 
 namespace Infragistics.Controls.Charts
 {

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using Infragistics.Controls.Charts;
 using Infragistics.Controls.Charts.Util;
-using Infragistics.Portable.Component.Messaging;
 namespace Infragistics.Win.DataVisualization
 {
 	/// <summary>

@@ -1,6 +1,5 @@
 using Infragistics.Controls.Charts;
 using Infragistics.Controls.Charts.Util;
-using Infragistics.Portable.Component.Messaging;
 namespace Infragistics.Win.DataVisualization
 {
     /// <summary>

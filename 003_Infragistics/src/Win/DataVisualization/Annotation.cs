@@ -4,7 +4,6 @@ using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Runtime;
 using System.ComponentModel;
 using Infragistics.Controls.Charts;
-using Infragistics.Serialization;
 using MCAxisAnnotation = Infragistics.Controls.Charts.AxisAnnotation;
 using MCAxisAnnotationCollection = Infragistics.Controls.Charts.AxisAnnotationCollection;
 using MCAxisRangeChangedEventArgs = Infragistics.Controls.Charts.AxisRangeChangedEventArgs;

@@ -1,19 +1,14 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using Infragistics.Text.Json;
 using Infragistics.Controls.Charts;
 using Infragistics.Collections;
 using Infragistics;
 using Infragistics.Controls;
 using Infragistics.Portable;
-using Infragistics.Portable.Text.Json;
 using Infragistics.Shared;
-using Infragistics.Common;
 using Infragistics.Portable.Runtime;
 using Infragistics.Portable.Component;
-using Infragistics.Portable.Runtime.Binding;
-using Infragistics.Shared.Serialization;
 using System.Resources;
 using System.Diagnostics.CodeAnalysis;
 

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Linq.Expressions;
 using Infragistics.Portable.Runtime;
-using IG;
 using IG_ = Infragistics.Controls.Charts;
 using System.ComponentModel;
 

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using Infragistics.Text.Json;
 using Infragistics.Controls.Charts;
 using Infragistics.Collections;
 using System.Diagnostics.CodeAnalysis;

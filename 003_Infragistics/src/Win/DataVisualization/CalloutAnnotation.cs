@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Drawing;
 using Infragistics.Portable;
-using Infragistics.Text.Json;
-using Infragistics.Portable.Text.Json;
 using Infragistics.Portable.Runtime;
 using Infragistics.Controls;
 using Infragistics.Collections;

@@ -1,8 +1,6 @@
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using Infragistics;
-using Infragistics.Text.Json;
-using Infragistics.Portable.Text.Json;
 using Infragistics.Portable.Runtime;
 using Infragistics.Controls;
 using Infragistics.Collections;

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using Infragistics.Controls.Charts;
 using Infragistics.Portable.Primitives;
-using Infragistics.Queries;
 using Infragistics.Portable.Runtime;
 
 namespace Infragistics.Win.DataVisualization

@@ -5,7 +5,6 @@ using Infragistics.Portable.Runtime;
 using Infragistics.Controls.Charts;
 
 using DrawingAlias = System.Drawing;
-using Infragistics.Portable.Graphics.Text;
 using Infragistics.Portable.Graphics.Media;
 
 namespace Infragistics.Win.DataVisualization

@@ -1,6 +1,7 @@
 using System.Windows;
 using Infragistics.Portable.Runtime;
 using System.ComponentModel;
+using Infragistics.Controls.Charts;
 
 namespace Infragistics.Win.DataVisualization
 {

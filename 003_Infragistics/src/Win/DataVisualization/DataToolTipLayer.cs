@@ -1,3 +1,5 @@
+using Infragistics.Controls.Charts;
+
 namespace Infragistics.Win.DataVisualization
 {
 	/// <summary>

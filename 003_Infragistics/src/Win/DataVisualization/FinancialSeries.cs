@@ -1,12 +1,9 @@
 using System;
-using com.infragistics.primitives;
 using System.ComponentModel;
 using Infragistics.Portable.Primitives;
 using Infragistics.Portable.Component.Model;
 using Infragistics.Portable.Component;
-using Infragistics.Win.DataVisualization.Design;
 using System.Windows.Forms;
-using Infragistics.Win.Collections.Design;
 using System.Drawing.Design;
 
 namespace Infragistics.Win.DataVisualization

@@ -2,8 +2,6 @@
 
 using Infragistics.Controls.Charts;
 using Infragistics.Portable;
-using Infragistics.UltraChart.Shared.Styles;
-using Infragistics.Win.DataVisualization.Utilities;
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;

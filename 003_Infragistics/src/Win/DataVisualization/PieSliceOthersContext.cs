@@ -3,7 +3,6 @@ using System.Collections;
 
 using Infragistics.Win.DataVisualization;
 using Infragistics.Controls.Charts;
-using Ignite.Framework.Toolbox.Framework;
 using Infragistics.Portable.Runtime;
 
 namespace Infragistics.Win.DataVisualization

@@ -3,7 +3,6 @@ using System.ComponentModel;
 
 using Infragistics.Win.DataVisualization;
 using Infragistics.Controls.Charts;
-using Ignite.Framework.Toolbox.ComponentModel;
 
 namespace Infragistics.Win.DataVisualization
 {

@@ -1,6 +1,5 @@
 using System; 
 using Infragistics.Controls.Charts ; 
-using Ignite.Framework.Toolbox.ComponentModel;
 using Infragistics.Portable.Runtime;
 
 namespace Infragistics.Win.DataVisualization

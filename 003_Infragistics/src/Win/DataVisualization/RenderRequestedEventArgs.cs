@@ -1,6 +1,5 @@
 using System; 
 using Infragistics.Controls.Charts ; 
-using Ignite.Framework.Toolbox.ComponentModel;
 
 namespace Infragistics.Win.DataVisualization
 {

@@ -2,15 +2,9 @@ using System;
 using System.ComponentModel;
 using Windows = System.Windows;
 using Controls = Infragistics.Controls;
-using Infragistics.Windows.Charts;
 using Infragistics.Controls.Charts;
 using System.ComponentModel.Design;
 using Infragistics.Portable.Runtime;
-using Infragistics.Windows.DataVisualization.Primitives;
-using Infragistics.Windows.DataVisualization;
-using Infragistics.Windows.Charts.Series.Interfaces;
-using Infragistics.Windows.Charts.Util;
-using Infragistics.Windows.Annotations;
 
 namespace Infragistics.Win.DataVisualization
 {

@@ -4,10 +4,10 @@ using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Windows.Input;
 using Infragistics.Controls.Charts;
+using Infragistics.Controls;
 using Infragistics.Controls.Toolbar;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Runtime;
-using Infragistics.Win.DataVisualization.Design;
 using Padding = System.Windows.Forms.Padding;
 
 namespace Infragistics.Win.DataVisualization
@@ -313,7 +313,7 @@ namespace Infragistics.Win.DataVisualization
 
         [LocalizedDescriptionAttribute("LD_SeriesViewer_P_DragModifier")]
         [LocalizedCategoryAttribute("LC_Behavior")]
-        public ModifierKeys DragModifier
+        public Infragistics.Portable.Input.ModifierKeys DragModifier
         {
             get { return _implementation.DragModifier; }
             set { _implementation.DragModifier = value; }
@@ -324,13 +324,13 @@ namespace Infragistics.Win.DataVisualization
         {
             // Control is the default drag modifier and Shift the default pan modifier; changing
             // either default means changing both the ShouldSerialize and the Reset method.
-            return this.DragModifier != ModifierKeys.Control;
+            return this.DragModifier != Infragistics.Portable.Input.ModifierKeys.Control;
         }
 
         [EditorBrowsable(EditorBrowsableState.Advanced)]
         public void ResetDragModifier()
         {
-            this.DragModifier = ModifierKeys.Control;
+            this.DragModifier = Infragistics.Portable.Input.ModifierKeys.Control;
         }
 
         [Browsable(false)]
@@ -851,7 +851,7 @@ namespace Infragistics.Win.DataVisualization
 
         [LocalizedDescriptionAttribute("LD_SeriesViewer_P_PanModifier")]
         [LocalizedCategoryAttribute("LC_Behavior")]
-        public ModifierKeys PanModifier
+        public Infragistics.Portable.Input.ModifierKeys PanModifier
         {
             get { return _implementation.PanModifier; }
             set { _implementation.PanModifier = value; }
@@ -860,13 +860,13 @@ namespace Infragistics.Win.DataVisualization
 
         protected bool ShouldSerializePanModifier()
         {
-            return this.PanModifier != ModifierKeys.Shift;
+            return this.PanModifier != Infragistics.Portable.Input.ModifierKeys.Shift;
         }
 
         [EditorBrowsable(EditorBrowsableState.Advanced)]
         public void ResetPanModifier()
         {
-            this.PanModifier = ModifierKeys.Shift;
+            this.PanModifier = Infragistics.Portable.Input.ModifierKeys.Shift;
         }
 
 

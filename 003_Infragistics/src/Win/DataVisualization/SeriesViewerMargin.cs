@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Drawing.Design;
-using Infragistics.Win.DataVisualization.Design;
 using Padding = System.Windows.Forms.Padding;
 using Math = System.Math;
 

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using Infragistics.Controls.Charts;
 using Infragistics.Portable.Runtime;
-using Infragistics.SharedUtilities;
 using System.ComponentModel.Design;
 
 

@@ -1,4 +1,3 @@
-using Infragistics.SharedUtilities;
 using Infragistics.Controls.Charts;
 using Infragistics.Portable.Runtime;
 using System.ComponentModel;

@@ -1,4 +1,3 @@
-using Infragistics.SharedUtilities;
 using System.ComponentModel;
 
 namespace Infragistics.Win.DataVisualization

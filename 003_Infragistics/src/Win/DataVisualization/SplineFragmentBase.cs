@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using Infragistics.SharedUtilities;
 using Infragistics.Controls.Charts;
 
 namespace Infragistics.Win.DataVisualization

@@ -1,4 +1,3 @@
-using Infragistics.SharedUtilities;
 using Infragistics.Controls.Charts;
 
 namespace Infragistics.Win.DataVisualization

@@ -1,6 +1,5 @@
 using Infragistics.Controls.Charts;
 using Infragistics.Portable.Runtime;
-using Infragistics.SharedUtilities;
 
 namespace Infragistics.Win.DataVisualization
 {

@@ -1,5 +1,4 @@
 using Infragistics.Portable.Runtime;
-using Infragistics.SharedUtilities;
 using Infragistics.Controls.Charts;
 
 namespace Infragistics.Win.DataVisualization

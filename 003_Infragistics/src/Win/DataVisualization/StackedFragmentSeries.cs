@@ -284,7 +284,7 @@ namespace Infragistics.Win.DataVisualization
 		/// </summary>
 		[Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public Infragistics.Win.DataVisualization.LegendItemBadgeMode ActualLegendItemBadgeMode
+        public Infragistics.Controls.Charts.LegendItemBadgeMode ActualLegendItemBadgeMode
 		{
 			get
 			{
@@ -298,7 +298,7 @@ namespace Infragistics.Win.DataVisualization
 		/// </summary>
 		[Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public Infragistics.Win.DataVisualization.LegendItemBadgeShape ActualLegendItemBadgeShape
+        public Infragistics.Controls.Charts.LegendItemBadgeShape ActualLegendItemBadgeShape
 		{
 			get
 			{

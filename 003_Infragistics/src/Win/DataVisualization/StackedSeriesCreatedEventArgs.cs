@@ -1,7 +1,6 @@
 using System;
 
 using Infragistics.Portable.Components;
-using Infragistics.Portable.Internal;
 using Infragistics.Portable.Runtime;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Components.UI;

@@ -3,11 +3,9 @@ using System.ComponentModel;
 using System.ComponentModel.Design.Serialization;
 
 using Infragistics.Portable.Components;
-using Infragistics.Portable.Internal;
 using Infragistics.Portable.Runtime;
 using Infragistics.Portable.Graphics;
 using Infragistics.Portable.Graphics.Media;
-using Infragistics.Portable.Graphics.Renderer;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Controls.Charts;
 

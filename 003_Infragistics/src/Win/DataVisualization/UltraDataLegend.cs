@@ -10,7 +10,6 @@ using Infragistics.Portable.Charts;
 using Infragistics.Portable.Charts.VisualData;
 using Infragistics.Portable.Runtime;
 using Infragistics.Shared;
-using Infragistics.Utilities;
 using FontNameConverter = System.Drawing.FontConverter.FontNameConverter;
 
 namespace Infragistics.Win.DataVisualization

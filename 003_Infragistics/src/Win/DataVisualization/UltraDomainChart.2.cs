@@ -1,20 +1,13 @@
 using System;
-using Infragistics.Portable.Core;
 using System.Drawing;
 using System.Windows.Forms;
-using Infragistics.Framework;
 using System.ComponentModel;
-using Infragistics.Controls.Base;
 using Infragistics.Controls.Charts;
 using Infragistics.Win;
 using System.ComponentModel.Design.Serialization;
 using Infragistics.Win.DataVisualization;
-using Infragistics.Controls.Layouts.Primitives;
 using Infragistics.Portable.DataSources;
 using Infragistics.Controls.Maps;
-using Infragistics.ComponentModel;
-using Infragistics.Portable.ComponentModel;
-using Infragistics.Portable.DataSources.Interfaces;
 
 namespace Infragistics.Win.DataVisualization
 {

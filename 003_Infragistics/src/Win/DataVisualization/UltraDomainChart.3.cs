@@ -1,5 +1,4 @@
 using Infragistics.Controls.Charts;
-using Infragistics.Portable.Core.Dynamic;
 using Infragistics.Portable.Shared;
 using System;
 using System.ComponentModel;
@@ -8,7 +7,6 @@ using System.Windows.Forms.Design;
 using Infragistics.Win;
 using Infragistics.Win.DataVisualization;
 using Infragistics.Portable.Runtime;
-using Infragistics.Portable.Shared.Units;
 using Infragistics.Controls.Charts.Util;
 
 namespace Infragistics.Win.DataVisualization
@@ -1287,18 +1285,6 @@ namespace Infragistics.Win.DataVisualization
 			this.HorizontalViewScrollbarTrackStartInset = double.NaN;	
 		}
 		
-		/// <summary>
-		/// Gives code inside the assembly direct access to the engine chart that every property
-		/// here forwards to.
-		/// </summary>
-		internal Infragistics.Controls.Charts.DomainChart Implementation
-		{
-			get
-			{
-				return this._implementation;
-			}
-		}
-
 		/// <summary>
 		/// Gets or sets a string array for the Property Grid to include
 		/// </summary>

@@ -7,14 +7,11 @@ using System.Windows.Forms.Layout;
 using Infragistics.Win;
 using ISize = global::System.Windows.Size;
 using IPoint = global::System.Windows.Point;
-using IColorConverter = global::Infragistics.Win.ColorConverter;
 using IBrush = global::Infragistics.Win.DataVisualization.Brush;
 using IDependencyProperty = global::System.Windows.DependencyProperty;
 using IFrameworkPropertyMetadata = global::System.Windows.FrameworkPropertyMetadata;
 using IValueChangedEventHandler = global::System.EventHandler;
 using IRoutedEventArgs = global::System.EventArgs;
-using IDependencyObject = global::Infragistics.Win.UltraControlBase;
-using IAppearance = global::Infragistics.Win.AppStyling.UltraControlAppearance;
 
 using Infragistics.Win;
 
@@ -39,21 +36,10 @@ using Infragistics.Portable.DataVisualization.Data.Grouping;
 
 
 using Infragistics.Portable.DataVisualization.Data.OLAP;
-using IReadOnlyOlapCalculationManager = Infragistics.Portable.DataVisualization.Data.OLAP.IReadOnlyOlapCalculationManager;
 using WindowsResourceManager = System.Resources.ResourceManager;
 using Infragistics.Portable.DataVisualization.Charts.VisualData;
 
 using Infragistics.Portable.DataVisualization.Specialized;
-using UnitsSourceCollection = Infragistics.Portable.Components.Collection<Infragistics.Portable.DataVisualization.Specialized.DataChartUnitsSource>;
-using UnitsSourceCollectionChangedEventArgs = Infragistics.Portable.Components.CollectionChangedEventArgs<Infragistics.Portable.DataVisualization.Specialized.DataChartUnitsSource>;
-using AnnotationLayerCollection = Infragistics.Portable.DataVisualization.Annotations.AnnotationLayerCollection;
-using AnnotationLayerCollectionChangedEventHandler = Infragistics.Portable.DataVisualization.Annotations.AnnotationLayerCollectionChangedEventHandler;
-using AnnotationLayerCollectionChangedEventArgs = Infragistics.Portable.DataVisualization.Annotations.AnnotationLayerCollectionChangedEventArgs;
-using AnnotationLayer = Infragistics.Portable.DataVisualization.Annotations.AnnotationLayer;
-using RangeMarkerCollection = Infragistics.Portable.DataVisualization.Annotations.RangeMarkerCollection;
-using RangeMarkerCollectionChangedEventHandler = Infragistics.Portable.DataVisualization.Annotations.RangeMarkerCollectionChangedEventHandler;
-using RangeMarkerCollectionChangedEventArgs = Infragistics.Portable.DataVisualization.Annotations.RangeMarkerCollectionChangedEventArgs;
-using RangeMarker = Infragistics.Portable.DataVisualization.Annotations.RangeMarker;
 using Infragistics.Portable.DataVisualization.Specialized.Chart;
 using Infragistics.Portable.DataVisualization.Specialized.Text;
 using TimeSpan = System.TimeSpan;
@@ -61,12 +47,6 @@ using DragChartsEventHandler = System.EventHandler<System.EventArgs>;
 using DragChartsEventArgs = System.EventArgs;
 using MouseClickChartsEventHandler = System.EventHandler<Infragistics.Win.DataVisualization.MouseChartsEventArgs>;
 using MouseButtonChartsEventHandler = System.EventHandler<Infragistics.Win.DataVisualization.MouseButtonChartsEventArgs>;
-using MouseButtonChartsEventArgs = Infragistics.Win.DataVisualization.MouseButtonChartsEventArgs;
-using MouseWheelChartsEventArgs = Infragistics.Win.DataVisualization.MouseWheelChartsEventArgs;
-using IUltraComponent = Infragistics.Win.IUltraComponent;
-using Adorner = Infragistics.Win.DataVisualization.DataChartAdorner;
-using UltraEffect = Infragistics.Win.DataVisualization.ItemEffect;
-using UltraLicenseProviderAttribute = Infragistics.Win.UltraLicenseProviderAttribute;
 
 
 using Infragistics.Controls.Toolbar;

@@ -1394,7 +1394,7 @@ namespace Infragistics.Win.DataVisualization
 		public void ResetDataToolTipBadgeShape()
 		{
 			// Must match the FromItemValue default in the serialize check.
-			this.DataToolTipBadgeShape = Infragistics.Win.DataVisualization.LegendItemBadgeShape.FromItemValue;
+			this.DataToolTipBadgeShape = Infragistics.Controls.Charts.LegendItemBadgeShape.FromItemValue;
 		}
 		#endregion //DataToolTipBadgeShape
 

@@ -1,5 +1,4 @@
 using Infragistics.Controls.Charts;
-using Infragistics.Extension.ComponentModel;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Runtime;
 using Infragistics.Portable.Charts.VisualData;

@@ -1,16 +1,11 @@
 using Infragistics.Controls.Charts;
-using Infragistics.Controls.Interactions;
-using Infragistics.Controls.Menus;
 using Infragistics.Controls.Primitives;
 using Infragistics.Portable.Components.UI;
-using Infragistics.Portable.Coloring;
 using Infragistics.Portable.DataSources;
 using Infragistics.Portable.Primitives;
 using Infragistics.Shared;
 using Infragistics.Win.DataVisualization;
-using Infragistics.Win.DataVisualization.Design;
 using Infragistics.Win.DataVisualization.UltraWinDataChart.Design;
-using Infragistics.Win.UltraWinToolTip;
 using System;
 using System.ComponentModel;
 using System.Drawing;

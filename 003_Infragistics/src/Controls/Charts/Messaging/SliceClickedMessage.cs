@@ -2,7 +2,6 @@ using System;
 using Infragistics.Portable;
 using Infragistics.Controls.Charts;
 using Infragistics.Controls.Charts.Util;
-using Infragistics.Portable.Components.Systems;
 
 namespace Infragistics.Controls.Charts.Messaging
 {

@@ -1,0 +1,26 @@
+// Stand-in for the chart engine's AnchoredCategorySeriesView: the view of an anchored category series.
+using System.Collections.Generic;
+using Infragistics.Portable.Graphics.Shapes;
+using Infragistics.Portable;
+using Infragistics.Portable.Components;
+using Infragistics.Portable.Components.UI;
+using Infragistics.Portable.Graphics.Media;
+
+namespace Infragistics.Controls.Charts
+{
+    internal class AnchoredCategorySeriesView : CategorySeriesView
+    {
+        public AnchoredCategorySeriesView(AnchoredCategorySeries model)
+            : base(model)
+        {
+            this.AnchoredModel = model;
+        }
+
+        protected internal AnchoredCategorySeries AnchoredModel { get; private set; }
+
+        internal List<Rectangle> VisibleColumns { get; set; }
+
+        internal CategoryTrendLineManagerBase TrendLineManager { get; set; }
+
+    }
+}

@@ -1,0 +1,25 @@
+// Stand-in for the chart engine's BarFragment: a bar fragment of a stacked series.
+using Infragistics.Portable.Runtime;
+using System.ComponentModel;
+using System.Collections.Generic;
+using System;
+using Infragistics.Portable;
+using Infragistics.Portable.Components;
+using Infragistics.Portable.Components.UI;
+using Infragistics.Portable.Graphics.Media;
+
+namespace Infragistics.Controls.Charts
+{
+    internal class BarFragment : ColumnFragment
+    {
+        internal override Infragistics.Win.DataVisualization.Series CreateExternalObject()
+        {
+            return new Infragistics.Win.DataVisualization.BarFragment(this);
+        }
+
+        public new NumericXAxis XAxis { get; set; }
+
+        public new CategoryYAxis YAxis { get; set; }
+
+    }
+}

@@ -1,0 +1,58 @@
+// Stand-in for the chart engine's BollingerBandsOverlay: the Bollinger bands overlay.
+using Infragistics.Portable.Runtime;
+using System.ComponentModel;
+using System.Collections.Generic;
+using System;
+using Infragistics.Portable;
+using Infragistics.Portable.Components;
+using Infragistics.Portable.Components.UI;
+using Infragistics.Portable.Graphics.Media;
+
+namespace Infragistics.Controls.Charts
+{
+    internal class BollingerBandsOverlay : FinancialOverlay
+    {
+        protected override SeriesView CreateView()
+        {
+            return new BollingerBandsOverlayView(this);
+        }
+
+        internal override Infragistics.Win.DataVisualization.Series CreateExternalObject()
+        {
+            return new Infragistics.Win.DataVisualization.BollingerBandsOverlay(this);
+        }
+
+
+        private double _multiplier = 2.0;
+
+        public double Multiplier
+        {
+            get
+            {
+                return this._multiplier;
+            }
+            set
+            {
+                double oldValue = this._multiplier;
+                this._multiplier = value;
+                this.RaisePropertyChanged("Multiplier", oldValue, value);
+            }
+        }
+
+        private int _period = 14;
+
+        public int Period
+        {
+            get
+            {
+                return this._period;
+            }
+            set
+            {
+                int oldValue = this._period;
+                this._period = value;
+                this.RaisePropertyChanged("Period", oldValue, value);
+            }
+        }
+    }
+}

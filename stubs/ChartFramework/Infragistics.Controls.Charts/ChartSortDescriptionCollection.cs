@@ -1,0 +1,65 @@
+// Stand-in for the chart engine's ChartSortDescriptionCollection: the sort descriptions of a chart's data, mirrored into a sync target.
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Collections.Specialized;
+
+using Infragistics.Portable.Runtime;
+
+namespace Infragistics.Controls.Charts
+{
+    internal class ChartSortDescriptionCollection : ObservableCollection<ChartSortDescription>, IWidgetInternalObject
+    {
+        internal Infragistics.Win.DataVisualization.ChartSortDescriptionCollection ExternalObject;
+
+        internal virtual Infragistics.Win.DataVisualization.ChartSortDescriptionCollection CreateExternalObject()
+        {
+            this.ExternalObject = new Infragistics.Win.DataVisualization.ChartSortDescriptionCollection(this);
+            return this.ExternalObject;
+        }
+
+        object IWidgetInternalObject.ExternalObject
+        {
+            get { return this.ExternalObject ?? this.CreateExternalObject(); }
+        }
+
+        private ChartSortDescriptionCollection _syncTarget;
+
+        public IList<ChartSortDescription> All
+        {
+            get { return this; }
+        }
+
+
+        public ChartSortDescriptionCollection SyncTarget
+        {
+            get
+            {
+                return this._syncTarget;
+            }
+            set
+            {
+                this._syncTarget = value;
+                this.Sync();
+            }
+        }
+
+        protected override void OnCollectionChanged(NotifyCollectionChangedEventArgs e)
+        {
+            base.OnCollectionChanged(e);
+            this.Sync();
+        }
+
+        private void Sync()
+        {
+            if (this._syncTarget == null)
+            {
+                return;
+            }
+            this._syncTarget.Clear();
+            foreach (ChartSortDescription item in this)
+            {
+                this._syncTarget.Add(item);
+            }
+        }
+    }
+}

@@ -1,0 +1,27 @@
+// Stand-in for the chart engine's DataLegendSeriesContext: what a data legend knows of one series at a position: its values and group.
+using System.Collections.Generic;
+
+namespace Infragistics.Controls.Charts
+{
+    internal class DataLegendSeriesContext
+    {
+        public List<DataLegendSeriesValueInfo> InternalSeriesDetails { get; set; }
+
+        public string SeriesGroup { get; set; }
+
+        public DataLegendSeriesValueInfo GetSeriesValue(DataLegendSeriesValueType valueType)
+        {
+            if (this.InternalSeriesDetails != null)
+            {
+                foreach (DataLegendSeriesValueInfo info in this.InternalSeriesDetails)
+                {
+                    if (info.ValueType == valueType)
+                    {
+                        return info;
+                    }
+                }
+            }
+            return null;
+        }
+    }
+}

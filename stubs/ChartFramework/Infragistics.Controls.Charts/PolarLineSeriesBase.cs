@@ -1,0 +1,45 @@
+// Stand-in for the chart engine's PolarLineSeriesBase: the base of polar line and area series.
+using System;
+using System.Collections.Generic;
+using Infragistics.Portable;
+using Infragistics.Portable.Components;
+using Infragistics.Portable.Components.UI;
+using Infragistics.Portable.Graphics.Media;
+using Infragistics.Controls.Charts.Util;
+using Infragistics.Portable.Graphics.Shapes;
+using Point = Infragistics.Portable.Point;
+using Rect = Infragistics.Portable.Rect;
+using Size = Infragistics.Portable.Size;
+
+namespace Infragistics.Controls.Charts
+{
+    internal abstract class PolarLineSeriesBase : PolarBase
+    {
+        protected virtual void ClearPoints(SeriesView view)
+        {
+        }
+
+        protected virtual bool IsClosed
+        {
+            get { return default(bool); }
+        }
+
+        internal virtual void RenderPoints(PolarFrame frame, PolarBaseView view)
+        {
+        }
+
+        public object RenderManager { get; set; }
+
+        public void ShouldOverridePolarStyle()
+        {
+        }
+
+        public void PerformPolarStyleOverride(int arg0, object arg1, object arg2)
+        {
+        }
+
+        public object AngleColumn { get; set; }
+
+        public object ActualAreaFillOpacity { get; set; }
+    }
+}

@@ -1,0 +1,24 @@
+// Stand-in for the chart engine's PriceChannelOverlay: the price channel financial overlay.
+using System;
+using System.Collections.Generic;
+using Infragistics.Portable;
+using Infragistics.Portable.Components;
+using Infragistics.Portable.Components.UI;
+using Infragistics.Portable.Graphics.Media;
+using Infragistics.Controls.Charts.Util;
+using Infragistics.Portable.Graphics.Shapes;
+using Point = Infragistics.Portable.Point;
+using Rect = Infragistics.Portable.Rect;
+using Size = Infragistics.Portable.Size;
+
+namespace Infragistics.Controls.Charts
+{
+    internal class PriceChannelOverlay : FinancialOverlay
+    {
+        public List<double> ChannelTopColumn { get; set; }
+
+        public List<double> ChannelBottomColumn { get; set; }
+
+        public int Period { get; set; }
+    }
+}

@@ -1,0 +1,902 @@
+// Stand-in for the chart engine's Series: the base of every chart series (a control bound to the chart); plain stand-in that keeps its settings.
+using System;
+using System.Collections.Generic;
+using Infragistics.Portable;
+using Infragistics.Portable.Components;
+using Infragistics.Portable.Components.UI;
+using Infragistics.Portable.Graphics.Media;
+using Infragistics.Controls.Charts.Util;
+using Infragistics.Portable.Graphics.Shapes;
+using Point = Infragistics.Portable.Point;
+using Rect = Infragistics.Portable.Rect;
+using Size = Infragistics.Portable.Size;
+
+namespace Infragistics.Controls.Charts
+{
+    internal abstract class Series : Control
+    {
+        public Series()
+        {
+            this.View = this.CreateView();
+            this.OnViewCreated(this.View);
+        }
+
+        public void RaisePropertyChanged(string propertyName, object oldValue, object newValue)
+        {
+            this.PropertyUpdatedOverride(this, propertyName, oldValue, newValue);
+            if (this.PropertyUpdated != null)
+            {
+                this.PropertyUpdated(this, new PropertyUpdatedEventArgs(propertyName, oldValue, newValue));
+            }
+
+            if (this.PropertyChanged != null)
+            {
+                this.PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+
+        protected virtual void PropertyUpdatedOverride(object sender, string propertyName, object oldValue, object newValue)
+        {
+        }
+
+        public event PropertyUpdatedEventHandler PropertyUpdated;
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected internal virtual void ClearAxes()
+        {
+        }
+
+        protected internal virtual void ClearRendering(bool wipeClean, SeriesView view)
+        {
+        }
+
+        internal virtual Infragistics.Win.DataVisualization.Series CreateExternalObject()
+        {
+            return default(Infragistics.Win.DataVisualization.Series);
+        }
+
+        protected virtual SeriesView CreateView()
+        {
+            return default(SeriesView);
+        }
+
+        protected virtual void DataUpdatedOverride(Portable.FastItemsSourceEventAction action, int position, int count, string propertyName)
+        {
+        }
+
+        internal virtual void FixupAxisReferences(AxesCollection axes)
+        {
+        }
+
+        internal virtual void FixupSeriesReferences(SeriesCollection seriesCollection)
+        {
+        }
+
+        public virtual Brush GetActualMarkerBrush()
+        {
+            return default(Brush);
+        }
+
+        public virtual Brush GetActualMarkerOutlineBrush()
+        {
+            return default(Brush);
+        }
+
+        public virtual string GetActualMarkerShape()
+        {
+            return default(string);
+        }
+
+        public virtual Infragistics.Portable.Components.Data.DataTemplate GetActualMarkerTemplate()
+        {
+            return default(Infragistics.Portable.Components.Data.DataTemplate);
+        }
+
+        protected internal virtual double GetActualMarkerThickness()
+        {
+            return default(double);
+        }
+
+        public virtual Axis[] GetAxes()
+        {
+            return default(Axis[]);
+        }
+
+        public virtual object GetDataLegendSeriesContextAt(double worldPositionX, double worldPositionY)
+        {
+            return default(object);
+        }
+
+        internal virtual Infragistics.Win.DataVisualization.DefaultTooltipInfo GetDefaultTooltipInfo(DataContext context)
+        {
+            return default(Infragistics.Win.DataVisualization.DefaultTooltipInfo);
+        }
+
+        public virtual double GetExactItemIndex(Point world)
+        {
+            return default(double);
+        }
+
+        protected internal virtual HighlightingInfo GetHighlightingInfo(object item, Point world, bool forceFullRange)
+        {
+            return default(HighlightingInfo);
+        }
+
+        public virtual DataContext GetHitDataContext(Infragistics.Portable.Point position, bool isFinger)
+        {
+            return default(DataContext);
+        }
+
+        public virtual object GetItem(Point world)
+        {
+            return default(object);
+        }
+
+        public virtual object GetItemValue(object item, string memberPathName)
+        {
+            return default(object);
+        }
+
+        protected internal virtual HighlightingInfo GetMarkerHighlightingInfo(object item, Point world, bool forceFullRange)
+        {
+            return default(HighlightingInfo);
+        }
+
+        protected internal virtual AxisRange GetRange(Axis axis)
+        {
+            return default(AxisRange);
+        }
+
+        protected virtual SeriesHitTestMode GetResolvedHitTestMode()
+        {
+            return default(SeriesHitTestMode);
+        }
+
+        public virtual Point GetSeriesValuePosition(Point world, bool useInterpolation, bool skipUnknowns)
+        {
+            return default(Point);
+        }
+
+        public virtual bool GetVisiblePointsOfInterest(List<SeriesPointOfInterest> points, bool useValueAsLabel, bool useInterpolatedValueForLabel, int labelPrecision)
+        {
+            return default(bool);
+        }
+
+        protected internal virtual bool HasIndividualElements
+        {
+            get { return default(bool); }
+        }
+
+        public virtual bool HasMarkers
+        {
+            get { return default(bool); }
+        }
+
+        public virtual void HideToolTips()
+        {
+        }
+
+        public virtual void HideToolTipsImmediate()
+        {
+        }
+
+        protected internal virtual void InvalidateAxes()
+        {
+        }
+
+        public virtual bool IsAnnotationCalloutLayer
+        {
+            get { return default(bool); }
+        }
+
+        public virtual bool IsAnnotationCrosshairLayer
+        {
+            get { return default(bool); }
+        }
+
+        public virtual bool IsAnnotationFinalValue
+        {
+            get { return default(bool); }
+        }
+
+        public virtual bool IsAnnotationHoverLayer
+        {
+            get { return default(bool); }
+        }
+
+        public virtual bool IsAnnotationLayer
+        {
+            get { return default(bool); }
+        }
+
+        public virtual bool IsAnnotationValueLayer
+        {
+            get { return default(bool); }
+        }
+
+        public virtual bool IsArea
+        {
+            get { return default(bool); }
+        }
+
+        public virtual bool IsDefaultCrosshairBehaviorDisabled
+        {
+            get { return default(bool); }
+        }
+
+        public virtual bool IsDefaultTooltipBehaviorDisabled
+        {
+            get { return default(bool); }
+        }
+
+        protected virtual bool IsHighlightingSupported
+        {
+            get { return default(bool); }
+        }
+
+        public virtual bool IsIndexed
+        {
+            get { return default(bool); }
+        }
+
+        public virtual bool IsLineContour
+        {
+            get { return default(bool); }
+        }
+
+        public virtual bool IsMarkerlessDisplayPreferred
+        {
+            get { return default(bool); }
+        }
+
+        public virtual bool IsPolygon
+        {
+            get { return default(bool); }
+        }
+
+        public virtual bool IsPolyline
+        {
+            get { return default(bool); }
+        }
+
+        public virtual bool IsShape
+        {
+            get { return default(bool); }
+        }
+
+        public virtual bool IsUsableInLegend
+        {
+            get { return default(bool); }
+        }
+
+        protected internal virtual void OnBeforeContentRefresh()
+        {
+        }
+
+        protected virtual void OnCursorPointMoved(Point point)
+        {
+        }
+
+        protected virtual void OnIndexChanged()
+        {
+        }
+
+        protected internal virtual void OnViewCreated(SeriesView view)
+        {
+        }
+
+        protected virtual Infragistics.Portable.IFastItemColumn<object> RegisterObjectColumn(string memberPath)
+        {
+            return default(Infragistics.Portable.IFastItemColumn<object>);
+        }
+
+        public virtual void RenderAlternateView(Portable.Rect viewportRect, Portable.Rect windowRect, RenderSurface surface, String viewIdentifier, double effectiveScalingRatio)
+        {
+        }
+
+        protected internal virtual void RenderSeriesOverride(bool animate)
+        {
+        }
+
+        protected virtual bool RequiresPrepare()
+        {
+            return default(bool);
+        }
+
+        public virtual void Reset()
+        {
+        }
+
+        internal virtual void SetAxisProperty(string propName, Axis result, bool setId = true)
+        {
+        }
+
+        internal virtual void SetSeriesProperty(string propName, Series result, bool setId = true)
+        {
+        }
+
+        internal virtual bool ShouldAnimate(bool animate)
+        {
+            return default(bool);
+        }
+
+        public virtual bool TestHit(Infragistics.Portable.Point position, bool isFinger)
+        {
+            return default(bool);
+        }
+
+        protected virtual void UpdateIndexedProperties()
+        {
+        }
+
+        internal virtual void UpdateMarkerFillMode(MarkerFillMode markerFillMode)
+        {
+        }
+
+        internal virtual void UpdateMarkerOutlineMode(MarkerOutlineMode markerOutlineMode)
+        {
+        }
+
+        internal virtual void UpdateMarkerThickness(double markerThickness)
+        {
+        }
+
+        protected virtual bool UseDeferredMouseEnterAndLeave
+        {
+            get { return default(bool); }
+        }
+
+        protected internal virtual bool UseOverlayScheduler
+        {
+            get { return default(bool); }
+        }
+
+        protected internal virtual bool ValidateSeries(Portable.Rect viewportRect, Portable.Rect windowRect, SeriesView view)
+        {
+            return default(bool);
+        }
+
+        protected virtual void ViewportRectChangedOverride(Portable.Rect oldViewportRect, Portable.Rect newViewportRect)
+        {
+        }
+
+        protected virtual void WindowRectChangedOverride(Portable.Rect oldWindowRect, Portable.Rect newWindowRect)
+        {
+        }
+
+        public double ActualResolution { get; set; }
+
+        public double ActualThickness { get; set; }
+
+        public object SeriesVisualDataManager { get; set; }
+
+        public Infragistics.Controls.SeriesViewer SeriesViewer { get; set; }
+
+        public Infragistics.Portable.CompositeCustomContent CurrentToolTipParent { get; set; }
+
+        public void RemoveToolTipFromCurrentParent()
+        {
+        }
+
+        public SeriesView View { get; set; }
+
+        public void RenderSeries(bool arg0)
+        {
+        }
+
+        public SyncLink SyncLink { get; set; }
+
+        public LegendBase ActualLegend { get; set; }
+
+        public Control LegendItem { get; set; }
+
+        public Infragistics.Portable.CustomRenderingContainer CurrentLegendBadge { get; set; }
+
+        public Visibility LegendItemVisibility { get; set; }
+
+        public bool ThumbnailDirty { get; set; }
+
+        public bool IsRadial { get; set; }
+
+        public bool IsPolar { get; set; }
+
+        public void UpdateProximityHighlights(Point arg0)
+        {
+        }
+
+        public bool IsStacked { get; set; }
+
+        public void ForSubVisualSeries(Action<Series> visitor)
+        {
+        }
+
+        public SeriesPlotAreaMarginVerticalMode GetDesiredPlotAreaMarginVerticalMode()
+        {
+            return default(SeriesPlotAreaMarginVerticalMode);
+        }
+
+        public SeriesPlotAreaMarginHorizontalMode GetDesiredPlotAreaMarginHorizontalMode()
+        {
+            return default(SeriesPlotAreaMarginHorizontalMode);
+        }
+
+        public Thickness ResolveDesiredAutoMargin()
+        {
+            return default(Thickness);
+        }
+
+        public Thickness ResolveDesiredAutoMarginWith(SeriesPlotAreaMarginHorizontalMode arg0, SeriesPlotAreaMarginVerticalMode arg1)
+        {
+            return default(Thickness);
+        }
+
+        public Axis GetMatchingAxis(Axis arg0)
+        {
+            return default(Axis);
+        }
+
+        public sbyte Index { get; set; }
+
+        public bool IsFragment { get; set; }
+
+        public int GetFragmentIndex()
+        {
+            return default(int);
+        }
+
+        public Series ResolveParentSeries()
+        {
+            return default(Series);
+        }
+
+        public LegendItemBadgeShape LegendItemBadgeShape { get; set; }
+
+        public LegendItemBadgeMode LegendItemBadgeMode { get; set; }
+
+        public void NotifyIndexedPropertiesChanged()
+        {
+        }
+
+        public bool HasSpecificHighlightingMode { get; set; }
+
+        public Point FromWorldPosition(Point arg0)
+        {
+            return default(Point);
+        }
+
+        public void ClearHighlights()
+        {
+        }
+
+        public int TransitionInDuration { get; set; }
+
+        public Infragistics.Portable.EasingFunctionHandler TransitionInEasingFunction { get; set; }
+
+        public bool ShowDefaultTooltip { get; set; }
+
+        public bool IsNegativeColorSupported { get; set; }
+
+        public void SetNegativeColors(object arg0, object arg1)
+        {
+        }
+
+        public Color ShadowColor { get; set; }
+
+        public int ShadowBlur { get; set; }
+
+        public int ShadowOffsetX { get; set; }
+
+        public int ShadowOffsetY { get; set; }
+
+        public bool UseSingleShadow { get; set; }
+
+        public void NotifyVisualPropertiesChanged()
+        {
+        }
+
+        public void ReplayTransitionIn()
+        {
+        }
+
+        public void UpdateSeriesIndexedPropertiesInternal()
+        {
+        }
+
+        public System.Collections.IEnumerable ItemsSource { get; set; }
+
+        public void OnVisualPropertiesChangedImmediate()
+        {
+        }
+
+        public LegendBase Legend { get; set; }
+
+        public CategoryAxisBase GetCategoryAxisIfPresent()
+        {
+            return default(CategoryAxisBase);
+        }
+
+        public Point ToWorldPosition(Point arg0)
+        {
+            return default(Point);
+        }
+
+        public double[][] GetMatchingBuckets(object arg0, List<double[]> arg1, int arg2, int arg3, Point arg4, bool arg5)
+        {
+            return default(double[][]);
+        }
+
+        public void UpdateActualAreaFillOpacity()
+        {
+        }
+
+        public Brush ActualBrush { get; set; }
+
+        public Brush CachedActualBrush { get; set; }
+
+        public SeriesHighlightingMode ActualHighlightingMode { get; set; }
+
+        public Brush ActualOutline { get; set; }
+
+        public DoubleCollection DashArray { get; set; }
+
+        public PenLineCap DashCap { get; set; }
+
+        public double MiterLimit { get; set; }
+
+        public PenLineCap LineCap { get; set; }
+
+        public PenLineJoin LineJoin { get; set; }
+
+        public object SeriesInteractionManager { get; set; }
+
+        public double ActualMarkerFillOpacity { get; set; }
+
+        public FastItemsSource FastItemsSource { get; set; }
+
+        public int TransitionDuration { get; set; }
+
+        public Infragistics.Portable.Charts.VisualData.SeriesVisualData ExportVisualData()
+        {
+            return default(Infragistics.Portable.Charts.VisualData.SeriesVisualData);
+        }
+
+        public Rect GetEffectiveViewport(SeriesView arg0)
+        {
+            return default(Rect);
+        }
+
+        public Rect GetContentViewport(SeriesView arg0)
+        {
+            return default(Rect);
+        }
+
+        public bool IsPrimaryAxisSortingAxis { get; set; }
+
+        public int GetItemIndexSorted(Point arg0)
+        {
+            return default(int);
+        }
+
+        public int GetItemIndex(Point arg0)
+        {
+            return default(int);
+        }
+
+        public bool IsSpline { get; set; }
+
+        public bool IsLineOnly { get; set; }
+
+        public bool IsColumn { get; set; }
+
+        public bool IsVertical { get; set; }
+
+        public bool IsHighlightingEnabled { get; set; }
+
+        public double Thickness { get; set; }
+
+        public SeriesOutlineMode OutlineMode { get; set; }
+
+        public double MarkerFillOpacity { get; set; }
+
+        public double Resolution { get; set; }
+
+        public double AreaFillOpacity { get; set; }
+
+        public double GetSeriesValueTypeFromAxis(ValueLayerValueMode arg0, Axis arg1)
+        {
+            return default(double);
+        }
+
+        public Point GetSeriesValueTypePositionFromValue(double[] arg0)
+        {
+            return default(Point);
+        }
+
+        public string ResolveFragmentName()
+        {
+            return default(string);
+        }
+
+        public Point GetSeriesValueTypePosition(ValueLayerValueMode arg0)
+        {
+            return default(Point);
+        }
+
+        public Infragistics.Portable.EasingFunctionHandler TransitionEasingFunction { get; set; }
+
+        public bool IsFinancialOverlay { get; set; }
+
+        public bool AnimationActive()
+        {
+            return default(bool);
+        }
+
+        public bool IsFinancialIndicator { get; set; }
+
+        public Rect GetEffectiveViewportForUnitViewport(object arg0)
+        {
+            return default(Rect);
+        }
+
+        public double GetReferenceValue()
+        {
+            return default(double);
+        }
+
+        public LegendItemBadgeShape GetActualLegendItemBadgeShape()
+        {
+            return default(LegendItemBadgeShape);
+        }
+
+        public Brush ActualLegendItemBadgeBrush { get; set; }
+
+        public Brush ActualLegendItemBadgeOutline { get; set; }
+
+        public Infragistics.Portable.CustomContent GetDiscreteLegendItem(DataContext arg0)
+        {
+            return default(Infragistics.Portable.CustomContent);
+        }
+
+        public Infragistics.Portable.CustomContent CurrentLegendItemContent { get; set; }
+
+        public Infragistics.Portable.CustomContent CreateLegendItemContent()
+        {
+            return null;
+        }
+
+        public SeriesHitTestMode ActualHitTestMode { get; set; }
+
+        public void MoveCursorPoint(Point arg0)
+        {
+        }
+
+        public bool IsFinancial { get; set; }
+
+        public bool IsCategory { get; set; }
+
+        public bool IsFinancialSeries { get; set; }
+
+        public void ShowTooltip(Point arg0, Action<object> arg1)
+        {
+        }
+
+        public int GetPreviousOrExactIndex(Point arg0, bool arg1)
+        {
+            return default(int);
+        }
+
+        public int GetNextOrExactIndex(Point arg0, bool arg1)
+        {
+            return default(int);
+        }
+
+        public bool UsesPresortedValueColumn { get; set; }
+
+        public int GetPreviousOrExactIndexHelper(Point arg0, bool arg1, Axis arg2, Func<Point, double> arg3, IList<double> arg4)
+        {
+            return default(int);
+        }
+
+        public int GetNextOrExactIndexHelper(Point arg0, bool arg1, Axis arg2, Func<Point, double> arg3, IList<double> arg4)
+        {
+            return default(int);
+        }
+
+        public double GetDistanceToIndex(Point arg0, int arg1, Axis arg2, ScalerParams arg3, double arg4)
+        {
+            return default(double);
+        }
+
+        public double GetInterpolatedSeriesValue(double arg0, IList<double> arg1, int arg2, int arg3, int arg4, int arg5, double arg6, bool arg7)
+        {
+            return default(double);
+        }
+
+        public bool IsScatter { get; set; }
+
+        public object GetLowStrokeSegments(Point arg0)
+        {
+            return default(object);
+        }
+
+        public object GetHighStrokeSegments(Point arg0)
+        {
+            return default(object);
+        }
+
+        public double GetHitTestAllowance(bool arg0)
+        {
+            return default(double);
+        }
+
+        public bool IsValueOverlay { get; set; }
+
+        public object GetSeriesValueBoundingBoxFromSeriesPixel(Point arg0)
+        {
+            return default(object);
+        }
+
+        public double GetSeriesValue(Point arg0, bool arg1, bool arg2)
+        {
+            return default(double);
+        }
+
+        public object Item(object arg0, Point arg1)
+        {
+            return default(object);
+        }
+
+        public object ContentInfo { get; set; }
+
+        public bool ShouldDeferEnterAndLeave { get; set; }
+
+        public Brush ResolveNegativeBrush()
+        {
+            return default(Brush);
+        }
+
+        public bool IsDefaultToolTipSelected { get; set; }
+
+        public DataContext GetTooltipContext(object arg0)
+        {
+            return default(DataContext);
+        }
+
+        public object LegendItemBadgeTemplate { get; set; }
+
+        public object Title { get; set; }
+
+        public Infragistics.Portable.CustomRenderingContainer CreateLegendBadgeContainer()
+        {
+            return default(Infragistics.Portable.CustomRenderingContainer);
+        }
+
+        public Infragistics.RenderingContext CurrentLegendBadgeRenderingContext { get; set; }
+
+        public Brush Brush { get; set; }
+
+        public Brush Outline { get; set; }
+
+        public object GetDiscreteLegendBadgeInfo(DataContext arg0)
+        {
+            return default(object);
+        }
+
+        public SeriesView RequestView()
+        {
+            return default(SeriesView);
+        }
+
+        public object ToolTip { get; set; }
+
+        public Series Implementation { get; set; }
+
+        public System.Guid Id { get; set; }
+
+        public event RenderRequestedEventHandler RenderRequested;
+
+        public object ToExternalObject()
+        {
+            return default(object);
+        }
+
+        public Infragistics.Win.DataVisualization.Series ExternalObject { get; set; }
+
+        public bool MouseOverEnabled { get; set; }
+
+        public int UniqueIndex { get; set; }
+
+        public void OnMouseEnter(object arg0, DataContext arg1, object arg2, bool arg3)
+        {
+        }
+
+        public bool ShouldHideAutoCallouts { get; set; }
+
+        public string DataLegendKey { get; set; }
+
+        public string ResolveMemberPath(string arg0)
+        {
+            return default(string);
+        }
+
+        public object GetItemValueByMemberPath(object arg0, string arg1, string arg2)
+        {
+            return default(object);
+        }
+
+        public Infragistics.Portable.IFastItemColumn<double> RegisterDoubleColumn(string arg0)
+        {
+            return default(Infragistics.Portable.IFastItemColumn<double>);
+        }
+
+        public void NotifyThumbnailAppearanceChanged()
+        {
+        }
+
+        public double GetItemValueAsDouble(object arg0, string arg1)
+        {
+            return default(double);
+        }
+
+        public string GetDataLegendSeriesGroup()
+        {
+            return default(string);
+        }
+
+        public object FastItemsSourcePropertyName { get; set; }
+
+        public bool ClearAndAbortIfInvalid(SeriesView arg0)
+        {
+            return default(bool);
+        }
+
+        public bool SkipPrepare { get; set; }
+
+        public bool IsShapeControl { get; set; }
+
+        public double ActualHighlightingFadeOpacity { get; set; }
+
+        public bool IsSpecificHighlightingMode(SeriesHighlightingMode arg0)
+        {
+            return default(bool);
+        }
+
+        public object ActualResolutionPropertyName { get; set; }
+
+        public object ActualBrushPropertyName { get; set; }
+
+        public object ActualThicknessPropertyName { get; set; }
+
+        public object PolySimplification { get; set; }
+
+        public Rect Viewport { get; set; }
+
+        public void OnVisualPropertiesChanged()
+        {
+        }
+
+        public bool IsInteractivityLoaded { get; set; }
+
+        public string GetActualMarkerShapeFor(ScatterPolygonSeries arg0, Infragistics.Portable.Components.Data.DataTemplate arg1)
+        {
+            return default(string);
+        }
+
+        public SeriesHitTestMode HitTestMode { get; set; }
+
+        public int TransitionProgress { get; set; }
+
+        public object Animator { get; set; }
+
+        public void StartAnimation()
+        {
+        }
+
+        public object TransitionProgressPropertyName { get; set; }
+
+        public object DashArrayPropertyName { get; set; }
+
+        public static string SeriesViewerPropertyName { get; set; }
+    }
+}

@@ -1,0 +1,180 @@
+// Stand-in for the chart engine's SeriesView: the view half of a series (holds its model).
+using System;
+using System.Collections.Generic;
+using Infragistics.Portable;
+using Infragistics.Portable.Components;
+using Infragistics.Portable.Components.UI;
+using Infragistics.Portable.Graphics.Media;
+using Infragistics.Controls.Charts.Util;
+using Infragistics.Portable.Graphics.Shapes;
+using Point = Infragistics.Portable.Point;
+using Rect = Infragistics.Portable.Rect;
+using Size = Infragistics.Portable.Size;
+
+namespace Infragistics.Controls.Charts
+{
+    internal class SeriesView
+    {
+        public SeriesView(Series model)
+        {
+            this.Model = model;
+        }
+
+        public Series Model { get; private set; }
+
+        public virtual void Destroy()
+        {
+        }
+
+        protected internal virtual void ExportViewShapes(object svd)
+        {
+        }
+
+        protected virtual object GetHitItem(int index)
+        {
+            return default(object);
+        }
+
+        protected virtual object GetItem(int index)
+        {
+            return default(object);
+        }
+
+        public virtual void OnInit()
+        {
+        }
+
+        protected virtual void RenderMarkersOverride(RenderingContext context, bool isHitContext)
+        {
+        }
+
+        protected virtual void RenderOverride(RenderingContext context, bool isHitContext = false)
+        {
+        }
+
+        protected virtual void SetupAppearanceOverride()
+        {
+        }
+
+        protected virtual void SetupHitAppearanceOverride()
+        {
+        }
+
+        protected virtual void SetupItemAppearanceOverride(object item, int index)
+        {
+        }
+
+        protected virtual void SetupItemHitAppearanceOverride(object item, int index)
+        {
+        }
+
+        protected virtual void SetupMarkerAppearanceOverride(object item, int index)
+        {
+        }
+
+        protected virtual void SetupMarkerHitAppearanceOverride(object item, int index)
+        {
+        }
+
+        public void PrepAltSurface(RenderSurface arg0)
+        {
+        }
+
+        public void GetViewInfo(out Rect arg0, out Rect arg1)
+        {
+            arg0 = default; arg1 = default;
+        }
+
+        public bool IsThumbnailView { get; set; }
+
+        public Rect Viewport { get; set; }
+
+        public Rect WindowRect { get; set; }
+
+        public bool IsAlternateView { get; set; }
+
+        public object CurrentScheduler { get; set; }
+
+        public string AlternateViewIdentifier { get; set; }
+
+        public double ScalingRatioOverride { get; set; }
+
+        public Rect AlternateWindow { get; set; }
+
+        public void UpdateLegendItemVisual()
+        {
+        }
+
+        public void HideTooltip()
+        {
+        }
+
+        public Brush GetTransparentBrush()
+        {
+            return default(Brush);
+        }
+
+        public void GoToMouseOverState()
+        {
+        }
+
+        public void DetachFromChart(Infragistics.Controls.SeriesViewer arg0)
+        {
+        }
+
+        public void AttachToChart(Infragistics.Controls.SeriesViewer arg0)
+        {
+        }
+
+        public void GoToNormalState()
+        {
+        }
+
+        public bool MouseButtonUserReleased { get; set; }
+
+        public object ToolTipContext { get; set; }
+
+        public bool Ready()
+        {
+            return default(bool);
+        }
+
+        public int Index { get; set; }
+
+        public RenderingContext Context { get; set; }
+
+        public object GetExecutionContext()
+        {
+            return default(object);
+        }
+
+        public void MakeDirty()
+        {
+        }
+
+        public void SetupMarkerAppearance(Marker arg0, int arg1, bool arg2)
+        {
+        }
+
+        public Brush GetHitBrush(int arg0)
+        {
+            return default(Brush);
+        }
+
+        public void SetupItemAppearance(object item, int index, bool isHitContext)
+        {
+        }
+
+        public Brush GetHitBrush()
+        {
+            return default(Brush);
+        }
+
+        public Path GetCurrentItem(int arg0, bool arg1)
+        {
+            return default(Path);
+        }
+
+        public object PolygonUtil { get; set; }
+    }
+}

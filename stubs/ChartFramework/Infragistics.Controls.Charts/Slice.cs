@@ -1,0 +1,86 @@
+// Stand-in for the chart engine's Slice: one slice of a pie chart.
+using System;
+using System.Collections.Generic;
+using Infragistics.Portable;
+using Infragistics.Portable.Components;
+using Infragistics.Portable.Components.UI;
+using Infragistics.Portable.Graphics.Media;
+using Infragistics.Controls.Charts.Util;
+using Infragistics.Portable.Graphics.Shapes;
+using Point = Infragistics.Portable.Point;
+using Rect = Infragistics.Portable.Rect;
+using Size = Infragistics.Portable.Size;
+
+namespace Infragistics.Controls.Charts
+{
+    internal class Slice : Control
+    {
+        public bool IsOthersSlice { get; set; }
+
+        public int Index { get; set; }
+
+        public bool StopSelectionNotify { get; set; }
+
+        public bool IsSelected { get; set; }
+
+        public bool SuspendCreation { get; set; }
+
+        public double StartAngle { get; set; }
+
+        public double EndAngle { get; set; }
+
+        public object InnerExtentStart { get; set; }
+
+        public object InnerExtentEnd { get; set; }
+
+        public double ExplodedRadius { get; set; }
+
+        public bool IsExploded { get; set; }
+
+        public Style Style { get; set; }
+
+        public Brush Background { get; set; }
+
+        public Brush BorderBrush { get; set; }
+
+        public Brush Foreground { get; set; }
+
+        public bool LabelInside { get; set; }
+
+        public PieChartBase Owner { get; set; }
+
+        public object View { get; set; }
+
+        public Point Origin { get; set; }
+
+        public Point CorrectedExplodedOrigin { get; set; }
+
+        public double Radius { get; set; }
+
+        public Rect SliceBounds { get; set; }
+
+        public Rect CorrectedExplodedBounds { get; set; }
+
+        public bool ContainsPoint(Point arg0)
+        {
+            return default(bool);
+        }
+
+        public object Label { get; set; }
+
+        public double StrokeThickness { get; set; }
+
+        public Point ExplodedOrigin { get; set; }
+
+        public object GetSliceOrigin()
+        {
+            return default(object);
+        }
+
+        public Rect OuterLabelBounds { get; set; }
+
+        public bool HasInnerLabel { get; set; }
+
+        public object InnerLabel { get; set; }
+    }
+}

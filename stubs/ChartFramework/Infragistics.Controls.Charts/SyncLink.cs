@@ -1,0 +1,44 @@
+// Stand-in for the chart engine's SyncLink: links the charts that share a synchronization channel.
+using System;
+using System.Collections.Generic;
+using Infragistics.Portable;
+using Infragistics.Portable.Components;
+using Infragistics.Portable.Components.UI;
+using Infragistics.Portable.Graphics.Media;
+using Infragistics.Controls.Charts.Util;
+using Infragistics.Portable.Graphics.Shapes;
+using Point = Infragistics.Portable.Point;
+using Rect = Infragistics.Portable.Rect;
+using Size = Infragistics.Portable.Size;
+
+namespace Infragistics.Controls.Charts
+{
+    internal class SyncLink
+    {
+        public void RemoveChart(Infragistics.Controls.SeriesViewer arg0)
+        {
+        }
+
+        public event PropertyUpdatedEventHandler PropertyUpdated;
+
+        public void AddChart(Infragistics.Controls.SeriesViewer arg0)
+        {
+        }
+
+        public void CrosshairNotify(Infragistics.Controls.SeriesViewer arg0, Point arg1)
+        {
+        }
+
+        public void WindowNotify(Infragistics.Controls.SeriesViewer chart, Rect windowRect, bool force = false)
+        {
+        }
+
+        public void PreviewNotify(Infragistics.Controls.SeriesViewer arg0, Rect arg1)
+        {
+        }
+
+        public System.Collections.IEnumerable Charts { get; set; }
+
+        public string SyncChannel { get; set; }
+    }
+}

@@ -1,0 +1,100 @@
+// Stand-in for the chart engine's colour: alpha, red, green and blue bytes.
+using System;
+using System.Globalization;
+
+namespace Infragistics.Portable.Graphics.Media
+{
+    public struct Color : IEquatable<Color>
+    {
+        public byte A { get; set; }
+
+        public byte R { get; set; }
+
+        public byte G { get; set; }
+
+        public byte B { get; set; }
+
+        public static Color FromArgb(byte a, byte r, byte g, byte b)
+        {
+            Color c = new Color();
+            c.A = a;
+            c.R = r;
+            c.G = g;
+            c.B = b;
+            return c;
+        }
+
+        public static Color FromArgb(int a, int r, int g, int b)
+        {
+            return FromArgb((byte)a, (byte)r, (byte)g, (byte)b);
+        }
+
+        public string ColorString
+        {
+            get
+            {
+                return string.Format(CultureInfo.InvariantCulture, "#{0:X2}{1:X2}{2:X2}{3:X2}", this.A, this.R, this.G, this.B);
+            }
+            set
+            {
+                this = Parse(value);
+            }
+        }
+
+        public static Color Parse(string text)
+        {
+            Color c = new Color();
+            if (string.IsNullOrEmpty(text))
+            {
+                return c;
+            }
+            string s = text.Trim();
+            if (s.StartsWith("#", StringComparison.Ordinal))
+            {
+                s = s.Substring(1);
+                if (s.Length == 6)
+                {
+                    s = "FF" + s;
+                }
+                uint v;
+                if (s.Length == 8 && uint.TryParse(s, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out v))
+                {
+                    return FromArgb((byte)(v >> 24), (byte)(v >> 16), (byte)(v >> 8), (byte)v);
+                }
+                return c;
+            }
+            System.Drawing.Color named = System.Drawing.Color.FromName(s);
+            return FromArgb(named.A, named.R, named.G, named.B);
+        }
+
+        public bool Equals(Color other)
+        {
+            return this.A == other.A && this.R == other.R && this.G == other.G && this.B == other.B;
+        }
+
+        public override bool Equals(object obj)
+        {
+            return obj is Color && this.Equals((Color)obj);
+        }
+
+        public override int GetHashCode()
+        {
+            return (this.A << 24) | (this.R << 16) | (this.G << 8) | this.B;
+        }
+
+        public static bool operator ==(Color left, Color right)
+        {
+            return left.Equals(right);
+        }
+
+        public static bool operator !=(Color left, Color right)
+        {
+            return !left.Equals(right);
+        }
+
+        public override string ToString()
+        {
+            return this.ColorString;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for the chart engine's marker attribute keeping a member out of widget copies.
+using System;
+
+namespace Infragistics.Portable.Runtime
+{
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = false)]
+    public class SuppressWidgetMemberCopyAttribute : Attribute
+    {
+    }
+}

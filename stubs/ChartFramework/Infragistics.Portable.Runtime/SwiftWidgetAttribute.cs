@@ -1,0 +1,10 @@
+// Stand-in for the chart engine's marker attribute for a type exposed as a Swift widget.
+using System;
+
+namespace Infragistics.Portable.Runtime
+{
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = false)]
+    public class SwiftWidgetAttribute : Attribute
+    {
+    }
+}

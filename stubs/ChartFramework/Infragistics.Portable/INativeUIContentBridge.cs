@@ -1,0 +1,12 @@
+// Stand-in for the chart engine's bridge of a native UI content component (reads and sets its single child).
+using System;
+
+namespace Infragistics.Portable
+{
+    internal interface INativeUIContentBridge : INativeUIElementBridge
+    {
+        object GetContent(object target);
+
+        void SetContent(object target, object value);
+    }
+}

@@ -1,0 +1,20 @@
+// Stand-in for the chart engine's event data for a rectangle change (old and new Rect).
+using System;
+
+namespace Infragistics.Portable
+{
+    public class RectChangedEventArgs : EventArgs
+    {
+        public RectChangedEventArgs(Rect oldRect, Rect newRect)
+        {
+            this.OldRect = oldRect;
+            this.NewRect = newRect;
+        }
+
+        public Rect OldRect { get; private set; }
+
+        public Rect NewRect { get; private set; }
+    }
+
+    public delegate void RectChangedEventHandler(object sender, RectChangedEventArgs e);
+}

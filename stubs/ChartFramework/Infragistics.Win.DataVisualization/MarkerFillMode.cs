@@ -1,0 +1,12 @@
+// Stand-in for the chart engine's public mirror of the engine MarkerFillMode enum (same values).
+using System;
+
+namespace Infragistics.Win.DataVisualization
+{
+    public enum MarkerFillMode
+    {
+        Auto = 0,
+        Normal = 1,
+        MatchMarkerOutline = 2
+    }
+}

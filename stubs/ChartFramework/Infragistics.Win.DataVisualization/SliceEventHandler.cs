@@ -1,0 +1,7 @@
+// Stand-in for the chart engine's SliceEventHandler delegate of the pie chart wrapper (slice enter, hover, leave).
+using System;
+
+namespace Infragistics.Win.DataVisualization
+{
+    public delegate void SliceEventHandler(object sender, SliceEventArgs e);
+}

@@ -1,0 +1,39 @@
+// Stand-in for the chart engine's description type SectionHeaderDescriptionMetadata: the property metadata of SectionHeader, registered by name.
+using System.Collections.Generic;
+
+namespace Infragistics.Win.Description
+{
+
+    public class SectionHeaderDescriptionMetadata
+    {
+        private static Dictionary<string, string> _metadata;
+
+        private static void EnsureMetadata(TypeDescriptionContext context)
+        {
+            if (_metadata == null)
+            {
+                _metadata = new Dictionary<string, string>();
+                FillMetadata(_metadata);
+            }
+
+            if (context.HasMetadata(_metadata))
+            {
+                return;
+            }
+
+            context.MarkSeen(_metadata);
+        }
+
+        internal static void FillMetadata(Dictionary<string, string> metadata)
+        {
+            HeaderDescriptionMetadata.FillMetadata(metadata);
+        }
+
+        public static void Register(TypeDescriptionContext context)
+        {
+            EnsureMetadata(context);
+            context.RegisterDescriptionConstructor("SectionHeader", () => { return new SectionHeaderDescription(); });
+            context.Register("SectionHeader", _metadata);
+        }
+    }
+}

@@ -1,0 +1,38 @@
+// Stand-in for the chart engine's WebCancelableEventArgsDetailDescriptionMetadata: the property metadata of WebCancelableEventArgsDetail, registered by name.
+using System.Collections.Generic;
+
+namespace Infragistics.Win.Description
+{
+    public class WebCancelableEventArgsDetailDescriptionMetadata
+    {
+        private static Dictionary<string, string> _metadata;
+
+        private static void EnsureMetadata(TypeDescriptionContext context)
+        {
+            if (_metadata == null)
+            {
+                _metadata = new Dictionary<string, string>();
+                FillMetadata(_metadata);
+            }
+
+            if (context.HasMetadata(_metadata))
+            {
+                return;
+            }
+
+            context.MarkSeen(_metadata);
+        }
+
+        internal static void FillMetadata(Dictionary<string, string> metadata)
+        {
+            WebBaseEventArgsDetailDescriptionMetadata.FillMetadata(metadata);
+        }
+
+        public static void Register(TypeDescriptionContext context)
+        {
+            EnsureMetadata(context);
+            context.RegisterDescriptionConstructor("WebCancelableEventArgsDetail", () => { return new WebCancelableEventArgsDetailDescription(); });
+            context.Register("WebCancelableEventArgsDetail", _metadata);
+        }
+    }
+}

@@ -1,0 +1,56 @@
+using System.Linq;
+using Control_Logistico;
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+
+namespace ControlLogistico.Tests
+{
+    public class AccesoTests
+    {
+        static object Global(string nombre)
+        {
+            return typeof(frm_Acceso).Assembly.GetType("Control_Logistico.Globales").GetField(nombre).GetValue(null);
+        }
+
+        static frm_Acceso Acceso(string usuario, string clave)
+        {
+            frm_Acceso acceso = new frm_Acceso();
+            acceso.Show();
+            Ui.Campo<UltraCombo>(acceso, "cbAmbiente").Value = "Local";
+            Ui.Campo<UltraTextEditor>(acceso, "txtUsuario").Text = usuario;
+            Ui.Campo<UltraTextEditor>(acceso, "txtClave").Text = clave;
+            Ui.Clic(Ui.Campo<UltraButton>(acceso, "bAceptar"));
+            return acceso;
+        }
+
+        [Fact]
+        public void El_usuario_con_su_clave_entra_con_su_sesion_y_su_ambiente()
+        {
+            string ambiente = null;
+            Ui.Nuevo(() =>
+            {
+                frm_Acceso acceso = Acceso("admin", "admin");
+                ambiente = Ui.Campo<UltraLabel>(acceso, "lblAmbiente").Text;
+                acceso.Close();
+            });
+            Assert.Equal("Ambiente : localhost y ControlLogistico", ambiente);
+            Assert.True((int)Global("Sesion") > 0);
+            Assert.Equal("admin", Global("Usuario"));
+            Assert.Equal("Administrador", Global("nombre_completo"));
+        }
+
+        [Fact]
+        public void Una_clave_equivocada_muestra_el_error_y_un_campo_vacio_no_hace_nada()
+        {
+            int sesion = (int)Global("Sesion");
+            Ui.Nuevo(() => Acceso("admin", "otra").Close());
+            Assert.Contains(Ui.Mensajes, m => m.Contains("ERROR"));
+
+            Ui.Run(() => Acceso("admin", "").Close());
+            Assert.Empty(Ui.Mensajes);
+            Assert.Equal(sesion, (int)Global("Sesion"));
+        }
+    }
+}

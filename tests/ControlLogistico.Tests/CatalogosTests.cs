@@ -1,0 +1,379 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Control_Logistico;
+using Control_Logistico.Catalogos;
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using Newtonsoft.Json;
+using Xunit;
+
+namespace ControlLogistico.Tests
+{
+    /// <summary>
+    /// The catalogue screens, used as the program joins them: signed in, opened from the menu
+    /// row's type name, their dialogs filled and their grid buttons clicked.
+    /// </summary>
+    public class CatalogosTests
+    {
+        static object Global(string nombre)
+        {
+            return typeof(frm_Acceso).Assembly.GetType("Control_Logistico.Globales").GetField(nombre).GetValue(null);
+        }
+
+        static void Entrar(string usuario, string clave)
+        {
+            frm_Acceso acceso = new frm_Acceso();
+            acceso.Show();
+            Ui.Campo<UltraCombo>(acceso, "cbAmbiente").Value = "Local";
+            Ui.Campo<UltraTextEditor>(acceso, "txtUsuario").Text = usuario;
+            Ui.Campo<UltraTextEditor>(acceso, "txtClave").Text = clave;
+            Ui.Clic(Ui.Campo<UltraButton>(acceso, "bAceptar"));
+            acceso.Close();
+        }
+
+        /// <summary>Signs in as admin and opens the screen of the admin's menu row for it, as the menu does.</summary>
+        static Form Abrir(string forma)
+        {
+            Entrar("admin", "admin");
+
+            string menu = new wmsProPlus.dllWMSProPlus((string)Global("Configuracion")).ConsultaMenuAplicacion_pUP_v2(
+                (int)Global("id_usuario"), (int)Global("Id_Ambiente"), (string)Global("Usuario"), (string)Global("Clave"),
+                (int)Global("Aplicacion"), (string)Global("Equipo"), (int)Global("Sesion"), "frm_Menu");
+            string tipo = JsonConvert.DeserializeObject<DataSet>(menu).Tables[1].Rows.Cast<DataRow>()
+                .Select(r => r["Forma_Base"].ToString()).Single(f => f == "Control_Logistico.Catalogos." + forma);
+            Form form = (Form)Activator.CreateInstance(typeof(frm_Acceso).Assembly.GetType(tipo, true), true);
+            form.Show();
+            return form;
+        }
+
+        /// <summary>Runs the action on the dialog of type T as soon as the screen shows it.</summary>
+        static void Cuando<T>(Action<T> accion) where T : Form
+        {
+            Timer espera = new Timer { Interval = 20 };
+            espera.Tick += (s, e) =>
+            {
+                T dialogo = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialogo == null) return;
+                espera.Dispose();
+                accion(dialogo);
+            };
+            espera.Start();
+        }
+
+        /// <summary>
+        /// Answers Yes to the next confirmation ("Desea eliminar ...?"). The message box answerer
+        /// of Ui runs every 100 ms: it is let run first, so this faster one sees the box before it.
+        /// </summary>
+        static void Confirmar()
+        {
+            System.Threading.Thread.Sleep(110);
+            Application.DoEvents();
+            Timer espera = new Timer { Interval = 1 };
+            espera.Tick += (s, e) =>
+            {
+                Form caja = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (caja == null) return;
+                espera.Dispose();
+                caja.DialogResult = DialogResult.Yes;
+            };
+            espera.Start();
+        }
+
+        static UltraGrid Grid(Form form, string nombre = "gCatalogo")
+        {
+            return Ui.Campo<UltraGrid>(form, nombre);
+        }
+
+        static List<string> Columna(Form form, string columna)
+        {
+            return Grid(form).Rows.Select(r => r.Cells[columna].Value.ToString()).ToList();
+        }
+
+        /// <summary>Clicks the button cell of the row whose column holds the value, as the user does.</summary>
+        static void Boton(Form form, string columna, string valor, string boton)
+        {
+            UltraGrid grid = Grid(form);
+            UltraGridRow fila = grid.Rows.First(r => r.Cells[columna].Value.ToString() == valor);
+            grid.ActiveRow = fila;
+            typeof(UltraGrid).GetMethod("RaiseClickCellButton", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grid, new object[] { fila.Cells[boton] });
+        }
+
+        static void Texto(Form form, string campo, string valor)
+        {
+            Ui.Campo<Control>(form, campo).Text = valor;
+        }
+
+        static void Grabar(Form dialogo)
+        {
+            Ui.Clic(Ui.Campo<UltraButton>(dialogo, "bGrabar"));
+        }
+
+        [Fact]
+        public void Perfiles_se_agregan_con_sus_opciones_se_modifican_y_se_eliminan()
+        {
+            List<string> inicio = null, agregado = null, modificado = null, eliminado = null, opciones = null;
+            Ui.Nuevo(() =>
+            {
+                Form perfiles = Abrir("frm_Perfil");
+                inicio = Columna(perfiles, "Desc_Perfil");
+
+                Cuando<frm_Perfil_Add>(d =>
+                {
+                    Texto(d, "txtDescripcion", "Supervisor");
+                    Texto(d, "txtAbreviacion", "SUP");
+                    Grid(d, "gOpciones").Rows.First(r => r.Cells["Forma_Base"].Value.ToString().EndsWith("frm_Impresora")).Cells["Bit_Permiso"].Value = true;
+                    Grabar(d);
+                });
+                Ui.Clic(Ui.Campo<UltraButton>(perfiles, "bAdd"));
+                agregado = Columna(perfiles, "Desc_Perfil");
+
+                Cuando<frm_Perfil_Add>(d =>
+                {
+                    opciones = Grid(d, "gOpciones").Rows.Where(r => (bool)r.Cells["Bit_Permiso"].Value).Select(r => r.Cells["Desc_Opcion"].Value.ToString()).ToList();
+                    Texto(d, "txtDescripcion", "Supervisor de turno");
+                    Grabar(d);
+                });
+                Boton(perfiles, "Desc_Perfil", "Supervisor", "Modificar");
+                modificado = Columna(perfiles, "Desc_Perfil");
+
+                Confirmar();
+                Boton(perfiles, "Desc_Perfil", "Supervisor de turno", "Eliminar");
+                eliminado = Columna(perfiles, "Desc_Perfil");
+                perfiles.Close();
+            });
+            Assert.Equal(new[] { "Administrador", "Operador" }, inicio);
+            Assert.Equal(new[] { "Administrador", "Operador", "Supervisor" }, agregado);
+            Assert.Equal(new[] { "Catálogo de Etiquetadoras" }, opciones);
+            Assert.Equal(new[] { "Administrador", "Operador", "Supervisor de turno" }, modificado);
+            Assert.Equal(inicio, eliminado);
+            Assert.Contains("Se elimino el perfil.", Ui.Mensajes);
+        }
+
+        [Fact]
+        public void Etiquetadoras_y_justificaciones_se_agregan_se_modifican_y_se_eliminan()
+        {
+            List<string> impresoras = null, justificaciones = null;
+            Ui.Nuevo(() =>
+            {
+                Form forma = Abrir("frm_Impresora");
+                Cuando<frm_Impresora_Det>(d => { Texto(d, "txtRuta", @"\\servidor\Zebra03"); Grabar(d); });
+                Ui.Clic(Ui.Campo<UltraButton>(forma, "bAdd"));
+                Cuando<frm_Impresora_Det>(d => { Texto(d, "txtRuta", @"\\almacen\Zebra03"); Grabar(d); });
+                Boton(forma, "Path_Impresora", @"\\servidor\Zebra03", "Modificar");
+                Confirmar();
+                Boton(forma, "Path_Impresora", @"\\servidor\Zebra01", "Eliminar");
+                impresoras = Columna(forma, "Path_Impresora");
+                forma.Close();
+
+                forma = Abrir("frm_Justifica_Faltantes");
+                Cuando<frm_Justifica_Faltantes_Add>(d => { Texto(d, "txtDescripcion", "Caja vacía"); Texto(d, "txtAbreviacion", "CV"); Grabar(d); });
+                Ui.Clic(Ui.Campo<UltraButton>(forma, "bAdd"));
+                Cuando<frm_Justifica_Faltantes_Add>(d => { Texto(d, "txtDescripcion", "Mercancía mojada"); Grabar(d); });
+                Boton(forma, "Desc_Justificacion", "Mercancía dañada", "Modificar");
+                Confirmar();
+                Boton(forma, "Desc_Justificacion", "Faltante del proveedor", "Eliminar");
+                justificaciones = Columna(forma, "Desc_Justificacion");
+                forma.Close();
+            });
+            Assert.Equal(new[] { @"\\servidor\Zebra02", @"\\almacen\Zebra03" }, impresoras);
+            Assert.Equal(new[] { "Mercancía mojada", "Código no solicitado", "Caja vacía" }, justificaciones);
+        }
+
+        [Fact]
+        public void Parametros_guardan_el_valor_de_su_tipo()
+        {
+            DataRow nuevo = null, cambiado = null;
+            int filas = 0;
+            Ui.Nuevo(() =>
+            {
+                Form forma = Abrir("frm_Parametro");
+                Cuando<frm_Parametro_Add>(d =>
+                {
+                    Texto(d, "txtDescripcion", "Días de resguardo");
+                    Texto(d, "txtAbreviacion", "DIAS_RESG");
+                    Ui.Campo<UltraOptionSet>(d, "uosTipo").Value = 2;
+                    Ui.Campo<UltraNumericEditor>(d, "neValorEntero").Value = 15;
+                    Grabar(d);
+                });
+                Ui.Clic(Ui.Campo<UltraButton>(forma, "bAdd"));
+                nuevo = ((DataTable)Grid(forma).DataSource).Select("Abrev_Param = 'DIAS_RESG'")[0];
+
+                Cuando<frm_Parametro_Add>(d =>
+                {
+                    Ui.Campo<UltraOptionSet>(d, "uosTipo").Value = 3;
+                    Texto(d, "txtValorDecimal", "7.5");
+                    Grabar(d);
+                });
+                Boton(forma, "Abrev_Param", "DIAS_RESG", "Modificar");
+                cambiado = ((DataTable)Grid(forma).DataSource).Select("Abrev_Param = 'DIAS_RESG'")[0];
+
+                Confirmar();
+                Boton(forma, "Abrev_Param", "DIAS_RESG", "Eliminar");
+                filas = Grid(forma).Rows.Count;
+                forma.Close();
+            });
+            Assert.Equal(new[] { 2m, 15m }, new[] { nuevo["Stipo"], nuevo["Valor_Entero"] }.Select(Convert.ToDecimal));
+            Assert.Equal(new[] { 3m, 0m, 7.5m }, new[] { cambiado["Stipo"], cambiado["Valor_Entero"], cambiado["Valor_Decimal"] }.Select(Convert.ToDecimal));
+            Assert.Equal(4, filas);
+        }
+
+        [Fact]
+        public void Transportistas_se_dan_de_alta_desde_un_proveedor_se_cambian_y_se_eliminan()
+        {
+            List<string> agregado = null, modificado = null, eliminado = null;
+            Ui.Nuevo(() =>
+            {
+                Form forma = Abrir("frm_Tpta");
+                Cuando<frm_Tpta_Det>(d => { Ui.Campo<UltraCombo>(d, "cbProv").Value = 5; Grabar(d); });
+                Ui.Clic(Ui.Campo<UltraButton>(forma, "bAdd"));
+                agregado = Columna(forma, "Nom_Comercial");
+
+                Cuando<frm_Tpta_Det>(d => { Ui.Campo<UltraCombo>(d, "cbProv").Value = 3; Grabar(d); });
+                Boton(forma, "Id_Cve_Tpta", "PRV005", "Modificar");
+                modificado = Columna(forma, "Nom_Comercial");
+
+                Confirmar();
+                Boton(forma, "Id_Cve_Tpta", "PRV005", "Eliminar");
+                eliminado = Columna(forma, "Nom_Comercial");
+                forma.Close();
+            });
+            Assert.Equal(new[] { "Fletes Rápidos", "Transportes del Golfo" }, agregado);
+            Assert.Equal(new[] { "Fletes Rápidos", "Abarrotes del Norte" }, modificado);
+            Assert.Equal(new[] { "Fletes Rápidos" }, eliminado);
+        }
+
+        [Fact]
+        public void Usuarios_se_agregan_con_un_puesto_nuevo_cambian_de_clave_y_se_eliminan()
+        {
+            List<string> puestos = null, agregado = null, eliminado = null;
+            string entro = null;
+            Ui.Nuevo(() =>
+            {
+                Form forma = Abrir("frm_Usuarios");
+                Cuando<frm_Usuario_Add>(d =>
+                {
+                    // The position is added from the user dialog's own catalogue first.
+                    Cuando<frm_Puesto>(p =>
+                    {
+                        Texto(p, "txtPuesto", "Checador");
+                        Grabar(p);
+                        puestos = Columna(p, "Nom_Puesto");
+                        Ui.Clic(Ui.Campo<UltraButton>(p, "bSalir"));
+                    });
+                    Ui.Clic(Ui.Campo<UltraButton>(d, "bAddPuestos"));
+                    Texto(d, "txtNombre", "Juan");
+                    Texto(d, "txtApPaterno", "Pérez");
+                    Texto(d, "txtApMaterno", "López");
+                    Texto(d, "txtNoEmpl", "120");
+                    Ui.Campo<UltraCombo>(d, "cbPuesto").Value = 5;
+                    Ui.Campo<UltraCombo>(d, "cbPerfil").Value = 2;
+                    Ui.Campo<UltraCombo>(d, "cbAmbiente").Value = 1;
+                    Texto(d, "txtLogin", "jperez");
+                    Texto(d, "txtClave", "uno");
+                    Grabar(d);
+                });
+                Ui.Clic(Ui.Campo<UltraButton>(forma, "bAdd"));
+                agregado = Columna(forma, "Id_Login");
+
+                Cuando<frm_Clave_Acceso>(d =>
+                {
+                    Ui.Campo<UltraCombo>(d, "cbUsuario").Value = 3;
+                    Texto(d, "txtClave", "dos");
+                    Texto(d, "txtReClave", "dos");
+                    Grabar(d);
+                });
+                Ui.Clic(Ui.Campo<UltraButton>(forma, "bCveAcceso"));
+                Entrar("jperez", "dos");
+                entro = (string)Global("Usuario");
+                Entrar("admin", "admin");
+
+                Confirmar();
+                Boton(forma, "Id_Login", "jperez", "Eliminar");
+                eliminado = Columna(forma, "Id_Login");
+                forma.Close();
+            });
+            Assert.Contains("Checador", puestos);
+            Assert.Equal(new[] { "admin", "operador", "jperez" }, agregado);
+            Assert.Equal("jperez", entro);
+            Assert.Equal(new[] { "admin", "operador" }, eliminado);
+        }
+
+        [Fact]
+        public void Un_campo_obligatorio_vacio_muestra_su_mensaje_y_no_graba()
+        {
+            int perfiles = 0;
+            Ui.Nuevo(() =>
+            {
+                Form forma = Abrir("frm_Perfil");
+                Cuando<frm_Perfil_Add>(d =>
+                {
+                    Grabar(d);
+                    Texto(d, "txtDescripcion", "Supervisor");
+                    Grabar(d);
+                    Texto(d, "txtAbreviacion", "SUP");
+                    Grabar(d);
+                    Ui.Clic(Ui.Campo<UltraButton>(d, "bSalir"));
+                });
+                Ui.Clic(Ui.Campo<UltraButton>(forma, "bAdd"));
+                perfiles = Grid(forma).Rows.Count;
+                forma.Close();
+
+                forma = Abrir("frm_Impresora");
+                Cuando<frm_Impresora_Det>(d => { Grabar(d); Ui.Clic(Ui.Campo<UltraButton>(d, "bSalir")); });
+                Ui.Clic(Ui.Campo<UltraButton>(forma, "bAdd"));
+                forma.Close();
+
+                forma = Abrir("frm_Parametro");
+                Cuando<frm_Parametro_Add>(d =>
+                {
+                    Texto(d, "txtDescripcion", "Ruta");
+                    Texto(d, "txtAbreviacion", "RUTA");
+                    Grabar(d);
+                    Ui.Campo<UltraOptionSet>(d, "uosTipo").Value = 1;
+                    Grabar(d);
+                    Ui.Clic(Ui.Campo<UltraButton>(d, "bSalir"));
+                });
+                Ui.Clic(Ui.Campo<UltraButton>(forma, "bAdd"));
+                forma.Close();
+
+                forma = Abrir("frm_Tpta");
+                Cuando<frm_Tpta_Det>(d => { Grabar(d); Ui.Clic(Ui.Campo<UltraButton>(d, "bSalir")); });
+                Ui.Clic(Ui.Campo<UltraButton>(forma, "bAdd"));
+                forma.Close();
+            });
+            Assert.Equal(2, perfiles);
+            Assert.Equal(new[]
+            {
+                "Debe de capturar un nombre de perfil válido.",
+                "Debe de capturar una abreviación válida.",
+                "Debe de seleccionar al menos una opción del menú.",
+                "Debe de capturar una ruta válida.",
+                "Debe de seleccionar el tipo del parámetro.",
+                "Debe de capturar un valor cadena válido.",
+                "Debe de capturar un proveedor válido.",
+            }, Ui.Mensajes.Where(m => m.StartsWith("Debe")));
+        }
+
+        [Fact]
+        public void Un_perfil_asignado_a_usuarios_no_se_elimina()
+        {
+            List<string> perfiles = null;
+            Ui.Nuevo(() =>
+            {
+                Form forma = Abrir("frm_Perfil");
+                Confirmar();
+                Boton(forma, "Desc_Perfil", "Operador", "Eliminar");
+                perfiles = Columna(forma, "Desc_Perfil");
+                forma.Close();
+            });
+            Assert.Equal(new[] { "Administrador", "Operador" }, perfiles);
+            Assert.Contains(Ui.Mensajes, m => m.Contains("ERROR") && m.Contains("asignado a 1 usuario"));
+        }
+    }
+}

@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace ControlLogistico.Tests
+{
+    /// <summary>
+    /// Runs the program's forms on one UI thread, as the program does, answers their message boxes
+    /// (their texts are kept in Mensajes) and starts each test from the backend's seed data.
+    /// </summary>
+    static class Ui
+    {
+        static Control marshal;
+        public static readonly List<string> Mensajes = new List<string>();
+
+        /// <summary>Starts the UI thread once (not in a static constructor: the thread reads this class).</summary>
+        static void Iniciar()
+        {
+            if (marshal != null) return;
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            ManualResetEvent listo = new ManualResetEvent(false);
+            Thread hilo = new Thread(() =>
+            {
+                marshal = new Control();
+                marshal.CreateControl();
+                System.Windows.Forms.Timer responder = new System.Windows.Forms.Timer { Interval = 100 };
+                responder.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (f.GetType().Name != "MessageBoxForm") continue;
+                        Mensajes.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                        f.Close();
+                    }
+                };
+                responder.Start();
+                listo.Set();
+                Application.Run();
+            });
+            hilo.SetApartmentState(ApartmentState.STA);
+            hilo.IsBackground = true;
+            hilo.Start();
+            listo.WaitOne();
+        }
+
+        /// <summary>Runs the action on the UI thread; a fresh copy of the seed data first.</summary>
+        public static void Nuevo(Action accion)
+        {
+            File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "wmsProPlus.xml"));
+            Run(accion);
+        }
+
+        public static void Run(Action accion)
+        {
+            Iniciar();
+            Mensajes.Clear();
+            marshal.Invoke(accion);
+        }
+
+        /// <summary>A private field of a form, such as a control its designer made.</summary>
+        public static T Campo<T>(object forma, string nombre)
+        {
+            return (T)forma.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(forma);
+        }
+
+        /// <summary>Clicks a control as the user does: its Click handlers run.</summary>
+        public static void Clic(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+        }
+    }
+}
