@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Newtonsoft.Json;
 using wmsProPlus;
 

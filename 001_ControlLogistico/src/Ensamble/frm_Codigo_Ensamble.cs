@@ -4,7 +4,6 @@ using Infragistics.Win.UltraWinGrid;
 using wmsProPlus;
 using System.Data;
 using Newtonsoft.Json;
-using Control_Logistico.Catalogo;
 
 namespace Control_Logistico.Ensamble
 {

@@ -5,10 +5,9 @@ using System.Windows.Forms;
 using Newtonsoft.Json;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.Misc;
-using Control_Logistico.Base;
-using Control_Logistico.Ensamble.Captura;
 using wmsProPlus;
 using System.Data.Common;
 

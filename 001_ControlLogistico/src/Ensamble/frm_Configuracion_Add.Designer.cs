@@ -408,7 +408,7 @@ namespace Control_Logistico.Ensamble
             txtWkSt.MinValue = 1;
             txtWkSt.Name = "txtWkSt";
             txtWkSt.Size = new System.Drawing.Size(51, 21);
-            txtWkSt.SpinButtonDisplayStyle = Infragistics.Win.ButtonDisplayStyle.Always;
+            txtWkSt.SpinButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle.Always;
             txtWkSt.TabIndex = 15;
             txtWkSt.Value = 1;
             txtWkSt.ValueChanged += txtWkSt_ValueChanged;

@@ -1,4 +1,5 @@
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Newtonsoft.Json;
 using System;
 using System.Data;

@@ -1,5 +1,5 @@
-using Control_Logistico.Configuracion;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Infragistics.Win.UltraWinTabControl;
 using Newtonsoft.Json;
 using System;

@@ -9,7 +9,6 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Shared;
 using Control_Logistico.Clases;
-using Botones = Control_Logistico.Clases.BuscaBotones;
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinGrid;
 

@@ -2,6 +2,7 @@ using Control_Logistico.Recibo;
 using Infragistics.Documents.Excel;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Newtonsoft.Json;
 using System;
 using System.Data;

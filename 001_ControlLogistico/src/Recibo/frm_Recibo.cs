@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Newtonsoft.Json;
 
 namespace Control_Logistico.Recibo

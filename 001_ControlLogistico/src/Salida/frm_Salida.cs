@@ -1,5 +1,5 @@
-using Control_Logistico.Inventarios;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Newtonsoft.Json;
 using System;
 using System.Data;

@@ -7,6 +7,7 @@ using wmsProPlus;
 using System.Data;
 using Newtonsoft.Json;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Infragistics.Win;
 
 #endregion

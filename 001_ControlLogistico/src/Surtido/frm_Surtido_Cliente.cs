@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Infragistics.Documents.Excel;
 using Infragistics.Win.UltraWinTabs;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;

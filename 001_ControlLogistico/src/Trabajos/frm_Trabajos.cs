@@ -494,7 +494,7 @@ namespace Control_Logistico.Trabajos
             }
             catch
             {
-                Trabajos.frmEmulador frmSa = new Trabajos.frmEmulador();
+                frmEmulador frmSa = new frmEmulador();
                 DialogResult dialogResult = frmSa.ShowDialog();
 
                 // Only an OK result reloads the task list.

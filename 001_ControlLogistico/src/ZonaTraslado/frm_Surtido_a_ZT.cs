@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace Control_Logistico.ZonaTraslado
 {

@@ -1,6 +1,7 @@
 using Control_Logistico.ZonaTraslado;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using System;
 using System.Collections;
 using System.ComponentModel.Design;

@@ -17,7 +17,7 @@ namespace Infragistics.Controls.Charts.Messaging
     {
         public PointCollection Points { get; set; }
 
-        public object Offset { get; set; }
+        public Point Offset { get; set; }
 
         public double Opacity { get; set; }
 
@@ -33,7 +33,7 @@ namespace Infragistics.Controls.Charts.Messaging
 
         public object InnerLabel { get; set; }
 
-        public object InnerLabelPosition { get; set; }
+        public Point InnerLabelPosition { get; set; }
 
         public Rect InnerLabelBounds { get; set; }
 

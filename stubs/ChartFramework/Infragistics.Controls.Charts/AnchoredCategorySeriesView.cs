@@ -1,10 +1,10 @@
 // Stand-in for the chart engine's AnchoredCategorySeriesView: the view of an anchored category series.
 using System.Collections.Generic;
-using Infragistics.Portable.Graphics.Shapes;
 using Infragistics.Portable;
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Graphics.Media;
+using Infragistics.Portable.Graphics.Shapes;
 
 namespace Infragistics.Controls.Charts
 {
@@ -21,6 +21,5 @@ namespace Infragistics.Controls.Charts
         internal List<Rectangle> VisibleColumns { get; set; }
 
         internal CategoryTrendLineManagerBase TrendLineManager { get; set; }
-
     }
 }

@@ -1,18 +1,17 @@
 // Stand-in for the chart engine's AnchoredRadialSeries: the base of anchored radial series.
-using Infragistics.Portable.Runtime;
-using System.ComponentModel;
-using System.Collections.Generic;
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
 using Infragistics.Portable;
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Graphics.Media;
+using Infragistics.Portable.Runtime;
 
 namespace Infragistics.Controls.Charts
 {
     internal abstract class AnchoredRadialSeries : RadialBase
     {
-
         private readonly CategoryLineRasterizer _lineRasterizer = new CategoryLineRasterizer();
 
         internal CategoryLineRasterizer LineRasterizer

@@ -1,12 +1,12 @@
 // Stand-in for the chart engine's AreaFragment: an area fragment of a stacked series.
-using Infragistics.Portable.Runtime;
-using System.ComponentModel;
-using System.Collections.Generic;
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
 using Infragistics.Portable;
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Graphics.Media;
+using Infragistics.Portable.Runtime;
 
 namespace Infragistics.Controls.Charts
 {
@@ -21,6 +21,5 @@ namespace Infragistics.Controls.Charts
         {
             return new Infragistics.Win.DataVisualization.AreaFragment(this);
         }
-
     }
 }

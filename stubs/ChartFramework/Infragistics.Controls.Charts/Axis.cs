@@ -2,14 +2,14 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using Infragistics.Portable.Charts.VisualData;
-using Infragistics.Portable.Runtime;
 using Infragistics.Portable;
+using Infragistics.Portable.Charts.VisualData;
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.UI;
+using Infragistics.Portable.Components.UI.Controls;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Graphics.Shapes;
-using Infragistics.Portable.Components.UI.Controls;
+using Infragistics.Portable.Runtime;
 
 namespace Infragistics.Controls.Charts
 {
@@ -364,6 +364,34 @@ namespace Infragistics.Controls.Charts
             {
                 scaledValues[i] = this.GetUnscaledValue(scaledValues[i], p);
             }
+        }
+
+        // The value of the member at memberPathName of item (a data row view, a data row or any
+        // object with that property); the item itself when no path is given.
+        public virtual object GetItemValue(object item, string memberPathName)
+        {
+            if (item == null || string.IsNullOrEmpty(memberPathName))
+            {
+                return item;
+            }
+            object current = item;
+            foreach (string name in memberPathName.Split('.'))
+            {
+                if (current == null)
+                {
+                    return null;
+                }
+                System.Data.DataRowView rowView = current as System.Data.DataRowView;
+                System.Data.DataRow row = rowView != null ? rowView.Row : current as System.Data.DataRow;
+                if (row != null)
+                {
+                    current = row.Table.Columns.Contains(name) ? row[name] : null;
+                    continue;
+                }
+                PropertyDescriptor property = TypeDescriptor.GetProperties(current).Find(name, true);
+                current = property != null ? property.GetValue(current) : null;
+            }
+            return current;
         }
 
         public virtual string GetValueLabel(double value)

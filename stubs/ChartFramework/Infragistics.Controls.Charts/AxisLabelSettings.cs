@@ -2,11 +2,11 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using Infragistics.Portable.Runtime;
 using Infragistics.Portable;
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Graphics.Media;
+using Infragistics.Portable.Runtime;
 
 namespace Infragistics.Controls.Charts
 {

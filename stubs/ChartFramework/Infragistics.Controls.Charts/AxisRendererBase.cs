@@ -1,11 +1,11 @@
 // Stand-in for the chart engine's AxisRendererBase: the base of axis renderers.
 using System;
 using System.Collections.Generic;
-using Infragistics.Portable.Runtime;
 using Infragistics.Portable;
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Graphics.Media;
+using Infragistics.Portable.Runtime;
 
 namespace Infragistics.Controls.Charts
 {

@@ -1,11 +1,11 @@
 // Stand-in for the chart engine's AxisView: the view that draws an axis.
 using System;
 using System.Collections.Generic;
-using Infragistics.Portable.Runtime;
 using Infragistics.Portable;
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Graphics.Media;
+using Infragistics.Portable.Runtime;
 
 namespace Infragistics.Controls.Charts
 {
@@ -17,6 +17,31 @@ namespace Infragistics.Controls.Charts
         }
 
         public Axis Model { get; private set; }
+
+        private readonly DataPointPathCollection _axisLines = new DataPointPathCollection();
+        private readonly DataPointPathCollection _majorLines = new DataPointPathCollection();
+        private readonly DataPointPathCollection _minorLines = new DataPointPathCollection();
+
+        // The label the axis gives a data item.
+        protected object GetLabelValue(object item)
+        {
+            return this.Model.GetLabel(item);
+        }
+
+        internal DataPointPathCollection GetAxisLinesPathInfo()
+        {
+            return this._axisLines;
+        }
+
+        internal DataPointPathCollection GetMajorLinesPathInfo()
+        {
+            return this._majorLines;
+        }
+
+        internal DataPointPathCollection GetMinorLinesPathInfo()
+        {
+            return this._minorLines;
+        }
 
         internal Infragistics.Portable.Point ExportLabelsPanelPosition()
         {

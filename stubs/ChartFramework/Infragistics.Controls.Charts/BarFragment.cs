@@ -1,12 +1,12 @@
 // Stand-in for the chart engine's BarFragment: a bar fragment of a stacked series.
-using Infragistics.Portable.Runtime;
-using System.ComponentModel;
-using System.Collections.Generic;
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
 using Infragistics.Portable;
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Graphics.Media;
+using Infragistics.Portable.Runtime;
 
 namespace Infragistics.Controls.Charts
 {
@@ -20,6 +20,5 @@ namespace Infragistics.Controls.Charts
         public new NumericXAxis XAxis { get; set; }
 
         public new CategoryYAxis YAxis { get; set; }
-
     }
 }

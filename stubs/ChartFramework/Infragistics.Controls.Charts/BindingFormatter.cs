@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Globalization;
 using System.Text;
 using System.Text.RegularExpressions;
+using Infragistics.Portable;
 
 namespace Infragistics.Controls.Charts
 {
@@ -13,11 +14,22 @@ namespace Infragistics.Controls.Charts
 
         public string FormatString { get; set; }
 
-        // Kept for callers; the stand-in formats with the format string alone.
+        // Date-time specifiers format dates; other specifiers are kept but not applied.
         public object[] FormatSpecifiers { get; set; }
 
         public string Format(object value)
         {
+            if (value is DateTime && this.FormatSpecifiers != null)
+            {
+                foreach (object specifier in this.FormatSpecifiers)
+                {
+                    DateTimeFormatSpecifier dateSpecifier = specifier as DateTimeFormatSpecifier;
+                    if (dateSpecifier != null && (string.IsNullOrEmpty(this.FormatString) || this.FormatString == "{0}"))
+                    {
+                        return dateSpecifier.Format((DateTime)value);
+                    }
+                }
+            }
             if (string.IsNullOrEmpty(this.FormatString))
             {
                 return value == null ? string.Empty : Convert.ToString(value, CultureInfo.CurrentCulture);

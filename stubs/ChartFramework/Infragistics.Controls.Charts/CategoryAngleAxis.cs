@@ -8,6 +8,11 @@ namespace Infragistics.Controls.Charts
 {
     internal class CategoryAngleAxis : CategoryAxisBase
     {
+        internal override AxisView CreateView()
+        {
+            return new CategoryAngleAxisView(this);
+        }
+
         public override bool IsAngular
         {
             get { return true; }

@@ -3,11 +3,11 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.Specialized;
-using Infragistics.Portable.Runtime;
 using Infragistics.Portable;
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Graphics.Media;
+using Infragistics.Portable.Runtime;
 
 namespace Infragistics.Controls.Charts
 {
@@ -192,10 +192,6 @@ namespace Infragistics.Controls.Charts
             return this.GetCategorySize(windowRect, viewportRect, effectiveViewportRect) * (1.0 - gap);
         }
 
-        public virtual object GetItemValue(object item, string memberPathName)
-        {
-            return default(object);
-        }
 
         protected internal virtual double GetOffset(Rect windowRect, Rect viewportRect, Rect effectiveViewportRect, int seriesIndex, int categoryMode)
         {

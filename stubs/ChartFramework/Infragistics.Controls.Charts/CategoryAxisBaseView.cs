@@ -15,6 +15,5 @@ namespace Infragistics.Controls.Charts
         }
 
         protected CategoryAxisBase CategoryModel { get; private set; }
-
     }
 }

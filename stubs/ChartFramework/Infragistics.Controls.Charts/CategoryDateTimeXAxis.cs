@@ -1,17 +1,22 @@
 // Stand-in for the chart engine's CategoryDateTimeXAxis: the horizontal date-time category axis.
-using Infragistics.Portable.Runtime;
-using System.ComponentModel;
-using System.Collections.Generic;
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
 using Infragistics.Portable;
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Graphics.Media;
+using Infragistics.Portable.Runtime;
 
 namespace Infragistics.Controls.Charts
 {
     internal class CategoryDateTimeXAxis : TimeAxisBase
     {
+        internal override AxisView CreateView()
+        {
+            return new CategoryDateTimeXAxisView(this);
+        }
+
         internal override Infragistics.Win.DataVisualization.Axis CreateExternalObject()
         {
             this.ExternalObject = new Infragistics.Win.DataVisualization.CategoryDateTimeXAxis(this);

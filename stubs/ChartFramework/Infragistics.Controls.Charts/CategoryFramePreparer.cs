@@ -1,12 +1,12 @@
 // Stand-in for the chart engine's CategoryFramePreparer: prepares the frames of category series.
 using System;
 using System.Collections.Generic;
-using Infragistics.Portable.Runtime;
 using Infragistics.Controls.Charts.Util;
 using Infragistics.Portable;
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Graphics.Media;
+using Infragistics.Portable.Runtime;
 
 namespace Infragistics.Controls.Charts
 {
@@ -39,6 +39,30 @@ namespace Infragistics.Controls.Charts
         protected IHasCategoryTrendline TrendlineHost { get; set; }
 
         protected IHasSingleValueCategory ValuesProvider { get; set; }
+
+        // Takes the bucket at index i (the stand-in does not merge sorted items).
+        protected double[] SortingBucketize(PreparationParams p, ref int i, ValuesHolder h, double b, out bool skipped, out double[] prevBucket, double offset)
+        {
+            skipped = false;
+            prevBucket = null;
+            return this.BucketizingHost != null ? this.BucketizingHost.GetBucket(i) : null;
+        }
+
+        // Scales the bucket's category value (index 0) and its values (the rest) to the viewport.
+        protected void ScaleBucketValues(PreparationParams p, double[] bucket, double offset, bool sorting, ScalerParams xParams, ScalerParams yParams)
+        {
+            Axis scaler = p.Scaler as Axis;
+            if (bucket == null || bucket.Length == 0 || scaler == null)
+            {
+                return;
+            }
+            bucket[0] = scaler.GetScaledValue(bucket[0], xParams) + offset;
+        }
+
+        // The stand-in keeps no per-item value store.
+        protected void StoreYValues(ValuesHolder h, int index, bool isValid, bool isFragment)
+        {
+        }
 
         // Items inside categories (not on them) sit half a category in.
         public double GetOffset(CategoryAxisBase axis, Rect windowRect, Rect viewportRect, Rect effectiveViewportRect)

@@ -1,11 +1,12 @@
 // Stand-in for the chart engine's CategorySeries: the base of category series.
 using System;
+using System.Collections;
 using System.Collections.Generic;
-using Infragistics.Portable.Runtime;
 using Infragistics.Portable;
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Graphics.Media;
+using Infragistics.Portable.Runtime;
 
 namespace Infragistics.Controls.Charts
 {
@@ -48,6 +49,14 @@ namespace Infragistics.Controls.Charts
             }
         }
 
+        internal bool IsSplineShapePartOfRange { get; private set; }
+
+        // Whether the curve of a spline (not only its points) counts toward the value range.
+        public virtual void SetSplinePartOfRange(bool isSplinePartOfRange)
+        {
+            this.IsSplineShapePartOfRange = isSplinePartOfRange;
+        }
+
         internal virtual bool ShouldOverrideCategoryStyle()
         {
             return this.IsCustomCategoryStyleAllowed;
@@ -82,7 +91,68 @@ namespace Infragistics.Controls.Charts
 
         internal virtual Clipper GetLineClipper(List<double[]> buckets, int endIndex, Rect viewport, Rect windowRect)
         {
-            return new Clipper(viewport, false);
+            return this.GetLineClipper(buckets, endIndex, viewport, windowRect, false);
+        }
+
+        // A clipper for the viewport grown by a little, so lines leave the plot area cleanly.
+        internal virtual Clipper GetLineClipper(List<double[]> buckets, int endIndex, Rect viewport, Rect windowRect, bool isArea)
+        {
+            return new Clipper(new Rect(viewport.Left - 2, viewport.Top - 2, viewport.Width + 4, viewport.Height + 4), isArea);
+        }
+
+        // Closes an area's top line down to the bottom of the viewport.
+        protected void TerminatePolygon(PointCollection polygon, int count, SeriesView view)
+        {
+            if (polygon == null || polygon.Count == 0 || view == null)
+            {
+                return;
+            }
+            double baseline = view.Viewport.Bottom;
+            Point first = polygon[0];
+            Point last = polygon[polygon.Count - 1];
+            polygon.Add(new Point(last.X, baseline));
+            polygon.Add(new Point(first.X, baseline));
+        }
+
+        internal object[] GetCategoryItemsHelper(int startIndex, int endIndex, Axis axis)
+        {
+            CategoryAxisBase categoryAxis = axis as CategoryAxisBase;
+            IList items = categoryAxis != null ? categoryAxis.ItemsSource as IList : null;
+            if (items == null || startIndex > endIndex)
+            {
+                return new object[0];
+            }
+            List<object> result = new List<object>();
+            for (int i = Math.Max(0, startIndex); i <= endIndex && i < items.Count; i++)
+            {
+                result.Add(items[i]);
+            }
+            return result.ToArray();
+        }
+
+        // The fractional item index under world along the category axis.
+        internal double GetExactUnsortedItemIndexHelper(Point world, CategoryAxisBase axis)
+        {
+            if (axis == null || this.SeriesViewer == null)
+            {
+                return double.NaN;
+            }
+            Rect window = this.SeriesViewer.WindowRect;
+            Rect viewport = axis.ViewportRect;
+            ScalerParams p = new ScalerParams(window, viewport, axis.IsInverted);
+            double scaled = axis.IsVertical ? viewport.Top + world.Y * viewport.Height : viewport.Left + world.X * viewport.Width;
+            return axis.GetUnscaledValue(scaled, p);
+        }
+
+        // The viewport position of the series value under world.
+        internal Point GetSeriesValuePositionHelper(Point world, bool useInterpolation, bool skipUnknowns, double offset, NumericAxisBase valueAxis, CategoryAxisBase categoryAxis)
+        {
+            return new Point(double.NaN, double.NaN);
+        }
+
+        // The stand-in applies no per-category style overrides.
+        internal void PerformCategoryStyleOverride(List<double[]> buckets, int selectedIndex, int count, Axis xAxis, ScalerParams p, bool isThumbnail)
+        {
         }
 
         // The distance, along the category axis, from world to the item at index.
@@ -303,6 +373,44 @@ namespace Infragistics.Controls.Charts
                 bool oldValue = this._useHighMarkerFidelity;
                 this._useHighMarkerFidelity = value;
                 this.RaisePropertyChanged("UseHighMarkerFidelity", oldValue, value);
+            }
+        }
+
+        // Category series keep the data range as it is unless a subclass asks for more.
+        protected internal virtual SeriesVisibleRangeMode ResolveVisibleRangeMode()
+        {
+            return SeriesVisibleRangeMode.Auto;
+        }
+
+        private VisibleRangeMode _visibleRangeMode;
+
+        public VisibleRangeMode VisibleRangeMode
+        {
+            get
+            {
+                return this._visibleRangeMode;
+            }
+            set
+            {
+                VisibleRangeMode oldValue = this._visibleRangeMode;
+                this._visibleRangeMode = value;
+                this.RaisePropertyChanged("VisibleRangeMode", oldValue, value);
+            }
+        }
+
+        private TransitionInSpeedType _transitionInSpeedType;
+
+        public TransitionInSpeedType TransitionInSpeedType
+        {
+            get
+            {
+                return this._transitionInSpeedType;
+            }
+            set
+            {
+                TransitionInSpeedType oldValue = this._transitionInSpeedType;
+                this._transitionInSpeedType = value;
+                this.RaisePropertyChanged("TransitionInSpeedType", oldValue, value);
             }
         }
     }

@@ -8,6 +8,11 @@ namespace Infragistics.Controls.Charts
 {
     internal class CategoryYAxis : CategoryAxisBase
     {
+        internal override AxisView CreateView()
+        {
+            return new CategoryYAxisView(this);
+        }
+
         public override bool IsVertical
         {
             get { return true; }

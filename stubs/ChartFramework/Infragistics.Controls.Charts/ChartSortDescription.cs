@@ -33,6 +33,5 @@ namespace Infragistics.Controls.Charts
         public string PropertyName { get; set; }
 
         public ListSortDirection Direction { get; set; }
-
     }
 }

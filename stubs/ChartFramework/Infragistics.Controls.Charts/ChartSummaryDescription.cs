@@ -33,6 +33,5 @@ namespace Infragistics.Controls.Charts
         public object Operand { get; set; }
 
         public string Alias { get; set; }
-
     }
 }

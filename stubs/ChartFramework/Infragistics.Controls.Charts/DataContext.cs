@@ -39,6 +39,12 @@ namespace Infragistics.Controls.Charts
 
         public int CachedIndex { get; set; }
 
+        // The data context handed to the Windows Forms tooltip and legend content.
+        internal object ToExternalContext()
+        {
+            return new Infragistics.Win.DataVisualization.ChartDataContext(this);
+        }
+
         public virtual void Reset()
         {
             this.Series = null;

@@ -7,7 +7,7 @@ namespace Infragistics.Controls.Charts
     {
         public List<DataLegendSeriesValueInfo> InternalSeriesDetails { get; set; }
 
-        public string SeriesGroup { get; set; }
+        public DataLegendSeriesGroup SeriesGroup { get; set; }
 
         public DataLegendSeriesValueInfo GetSeriesValue(DataLegendSeriesValueType valueType)
         {

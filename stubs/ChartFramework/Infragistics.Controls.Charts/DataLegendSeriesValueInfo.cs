@@ -30,6 +30,14 @@ namespace Infragistics.Controls.Charts
 
         public bool FormatAllowCurrency { get; set; }
 
+        public bool FormatAllowDecimal { get; set; } = true;
+
+        public bool FormatAllowInteger { get; set; } = true;
+
+        public bool FormatAllowPercent { get; set; } = true;
+
+        public bool FormatWithSeriesColor { get; set; }
+
         public int FormatMinFractions { get; set; }
 
         public int FormatMaxFractions { get; set; }

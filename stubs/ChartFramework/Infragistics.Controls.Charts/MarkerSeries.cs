@@ -37,7 +37,7 @@ namespace Infragistics.Controls.Charts
 
         public MarkerType MarkerType { get; set; }
 
-        public object MarkerView { get; set; }
+        public MarkerSeriesView MarkerView { get; set; }
 
         public bool ShouldDisplayMarkers()
         {
@@ -73,6 +73,8 @@ namespace Infragistics.Controls.Charts
         {
             return default(string);
         }
+
+        public Infragistics.Portable.Components.Data.DataTemplate CachedActualMarkerTemplate { get; set; }
 
         public bool IsCustomCategoryMarkerStyleAllowed { get; set; }
 

@@ -35,7 +35,7 @@ namespace Infragistics.Controls.Charts
         {
         }
 
-        public object BucketCalculator { get; set; }
+        public CategoryBucketCalculator BucketCalculator { get; set; }
 
         public bool CheckFrameDirty(CategoryFrame arg0)
         {
@@ -43,10 +43,6 @@ namespace Infragistics.Controls.Charts
         }
 
         public void UpdateFrameVersion(CategoryFrame arg0)
-        {
-        }
-
-        public void OnContextProvided(Infragistics.RenderingContext arg0, Infragistics.RenderingContext arg1)
         {
         }
     }

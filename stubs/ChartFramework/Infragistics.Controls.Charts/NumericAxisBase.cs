@@ -22,9 +22,9 @@ namespace Infragistics.Controls.Charts
             return default(string);
         }
 
-        public object AbbreviatedLabelBindingFormatter { get; set; }
+        public BindingFormatter AbbreviatedLabelBindingFormatter { get; set; }
 
-        public object Renderer { get; set; }
+        public NumericAxisRenderer Renderer { get; set; }
 
         public void GetCurrentEffectiveViewport()
         {

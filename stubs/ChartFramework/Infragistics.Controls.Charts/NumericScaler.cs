@@ -15,6 +15,16 @@ namespace Infragistics.Controls.Charts
 {
     internal abstract class NumericScaler
     {
+        public virtual double GetScaledValue(double unscaledValue, Rect windowRect, Rect viewportRect, bool isInverted)
+        {
+            return default(double);
+        }
+
+        public virtual double GetUnscaledValue(double scaledValue, Rect windowRect, Rect viewportRect, bool isInverted)
+        {
+            return default(double);
+        }
+
         public virtual void CalculateRange(NumericAxisBase target, double minimumValue, double maximumValue, out double actualMinimumValue, out double actualMaximumValue)
         {
             actualMinimumValue = default;
@@ -25,25 +35,26 @@ namespace Infragistics.Controls.Charts
         {
         }
 
-        public virtual double GetScaledValue(double unscaledValue, ScalerParams p)
-        {
-            return default(double);
-        }
-
         public virtual void GetScaledValueList(IList<double> unscaledValues, int startIndex, int count, ScalerParams p)
         {
-        }
-
-        public virtual double GetUnscaledValue(double scaledValue, ScalerParams p)
-        {
-            return default(double);
         }
 
         protected virtual void OnPropertyChanged(string propertyName, object oldValue, object newValue)
         {
         }
 
-        public static ScalerParams UnitRect { get; set; }
+        public static Rect UnitRect
+        {
+            get { return new Rect(0, 0, 1, 1); }
+        }
+
+        public void SetActualMaximumValue(double arg0)
+        {
+        }
+
+        public void SetActualMinimumValue(double arg0)
+        {
+        }
 
         public double ActualRange { get; set; }
 
@@ -56,7 +67,5 @@ namespace Infragistics.Controls.Charts
         public string ActualMinimumValuePropertyName { get; set; }
 
         public string ActualMaximumValuePropertyName { get; set; }
-
-        public object AutoRangeCalculator { get; set; }
     }
 }

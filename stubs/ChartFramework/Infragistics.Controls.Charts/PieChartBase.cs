@@ -71,9 +71,9 @@ namespace Infragistics.Controls.Charts
 
         public Infragistics.Portable.Components.Data.DataTemplate LegendItemBadgeTemplate { get; set; }
 
-        public object GetDiscreteLegendBadgeInfo(PieSliceDataContext arg0)
+        public DiscreteLegendBadgeInformation GetDiscreteLegendBadgeInfo(PieSliceDataContext arg0)
         {
-            return default(object);
+            return default(DiscreteLegendBadgeInformation);
         }
 
         public LegendBase Legend { get; set; }
@@ -136,15 +136,15 @@ namespace Infragistics.Controls.Charts
 
         public bool AllowSliceSelection { get; set; }
 
-        public object ActualBrushes { get; set; }
+        public BrushCollection ActualBrushes { get; set; }
 
-        public object ActualOutlines { get; set; }
+        public BrushCollection ActualOutlines { get; set; }
 
         public string LabelMemberPath { get; set; }
 
-        public object GetContainerOffsets()
+        public Point GetContainerOffsets()
         {
-            return default(object);
+            return default(Point);
         }
 
         public void RenderChart()
@@ -336,7 +336,7 @@ namespace Infragistics.Controls.Charts
 
         public List<int> ValueIndices { get; set; }
 
-        public object OthersValueIndices { get; set; }
+        public List<int> OthersValueIndices { get; set; }
 
         public double ActualStartAngle { get; set; }
 
@@ -373,11 +373,11 @@ namespace Infragistics.Controls.Charts
             return default(bool);
         }
 
-        public object FormatLegendLabelHandler { get; set; }
+        public PieChartFormatLabelEventHandler FormatLegendLabelHandler { get; set; }
 
-        public object LegendBindingFormatter { get; set; }
+        public BindingFormatter LegendBindingFormatter { get; set; }
 
-        public object LegendOthersBindingFormatter { get; set; }
+        public BindingFormatter LegendOthersBindingFormatter { get; set; }
 
         public void PrepareLabels()
         {

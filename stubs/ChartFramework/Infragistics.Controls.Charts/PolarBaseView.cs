@@ -22,7 +22,5 @@ namespace Infragistics.Controls.Charts
         }
 
         public PolarBase PolarModel { get; private set; }
-
-        public object Numeric { get; set; }
     }
 }

@@ -28,7 +28,7 @@ namespace Infragistics.Controls.Charts
         {
         }
 
-        public object RenderManager { get; set; }
+        public PolarSeriesRenderManager RenderManager { get; set; }
 
         public void ShouldOverridePolarStyle()
         {
@@ -38,7 +38,7 @@ namespace Infragistics.Controls.Charts
         {
         }
 
-        public object AngleColumn { get; set; }
+        public IFastItemColumn<double> AngleColumn { get; set; }
 
         public object ActualAreaFillOpacity { get; set; }
     }

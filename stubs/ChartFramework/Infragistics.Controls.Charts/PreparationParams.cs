@@ -15,7 +15,7 @@ namespace Infragistics.Controls.Charts
 {
     internal class PreparationParams
     {
-        public object SortingScaler { get; set; }
+        public ISortingAxis SortingScaler { get; set; }
 
         public bool UseHighMarkerFidelity { get; set; }
 
@@ -25,9 +25,9 @@ namespace Infragistics.Controls.Charts
 
         public Rect ViewportRect { get; set; }
 
-        public object Scaler { get; set; }
+        public ICategoryScaler Scaler { get; set; }
 
-        public NumericAxisBase YScaler { get; set; }
+        public IScaler YScaler { get; set; }
 
         public int FirstBucket { get; set; }
 

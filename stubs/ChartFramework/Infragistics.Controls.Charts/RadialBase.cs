@@ -66,7 +66,7 @@ namespace Infragistics.Controls.Charts
 
         public IFastItemColumn<double> ValueColumn { get; set; }
 
-        public object LineRasterizer { get; set; }
+        public CategoryLineRasterizer LineRasterizer { get; set; }
 
         public PenLineCap TrendLineDashCap { get; set; }
     }

@@ -58,14 +58,14 @@ namespace Infragistics.Controls.Charts
 
         public Infragistics.Portable.IFastItemColumn<double> HighColumn { get; set; }
 
-        public object CurrentFrame { get; set; }
+        public CategoryFrame CurrentFrame { get; set; }
 
         public int GetFirstBucket(SeriesView arg0)
         {
             return default(int);
         }
 
-        public object FramePreparer { get; set; }
+        public CategoryFramePreparer FramePreparer { get; set; }
 
         public double GetExactUnsortedItemIndex(Point arg0)
         {
@@ -85,7 +85,7 @@ namespace Infragistics.Controls.Charts
         {
         }
 
-        public object CategoryView { get; set; }
+        public CategorySeriesView CategoryView { get; set; }
 
         public int GetBucketSize(SeriesView arg0)
         {

@@ -16,10 +16,13 @@ namespace Infragistics.Controls.Charts
     internal abstract class ScatterFrameBase<T> : Frame
         where T : ScatterFrameBase<T>
     {
+        public override void Interpolate(float p, Frame min, Frame max)
+        {
+            this.InterpolateOverride(p, min, max);
+        }
+
         protected virtual void InterpolateOverride(float p, Frame minFrame, Frame maxFrame)
         {
         }
-
-        public object OwnedPointDictInterpolator { get; set; }
     }
 }

@@ -13,7 +13,7 @@ using Size = Infragistics.Portable.Size;
 
 namespace Infragistics.Controls.Charts
 {
-    internal abstract class Series : Control
+    internal abstract class Series : Control, ILegendSeries, System.ComponentModel.INotifyPropertyChanged, Infragistics.Portable.Runtime.IWidgetInternalObject
     {
         public Series()
         {
@@ -42,6 +42,35 @@ namespace Infragistics.Controls.Charts
         public event PropertyUpdatedEventHandler PropertyUpdated;
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        object Infragistics.Portable.Runtime.IWidgetInternalObject.ExternalObject
+        {
+            get { return this.ExternalObject ?? this.CreateExternalObject(); }
+        }
+
+        ILegendOwner ILegendSeries.Container
+        {
+            get { return this.SeriesViewer; }
+        }
+
+        bool ILegendSeries.HasSubItems
+        {
+            get { return false; }
+        }
+
+        string ILegendSeries.Name
+        {
+            get { return this.Name; }
+        }
+
+        int ILegendSeries.ResolveLegendIndex()
+        {
+            return this.Index;
+        }
+
+        void ILegendSeries.ForSubItems(Action<object> action)
+        {
+        }
 
         protected internal virtual void ClearAxes()
         {
@@ -369,7 +398,7 @@ namespace Infragistics.Controls.Charts
 
         public double ActualThickness { get; set; }
 
-        public object SeriesVisualDataManager { get; set; }
+        public ISeriesVisualDataManager SeriesVisualDataManager { get; set; }
 
         public Infragistics.Controls.SeriesViewer SeriesViewer { get; set; }
 
@@ -436,7 +465,7 @@ namespace Infragistics.Controls.Charts
             return default(Axis);
         }
 
-        public sbyte Index { get; set; }
+        public int Index { get; set; }
 
         public bool IsFragment { get; set; }
 
@@ -548,7 +577,7 @@ namespace Infragistics.Controls.Charts
 
         public PenLineJoin LineJoin { get; set; }
 
-        public object SeriesInteractionManager { get; set; }
+        public ISeriesInteractionManager SeriesInteractionManager { get; set; }
 
         public double ActualMarkerFillOpacity { get; set; }
 
@@ -732,9 +761,9 @@ namespace Infragistics.Controls.Charts
 
         public bool IsValueOverlay { get; set; }
 
-        public object GetSeriesValueBoundingBoxFromSeriesPixel(Point arg0)
+        public Rect GetSeriesValueBoundingBoxFromSeriesPixel(Point arg0)
         {
-            return default(object);
+            return default(Rect);
         }
 
         public double GetSeriesValue(Point arg0, bool arg1, bool arg2)
@@ -747,7 +776,7 @@ namespace Infragistics.Controls.Charts
             return default(object);
         }
 
-        public object ContentInfo { get; set; }
+        public ContentInfo ContentInfo { get; set; }
 
         public bool ShouldDeferEnterAndLeave { get; set; }
 
@@ -778,9 +807,9 @@ namespace Infragistics.Controls.Charts
 
         public Brush Outline { get; set; }
 
-        public object GetDiscreteLegendBadgeInfo(DataContext arg0)
+        public DiscreteLegendBadgeInformation GetDiscreteLegendBadgeInfo(DataContext arg0)
         {
-            return default(object);
+            return default(DiscreteLegendBadgeInformation);
         }
 
         public SeriesView RequestView()
@@ -868,8 +897,6 @@ namespace Infragistics.Controls.Charts
 
         public object ActualThicknessPropertyName { get; set; }
 
-        public object PolySimplification { get; set; }
-
         public Rect Viewport { get; set; }
 
         public void OnVisualPropertiesChanged()
@@ -887,7 +914,7 @@ namespace Infragistics.Controls.Charts
 
         public int TransitionProgress { get; set; }
 
-        public object Animator { get; set; }
+        public DoubleAnimator Animator { get; set; }
 
         public void StartAnimation()
         {

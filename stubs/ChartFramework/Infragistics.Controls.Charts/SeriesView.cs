@@ -132,14 +132,21 @@ namespace Infragistics.Controls.Charts
 
         public bool MouseButtonUserReleased { get; set; }
 
-        public object ToolTipContext { get; set; }
+        public DataContext ToolTipContext { get; set; }
 
         public bool Ready()
         {
             return default(bool);
         }
 
-        public int Index { get; set; }
+        public virtual int Index
+        {
+            get { return this.Model != null ? this.Model.Index : 0; }
+        }
+
+        public void OnContextProvided(Infragistics.RenderingContext arg0, Infragistics.RenderingContext arg1)
+        {
+        }
 
         public RenderingContext Context { get; set; }
 
@@ -170,11 +177,9 @@ namespace Infragistics.Controls.Charts
             return default(Brush);
         }
 
-        public Path GetCurrentItem(int arg0, bool arg1)
+        public object GetCurrentItem(int index, bool isHitContext)
         {
-            return default(Path);
+            return null;
         }
-
-        public object PolygonUtil { get; set; }
     }
 }

@@ -15,6 +15,30 @@ namespace Infragistics.Controls.Charts
 {
     internal class Slice : Control
     {
+        public Slice()
+        {
+            this.View = new SliceView(this);
+        }
+
+        public SliceView View { get; private set; }
+
+        internal class SliceView
+        {
+            private readonly Path _path = new Path();
+
+            public SliceView(Slice model)
+            {
+                this.Model = model;
+            }
+
+            public Slice Model { get; private set; }
+
+            public Path GetSlicePath()
+            {
+                return this._path;
+            }
+        }
+
         public bool IsOthersSlice { get; set; }
 
         public int Index { get; set; }
@@ -49,8 +73,6 @@ namespace Infragistics.Controls.Charts
 
         public PieChartBase Owner { get; set; }
 
-        public object View { get; set; }
-
         public Point Origin { get; set; }
 
         public Point CorrectedExplodedOrigin { get; set; }
@@ -66,7 +88,7 @@ namespace Infragistics.Controls.Charts
             return default(bool);
         }
 
-        public object Label { get; set; }
+        public PieLabel Label { get; set; }
 
         public double StrokeThickness { get; set; }
 

@@ -23,7 +23,7 @@ namespace Infragistics.Controls.Charts
 
         public SplineType SplineType { get; set; }
 
-        public object RenderManager { get; set; }
+        public CategorySeriesRenderManager RenderManager { get; set; }
 
         public void ShouldOverrideCategoryStyle()
         {
@@ -37,7 +37,7 @@ namespace Infragistics.Controls.Charts
         {
         }
 
-        public object CachedXAxis { get; set; }
+        public CategoryAxisBase CachedXAxis { get; set; }
 
         public IFastItemColumn<double> ValueColumn { get; set; }
 

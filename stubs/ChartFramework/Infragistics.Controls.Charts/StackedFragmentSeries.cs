@@ -28,7 +28,7 @@ namespace Infragistics.Controls.Charts
         {
         }
 
-        public object VisualSeriesLink { get; set; }
+        public AnchoredCategorySeries VisualSeriesLink { get; set; }
 
         public DoubleCollection DashArray { get; set; }
 
@@ -295,9 +295,9 @@ namespace Infragistics.Controls.Charts
             return default(System.Drawing.Rectangle);
         }
 
-        public System.Drawing.Rectangle GetSeriesValueBoundingBoxFromSeriesPixel(object arg0)
+        public Rect GetSeriesValueBoundingBoxFromSeriesPixel(object arg0)
         {
-            return default(System.Drawing.Rectangle);
+            return default(Rect);
         }
 
         public double GetSeriesValueFromSeriesPixel(object arg0, bool arg1, bool arg2)

@@ -62,7 +62,7 @@ namespace Infragistics.Controls.Charts
 
         public double Maximum { get; set; }
 
-        public object StackedSeriesManager { get; set; }
+        public StackedSeriesManager StackedSeriesManager { get; set; } = new StackedSeriesManager();
 
         public bool AutoGenerateSeries { get; set; }
 
@@ -70,7 +70,7 @@ namespace Infragistics.Controls.Charts
 
         public event StackedSeriesCreatedEventHandler SeriesCreated;
 
-        public object FramePreparer { get; set; }
+        public CategoryFramePreparer FramePreparer { get; set; }
 
         public double ActualAreaFillOpacity { get; set; }
 
@@ -82,7 +82,7 @@ namespace Infragistics.Controls.Charts
         {
         }
 
-        public object CategoryView { get; set; }
+        public CategorySeriesView CategoryView { get; set; }
 
         public string ResolutionPropertyName { get; set; }
 

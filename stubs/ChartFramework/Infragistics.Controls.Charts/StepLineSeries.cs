@@ -15,6 +15,6 @@ namespace Infragistics.Controls.Charts
 {
     internal class StepLineSeries : HorizontalAnchoredCategorySeries
     {
-        public object LineRasterizer { get; set; }
+        public CategoryLineRasterizer LineRasterizer { get; set; }
     }
 }

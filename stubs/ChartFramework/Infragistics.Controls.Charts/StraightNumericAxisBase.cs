@@ -15,7 +15,7 @@ namespace Infragistics.Controls.Charts
 {
     internal abstract class StraightNumericAxisBase : NumericAxisBase
     {
-        public object ActualScaler { get; set; }
+        public NumericScaler ActualScaler { get; set; }
 
         public NumericScaleMode ScaleMode { get; set; }
     }

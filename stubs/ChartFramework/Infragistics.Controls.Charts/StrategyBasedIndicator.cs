@@ -89,8 +89,6 @@ namespace Infragistics.Controls.Charts
 
         public ItemwiseStrategyCalculationStrategy ActualCalculationStrategy { get; set; }
 
-        public object Namespaces { get; set; }
-
         public static DependencyProperty CreateMultiplierProperty(int arg0, Type arg1)
         {
             return default(DependencyProperty);

@@ -13,7 +13,7 @@ using Size = Infragistics.Portable.Size;
 
 namespace Infragistics.Controls.Charts
 {
-    internal class SyncLink
+    internal class SyncLink : IFastItemsSourceProvider
     {
         public void RemoveChart(Infragistics.Controls.SeriesViewer arg0)
         {

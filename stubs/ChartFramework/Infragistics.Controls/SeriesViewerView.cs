@@ -6,6 +6,7 @@ using Infragistics.Portable;
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Graphics.Media;
+using Infragistics.Portable.Graphics.Shapes;
 using Point = Infragistics.Portable.Point;
 using Rect = Infragistics.Portable.Rect;
 using Size = Infragistics.Portable.Size;
@@ -305,9 +306,9 @@ namespace Infragistics.Controls
 
         public double ActualBottomMargin { get; set; }
 
-        public object GetTitleMargin()
+        public Thickness GetTitleMargin()
         {
-            return default(object);
+            return default(Thickness);
         }
 
         public Infragistics.Portable.Components.UI.Controls.TextBlock TitleText { get; set; }
@@ -334,9 +335,9 @@ namespace Infragistics.Controls
             return default(Infragistics.Portable.FontInfo);
         }
 
-        public object GetSubtitleMargin()
+        public Thickness GetSubtitleMargin()
         {
-            return default(object);
+            return default(Thickness);
         }
 
         public void EnsureContainerPropagated(object arg0)
@@ -345,7 +346,7 @@ namespace Infragistics.Controls
 
         public bool UseDeltaZoom { get; set; }
 
-        public object OverlayScheduler { get; set; }
+        public Infragistics.Portable.Controls.CanvasRenderScheduler OverlayScheduler { get; set; }
 
         public void UpdateCurrentFontHeight()
         {
@@ -495,10 +496,10 @@ namespace Infragistics.Controls
         {
         }
 
-        public object AttachedAxes { get; set; }
+        public List<Axis> AttachedAxes { get; set; }
 
-        public object VerticalCrosshairLine { get; set; }
+        public Line VerticalCrosshairLine { get; set; }
 
-        public object HorizontalCrosshairLine { get; set; }
+        public Line HorizontalCrosshairLine { get; set; }
     }
 }

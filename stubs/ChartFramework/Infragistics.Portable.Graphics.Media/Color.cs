@@ -67,6 +67,16 @@ namespace Infragistics.Portable.Graphics.Media
             return FromArgb(named.A, named.R, named.G, named.B);
         }
 
+        public Color GetLightened(double amount)
+        {
+            return ColorUtil.GetLightened(this, amount);
+        }
+
+        public System.Drawing.Color ToColor()
+        {
+            return System.Drawing.Color.FromArgb(this.A, this.R, this.G, this.B);
+        }
+
         public bool Equals(Color other)
         {
             return this.A == other.A && this.R == other.R && this.G == other.G && this.B == other.B;

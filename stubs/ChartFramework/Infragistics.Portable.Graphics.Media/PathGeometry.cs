@@ -5,11 +5,12 @@ namespace Infragistics.Portable.Graphics.Media
 {
     public class PathGeometry : Geometry
     {
-        private readonly PathFigureCollection _figures = new PathFigureCollection();
+        private PathFigureCollection _figures = new PathFigureCollection();
 
         public PathFigureCollection Figures
         {
             get { return this._figures; }
+            set { this._figures = value ?? new PathFigureCollection(); }
         }
 
         public void Reset()

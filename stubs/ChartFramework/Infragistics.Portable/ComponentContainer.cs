@@ -2,9 +2,9 @@
 using System;
 using System.Collections.Generic;
 using Infragistics.Portable;
-using Infragistics.Portable.Controls;
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.UI;
+using Infragistics.Portable.Controls;
 using Infragistics.Portable.Graphics.Media;
 
 namespace Infragistics.Portable

@@ -76,6 +76,11 @@ namespace Infragistics.Portable
             return max;
         }
 
+        public static float LineSegmentToAngle(float x1, float y1, float x2, float y2)
+        {
+            return (float)(Math.Atan2(y2 - y1, x2 - x1) * 180.0 / Math.PI);
+        }
+
         public static string NumberToMinDecimalsString(double value)
         {
             return value.ToString("0.##########", CultureInfo.CurrentCulture);

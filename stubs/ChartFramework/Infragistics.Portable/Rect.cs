@@ -79,6 +79,16 @@ namespace Infragistics.Portable
             this._height = double.NegativeInfinity;
         }
 
+        public System.Drawing.Rectangle ConvertRect()
+        {
+            if (this.IsEmpty)
+            {
+                return System.Drawing.Rectangle.Empty;
+            }
+
+            return new System.Drawing.Rectangle((int)this._x, (int)this._y, (int)this._width, (int)this._height);
+        }
+
         public Rect Copy()
         {
             Rect r = new Rect();

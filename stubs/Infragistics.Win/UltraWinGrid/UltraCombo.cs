@@ -49,13 +49,6 @@ namespace Infragistics.Win.UltraWinGrid
             set { SelectRow(value, true); }
         }
 
-        [Browsable(false)]
-        public UltraGridRow ActiveRow
-        {
-            get { return selectedRow; }
-            set { SelectRow(value, true); }
-        }
-
         // The ValueMember value of the selected row. Setting it selects the row holding that
         // value; a value no row holds is kept with no row selected.
         [Browsable(false)]
@@ -148,12 +141,6 @@ namespace Infragistics.Win.UltraWinGrid
         {
             get { return characterCasing; }
             set { characterCasing = value; }
-        }
-
-        public bool ReadOnly
-        {
-            get { return !box.Enabled; }
-            set { box.Enabled = !value; }
         }
 
         protected virtual void OnValueChanged(EventArgs e)

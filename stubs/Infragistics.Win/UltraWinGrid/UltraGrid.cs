@@ -50,11 +50,6 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
-        public bool PerformAction(UltraGridAction action)
-        {
-            return PerformAction(action, false, false);
-        }
-
         public bool PerformAction(UltraGridAction action, bool shift, bool control)
         {
             BandView view = activeView ?? (views.Count > 0 ? views[0] : null);

@@ -11,7 +11,6 @@ namespace Infragistics.Win.UltraWinGrid
     public abstract class UltraGridBase : Control, ISupportInitialize
     {
         private readonly UltraGridLayout layout;
-        private readonly Selected selected;
         private object dataSource;
         private string dataMember = string.Empty;
         private RowsCollection rows;
@@ -22,7 +21,6 @@ namespace Infragistics.Win.UltraWinGrid
         protected UltraGridBase()
         {
             layout = new UltraGridLayout(this);
-            selected = new Selected(this);
             BuildBands(null);
         }
 
@@ -64,11 +62,6 @@ namespace Infragistics.Win.UltraWinGrid
             get { return rows; }
         }
 
-        public Selected Selected
-        {
-            get { return selected; }
-        }
-
         public void BeginInit()
         {
             initializing = true;
@@ -78,12 +71,6 @@ namespace Infragistics.Win.UltraWinGrid
         {
             initializing = false;
             LayoutChanged();
-        }
-
-        // Binds again to the current DataSource, raising InitializeLayout.
-        public void DataBind()
-        {
-            Bind();
         }
 
         internal bool IsInitializing
@@ -394,24 +381,6 @@ namespace Infragistics.Win.UltraWinGrid
                 }
             }
             return string.Empty;
-        }
-
-        internal List<UltraGridRow> GetSelectedRows()
-        {
-            List<UltraGridRow> result = new List<UltraGridRow>();
-            CollectSelected(rows, result);
-            return result;
-        }
-
-        private static void CollectSelected(RowsCollection collection, List<UltraGridRow> result)
-        {
-            foreach (UltraGridRow row in collection)
-            {
-                if (row.Selected)
-                {
-                    result.Add(row);
-                }
-            }
         }
 
         protected override void Dispose(bool disposing)

@@ -312,11 +312,6 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
-        public bool Exists(string key)
-        {
-            return Find(key) != null;
-        }
-
         internal UltraGridColumn Find(string key)
         {
             foreach (UltraGridColumn column in columns)
@@ -405,11 +400,6 @@ namespace Infragistics.Win.UltraWinGrid
             this.column = column;
         }
 
-        public UltraGridColumn Column
-        {
-            get { return column; }
-        }
-
         public string Caption
         {
             get { return caption ?? column.Key; }
@@ -422,7 +412,6 @@ namespace Infragistics.Win.UltraWinGrid
             set { appearance = value ?? new Appearance(); column.Changed(); }
         }
 
-        public int VisiblePosition { get; set; }
     }
 
     public class UltraGridColumn

@@ -219,11 +219,6 @@ namespace Infragistics.Win.UltraWinGrid
             index = value;
         }
 
-        public int VisibleIndex
-        {
-            get { return index; }
-        }
-
         public CellsCollection Cells
         {
             get
@@ -246,18 +241,6 @@ namespace Infragistics.Win.UltraWinGrid
                 }
                 return childBands;
             }
-        }
-
-        public bool HasChild()
-        {
-            foreach (UltraGridChildBand child in ChildBands)
-            {
-                if (child.Rows.Count > 0)
-                {
-                    return true;
-                }
-            }
-            return false;
         }
 
         public Appearance Appearance
@@ -323,11 +306,6 @@ namespace Infragistics.Win.UltraWinGrid
             selected = value;
         }
 
-        public bool IsActiveRow
-        {
-            get { return Grid.ActiveRowCore == this; }
-        }
-
         public bool Activate()
         {
             Grid.ActiveRowCore = this;
@@ -351,11 +329,6 @@ namespace Infragistics.Win.UltraWinGrid
             return true;
         }
 
-        public bool Delete()
-        {
-            return Delete(true);
-        }
-
         public bool Update()
         {
             DataRowView view = ListObject as DataRowView;
@@ -364,11 +337,6 @@ namespace Infragistics.Win.UltraWinGrid
                 view.EndEdit();
             }
             return true;
-        }
-
-        public void Refresh()
-        {
-            Grid.RowChanged(this);
         }
 
         internal object GetValue(UltraGridColumn column)
@@ -512,11 +480,6 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
-        public bool Exists(string key)
-        {
-            return row.Band.Columns.Exists(key);
-        }
-
         internal UltraGridCell Existing(UltraGridColumn column)
         {
             UltraGridCell cell;
@@ -553,11 +516,6 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridRow Row { get; private set; }
 
         public UltraGridColumn Column { get; private set; }
-
-        public UltraGridBand Band
-        {
-            get { return Row.Band; }
-        }
 
         // The list object's value (DBNull for an empty table cell). Setting it writes the list
         // object, converting to the column's type.
@@ -623,11 +581,6 @@ namespace Infragistics.Win.UltraWinGrid
         internal void SetSelected(bool value)
         {
             selected = value;
-        }
-
-        public bool IsActiveCell
-        {
-            get { return Row.Grid.ActiveCellCore == this; }
         }
 
         public bool Activate()
@@ -719,64 +672,6 @@ namespace Infragistics.Win.UltraWinGrid
                 }
                 return rows;
             }
-        }
-    }
-
-    public class SelectedRowsCollection : IEnumerable<UltraGridRow>
-    {
-        private readonly UltraGridBase grid;
-
-        internal SelectedRowsCollection(UltraGridBase grid)
-        {
-            this.grid = grid;
-        }
-
-        private List<UltraGridRow> Items
-        {
-            get { return grid.GetSelectedRows(); }
-        }
-
-        public int Count
-        {
-            get { return Items.Count; }
-        }
-
-        public UltraGridRow this[int index]
-        {
-            get { return Items[index]; }
-        }
-
-        public void Clear()
-        {
-            foreach (UltraGridRow row in Items)
-            {
-                row.Selected = false;
-            }
-        }
-
-        public IEnumerator<UltraGridRow> GetEnumerator()
-        {
-            return Items.GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return Items.GetEnumerator();
-        }
-    }
-
-    public class Selected
-    {
-        private readonly SelectedRowsCollection rows;
-
-        internal Selected(UltraGridBase grid)
-        {
-            rows = new SelectedRowsCollection(grid);
-        }
-
-        public SelectedRowsCollection Rows
-        {
-            get { return rows; }
         }
     }
 }

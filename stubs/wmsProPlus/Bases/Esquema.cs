@@ -100,6 +100,73 @@ namespace wmsProPlus.Bases
             Tabla(ds, "Orden_Salida_Det", "Id_Fol_OS,Id_Num_SKU",
                 "Id_Fol_OS:int", "Id_Num_SKU:int", "Cant_Solicitada:int", "Cant_Surtida:int");
 
+            // ---- Almacén, Administración, Recibo, Arribo and Recibo en destino ----
+            // Docks and zones are locations outside the racks (Id_Cnsc_Lado 0) with their own attributes.
+            Tabla(ds, "Anden", "Id_Num_Localidad", "Id_Num_Localidad:int", "Cve_Anden", "Bit_AndenRecibo:bool", "Bit_AndenEmbarque:bool");
+            Tabla(ds, "Zona", "Id_Num_Localidad",
+                "Id_Num_Localidad:int", "Desc_ZonaProd", "Abrev_ZonaProd", "Bit_ZonaRecibo:bool", "Bit_ZonaSurtido:bool", "Bit_ZonaCalidad:bool",
+                "Bit_ZonaProduccion:bool", "Bit_ZonaTraslado:bool", "Bit_ZonaReverseVirtual:bool");
+            // Rack settings of a side; its locations are laid out as levels (Nivel) by depths (fondos).
+            Tabla(ds, "Lado_Config", "Id_Cnsc_Lado",
+                "Id_Cnsc_Lado:int", "Cant_Fondos:int", "Peso_Max:decimal", "Cant_Tarimas:decimal", "Cant_Pza:int", "Cant_Emp:int",
+                "Stipo_Manejo:int", "Niv_Picking:int", "Niv_Reserva:int", "Id_Num_TipoClasificacion:int", "Bit_CodMult:bool");
+            // The picking location of a code; Bit_Compartido: shared picking (several codes in one location).
+            Tabla(ds, "Localidad_Picking", "Id_Num_SKU",
+                "Id_Num_SKU:int", "Id_Num_Localidad:int", "Cant_MinEmpaque:int", "Cant_MaxEmpaque:int", "Bit_Compartido:bool");
+            // Quality state, shelf life and expiry of a code on a pallet.
+            Tabla(ds, "Tarima_Calidad", "Id_Fol_Tarima,Id_Num_SKU",
+                "Id_Fol_Tarima:int", "Id_Num_SKU:int", "Id_Num_EdoCal:int", "Dias_Vida:int", "Fecha_Caducidad:DateTime");
+            // Adjustments (Tipo_Ajuste 1 quantity, 2 quality state, 3 shelf life, 4 expiry date).
+            Tabla(ds, "Ajuste", "Id_Cnsc_Ajuste",
+                "Id_Cnsc_Ajuste:int", "Tipo_Ajuste:int", "Id_Num_MotivoAjuste:int", "Id_Fol_Tarima:int", "Id_Num_SKU:int",
+                "Valor_Anterior", "Valor_Nuevo", "Id_Usuario:int", "Fec_Ajuste:DateTime");
+            // Stock movements of a code (kardex): units in, out and adjusted, with the folio that caused them.
+            Tabla(ds, "Tipo_Movto_Kardex", "Id_TipoMovtoKardex", "Id_TipoMovtoKardex:int", "Desc_TipoMovtoKardex");
+            Tabla(ds, "Kardex", "Id_Cnsc_Kardex",
+                "Id_Cnsc_Kardex:int", "Id_Num_SKU:int", "Id_Cnsc_Alm:int", "Id_TipoMovtoKardex:int", "Folio_Referencia",
+                "Entrada:int", "Salida:int", "Ajuste:int", "Id_Usuario:int", "Fec_Movto:DateTime");
+            // Warehouse tasks (Id_Cnsc_TipoTarea 2 = relocation); Id_TareaStat 1 pending, 2 in process, 3 done, 4 cancelled.
+            Tabla(ds, "Tipo_Tarea", "Id_Cnsc_TipoTarea", "Id_Cnsc_TipoTarea:int", "Desc_TipoTarea");
+            Tabla(ds, "Tarea_Stat", "Id_TareaStat", "Id_TareaStat:int", "Desc_TareaStat");
+            Tabla(ds, "Tarea", "Id_Tarea",
+                "Id_Tarea:int", "Id_Cnsc_TipoTarea:int", "Id_TareaStat:int", "Id_Fol_Tarima:int", "Id_LocalidadOrigen:int",
+                "Id_LocalidadDestino:int", "Id_Usuario:int", "Fec_Movto:DateTime");
+            // Yard arrivals (carrier, supplier with an appointment, internal or shipment units).
+            Tabla(ds, "Arribo", "Id_Cnsc_Arribo",
+                "Id_Cnsc_Arribo:int", "Id_Num_Destino:int", "Fec_Arribo:DateTime", "Bit_Tpta:bool", "Bit_Prov:bool", "Bit_Interno:bool",
+                "Bit_Embarque:bool", "Id_Fol_Emb:int", "Id_Cnsc_TipoTpte:int", "Id_Num_Cita:int", "Id_Cve_Tpta", "Nom_Chofer",
+                "Nom_Operador", "Num_Unidad", "Placas", "Num_Caja", "Imp_Flete:decimal", "Observacion");
+            // Supplier appointments (Id_CitaStat: 1 programada, 2 arribada, 3 en documentación, 4 documentada,
+            // 5 en recibo, 6 recibo finalizado, 7 acuse generado, 8 cancelada), their purchase orders,
+            // documents (invoices) with the quantities documented per order line, and received pallets.
+            Tabla(ds, "Cita_Stat", "Id_CitaStat", "Id_CitaStat:int", "Desc_CitaStat");
+            Tabla(ds, "Cita", "Id_Num_Cita",
+                "Id_Num_Cita:int", "Id_Num_Prov:int", "Id_Num_Destino:int", "Id_CitaStat:int", "Fec_Cita:DateTime", "Fecha_Arribo:DateTime",
+                "Fecha_IniDoc:DateTime", "Fecha_FinDoc:DateTime", "Fecha_IniRecibo:DateTime", "Fecha_FinRecibo:DateTime",
+                "Fecha_Acuse:DateTime", "Id_Num_Localidad:int", "Id_Num_Justificacion:int", "Observacion");
+            Tabla(ds, "Cita_OC", "Id_Num_Cita,Id_Fol_OC", "Id_Num_Cita:int", "Id_Fol_OC:int");
+            Tabla(ds, "Documento", "Id_Num_Cita,Id_Cnsc_Cita",
+                "Id_Num_Cita:int", "Id_Cnsc_Cita:int", "Cve_Documento", "Fecha_Cita:DateTime", "Bit_CumpleFiscales:bool",
+                "SubTot:decimal", "IEPS:decimal", "IVA:decimal", "Total:decimal", "Fecha_EntregaDoc:DateTime");
+            Tabla(ds, "Documento_Det", "Id_Num_Cita,Id_Cnsc_Cita,Id_Fol_OC,Id_Num_SKU",
+                "Id_Num_Cita:int", "Id_Cnsc_Cita:int", "Id_Fol_OC:int", "Id_Num_SKU:int", "Cantidad:decimal");
+            // Received pallets: Estatus R = in the receiving zone, U = put away, C = cancelled. Id_Fol_Tarima
+            // is the pallet created in the store (Tarima.Estatus "R" while it waits in the receiving zone).
+            Tabla(ds, "Tarima_Recibo", "Id_Fol_TarimaRecibo",
+                "Id_Fol_TarimaRecibo:int", "Id_Num_Cita:int", "Id_Num_SKU:int", "Cant_Empaque:int", "Id_Fol_Tarima:int", "Estatus",
+                "Id_Usuario:int", "Fec_Movto:DateTime");
+            // Receipt of goods at a destination (Id_RecMciaStat: 1 en tránsito, 2 arribado, 3 en recibo,
+            // 4 recibo finalizado, 5 acuse generado): seals and the transferred pallets by code.
+            Tabla(ds, "RecMcia_Stat", "Id_RecMciaStat", "Id_RecMciaStat:int", "Desc_RecMciaStat");
+            Tabla(ds, "Recibo_Destino", "Id_Fol_Recibo",
+                "Id_Fol_Recibo:int", "Id_Fol_Emb:int", "Id_Num_OrigenEmb:int", "Id_Num_Destino:int", "Id_RecMciaStat:int",
+                "Fec_Salida_Origen:DateTime", "Fec_Arribo_Destino:DateTime", "Fec_Ini_Recibo:DateTime", "Fec_Fin_Recibo:DateTime", "Fec_Acuse:DateTime");
+            Tabla(ds, "Recibo_Destino_Marchamo", "Id_Fol_Recibo,Id_Cve_MarchamoOrigen",
+                "Id_Fol_Recibo:int", "Id_Cve_MarchamoOrigen", "Cve_MarchamoConfirmado", "Bit_Confirmado:bool", "Bit_Agregado:bool", "Bit_Violado:bool");
+            Tabla(ds, "Recibo_Destino_Det", "Id_Fol_Recibo,Id_Fol_Tarima,Id_Num_SKU",
+                "Id_Fol_Recibo:int", "Id_Fol_Transferencia:int", "Id_Fol_Tarima:int", "Id_Num_SKU:int", "Cant_BtosTransf:int",
+                "Cant_BtosRecib:int", "Cant_BtosDanados:int", "Bit_Recibido:bool", "Id_Usuario:int", "Fec_Movto:DateTime");
+
             return ds;
         }
 

@@ -2,6 +2,7 @@ namespace Infragistics.Win.DataVisualization
 {
     using System.ComponentModel; 
     using System.Windows.Forms; 
+    using Infragistics.Licensing;
 
     /// <summary>
     /// Represents the base class for Domain charts.

@@ -14,6 +14,7 @@ using System.Windows.Forms;
 using Infragistics.Controls.Charts;
 
 using Infragistics.Portable.Runtime;
+using Infragistics.Licensing;
 
 
 

@@ -10,6 +10,7 @@ using Infragistics.Portable.Charts;
 using Infragistics.Portable.Charts.VisualData;
 using Infragistics.Portable.Runtime;
 using Infragistics.Shared;
+using Infragistics.Licensing;
 using FontNameConverter = System.Drawing.FontConverter.FontNameConverter;
 
 namespace Infragistics.Win.DataVisualization

@@ -13,6 +13,7 @@ using System.Windows.Forms;
 using Infragistics.Controls.Charts;
 using Infragistics.Controls.Charts.Util;
 using Infragistics.Shared;
+using Infragistics.Licensing;
 
 namespace Infragistics.Win.DataVisualization
 {    /// <summary>

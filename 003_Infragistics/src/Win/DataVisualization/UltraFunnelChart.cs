@@ -10,6 +10,7 @@ using System.Drawing.Design;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Diagnostics.CodeAnalysis;
+using Infragistics.Licensing;
 
 namespace Infragistics.Win.DataVisualization
 {

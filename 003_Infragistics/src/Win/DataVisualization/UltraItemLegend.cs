@@ -8,6 +8,7 @@ using Infragistics.Controls;
 using Infragistics.Portable;
 using System.Drawing;
 using System.ComponentModel;
+using Infragistics.Licensing;
 
 namespace Infragistics.Win.DataVisualization
 {

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Design;
 using System.Windows.Forms;
+using Infragistics.Licensing;
 namespace Infragistics.Win.DataVisualization
 {
 	/// <summary>

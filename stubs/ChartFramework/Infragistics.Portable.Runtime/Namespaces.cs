@@ -1,0 +1,10 @@
+// Stand-in for the chart engine's namespace names used by the widget attributes.
+using System;
+
+namespace Infragistics.Portable.Runtime
+{
+    internal static class Namespaces
+    {
+        public const string SharedNamespace = "Infragistics.Controls.Charts.";
+    }
+}

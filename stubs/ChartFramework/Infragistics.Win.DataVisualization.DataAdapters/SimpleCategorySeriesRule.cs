@@ -1,0 +1,9 @@
+// Stand-in for the chart engine's data series adapter rule that turns a flat list of items into category series.
+using System;
+
+namespace Infragistics.Win.DataVisualization.DataAdapters
+{
+    public class SimpleCategorySeriesRule : IDataSeriesAdapterRule
+    {
+    }
+}

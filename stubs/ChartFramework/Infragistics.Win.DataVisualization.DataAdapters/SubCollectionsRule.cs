@@ -1,0 +1,9 @@
+// Stand-in for the chart engine's data series adapter rule that turns items holding sub-collections into one series each.
+using System;
+
+namespace Infragistics.Win.DataVisualization.DataAdapters
+{
+    public class SubCollectionsRule : IDataSeriesAdapterRule
+    {
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for the chart engine's RenderRequestedEventHandler delegate of the chart wrappers (axis render requests).
+using System;
+
+namespace Infragistics.Win.DataVisualization
+{
+    public delegate void RenderRequestedEventHandler(object sender, RenderRequestedEventArgs e);
+}
