@@ -105,6 +105,26 @@ namespace wmsProPlus
                         dt = Lista(Filas(ds, "Lado").Where(r => Entero(r, "Id_Num_Pasillo") == filtro).OrderBy(r => Texto(r, "Cve_Lado")),
                             "Id_Cnsc_Lado", "Cve_Lado");
                         break;
+                    case "Localidad":
+                        // The rack locations of a side (the filter is Id_Cnsc_Lado).
+                        dt = Lista(Filas(ds, "Localidad").Where(r => Entero(r, "Id_Cnsc_Lado") == filtro && filtro != 0)
+                            .OrderBy(r => Entero(r, "Nivel")).ThenBy(r => (int)r["Id_Num_Localidad"]), "Id_Num_Localidad", "Coordenada", "Desc_Localidad");
+                        break;
+                    case "Localidad_Anden_s2":
+                        {
+                            // Receiving docks that no appointment in receipt is using.
+                            var ocupados = Filas(ds, "Cita").Where(c => Entero(c, "Id_CitaStat") == CitaEnRecibo).Select(c => Entero(c, "Id_Num_Localidad")).ToList();
+                            dt = Lista(Filas(ds, "Anden").Where(r => (bool)r["Bit_AndenRecibo"] && !ocupados.Contains((int)r["Id_Num_Localidad"]))
+                                .OrderBy(r => Texto(r, "Cve_Anden")), "Id_Num_Localidad", "Cve_Anden");
+                            break;
+                        }
+                    case "sos_Folio":
+                        // pFiltro_Where names the kind of picking folio (DestClte, SurtCod, SInvZT, SurtZT).
+                        return Json(SurFoliosCombo(ds, pFiltro_Where));
+                    case "CEDIS_Arribo":
+                    case "CEDIS_Arribo_Interno":
+                        // Units in the yard waiting for a shipment: of a carrier (pFiltro_Output) or internal ones.
+                        return Json(EmbArribosCombo(ds, nombre == "CEDIS_Arribo_Interno", Limpio(pFiltro_Output)));
                     default:
                         return Error("No existe la lista " + nombre + ".");
                 }

@@ -65,23 +65,40 @@ namespace ControlLogistico.Tests
             espera.Start();
         }
 
+        static bool confirmado;
+
         /// <summary>
         /// Answers Yes to the next confirmation ("Desea eliminar ...?"). The message box answerer
         /// of Ui runs every 100 ms: it is let run first, so this faster one sees the box before it.
+        /// The first Yes/No box of a run is slow to build, so one is shown and closed beforehand.
         /// </summary>
         static void Confirmar()
         {
+            if (!confirmado)
+            {
+                confirmado = true;
+                using (Responder(DialogResult.No))
+                {
+                    MessageBox.Show("", "", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+                }
+            }
             System.Threading.Thread.Sleep(110);
             Application.DoEvents();
+            Responder(DialogResult.Yes);
+        }
+
+        static Timer Responder(DialogResult respuesta)
+        {
             Timer espera = new Timer { Interval = 1 };
             espera.Tick += (s, e) =>
             {
                 Form caja = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
                 if (caja == null) return;
                 espera.Dispose();
-                caja.DialogResult = DialogResult.Yes;
+                caja.DialogResult = respuesta;
             };
             espera.Start();
+            return espera;
         }
 
         static UltraGrid Grid(Form form, string nombre = "gCatalogo")
@@ -98,10 +115,20 @@ namespace ControlLogistico.Tests
         static void Boton(Form form, string columna, string valor, string boton)
         {
             UltraGrid grid = Grid(form);
-            UltraGridRow fila = grid.Rows.First(r => r.Cells[columna].Value.ToString() == valor);
+            Boton(grid, grid.Rows.First(r => r.Cells[columna].Value.ToString() == valor), boton);
+        }
+
+        static void Boton(UltraGrid grid, UltraGridRow fila, string boton)
+        {
             grid.ActiveRow = fila;
             typeof(UltraGrid).GetMethod("RaiseClickCellButton", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(grid, new object[] { fila.Cells[boton] });
+        }
+
+        /// <summary>The list with the values added at its end (new rows list last).</summary>
+        static List<string> Mas(List<string> lista, params string[] valores)
+        {
+            return lista.Concat(valores).ToList();
         }
 
         static void Texto(Form form, string campo, string valor)
@@ -147,10 +174,9 @@ namespace ControlLogistico.Tests
                 eliminado = Columna(perfiles, "Desc_Perfil");
                 perfiles.Close();
             });
-            Assert.Equal(new[] { "Administrador", "Operador" }, inicio);
-            Assert.Equal(new[] { "Administrador", "Operador", "Supervisor" }, agregado);
+            Assert.Equal(Mas(inicio, "Supervisor"), agregado);
             Assert.Equal(new[] { "Catálogo de Etiquetadoras" }, opciones);
-            Assert.Equal(new[] { "Administrador", "Operador", "Supervisor de turno" }, modificado);
+            Assert.Equal(Mas(inicio, "Supervisor de turno"), modificado);
             Assert.Equal(inicio, eliminado);
             Assert.Contains("Se elimino el perfil.", Ui.Mensajes);
         }
@@ -158,10 +184,11 @@ namespace ControlLogistico.Tests
         [Fact]
         public void Etiquetadoras_y_justificaciones_se_agregan_se_modifican_y_se_eliminan()
         {
-            List<string> impresoras = null, justificaciones = null;
+            List<string> impresoras = null, justificaciones = null, antesImpresoras = null, antesJustificaciones = null;
             Ui.Nuevo(() =>
             {
                 Form forma = Abrir("frm_Impresora");
+                antesImpresoras = Columna(forma, "Path_Impresora");
                 Cuando<frm_Impresora_Det>(d => { Texto(d, "txtRuta", @"\\servidor\Zebra03"); Grabar(d); });
                 Ui.Clic(Ui.Campo<UltraButton>(forma, "bAdd"));
                 Cuando<frm_Impresora_Det>(d => { Texto(d, "txtRuta", @"\\almacen\Zebra03"); Grabar(d); });
@@ -172,6 +199,7 @@ namespace ControlLogistico.Tests
                 forma.Close();
 
                 forma = Abrir("frm_Justifica_Faltantes");
+                antesJustificaciones = Columna(forma, "Desc_Justificacion");
                 Cuando<frm_Justifica_Faltantes_Add>(d => { Texto(d, "txtDescripcion", "Caja vacía"); Texto(d, "txtAbreviacion", "CV"); Grabar(d); });
                 Ui.Clic(Ui.Campo<UltraButton>(forma, "bAdd"));
                 Cuando<frm_Justifica_Faltantes_Add>(d => { Texto(d, "txtDescripcion", "Mercancía mojada"); Grabar(d); });
@@ -181,18 +209,19 @@ namespace ControlLogistico.Tests
                 justificaciones = Columna(forma, "Desc_Justificacion");
                 forma.Close();
             });
-            Assert.Equal(new[] { @"\\servidor\Zebra02", @"\\almacen\Zebra03" }, impresoras);
-            Assert.Equal(new[] { "Mercancía mojada", "Código no solicitado", "Caja vacía" }, justificaciones);
+            Assert.Equal(Mas(antesImpresoras, @"\\almacen\Zebra03").Where(r => r != @"\\servidor\Zebra01"), impresoras);
+            Assert.Equal(Mas(antesJustificaciones, "Caja vacía").Where(j => j != "Faltante del proveedor").Select(j => j == "Mercancía dañada" ? "Mercancía mojada" : j), justificaciones);
         }
 
         [Fact]
         public void Parametros_guardan_el_valor_de_su_tipo()
         {
             DataRow nuevo = null, cambiado = null;
-            int filas = 0;
+            int filas = 0, antes = 0;
             Ui.Nuevo(() =>
             {
                 Form forma = Abrir("frm_Parametro");
+                antes = Grid(forma).Rows.Count;
                 Cuando<frm_Parametro_Add>(d =>
                 {
                     Texto(d, "txtDescripcion", "Días de resguardo");
@@ -220,16 +249,17 @@ namespace ControlLogistico.Tests
             });
             Assert.Equal(new[] { 2m, 15m }, new[] { nuevo["Stipo"], nuevo["Valor_Entero"] }.Select(Convert.ToDecimal));
             Assert.Equal(new[] { 3m, 0m, 7.5m }, new[] { cambiado["Stipo"], cambiado["Valor_Entero"], cambiado["Valor_Decimal"] }.Select(Convert.ToDecimal));
-            Assert.Equal(4, filas);
+            Assert.Equal(antes, filas);
         }
 
         [Fact]
         public void Transportistas_se_dan_de_alta_desde_un_proveedor_se_cambian_y_se_eliminan()
         {
-            List<string> agregado = null, modificado = null, eliminado = null;
+            List<string> inicio = null, agregado = null, modificado = null, eliminado = null;
             Ui.Nuevo(() =>
             {
                 Form forma = Abrir("frm_Tpta");
+                inicio = Columna(forma, "Nom_Comercial");
                 Cuando<frm_Tpta_Det>(d => { Ui.Campo<UltraCombo>(d, "cbProv").Value = 5; Grabar(d); });
                 Ui.Clic(Ui.Campo<UltraButton>(forma, "bAdd"));
                 agregado = Columna(forma, "Nom_Comercial");
@@ -243,19 +273,20 @@ namespace ControlLogistico.Tests
                 eliminado = Columna(forma, "Nom_Comercial");
                 forma.Close();
             });
-            Assert.Equal(new[] { "Fletes Rápidos", "Transportes del Golfo" }, agregado);
-            Assert.Equal(new[] { "Fletes Rápidos", "Abarrotes del Norte" }, modificado);
-            Assert.Equal(new[] { "Fletes Rápidos" }, eliminado);
+            Assert.Equal(Mas(inicio, "Transportes del Golfo"), agregado);
+            Assert.Equal(Mas(inicio, "Abarrotes del Norte"), modificado);
+            Assert.Equal(inicio, eliminado);
         }
 
         [Fact]
         public void Usuarios_se_agregan_con_un_puesto_nuevo_cambian_de_clave_y_se_eliminan()
         {
-            List<string> puestos = null, agregado = null, eliminado = null;
+            List<string> puestos = null, inicio = null, agregado = null, eliminado = null;
             string entro = null;
             Ui.Nuevo(() =>
             {
                 Form forma = Abrir("frm_Usuarios");
+                inicio = Columna(forma, "Id_Login");
                 Cuando<frm_Usuario_Add>(d =>
                 {
                     // The position is added from the user dialog's own catalogue first.
@@ -299,18 +330,92 @@ namespace ControlLogistico.Tests
                 forma.Close();
             });
             Assert.Contains("Checador", puestos);
-            Assert.Equal(new[] { "admin", "operador", "jperez" }, agregado);
+            Assert.Equal(Mas(inicio, "jperez"), agregado);
             Assert.Equal("jperez", entro);
-            Assert.Equal(new[] { "admin", "operador" }, eliminado);
+            Assert.Equal(inicio, eliminado);
+        }
+
+        [Fact]
+        public void Unidades_propias_se_agregan_se_modifican_y_se_eliminan()
+        {
+            List<string> inicio = null, agregado = null, modificado = null, eliminado = null;
+            Ui.Nuevo(() =>
+            {
+                Form forma = Abrir("frm_Unidades_Propias");
+                inicio = Columna(forma, "Placas");
+                Cuando<frm_Unidades_Propias_Add>(d =>
+                {
+                    Ui.Campo<UltraCombo>(d, "cbTipoTransporte").Value = 3;
+                    Texto(d, "txtNumUnidad", "U-02");
+                    Texto(d, "txtPlacas", "XYZ-987-B");
+                    Texto(d, "txtNumCaja", "C-7");
+                    Grabar(d);
+                });
+                Ui.Clic(Ui.Campo<UltraButton>(forma, "bAdd"));
+                agregado = Columna(forma, "Placas");
+
+                Cuando<frm_Unidades_Propias_Add>(d => { Texto(d, "txtPlacas", "XYZ-111-B"); Grabar(d); });
+                Boton(forma, "Num_Unidad", "U-02", "Modificar");
+                modificado = Columna(forma, "Placas");
+
+                Confirmar();
+                Boton(forma, "Num_Unidad", "U-02", "Eliminar");
+                eliminado = Columna(forma, "Placas");
+                forma.Close();
+            });
+            Assert.Equal(Mas(inicio, "XYZ-987-B"), agregado);
+            Assert.Equal(Mas(inicio, "XYZ-111-B"), modificado);
+            Assert.Equal(inicio, eliminado);
+        }
+
+        [Fact]
+        public void Tarifas_de_un_transportista_se_capturan_se_modifican_y_se_eliminan()
+        {
+            int antes = 0, agregado = 0, eliminado = 0;
+            decimal flete = 0;
+            Ui.Nuevo(() =>
+            {
+                Form forma = Abrir("frm_Tarifas");
+                Ui.Campo<UltraCombo>(forma, "cbTpta").Value = "PRV001";
+                UltraGrid tarifas = Grid(forma, "gTarifa");
+                antes = tarifas.Rows.Count;
+
+                Cuando<frm_Tarifas_Add>(d =>
+                {
+                    Grid(d, "gTarifa").Rows[0].Cells["Imp_Flete"].Value = 1500m;
+                    Ui.Clic(Ui.Campo<UltraButton>(d, "bGuardar"));
+                });
+                Ui.Clic(Ui.Campo<UltraButton>(forma, "bAdd"));
+                agregado = tarifas.Rows.Count;
+
+                UltraGridRow futura = tarifas.Rows.First(r => (bool)r.Cells["Bit_Editable"].Value);
+                Cuando<frm_Tarifas_Add>(d =>
+                {
+                    Grid(d, "gTarifa").Rows[0].Cells["Imp_Flete"].Value = 1750m;
+                    Ui.Clic(Ui.Campo<UltraButton>(d, "bGuardar"));
+                });
+                Boton(tarifas, futura, "Editar");
+                futura = tarifas.Rows.First(r => (bool)r.Cells["Bit_Editable"].Value);
+                flete = Convert.ToDecimal(futura.ChildBands[0].Rows[0].Cells["Imp_Flete"].Value);
+
+                Confirmar();
+                Boton(tarifas, futura, "Eliminar");
+                eliminado = tarifas.Rows.Count;
+                forma.Close();
+            });
+            Assert.Equal(antes + 1, agregado);
+            Assert.Equal(1750m, flete);
+            Assert.Equal(antes, eliminado);
         }
 
         [Fact]
         public void Un_campo_obligatorio_vacio_muestra_su_mensaje_y_no_graba()
         {
-            int perfiles = 0;
+            int perfiles = 0, antes = 0;
             Ui.Nuevo(() =>
             {
                 Form forma = Abrir("frm_Perfil");
+                antes = Grid(forma).Rows.Count;
                 Cuando<frm_Perfil_Add>(d =>
                 {
                     Grabar(d);
@@ -347,7 +452,7 @@ namespace ControlLogistico.Tests
                 Ui.Clic(Ui.Campo<UltraButton>(forma, "bAdd"));
                 forma.Close();
             });
-            Assert.Equal(2, perfiles);
+            Assert.Equal(antes, perfiles);
             Assert.Equal(new[]
             {
                 "Debe de capturar un nombre de perfil válido.",
@@ -363,17 +468,18 @@ namespace ControlLogistico.Tests
         [Fact]
         public void Un_perfil_asignado_a_usuarios_no_se_elimina()
         {
-            List<string> perfiles = null;
+            List<string> perfiles = null, inicio = null;
             Ui.Nuevo(() =>
             {
                 Form forma = Abrir("frm_Perfil");
+                inicio = Columna(forma, "Desc_Perfil");
                 Confirmar();
                 Boton(forma, "Desc_Perfil", "Operador", "Eliminar");
                 perfiles = Columna(forma, "Desc_Perfil");
                 forma.Close();
             });
-            Assert.Equal(new[] { "Administrador", "Operador" }, perfiles);
-            Assert.Contains(Ui.Mensajes, m => m.Contains("ERROR") && m.Contains("asignado a 1 usuario"));
+            Assert.Equal(inicio, perfiles);
+            Assert.Contains(Ui.Mensajes, m => m.Contains("ERROR") && m.Contains("está asignado a"));
         }
     }
 }

@@ -142,7 +142,7 @@ namespace Control_Logistico.Catalogos
                     case "Modificar":
                         C.Header.Caption = "";
                         C.Width = 100;
-                        C.CellActivation = Activation.Disabled;
+                        C.CellActivation = Activation.NoEdit;
                         C.CellAppearance.TextHAlign = Infragistics.Win.HAlign.Center;
                         C.CellAppearance.TextVAlign = Infragistics.Win.VAlign.Middle;
                         C.Style = ColumnStyle.Button;
@@ -152,7 +152,7 @@ namespace Control_Logistico.Catalogos
                     case "Eliminar":
                         C.Header.Caption = "";
                         C.Width = 100;
-                        C.CellActivation = Activation.Disabled;
+                        C.CellActivation = Activation.NoEdit;
                         C.CellAppearance.TextHAlign = Infragistics.Win.HAlign.Center;
                         C.CellAppearance.TextVAlign = Infragistics.Win.VAlign.Middle;
                         C.Style = ColumnStyle.Button;

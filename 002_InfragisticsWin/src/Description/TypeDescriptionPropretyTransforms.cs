@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using Infragistics.Win.DataVisualization;
+using SolidColorBrush = Infragistics.Portable.Graphics.Media.SolidColorBrush;
+using LinearGradientBrush = Infragistics.Portable.Graphics.Media.LinearGradientBrush;
 
 namespace Infragistics.Win.Description
 {
@@ -35,7 +37,7 @@ namespace Infragistics.Win.Description
                     if (l is LinearGradientBrush)
                     {
                         LinearGradientBrush b = (LinearGradientBrush)l;
-                        if (b.GradientStops != null && b.GradientStops.Count > 0)
+                        if (b.GradientStops != null && b.GradientStops.Length > 0)
                             return b.GradientStops[0].Color;
                     }
 

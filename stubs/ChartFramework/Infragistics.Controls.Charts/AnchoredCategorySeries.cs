@@ -11,7 +11,7 @@ namespace Infragistics.Controls.Charts
 {
     internal abstract class AnchoredCategorySeries : CategorySeries
     {
-        private readonly CategoryLineRasterizer _lineRasterizer = new CategoryLineRasterizer();
+        private CategoryLineRasterizer _lineRasterizer = new CategoryLineRasterizer();
 
         internal IFastItemColumn<double> ValueColumn { get; set; }
 
@@ -23,6 +23,7 @@ namespace Infragistics.Controls.Charts
         internal CategoryLineRasterizer LineRasterizer
         {
             get { return this._lineRasterizer; }
+            set { this._lineRasterizer = value; }
         }
 
 
@@ -49,9 +50,15 @@ namespace Infragistics.Controls.Charts
         {
         }
 
+        private Brush _actualTrendLineBrush;
+
+        /// <summary>
+        /// The trend line brush in use: the one the view resolved, else TrendLineBrush.
+        /// </summary>
         public Brush ActualTrendLineBrush
         {
-            get { return this.TrendLineBrush; }
+            get { return this._actualTrendLineBrush ?? this.TrendLineBrush; }
+            set { this._actualTrendLineBrush = value; }
         }
 
         private string _valueMemberPath;

@@ -20,6 +20,12 @@ namespace Infragistics.Controls.Charts
 
         internal List<Rectangle> VisibleColumns { get; set; }
 
+        // The stand-in keeps no marker shapes, so a marker has empty bounds.
+        internal Rect GetMarkerBoundingBox(int index)
+        {
+            return new Rect(0, 0, 0, 0);
+        }
+
         internal CategoryTrendLineManagerBase TrendLineManager { get; set; }
     }
 }

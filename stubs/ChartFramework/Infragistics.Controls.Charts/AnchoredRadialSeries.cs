@@ -12,16 +12,23 @@ namespace Infragistics.Controls.Charts
 {
     internal abstract class AnchoredRadialSeries : RadialBase
     {
-        private readonly CategoryLineRasterizer _lineRasterizer = new CategoryLineRasterizer();
+        private CategoryLineRasterizer _lineRasterizer = new CategoryLineRasterizer();
 
         internal CategoryLineRasterizer LineRasterizer
         {
             get { return this._lineRasterizer; }
+            set { this._lineRasterizer = value; }
         }
 
+        private Brush _actualTrendLineBrush;
+
+        /// <summary>
+        /// The trend line brush in use: the one the view resolved, else TrendLineBrush.
+        /// </summary>
         public Brush ActualTrendLineBrush
         {
-            get { return this.TrendLineBrush; }
+            get { return this._actualTrendLineBrush ?? this.TrendLineBrush; }
+            set { this._actualTrendLineBrush = value; }
         }
 
         private string _valueMemberPath;

@@ -32,6 +32,147 @@ namespace Infragistics.Controls.Charts
 
         internal List<object> LabelDataContext { get; set; }
 
+        private readonly ContentInfo _contentInfo = new ContentInfo();
+        private double _angleOverride = double.NaN;
+
+        internal ContentInfo ContentInfo
+        {
+            get { return this._contentInfo; }
+        }
+
+        internal SRProvider SRP { get; set; }
+
+        internal double ExtentOverride { get; set; } = double.NaN;
+
+        internal bool HasAngleOverride
+        {
+            get { return !double.IsNaN(this._angleOverride); }
+        }
+
+        internal void SetAngleOverride(double angle)
+        {
+            this._angleOverride = angle;
+        }
+
+        internal void ResetAngleOverride()
+        {
+            this._angleOverride = double.NaN;
+        }
+
+        internal void RegisterSeries(Series series)
+        {
+            if (series != null && !this._directSeries.Contains(series))
+            {
+                this._directSeries.Add(series);
+            }
+        }
+
+        internal void DeregisterSeries(Series series)
+        {
+            this._directSeries.Remove(series);
+        }
+
+        internal void DoRenderAxis(bool animate)
+        {
+            this.RenderAxis(animate);
+        }
+
+        internal void Refresh()
+        {
+            this.UpdateRange();
+            this.RenderAxis();
+        }
+
+        // The stand-in draws with the context the view was given; nothing to keep here.
+        internal void ProvideContext(RenderingContext context, RenderingContext hitContext)
+        {
+        }
+
+        internal virtual bool IsValid()
+        {
+            return true;
+        }
+
+        internal virtual double ResolveActualInterval()
+        {
+            return double.NaN;
+        }
+
+        internal virtual double GetDefaultLabelSettingsAngle()
+        {
+            return 0.0;
+        }
+
+        internal virtual double GetDefaultLabelSettingsLeftMargin()
+        {
+            return this.IsVertical ? 0.0 : 0.0;
+        }
+
+        internal virtual double GetDefaultLabelSettingsTopMargin()
+        {
+            return this.IsVertical ? 0.0 : 5.0;
+        }
+
+        internal virtual double GetDefaultLabelSettingsRightMargin()
+        {
+            return this.IsVertical ? 5.0 : 0.0;
+        }
+
+        internal virtual double GetDefaultLabelSettingsBottomMargin()
+        {
+            return 0.0;
+        }
+
+        internal virtual HorizontalAlignment GetDefaultLabelSettingsHorizontalAlignment()
+        {
+            return this.IsVertical ? HorizontalAlignment.Right : HorizontalAlignment.Center;
+        }
+
+        internal virtual VerticalAlignment GetDefaultLabelSettingsVerticalAlignment()
+        {
+            return this.IsVertical ? VerticalAlignment.Center : VerticalAlignment.Top;
+        }
+
+        internal virtual double GetDefaultTitleSettingsAngle()
+        {
+            return this.IsVertical ? -90.0 : 0.0;
+        }
+
+        internal virtual double GetDefaultTitleSettingsLeftMargin()
+        {
+            return 0.0;
+        }
+
+        internal virtual double GetDefaultTitleSettingsTopMargin()
+        {
+            return 0.0;
+        }
+
+        internal virtual double GetDefaultTitleSettingsRightMargin()
+        {
+            return 0.0;
+        }
+
+        internal virtual double GetDefaultTitleSettingsBottomMargin()
+        {
+            return 0.0;
+        }
+
+        internal virtual AxisLabelsLocation GetDefaultTitleSettingsLocation()
+        {
+            return this.GetDefaultLabelSettingsLocation();
+        }
+
+        internal virtual HorizontalAlignment GetDefaultTitleSettingsHorizontalAlignment()
+        {
+            return HorizontalAlignment.Center;
+        }
+
+        internal virtual VerticalAlignment GetDefaultTitleSettingsVerticalAlignment()
+        {
+            return VerticalAlignment.Center;
+        }
+
         internal BindingFormatter BindingFormatter { get; set; }
 
         internal object PriorDataItem { get; set; }
@@ -133,6 +274,129 @@ namespace Infragistics.Controls.Charts
         internal List<LabelPosition> LabelPositions
         {
             get { return this._labelPositions; }
+        }
+
+        private readonly List<double> _majorLinePositions = new List<double>();
+        private readonly Pool<TextBlock> _textBlocks = new Pool<TextBlock>();
+
+        // Pixel positions of the major lines drawn in the last render.
+        internal List<double> MajorLinePositions
+        {
+            get { return this._majorLinePositions; }
+        }
+
+        // The label text blocks of the axis.
+        internal Pool<TextBlock> TextBlocks
+        {
+            get { return this._textBlocks; }
+        }
+
+        internal virtual void UpdateLineVisibility()
+        {
+        }
+
+        // Draws the labels the label panel was given; the stand-in draws nothing.
+        internal virtual void RenderLabels()
+        {
+        }
+
+        // Pixel width one horizontal label is expected to need, used to limit the label count.
+        internal virtual double ResolveHeuristicHorizontalResolution()
+        {
+            double extent = this.LabelSettings != null ? this.LabelSettings.Extent : double.NaN;
+            return double.IsNaN(extent) || extent <= 0 ? 70.0 : extent;
+        }
+
+        // The viewport the axis lays out against before any zoom: the effective one when it is set.
+        internal Rect GetInitialSafeViewport(Rect viewportRect, Rect effectiveViewportRect)
+        {
+            return effectiveViewportRect.IsEmpty ? viewportRect : effectiveViewportRect;
+        }
+
+        // The member path a value request resolves to; the name itself by default.
+        internal virtual string ResolveMemberPath(string memberPathName)
+        {
+            return memberPathName;
+        }
+
+        internal object GetItemValueByMemberPath(object item, string memberPathName, string memberPath)
+        {
+            return this.GetItemValue(item, string.IsNullOrEmpty(memberPath) ? memberPathName : memberPath);
+        }
+
+        internal void ClearMarks(GeometryCollection geometry)
+        {
+            if (geometry != null)
+            {
+                geometry.Clear();
+            }
+        }
+
+        // Adds a horizontal line across the viewport at pixel y.
+        internal void HorizontalLine(GeometryCollection geometry, double y, Rect viewportRect, PathRenderingInfo info, bool isAxisLine)
+        {
+            if (geometry == null || viewportRect.IsEmpty || double.IsNaN(y))
+            {
+                return;
+            }
+            LineGeometry line = new LineGeometry();
+            line.StartPoint = new Point(viewportRect.Left, y);
+            line.EndPoint = new Point(viewportRect.Right, y);
+            geometry.Add(line);
+        }
+
+        // Adds a vertical line down the viewport at pixel x.
+        internal void VerticalLine(GeometryCollection geometry, double x, Rect viewportRect, PathRenderingInfo info, bool isAxisLine)
+        {
+            if (geometry == null || viewportRect.IsEmpty || double.IsNaN(x))
+            {
+                return;
+            }
+            LineGeometry line = new LineGeometry();
+            line.StartPoint = new Point(x, viewportRect.Top);
+            line.EndPoint = new Point(x, viewportRect.Bottom);
+            geometry.Add(line);
+        }
+
+        // Adds a vertical strip between pixels start and end, the height of the viewport.
+        internal void VerticalStrip(GeometryCollection geometry, double start, double end, Rect viewportRect)
+        {
+            if (geometry == null || viewportRect.IsEmpty || double.IsNaN(start) || double.IsNaN(end))
+            {
+                return;
+            }
+            double left = Math.Min(start, end);
+            double width = Math.Abs(end - start);
+            geometry.Add(new RectangleGeometry(new Rect(left, viewportRect.Top, width, viewportRect.Height)));
+        }
+
+        // Where this axis crosses its crossing axis: the pixel position of CrossingValue on that
+        // axis, kept within [min, max]; crossingInWindow is the same position measured from min.
+        internal void ScaleCrossingValue(out double crossing, out double crossingInWindow, Rect windowRect, Rect viewportRect, Rect effectiveViewportRect, double min, double max)
+        {
+            crossing = max;
+            if (this.CrossingAxis != null && this.CrossingValue != null)
+            {
+                double value;
+                try
+                {
+                    value = Convert.ToDouble(this.CrossingValue, System.Globalization.CultureInfo.InvariantCulture);
+                }
+                catch (Exception)
+                {
+                    value = double.NaN;
+                }
+                if (!double.IsNaN(value))
+                {
+                    ScalerParams p = new ScalerParams(windowRect, viewportRect, this.CrossingAxis.IsInverted, effectiveViewportRect);
+                    crossing = this.CrossingAxis.GetScaledValue(value, p);
+                }
+            }
+            if (!double.IsNaN(crossing))
+            {
+                crossing = Math.Max(min, Math.Min(max, crossing));
+            }
+            crossingInWindow = crossing - min;
         }
 
         internal List<Series> Series

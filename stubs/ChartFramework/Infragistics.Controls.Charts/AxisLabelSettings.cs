@@ -44,6 +44,22 @@ namespace Infragistics.Controls.Charts
             }
         }
 
+        // One margin for all four sides; NaN leaves each side unset.
+        public double Margin
+        {
+            get
+            {
+                return this.LeftMargin;
+            }
+            set
+            {
+                this.LeftMargin = value;
+                this.TopMargin = value;
+                this.RightMargin = value;
+                this.BottomMargin = value;
+            }
+        }
+
         public FontInfo GetFontInfo()
         {
             return this.TextStyle;

@@ -7,6 +7,8 @@ using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Runtime;
 
+using Infragistics.Portable.Graphics.Shapes;
+
 namespace Infragistics.Controls.Charts
 {
     internal class AxisView
@@ -17,6 +19,70 @@ namespace Infragistics.Controls.Charts
         }
 
         public Axis Model { get; private set; }
+
+        private readonly Path _axisLinesPath = new Path();
+        private readonly Path _majorLinesPath = new Path();
+        private readonly Path _minorLinesPath = new Path();
+        private readonly Path _stripsPath = new Path();
+        private readonly GeometryCollection _axisLinesGeometry = new GeometryCollection();
+        private readonly GeometryCollection _majorLinesGeometry = new GeometryCollection();
+        private readonly GeometryCollection _minorLinesGeometry = new GeometryCollection();
+        private readonly GeometryCollection _stripsGeometry = new GeometryCollection();
+
+        public Path AxisLines
+        {
+            get { return this._axisLinesPath; }
+        }
+
+        public Path MajorLines
+        {
+            get { return this._majorLinesPath; }
+        }
+
+        public Path MinorLines
+        {
+            get { return this._minorLinesPath; }
+        }
+
+        public Path Strips
+        {
+            get { return this._stripsPath; }
+        }
+
+        internal GeometryCollection GetAxisLinesGeometry()
+        {
+            return this._axisLinesGeometry;
+        }
+
+        internal GeometryCollection GetMajorLinesGeometry()
+        {
+            return this._majorLinesGeometry;
+        }
+
+        internal GeometryCollection GetMinorLinesGeometry()
+        {
+            return this._minorLinesGeometry;
+        }
+
+        internal GeometryCollection GetStripsGeometry()
+        {
+            return this._stripsGeometry;
+        }
+
+        internal Rect ExportLabelsPanelViewport()
+        {
+            return this.Model.LabelPanel != null ? this.Model.LabelPanel.ViewportRect : this.Model.ViewportRect;
+        }
+
+        internal Thickness ExportTitleMargin(FrameworkElement title)
+        {
+            return title != null ? title.Margin : null;
+        }
+
+        internal Infragistics.Portable.Point ExportLabelPosition(FrameworkElement label)
+        {
+            return label == null ? new Infragistics.Portable.Point(0, 0) : new Infragistics.Portable.Point(label.CanvasLeft, label.CanvasTop);
+        }
 
         private readonly DataPointPathCollection _axisLines = new DataPointPathCollection();
         private readonly DataPointPathCollection _majorLines = new DataPointPathCollection();

@@ -12,6 +12,20 @@ namespace Infragistics.Controls.Charts
 {
     internal class BollingerBandsOverlay : FinancialOverlay
     {
+        private readonly List<double> _averageColumn = new List<double>();
+        private readonly List<double> _deviationColumn = new List<double>();
+
+        // The moving average and the standard deviation of each item over the period.
+        internal List<double> AverageColumn
+        {
+            get { return this._averageColumn; }
+        }
+
+        internal List<double> DeviationColumn
+        {
+            get { return this._deviationColumn; }
+        }
+
         protected override SeriesView CreateView()
         {
             return new BollingerBandsOverlayView(this);

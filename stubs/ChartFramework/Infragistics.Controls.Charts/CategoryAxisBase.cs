@@ -23,7 +23,23 @@ namespace Infragistics.Controls.Charts
 
         public virtual CategoryMode CategoryMode { get; set; }
 
-        internal IFastItemsSource FastItemsSource { get; set; }
+        internal const string FastItemsSourcePropertyName = "FastItemsSource";
+
+        private IFastItemsSource _fastItemsSource;
+
+        internal IFastItemsSource FastItemsSource
+        {
+            get
+            {
+                return this._fastItemsSource;
+            }
+            set
+            {
+                IFastItemsSource oldValue = this._fastItemsSource;
+                this._fastItemsSource = value;
+                this.RaisePropertyChanged(FastItemsSourcePropertyName, oldValue, value);
+            }
+        }
 
         internal int ActualMinimum { get; set; }
 
@@ -45,6 +61,11 @@ namespace Infragistics.Controls.Charts
         }
 
         public int ItemsCount
+        {
+            get { return this._itemsCount; }
+        }
+
+        internal int CachedItemsCount
         {
             get { return this._itemsCount; }
         }
@@ -184,6 +205,14 @@ namespace Infragistics.Controls.Charts
         internal virtual double GetGroupCenter(int index, Rect windowRect, Rect viewportRect, Rect effectiveViewportRect)
         {
             return this.GetScaledValue(index, new ScalerParams(windowRect, viewportRect, this.IsInverted), CategoryMode.Mode1);
+        }
+
+        // The gap between groups in use: Gap kept within 0 and MaximumGap.
+        internal double ResolveActualGap(Rect windowRect, Rect viewportRect, Rect effectiveViewportRect)
+        {
+            double gap = double.IsNaN(this.Gap) ? 0.0 : this.Gap;
+            double maximum = double.IsNaN(this.MaximumGap) ? 1.0 : this.MaximumGap;
+            return Math.Max(0.0, Math.Min(maximum, gap));
         }
 
         internal virtual double GetGroupSize(Rect windowRect, Rect viewportRect, Rect effectiveViewportRect)

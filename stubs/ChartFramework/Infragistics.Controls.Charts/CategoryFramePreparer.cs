@@ -28,6 +28,9 @@ namespace Infragistics.Controls.Charts
 
         protected IIsCategoryBased CategoryBasedHost { get; set; }
 
+        // Whether unknown values are stepped over (interpolated) instead of breaking the frame.
+        public bool SkipUnknowns { get; set; }
+
         protected ISupportsMarkers MarkersHost { get; set; }
 
         protected IProvidesViewport ViewportHost { get; set; }

@@ -49,7 +49,21 @@ namespace Infragistics.Controls.Charts
             }
         }
 
-        internal bool IsSplineShapePartOfRange { get; private set; }
+        private bool _isSplineShapePartOfRange;
+
+        internal bool IsSplineShapePartOfRange
+        {
+            get
+            {
+                return this._isSplineShapePartOfRange;
+            }
+            set
+            {
+                bool oldValue = this._isSplineShapePartOfRange;
+                this._isSplineShapePartOfRange = value;
+                this.RaisePropertyChanged("IsSplineShapePartOfRange", oldValue, value);
+            }
+        }
 
         // Whether the curve of a spline (not only its points) counts toward the value range.
         public virtual void SetSplinePartOfRange(bool isSplinePartOfRange)
@@ -303,9 +317,14 @@ namespace Infragistics.Controls.Charts
 
         public virtual bool IsLineOnly { get { return false; } }
 
+        /// <summary>
+        /// How the series sits in the category slots; series that fix their mode set it in the constructor.
+        /// </summary>
+        internal CategoryMode CategoryMode { get; set; }
+
         internal virtual CategoryMode PreferredCategoryMode(CategoryAxisBase axis)
         {
-            return CategoryMode.Mode0;
+            return this.CategoryMode;
         }
 
         internal virtual void RenderFrame(CategoryFrame frame, CategorySeriesView view)

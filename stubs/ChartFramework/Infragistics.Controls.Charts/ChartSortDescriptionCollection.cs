@@ -38,8 +38,16 @@ namespace Infragistics.Controls.Charts
             }
             set
             {
+                if (this._syncTarget != null)
+                {
+                    this._syncTarget.CollectionChanged -= this.SyncTarget_CollectionChanged;
+                }
                 this._syncTarget = value;
                 this.Sync();
+                if (this._syncTarget != null)
+                {
+                    this._syncTarget.CollectionChanged += this.SyncTarget_CollectionChanged;
+                }
             }
         }
 
@@ -49,12 +57,42 @@ namespace Infragistics.Controls.Charts
             this.Sync();
         }
 
+        /// <summary>
+        /// When true, a change made to the sync target by someone else ends the syncing.
+        /// </summary>
+        public bool ShouldDetachOnTargetChange { get; set; }
+
+        private bool _syncing;
+
+        private void SyncTarget_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (this._syncing || !this.ShouldDetachOnTargetChange || this._syncTarget == null)
+            {
+                return;
+            }
+            this._syncTarget.CollectionChanged -= this.SyncTarget_CollectionChanged;
+            this._syncTarget = null;
+        }
+
         private void Sync()
         {
             if (this._syncTarget == null)
             {
                 return;
             }
+            this._syncing = true;
+            try
+            {
+                this.SyncItems();
+            }
+            finally
+            {
+                this._syncing = false;
+            }
+        }
+
+        private void SyncItems()
+        {
             this._syncTarget.Clear();
             foreach (ChartSortDescription item in this)
             {

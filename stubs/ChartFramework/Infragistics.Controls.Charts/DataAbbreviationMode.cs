@@ -1,7 +1,7 @@
-// Stand-in for the chart engine's DataAbbreviationMode enumeration: how data values are abbreviated.
+// Stand-in for the chart engine's DataAbbreviationMode enumeration: how data values are abbreviated (one public type shared by the engine and the public chart controls).
 namespace Infragistics.Controls.Charts
 {
-    internal enum DataAbbreviationMode
+    public enum DataAbbreviationMode
     {
         Auto,
         None,

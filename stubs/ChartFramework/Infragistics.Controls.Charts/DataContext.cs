@@ -19,6 +19,12 @@ namespace Infragistics.Controls.Charts
             get { return this.ExternalObject ?? this.CreateExternalObject(); }
         }
 
+        // Public templates read an engine data context as its public wrapper.
+        public static explicit operator Infragistics.Win.DataVisualization.DataContext(DataContext context)
+        {
+            return context == null ? null : (context.ExternalObject ?? context.CreateExternalObject());
+        }
+
         public Series Series { get; set; }
 
         public object Item { get; set; }

@@ -1,7 +1,7 @@
-// Stand-in for the chart engine's DataLegendHeaderDateMode enumeration: how a data legend header formats dates.
+// Stand-in for the chart engine's DataLegendHeaderDateMode enumeration: how a data legend header formats dates (one public type shared by the engine and the public chart controls).
 namespace Infragistics.Controls.Charts
 {
-    internal enum DataLegendHeaderDateMode
+    public enum DataLegendHeaderDateMode
     {
         Auto,
         None,

@@ -9,6 +9,21 @@ namespace Infragistics.Controls.Charts
 
         public DataLegendSeriesGroup SeriesGroup { get; set; }
 
+        // The values of the series' columns, in column order.
+        public double[] GetSeriesValues()
+        {
+            if (this.InternalSeriesDetails == null)
+            {
+                return new double[0];
+            }
+            double[] values = new double[this.InternalSeriesDetails.Count];
+            for (int i = 0; i < values.Length; i++)
+            {
+                values[i] = this.InternalSeriesDetails[i].Value;
+            }
+            return values;
+        }
+
         public DataLegendSeriesValueInfo GetSeriesValue(DataLegendSeriesValueType valueType)
         {
             if (this.InternalSeriesDetails != null)

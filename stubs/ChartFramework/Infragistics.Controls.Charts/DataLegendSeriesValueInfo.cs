@@ -1,4 +1,6 @@
 // Stand-in for the chart engine's DataLegendSeriesValueInfo: one value a series shows in a data legend, with its labels and format.
+using Infragistics.Portable.Graphics.Media;
+
 namespace Infragistics.Controls.Charts
 {
     internal class DataLegendSeriesValueInfo
@@ -13,6 +15,10 @@ namespace Infragistics.Controls.Charts
         }
 
         public DataLegendSeriesValueType ValueType { get; set; }
+
+        public int Index { get; set; }
+
+        public bool AllowLabels { get; set; } = true;
 
         public double Value { get; set; }
 
@@ -36,7 +42,7 @@ namespace Infragistics.Controls.Charts
 
         public bool FormatAllowPercent { get; set; } = true;
 
-        public bool FormatWithSeriesColor { get; set; }
+        public Brush FormatWithSeriesColor { get; set; }
 
         public int FormatMinFractions { get; set; }
 

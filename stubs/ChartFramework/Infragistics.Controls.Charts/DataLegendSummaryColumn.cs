@@ -3,7 +3,8 @@ using System.Collections.Generic;
 
 namespace Infragistics.Controls.Charts
 {
-    internal class DataLegendSummaryColumn
+    // It carries the same format settings as one series value, so it is formatted the same way.
+    internal class DataLegendSummaryColumn : DataLegendSeriesValueInfo
     {
         private readonly List<double> _values = new List<double>();
         private readonly List<string> _labels = new List<string>();
@@ -20,9 +21,10 @@ namespace Infragistics.Controls.Charts
             this.AllowLabels = true;
         }
 
-        public string MemberPath { get; set; }
-
-        public bool AllowLabels { get; set; }
+        public string[] SeriesUnits
+        {
+            get { return this._units.ToArray(); }
+        }
 
         public double[] SeriesValues
         {
@@ -38,28 +40,6 @@ namespace Infragistics.Controls.Charts
         {
             get { return this._units; }
         }
-
-        public int FormatMinFractions { get; set; }
-
-        public int FormatMaxFractions { get; set; }
-
-        public bool FormatAllowAbbreviation { get; set; }
-
-        public bool FormatAllowCurrency { get; set; }
-
-        public bool FormatAllowDecimal { get; set; }
-
-        public bool FormatAllowPercent { get; set; }
-
-        public bool FormatWithSeriesColor { get; set; }
-
-        public string ValuePositivePrefix { get; set; }
-
-        public string ValuePositiveSuffix { get; set; }
-
-        public string ValueNegativePrefix { get; set; }
-
-        public string ValueNegativeSuffix { get; set; }
 
         public void AddValue(double value)
         {

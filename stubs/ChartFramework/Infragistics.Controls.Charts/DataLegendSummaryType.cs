@@ -1,13 +1,14 @@
-// Stand-in for the chart engine's DataLegendSummaryType enumeration: the summary a data legend computes.
+// Stand-in for the chart engine's DataLegendSummaryType enumeration: the summary a data legend computes (one public type shared by the engine and the public chart controls).
 namespace Infragistics.Controls.Charts
 {
-    internal enum DataLegendSummaryType
+    public enum DataLegendSummaryType
     {
         Auto,
         Total,
         Average,
         Min,
         Max,
-        None
+        None,
+        Custom
     }
 }

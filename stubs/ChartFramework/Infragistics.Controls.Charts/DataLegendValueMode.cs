@@ -1,7 +1,7 @@
-// Stand-in for the chart engine's DataLegendValueMode enumeration: how a data legend formats values.
+// Stand-in for the chart engine's DataLegendValueMode enumeration: how a data legend formats values (one public type shared by the engine and the public chart controls).
 namespace Infragistics.Controls.Charts
 {
-    internal enum DataLegendValueMode
+    public enum DataLegendValueMode
     {
         Auto,
         None,

@@ -1,10 +1,16 @@
-// Stand-in for the chart engine's DataPointPathCollection: the point paths of an axis's lines (axis line, major and minor lines).
+// Stand-in for the chart engine's DataPointPathCollection: the drawing style and point paths of one kind of axis line (axis line, major or minor lines).
 using System.Collections.Generic;
 using Infragistics.Portable;
 
 namespace Infragistics.Controls.Charts
 {
-    internal class DataPointPathCollection : List<List<Point>>
+    internal class DataPointPathCollection : PathRenderingInfo
     {
+        private readonly List<List<Point>> _paths = new List<List<Point>>();
+
+        public List<List<Point>> Paths
+        {
+            get { return this._paths; }
+        }
     }
 }

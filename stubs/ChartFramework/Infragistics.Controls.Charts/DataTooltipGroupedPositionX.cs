@@ -1,7 +1,7 @@
-// Stand-in for the chart engine's DataTooltipGroupedPositionX enumeration: where grouped data tooltips sit horizontally.
+// Stand-in for the chart engine's DataTooltipGroupedPositionX enumeration: where grouped data tooltips sit horizontally (one public type shared by the engine and the public chart controls).
 namespace Infragistics.Controls.Charts
 {
-    internal enum DataTooltipGroupedPositionX
+    public enum DataTooltipGroupedPositionX
     {
         Auto,
         CursorLeft,

@@ -1,7 +1,7 @@
-// Stand-in for the chart engine's DataTooltipGroupedPositionY enumeration: where grouped data tooltips sit vertically.
+// Stand-in for the chart engine's DataTooltipGroupedPositionY enumeration: where grouped data tooltips sit vertically (one public type shared by the engine and the public chart controls).
 namespace Infragistics.Controls.Charts
 {
-    internal enum DataTooltipGroupedPositionY
+    public enum DataTooltipGroupedPositionY
     {
         Auto,
         CursorLevel,

@@ -26,14 +26,6 @@ namespace Infragistics.Controls.Charts
 
         public NumericAxisRenderer Renderer { get; set; }
 
-        public void GetCurrentEffectiveViewport()
-        {
-        }
-
-        public void GetContentViewport()
-        {
-        }
-
         public int LogarithmBase { get; set; }
 
         public double ReferenceValue { get; set; }

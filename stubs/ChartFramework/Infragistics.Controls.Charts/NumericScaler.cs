@@ -35,8 +35,18 @@ namespace Infragistics.Controls.Charts
         {
         }
 
+        public virtual double GetScaledValue(double unscaledValue, ScalerParams p)
+        {
+            return default(double);
+        }
+
         public virtual void GetScaledValueList(IList<double> unscaledValues, int startIndex, int count, ScalerParams p)
         {
+        }
+
+        public virtual double GetUnscaledValue(double scaledValue, ScalerParams p)
+        {
+            return default(double);
         }
 
         protected virtual void OnPropertyChanged(string propertyName, object oldValue, object newValue)
@@ -64,8 +74,8 @@ namespace Infragistics.Controls.Charts
 
         public double ActualMaximumValue { get; set; }
 
-        public string ActualMinimumValuePropertyName { get; set; }
+        public const string ActualMinimumValuePropertyName = "ActualMinimumValue";
 
-        public string ActualMaximumValuePropertyName { get; set; }
+        public const string ActualMaximumValuePropertyName = "ActualMaximumValue";
     }
 }

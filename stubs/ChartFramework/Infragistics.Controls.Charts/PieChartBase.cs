@@ -383,9 +383,9 @@ namespace Infragistics.Controls.Charts
         {
         }
 
-        public static string RadiusFactorPropertyName { get; set; }
+        public const string RadiusFactorPropertyName = "RadiusFactor";
 
-        public static string LegendPropertyName { get; set; }
+        public const string LegendPropertyName = "Legend";
 
         public Infragistics.Portable.Components.Data.DataTemplate LabelTemplate { get; set; }
 

@@ -22,9 +22,9 @@ namespace Infragistics.Controls.Charts
 
         public PointerTooltip Model { get; private set; }
 
-        public object CreateCustomRenderingContainer { get; set; }
+        public Infragistics.Portable.CreateCustomRenderingContainerHandler CreateCustomRenderingContainer { get; set; }
 
-        public object CreateRelativeToolTipContainer { get; set; }
+        public Infragistics.Portable.CreateCompositeContentHandler CreateRelativeToolTipContainer { get; set; }
 
         public void DismissContainer()
         {

@@ -40,6 +40,6 @@ namespace Infragistics.Controls.Charts
 
         public IFastItemColumn<double> AngleColumn { get; set; }
 
-        public object ActualAreaFillOpacity { get; set; }
+        public double ActualAreaFillOpacity { get; set; }
     }
 }

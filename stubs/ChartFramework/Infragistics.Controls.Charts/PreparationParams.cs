@@ -37,7 +37,7 @@ namespace Infragistics.Controls.Charts
 
         public int BucketSize { get; set; }
 
-        public object IsFragment { get; set; }
+        public bool IsFragment { get; set; }
 
         public double Resolution { get; set; }
     }

@@ -58,48 +58,9 @@ namespace Infragistics.Controls.Charts
 
         public Infragistics.Portable.IFastItemColumn<double> HighColumn { get; set; }
 
-        public CategoryFrame CurrentFrame { get; set; }
-
-        public int GetFirstBucket(SeriesView arg0)
-        {
-            return default(int);
-        }
-
-        public CategoryFramePreparer FramePreparer { get; set; }
-
         public double GetExactUnsortedItemIndex(Point arg0)
         {
             return default(double);
-        }
-
-        public double GetDistanceToIndexHelper(Point world, int index, Axis axis, ScalerParams p, double offset, int count, Func<Point, double> getExactUnsortedIndex)
-        {
-            return default(double);
-        }
-
-        public void DeregisterForAxis(Axis arg0)
-        {
-        }
-
-        public void RegisterForAxis(Axis arg0)
-        {
-        }
-
-        public CategorySeriesView CategoryView { get; set; }
-
-        public int GetBucketSize(SeriesView arg0)
-        {
-            return default(int);
-        }
-
-        public double GetSeriesValueHelper(IList<double> column, Point world, Axis axis, ScalerParams p, double offset, Func<Point, double> getExactUnsortedIndex, bool useInterpolation, bool skipUnknowns)
-        {
-            return default(double);
-        }
-
-        public Point GetSeriesValuePositionHelper(Point arg0, bool arg1, bool arg2, double arg3, NumericYAxis arg4, CategoryAxisBase arg5)
-        {
-            return default(Point);
         }
     }
 }

@@ -94,14 +94,6 @@ namespace Infragistics.Controls.Charts
         {
         }
 
-        internal virtual void FixupAxisReferences(AxesCollection axes)
-        {
-        }
-
-        internal virtual void FixupSeriesReferences(SeriesCollection seriesCollection)
-        {
-        }
-
         public virtual Brush GetActualMarkerBrush()
         {
             return default(Brush);
@@ -331,18 +323,6 @@ namespace Infragistics.Controls.Charts
         protected virtual bool RequiresPrepare()
         {
             return default(bool);
-        }
-
-        public virtual void Reset()
-        {
-        }
-
-        internal virtual void SetAxisProperty(string propName, Axis result, bool setId = true)
-        {
-        }
-
-        internal virtual void SetSeriesProperty(string propName, Series result, bool setId = true)
-        {
         }
 
         internal virtual bool ShouldAnimate(bool animate)
@@ -744,14 +724,14 @@ namespace Infragistics.Controls.Charts
 
         public bool IsScatter { get; set; }
 
-        public object GetLowStrokeSegments(Point arg0)
+        public Point[][] GetLowStrokeSegments(Point arg0)
         {
-            return default(object);
+            return default(Point[][]);
         }
 
-        public object GetHighStrokeSegments(Point arg0)
+        public Point[][] GetHighStrokeSegments(Point arg0)
         {
-            return default(object);
+            return default(Point[][]);
         }
 
         public double GetHitTestAllowance(bool arg0)
@@ -792,7 +772,7 @@ namespace Infragistics.Controls.Charts
             return default(DataContext);
         }
 
-        public object LegendItemBadgeTemplate { get; set; }
+        public Infragistics.Portable.Components.Data.DataTemplate LegendItemBadgeTemplate { get; set; }
 
         public object Title { get; set; }
 
@@ -873,7 +853,7 @@ namespace Infragistics.Controls.Charts
             return default(string);
         }
 
-        public object FastItemsSourcePropertyName { get; set; }
+        public const string FastItemsSourcePropertyName = "FastItemsSource";
 
         public bool ClearAndAbortIfInvalid(SeriesView arg0)
         {
@@ -891,11 +871,11 @@ namespace Infragistics.Controls.Charts
             return default(bool);
         }
 
-        public object ActualResolutionPropertyName { get; set; }
+        public const string ActualResolutionPropertyName = "ActualResolution";
 
-        public object ActualBrushPropertyName { get; set; }
+        public const string ActualBrushPropertyName = "ActualBrush";
 
-        public object ActualThicknessPropertyName { get; set; }
+        public const string ActualThicknessPropertyName = "ActualThickness";
 
         public Rect Viewport { get; set; }
 
@@ -920,10 +900,10 @@ namespace Infragistics.Controls.Charts
         {
         }
 
-        public object TransitionProgressPropertyName { get; set; }
+        public const string TransitionProgressPropertyName = "TransitionProgress";
 
-        public object DashArrayPropertyName { get; set; }
+        public const string DashArrayPropertyName = "DashArray";
 
-        public static string SeriesViewerPropertyName { get; set; }
+        public const string SeriesViewerPropertyName = "SeriesViewer";
     }
 }

@@ -105,7 +105,7 @@ namespace Infragistics.Controls.Charts
         {
         }
 
-        public void HideTooltip()
+        internal virtual void HideTooltip()
         {
         }
 
@@ -144,7 +144,7 @@ namespace Infragistics.Controls.Charts
             get { return this.Model != null ? this.Model.Index : 0; }
         }
 
-        public void OnContextProvided(Infragistics.RenderingContext arg0, Infragistics.RenderingContext arg1)
+        protected internal virtual void OnContextProvided(RenderingContext context, RenderingContext hitContext)
         {
         }
 

@@ -53,21 +53,13 @@ namespace Infragistics.Controls.Charts
 
         public double EndAngle { get; set; }
 
-        public object InnerExtentStart { get; set; }
+        public double InnerExtentStart { get; set; }
 
-        public object InnerExtentEnd { get; set; }
+        public double InnerExtentEnd { get; set; }
 
         public double ExplodedRadius { get; set; }
 
         public bool IsExploded { get; set; }
-
-        public Style Style { get; set; }
-
-        public Brush Background { get; set; }
-
-        public Brush BorderBrush { get; set; }
-
-        public Brush Foreground { get; set; }
 
         public bool LabelInside { get; set; }
 
@@ -94,9 +86,9 @@ namespace Infragistics.Controls.Charts
 
         public Point ExplodedOrigin { get; set; }
 
-        public object GetSliceOrigin()
+        public Point GetSliceOrigin()
         {
-            return default(object);
+            return default(Point);
         }
 
         public Rect OuterLabelBounds { get; set; }

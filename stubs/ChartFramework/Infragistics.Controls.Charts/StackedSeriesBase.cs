@@ -35,10 +35,6 @@ namespace Infragistics.Controls.Charts
             get { return default(bool); }
         }
 
-        public virtual void OnApplyTemplate()
-        {
-        }
-
         protected virtual void PrepareData()
         {
         }
@@ -58,6 +54,8 @@ namespace Infragistics.Controls.Charts
 
         public double[] Highs { get; set; }
 
+        public StackedSeriesCollection Series { get; set; }
+
         public double Minimum { get; set; }
 
         public double Maximum { get; set; }
@@ -70,25 +68,8 @@ namespace Infragistics.Controls.Charts
 
         public event StackedSeriesCreatedEventHandler SeriesCreated;
 
-        public CategoryFramePreparer FramePreparer { get; set; }
-
         public double ActualAreaFillOpacity { get; set; }
 
-        public void DeregisterForAxis(Axis arg0)
-        {
-        }
-
-        public void RegisterForAxis(Axis arg0)
-        {
-        }
-
-        public CategorySeriesView CategoryView { get; set; }
-
-        public string ResolutionPropertyName { get; set; }
-
-        public AxisRange ExpandRangeForMargin(AxisRange arg0, NumericAxisBase arg1, Rect arg2)
-        {
-            return default(AxisRange);
-        }
+        public const string ResolutionPropertyName = "Resolution";
     }
 }

@@ -15,6 +15,5 @@ namespace Infragistics.Controls.Charts
 {
     internal class StepAreaSeries : HorizontalAnchoredCategorySeries
     {
-        public CategoryLineRasterizer LineRasterizer { get; set; }
     }
 }

@@ -15,6 +15,5 @@ namespace Infragistics.Controls.Charts
 {
     internal class StepLineSeries : HorizontalAnchoredCategorySeries
     {
-        public CategoryLineRasterizer LineRasterizer { get; set; }
     }
 }

@@ -20,11 +20,6 @@ namespace Infragistics.Controls.Charts
             get { return default(IndicatorCalculationStrategy); }
         }
 
-        public virtual IndicatorDisplayType DefaultDisplayType
-        {
-            get { return default(IndicatorDisplayType); }
-        }
-
         protected virtual void InitializeIndicator()
         {
         }

@@ -352,7 +352,10 @@ namespace Infragistics.Controls
         {
         }
 
-        public object ShouldInteractForDirection { get; set; }
+        public bool ShouldInteractForDirection(Point point)
+        {
+            return true;
+        }
 
         public void ProvideBackgroundContext(Infragistics.RenderingContext arg0)
         {
@@ -436,7 +439,9 @@ namespace Infragistics.Controls
         {
         }
 
-        public object AddToInfoBox { get; set; }
+        public void AddToInfoBox(object control)
+        {
+        }
 
         public void ShowInfoBox()
         {

@@ -13,7 +13,9 @@ namespace Infragistics.Portable.Components.Data
 
         public object RenderContext { get; set; }
 
-        public object Data { get; set; }
+        // The item being drawn, usually an engine data context. Templates read its members
+        // directly, so it is late bound.
+        public dynamic Data { get; set; }
 
         public DataTemplatePassInfo PassInfo { get; set; }
 

@@ -63,8 +63,34 @@ namespace Infragistics.Portable.Graphics.Media
                 }
                 return c;
             }
+            // rgb(r, g, b) and rgba(r, g, b, a) with a from 0 to 1.
+            if (s.StartsWith("rgb", StringComparison.OrdinalIgnoreCase))
+            {
+                int open = s.IndexOf('(');
+                int close = s.LastIndexOf(')');
+                if (open > 0 && close > open)
+                {
+                    string[] parts = s.Substring(open + 1, close - open - 1).Split(',');
+                    double r, g, b;
+                    double a = 1.0;
+                    if (parts.Length >= 3
+                        && double.TryParse(parts[0].Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out r)
+                        && double.TryParse(parts[1].Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out g)
+                        && double.TryParse(parts[2].Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out b)
+                        && (parts.Length < 4 || double.TryParse(parts[3].Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out a)))
+                    {
+                        return FromArgb(ToByte(a * 255.0), ToByte(r), ToByte(g), ToByte(b));
+                    }
+                }
+                return c;
+            }
             System.Drawing.Color named = System.Drawing.Color.FromName(s);
             return FromArgb(named.A, named.R, named.G, named.B);
+        }
+
+        private static byte ToByte(double value)
+        {
+            return (byte)Math.Round(Math.Max(0.0, Math.Min(255.0, value)));
         }
 
         public Color GetLightened(double amount)
@@ -90,6 +116,16 @@ namespace Infragistics.Portable.Graphics.Media
         public override int GetHashCode()
         {
             return (this.A << 24) | (this.R << 16) | (this.G << 8) | this.B;
+        }
+
+        public static implicit operator System.Drawing.Color(Color color)
+        {
+            return color.ToColor();
+        }
+
+        public static explicit operator Color(System.Drawing.Color color)
+        {
+            return FromArgb(color.A, color.R, color.G, color.B);
         }
 
         public static bool operator ==(Color left, Color right)

@@ -23,6 +23,14 @@ namespace Infragistics.Portable.VisualData
             return data;
         }
 
+        /// <summary>
+        /// A brush exports as the colour it paints with (legend items assign their fill brush directly).
+        /// </summary>
+        public static implicit operator ColorData(Brush brush)
+        {
+            return AppearanceHelper.FromBrush(brush);
+        }
+
         public override string ToString()
         {
             return Color.FromArgb(this.A, this.R, this.G, this.B).ColorString;

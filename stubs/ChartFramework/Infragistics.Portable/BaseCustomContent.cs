@@ -1,4 +1,5 @@
 // Stand-in for the chart engine's BaseCustomContent: the base of content a container shows (tooltips, legend items, drawing containers).
+using System.Collections.Generic;
 using Infragistics.Portable.Components.UI;
 
 namespace Infragistics.Portable
@@ -40,6 +41,23 @@ namespace Infragistics.Portable
 
         public virtual void UpdateContent(object data, CustomContentUpdateInfo updateInfo)
         {
+        }
+
+        // The category names a tooltip shows; none by default.
+        public virtual List<string> GetCategoryNames()
+        {
+            return new List<string>();
+        }
+
+        // The keys of the visual data the content can export (for example "Label"); none by default.
+        public virtual IList<string> GetVisualDataKeys()
+        {
+            return null;
+        }
+
+        public virtual object GetVisualDataForKey(string key)
+        {
+            return null;
         }
     }
 }

@@ -47,6 +47,26 @@ namespace Infragistics.Portable
             this._children.Remove(content);
         }
 
+        public bool ForceHandleRectChanged { get; set; }
+
+        public bool IsAntiAliasingDisabled { get; private set; }
+
+        public void DisableAntiAliasingIfPossible()
+        {
+            this.IsAntiAliasingDisabled = true;
+        }
+
+        public void EnableAntiAliasingIfPossible()
+        {
+            this.IsAntiAliasingDisabled = false;
+        }
+
+        // The area the container can draw in; at least one pixel each way.
+        public Size GetValidAreaSize()
+        {
+            return new Size(Math.Max(1.0, this.Width), Math.Max(1.0, this.Height));
+        }
+
         public RenderingContext GetRenderingContext()
         {
             return this.GetRenderingContext(false);

@@ -11,6 +11,44 @@ namespace Infragistics.Portable
 
         public double Height { get; set; }
 
+        private int _updateDepth;
+
+        public Point CurrentPosition { get; private set; } = new Point(0, 0);
+
+        public System.Windows.Forms.Orientation Orientation { get; private set; }
+
+        public bool IsUpdating
+        {
+            get { return this._updateDepth > 0; }
+        }
+
+        public void SetOrientation(System.Windows.Forms.Orientation orientation)
+        {
+            this.Orientation = orientation;
+        }
+
+        public void NotifyBeginUpdate()
+        {
+            this._updateDepth++;
+        }
+
+        public void NotifyEndUpdate()
+        {
+            if (this._updateDepth > 0)
+            {
+                this._updateDepth--;
+            }
+        }
+
+        public override void UpdatePosition(double x, double y)
+        {
+            this.CurrentPosition = new Point(x, y);
+            foreach (BaseCustomContent child in this._children)
+            {
+                child.UpdatePosition(x, y);
+            }
+        }
+
         public bool IsOpen
         {
             get { return this.IsShown; }

@@ -8,6 +8,15 @@ namespace Infragistics.Portable
 {
     public class CustomContent : BaseCustomContent
     {
+        /// <summary>
+        /// The content being shown (a native control for the Windows Forms charts); the same as Content.
+        /// </summary>
+        public object CurrentContent
+        {
+            get { return this.Content; }
+            set { this.Content = value; }
+        }
+
         public override void EnsureShown()
         {
             base.EnsureShown();

@@ -27,5 +27,18 @@ namespace Infragistics.Portable
         public void EnsureRefreshed()
         {
         }
+
+        // Whether detaching the container leaves its drawing in place.
+        public bool SkipDetachCleanup { get; set; }
+
+        public void EnsureRenderContextReady()
+        {
+        }
+
+        // The stand-in has no drawing surface of its own.
+        public virtual RenderingContext GetRenderingContext()
+        {
+            return null;
+        }
     }
 }

@@ -45,6 +45,21 @@ namespace Infragistics.Portable
             }
         }
 
+        // Whether a frame is due that has not been applied yet.
+        public bool NeedsFlush
+        {
+            get { return this._active && this._watch.Elapsed.TotalMilliseconds >= this.IntervalMilliseconds; }
+        }
+
+        // Applies the current progress at once.
+        public void Flush()
+        {
+            if (this._active)
+            {
+                this.OnTick();
+            }
+        }
+
         public bool AnimationActive()
         {
             return this._active;

@@ -289,6 +289,21 @@ namespace Infragistics.Portable
             }
         }
 
+        public static implicit operator Rect(System.Drawing.RectangleF rect)
+        {
+            return rect.IsEmpty ? Empty : new Rect(rect.X, rect.Y, rect.Width, rect.Height);
+        }
+
+        public static implicit operator System.Drawing.RectangleF(Rect rect)
+        {
+            if (object.ReferenceEquals(rect, null) || rect.IsEmpty)
+            {
+                return System.Drawing.RectangleF.Empty;
+            }
+
+            return new System.Drawing.RectangleF((float)rect._x, (float)rect._y, (float)rect._width, (float)rect._height);
+        }
+
         public static bool operator ==(Rect a, Rect b)
         {
             if (object.ReferenceEquals(a, b))

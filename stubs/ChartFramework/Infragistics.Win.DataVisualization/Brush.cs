@@ -18,6 +18,12 @@ namespace Infragistics.Win.DataVisualization
 
         public Color Color { get; set; }
 
+        // Engine brushes show through the public API as brushes of the same colour.
+        public static implicit operator Brush(Infragistics.Portable.Graphics.Media.Brush brush)
+        {
+            return FromBrush(brush);
+        }
+
         internal static Infragistics.Portable.Graphics.Media.Brush ToBrush(Brush brush)
         {
             if (brush == null)

@@ -39,26 +39,28 @@ namespace Infragistics.Win.DataVisualization
             get { return (Series)WidgetUtilities.ToExternalObject(this._implementation.Series); }
         }
 
-        public Brush ItemBrush
+        // The brushes are the engine's own, as the marker templates draw with them directly.
+        public Infragistics.Portable.Graphics.Media.Brush ItemBrush
         {
-            get { return Brush.FromBrush(this._implementation.ItemBrush); }
-            set { this._implementation.ItemBrush = Brush.ToBrush(value); }
+            get { return this._implementation.ItemBrush; }
+            set { this._implementation.ItemBrush = value; }
         }
 
-        public Brush ActualItemBrush
+        public Infragistics.Portable.Graphics.Media.Brush ActualItemBrush
         {
-            get { return Brush.FromBrush(this._implementation.ActualItemBrush); }
+            get { return this._implementation.ActualItemBrush; }
         }
 
-        public Brush Outline
+        public Infragistics.Portable.Graphics.Media.Brush Outline
         {
-            get { return Brush.FromBrush(this._implementation.Outline); }
-            set { this._implementation.Outline = Brush.ToBrush(value); }
+            get { return this._implementation.Outline; }
+            set { this._implementation.Outline = value; }
         }
 
         public string ItemLabel
         {
             get { return this._implementation.ItemLabel; }
+            set { this._implementation.ItemLabel = value; }
         }
 
         public double Thickness

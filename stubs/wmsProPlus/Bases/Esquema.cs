@@ -167,6 +167,83 @@ namespace wmsProPlus.Bases
                 "Id_Fol_Recibo:int", "Id_Fol_Transferencia:int", "Id_Fol_Tarima:int", "Id_Num_SKU:int", "Cant_BtosTransf:int",
                 "Cant_BtosRecib:int", "Cant_BtosDanados:int", "Bit_Recibido:bool", "Id_Usuario:int", "Fec_Movto:DateTime");
 
+            // ---- Surtido and Zona de traslado ----
+            // Picking folios (Tipo OS orders of stores, CTE of clients, SxC by code, ZT from the transfer zone,
+            // AZT to the transfer zone; Estatus A open, T closed), their batches and the order lines each batch picks.
+            Tabla(ds, "Folio_Surtido", "Id_Folio_SOS",
+                "Id_Folio_SOS:int", "Tipo", "Id_Num_Destino:int", "Id_Num_Cliente:int", "Stipo:int", "Fec_Inicio:DateTime", "Fec_Final:DateTime",
+                "Bit_ConsInventario:bool", "Estatus", "Id_Usuario:int", "Fec_Alta:DateTime", "Fec_Termino:DateTime");
+            Tabla(ds, "Surtido", "Id_Cnsc_Surtido", "Id_Cnsc_Surtido:int", "Id_Folio_SOS:int", "Id_Usuario:int", "Fec_Alta:DateTime");
+            Tabla(ds, "Surtido_Det", "Id_Cnsc_Surtido,Id_Fol_OS,Id_Num_SKU,Id_Num_Destino",
+                "Id_Cnsc_Surtido:int", "Id_Fol_OS:int", "Id_Num_SKU:int", "Id_Num_Destino:int", "Id_Num_Cliente:int", "Cantidad_Pedida:int",
+                "Saldo_Antes_Surtir:int", "Cantidad_Surtir:int", "Bit_Analizado:bool");
+            // Picking tasks: Tarea rows of type 5 (a full pallet) or 6 (a travel pallet, Tarima Estatus V until built),
+            // with the units each takes from each source pallet.
+            Tabla(ds, "Tarea_Surtido", "Id_Tarea",
+                "Id_Tarea:int", "Id_Folio_SOS:int", "Id_Cnsc_Surtido:int", "Id_Num_Destino:int", "Id_Num_Cliente:int", "Bit_Analizada:bool");
+            Tabla(ds, "Tarea_Surtido_Det", "Id_Tarea,Id_Fol_OS,Id_Num_SKU,Id_Fol_TarimaOrigen",
+                "Id_Tarea:int", "Id_Fol_OS:int", "Id_Num_SKU:int", "Id_Fol_TarimaOrigen:int", "Cant_Empaque:int", "Cant_Empaque_Confirmado:int");
+
+            // ---- Embarque and Salida ----
+            // Shipments on a dock with a unit of the yard (Estatus A loading, T transfers generated, S left, X cancelled),
+            // their destinations (stores, or clients) in delivery order, the pallets loaded and one transfer per destination.
+            Tabla(ds, "Embarque", "Id_Fol_Emb",
+                "Id_Fol_Emb:int", "Id_Num_Destino:int", "Id_Cnsc_Arribo:int", "Id_Num_Localidad:int", "Id_Num_Ruta:int", "Id_Cve_Tpta", "Id_Cve_ProvPaq",
+                "Bit_Reverse:bool", "Bit_Cliente:bool", "Estatus", "Id_Usuario:int", "Fec_Alta:DateTime", "Fec_Cierre:DateTime", "Fec_Salida:DateTime");
+            Tabla(ds, "Embarque_Destino", "Id_Fol_Emb,Num_Secuencia", "Id_Fol_Emb:int", "Num_Secuencia:int", "Id_Num_Destino:int", "Id_Num_Cliente:int");
+            Tabla(ds, "Embarque_Tarima", "Id_Fol_Emb,Id_Fol_Tarima",
+                "Id_Fol_Emb:int", "Id_Fol_Tarima:int", "Id_Num_Destino:int", "Id_Num_Cliente:int", "Num_Posicion:int", "Fec_Movto:DateTime");
+            Tabla(ds, "Transferencia", "Id_Fol_Transferencia",
+                "Id_Fol_Transferencia:int", "Id_Fol_Emb:int", "Id_Fol_GuiaEmb:int", "Id_Num_Destino:int", "Id_Num_Cliente:int", "Fec_Alta:DateTime");
+            // Units that left the CEDIS: after an appointment's receipt (Id_Num_Cita) or with a shipment (Id_Fol_Emb).
+            Tabla(ds, "Salida_CEDIS", "Id_Cnsc_Salida",
+                "Id_Cnsc_Salida:int", "Id_Num_Cita:int", "Id_Fol_Emb:int", "Id_Cnsc_Arribo:int", "Id_Usuario:int", "Fec_Salida:DateTime");
+
+            // ---- Reverse ----
+            // Master pallets (Id_TarimaMaestraStat 1 creada, 2 en armado, 3 cerrada, 4 en pre-embarque), the pallets on
+            // them, and the pre-shipment locations of each destination (Localidad rows outside the racks).
+            Tabla(ds, "Tarima_Maestra", "Id_Fol_TarimaMaestra",
+                "Id_Fol_TarimaMaestra:int", "Id_Num_Destino:int", "Id_TarimaMaestraStat:int", "Fec_Creacion:DateTime", "Id_UsuarioCreacion:int",
+                "Fec_IniArmado:DateTime", "Id_UsuarioIniArmado:int", "Fec_Cierre:DateTime", "Id_UsuarioCierre:int", "Fec_PreEmbarque:DateTime",
+                "Id_UsuarioPreEmbarque:int", "Id_Num_Localidad:int");
+            Tabla(ds, "Tarima_Maestra_Det", "Id_Fol_TarimaMaestra,Id_Fol_Tarima", "Id_Fol_TarimaMaestra:int", "Id_Fol_Tarima:int", "Fec_Movto:DateTime");
+            Tabla(ds, "Localidad_PreEmbarque", "Id_Num_Localidad", "Id_Num_Localidad:int", "Id_Num_Destino:int", "Abrev_Localidad");
+
+            // ---- Inventario ----
+            // Inventory folios (Tipo 1 by location, 2 picked pallets by destination; Estatus A open, C closed) and what they count.
+            Tabla(ds, "Inventario_Folio", "Id_Fol_Inv", "Id_Fol_Inv:int", "Tipo:int", "Id_Num_Destino:int", "Estatus", "Id_Usuario:int", "Fec_Alta:DateTime");
+            Tabla(ds, "Inventario_Folio_Det", "Id_Fol_Inv,Id_Num_Localidad,Id_Num_Destino", "Id_Fol_Inv:int", "Id_Num_Localidad:int", "Id_Num_Destino:int");
+            // Cyclic inventory: settings, the pallets of each folio and code (Cant_Fisica empty until counted) and its adjustments.
+            Tabla(ds, "InvCiclico_Config", "Id_Config",
+                "Id_Config:int", "Tiempo_Meses:int", "Bit_Lunes:bool", "Bit_Martes:bool", "Bit_Miercoles:bool", "Bit_Jueves:bool", "Bit_Viernes:bool",
+                "Bit_Sabado:bool", "Bit_Domingo:bool");
+            Tabla(ds, "InvCiclico", "Id_Num_Folio,Id_Num_SKU,Id_Fol_Tarima",
+                "Id_Num_Folio:int", "Id_Num_SKU:int", "Id_Num_Localidad:int", "Id_Fol_Tarima:int", "Fec_Inventario:DateTime", "Bit_Manual:bool",
+                "Bit_Automatico:bool", "Bit_Cerrado:bool", "Cant_Teorica:int", "Cant_Fisica:int", "Id_Usuario:int");
+            Tabla(ds, "InvCiclico_Ajuste", "Id_Cnsc_Ajuste", "Id_Cnsc_Ajuste:int", "Id_Num_Folio:int", "Id_Num_SKU:int", "Id_Fol_Tarima:int", "Cant_Ajuste:int");
+
+            // ---- Ensamble ----
+            // Assembly zones; assembly codes (a Codigo with Bit_Ensamble) with their stage flags and components; the target
+            // time of each station and what enters (Tipo E) and leaves (S) it; production folios with their component tasks
+            // (Tarea of type 8), their stations' start and end, and the pallets of product made.
+            Tabla(ds, "Zona_Ensamble", "Id_Num_ZonaEnsamble", "Id_Num_ZonaEnsamble:int", "Desc_ZonaEnsamble", "Abrev_ZonaEnsamble");
+            Tabla(ds, "Codigo_Ensamble", "Id_Num_SKUEnsamble",
+                "Id_Num_SKUEnsamble:int", "Bit_SubEnsamble:bool", "Bit_FinCaptura:bool", "Bit_Configurado:bool", "Bit_FinConfig:bool", "Bit_Autorizado:bool",
+                "Fec_Alta:DateTime");
+            Tabla(ds, "Codigo_Ensamble_Det", "Id_Num_SKUEnsamble,Id_Num_SKU", "Id_Num_SKUEnsamble:int", "Id_Num_SKU:int", "Cant_Unidades:int");
+            Tabla(ds, "Ensamble_Estacion", "Id_Num_SKUEnsamble,Id_Cnsc_Estacion", "Id_Num_SKUEnsamble:int", "Id_Cnsc_Estacion:int", "Tiempo_Objetivo:int");
+            Tabla(ds, "Ensamble_Estacion_Det", "Id_Num_SKUEnsamble,No_Estacion,Tipo,Id_Num_SKU",
+                "Id_Num_SKUEnsamble:int", "No_Estacion:int", "Tipo", "Id_Num_SKU:int", "Cant_Asignadas:int");
+            Tabla(ds, "Orden_Ensamble", "Id_Folio", "Id_Folio:int", "Id_Num_SKUEnsamble:int", "Cant_Produccion:int", "Estatus", "Id_Usuario:int", "Fec_Alta:DateTime");
+            Tabla(ds, "Orden_Ensamble_Tarea", "Id_Folio,Id_Tarea", "Id_Folio:int", "Id_Tarea:int", "Id_Num_SKU:int", "Cant_Tarea:int");
+            Tabla(ds, "Orden_Ensamble_Estacion", "Id_Folio,Id_Cnsc_Estacion",
+                "Id_Folio:int", "Id_Cnsc_Estacion:int", "Fec_Inicio:DateTime", "Fec_Final:DateTime", "Id_Usuario:int");
+            Tabla(ds, "Orden_Ensamble_Tarima", "Id_Folio,Id_Fol_Tarima", "Id_Folio:int", "Id_Fol_Tarima:int", "Cant_Empaque:int", "Fec_Movto:DateTime");
+
+            // ---- Ayuda ----
+            // Help file of each screen (by form name) and where it can be downloaded from.
+            Tabla(ds, "Archivo_Ayuda", "Id_Num_Ayuda", "Id_Num_Ayuda:int", "Forma", "Archivo", "Ruta_FTP", "Usuario_FTP", "Clave_FTP");
+
             return ds;
         }
 

@@ -12,6 +12,7 @@ using Infragistics.Portable.DataBinding;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using Infragistics.Portable.Runtime;
+using Infragistics.Portable;
 
 namespace Infragistics.Controls.Charts
 {

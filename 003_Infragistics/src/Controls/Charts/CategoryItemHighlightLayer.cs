@@ -790,11 +790,11 @@ namespace Infragistics.Controls.Charts
             // The series' own marker template is used only when it exists, is not the null
             // template, and this layer's MarkerType is Automatic or Auto. Otherwise a template is
             // chosen from the resolved marker type.
-            if (markerTemplate == null || markerTemplate == MarkerSeries.NullMarkerTemplate || (this.MarkerType != MarkerType.Automatic && this.MarkerType != MarkerType.Auto))
+            if (markerTemplate == null || markerTemplate == MarkerSeries.NullMarkerTemplate || (this.MarkerType != MarkerType.Automatic && this.MarkerType != MarkerType.Unset))
             {
                 var type = MarkerSeries.ResolveMarkerType(target, MarkerType.Automatic);
 
-                if (this.MarkerType != MarkerType.Automatic && this.MarkerType != MarkerType.Auto)
+                if (this.MarkerType != MarkerType.Automatic && this.MarkerType != MarkerType.Unset)
                 {
                     type = this.MarkerType;
                 }

@@ -1,11 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Windows.Media;
-using System.Windows.Shapes;
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Ink;
 using Infragistics.Controls.Charts;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Components;

@@ -1,8 +1,5 @@
 using System.ComponentModel;
-using System.Windows.Shapes;
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Ink;
 using Infragistics.Controls.Charts;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Components;

@@ -65,7 +65,7 @@ namespace Infragistics.Controls.Charts
 
 		#region Methods
 
-		internal override Series CreateExternalObject()
+		internal override Infragistics.Win.DataVisualization.Series CreateExternalObject()
 		{
 			return new Infragistics.Win.DataVisualization.SplineSeries(this);
 		}

@@ -118,7 +118,7 @@ namespace Infragistics.Controls.Charts
 		{
 			// Automatic resolves to MatchMarkerOutline so fill follows the outline; any explicit
 			// mode is left to the base class.
-			if (this.MarkerFillMode == MarkerFillMode.Automatic)
+			if (this.MarkerFillMode == MarkerFillMode.Auto)
 				return MarkerFillMode.MatchMarkerOutline;
 			return base.ResolveMarkerFillMode();
 		}

@@ -13,7 +13,7 @@ namespace Infragistics.Controls.Charts
         /// Creates the external series object for this series.
         /// </summary>
         /// <returns></returns>
-        internal override Series CreateExternalObject()
+        internal override Infragistics.Win.DataVisualization.Series CreateExternalObject()
         {
             // The wrapper is given this instance, so it wraps this series rather than copying it.
             return new Infragistics.Win.DataVisualization.PolarScatterSeries(this);
@@ -72,7 +72,7 @@ namespace Infragistics.Controls.Charts
         {
             // Automatic maps to MatchMarkerOutline here instead of going to the base resolution.
             // Any explicitly chosen mode goes to the base unchanged.
-            if (MarkerFillMode == MarkerFillMode.Automatic)
+            if (MarkerFillMode == MarkerFillMode.Auto)
                 return MarkerFillMode.MatchMarkerOutline;
             else
                 return base.ResolveMarkerFillMode();

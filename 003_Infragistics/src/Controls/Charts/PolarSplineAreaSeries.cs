@@ -45,7 +45,7 @@ namespace Infragistics.Controls.Charts
         /// Creates the external series object for this series.
         /// </summary>
         /// <returns></returns>
-        internal override Series CreateExternalObject()
+        internal override Infragistics.Win.DataVisualization.Series CreateExternalObject()
         {
             return new Infragistics.Win.DataVisualization.PolarSplineAreaSeries(this);
         }

@@ -20,7 +20,7 @@ namespace Infragistics.Controls.Charts
         /// Creates the external series object for this indicator.
         /// </summary>
         /// <returns></returns>
-        internal override Series CreateExternalObject()
+        internal override Infragistics.Win.DataVisualization.Series CreateExternalObject()
         {
             // The wrapper is given this instance, so it wraps this indicator rather than copying
             // it.

@@ -354,7 +354,7 @@ namespace Infragistics.Controls.Charts
 		private bool ShouldDisplayMarkers()
 		{
 			return this.CachedActualMarkerTemplate != null &&
-				((this.MarkerType != MarkerType.None && this.MarkerType != MarkerType.Default) || this.MarkerTemplate != null);
+				((this.MarkerType != MarkerType.None && this.MarkerType != MarkerType.Unset) || this.MarkerTemplate != null);
 		}
 		#endregion
 

@@ -41,7 +41,7 @@ namespace Infragistics.Controls.Charts
 		{
 			// Only DisplayCategoryDefault is overridden here, to fill markers with their outline
 			// colour. Every other mode is resolved by the base class.
-			if (this.MarkerFillMode == MarkerFillMode.DisplayCategoryDefault)
+			if (this.MarkerFillMode == MarkerFillMode.Auto)
 				return MarkerFillMode.MatchMarkerOutline;
 
 			return base.ResolveMarkerFillMode();

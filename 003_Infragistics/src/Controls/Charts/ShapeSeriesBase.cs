@@ -1022,13 +1022,13 @@ namespace Infragistics.Controls.Charts
 				// Nested point lists give one rectangle that covers all their parts. A flat list
 				// gives the rectangle around its points. Any other data falls back to the
 				// reflection-based GetBounds.
-				if (this.ShapeColumn[i] is System.Collections.Generic.IEnumerable<System.Collections.Generic.IEnumerable<Win.DataVisualization.Point>>)
+				if (this.ShapeColumn[i] is System.Collections.Generic.IEnumerable<System.Collections.Generic.IEnumerable<System.Drawing.Point>>)
 				{
-						this.BoundsColumn.Add(DVAPIConverters.ConvertRect(Portable.PointCollectionUtil.GetBounds((IEnumerable<IEnumerable<Win.DataVisualization.Point>>)this.ShapeColumn[i])));
+						this.BoundsColumn.Add(DVAPIConverters.ConvertRect(Portable.PointCollectionUtil.GetBounds((IEnumerable<IEnumerable<System.Drawing.Point>>)this.ShapeColumn[i])));
 				}
-				else if (this.ShapeColumn[i] is System.Collections.Generic.IEnumerable<Win.DataVisualization.Point>)
+				else if (this.ShapeColumn[i] is System.Collections.Generic.IEnumerable<System.Drawing.Point>)
 				{
-					IEnumerable<Win.DataVisualization.Point> list = (IEnumerable<Win.DataVisualization.Point>)this.ShapeColumn[i];
+					IEnumerable<System.Drawing.Point> list = (IEnumerable<System.Drawing.Point>)this.ShapeColumn[i];
 					this.BoundsColumn.Add(DVAPIConverters.ConvertRect(Portable.PointCollectionUtil.GetBounds(list)));
 				}
 				else
@@ -1233,9 +1233,9 @@ namespace Infragistics.Controls.Charts
 			var p = data as Portable.Point;
 			if (p != null) return p;
 
-			if (data is Win.DataVisualization.Point)
+			if (data is System.Drawing.Point)
 			{
-				var winp = (Win.DataVisualization.Point)data;
+				var winp = (System.Drawing.Point)data;
 				return new Portable.Point(winp.X, winp.Y);
 			}
 

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using Infragistics.Portable;
 using Infragistics.Portable.Rendering;
+using Infragistics.Portable.Runtime;
 
 namespace Infragistics.Controls.Charts
 {

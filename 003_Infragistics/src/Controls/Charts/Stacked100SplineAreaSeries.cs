@@ -8,7 +8,7 @@ namespace Infragistics.Controls.Charts
     internal class Stacked100SplineAreaSeries : StackedSplineAreaSeries, IStacked100Series
     {
         #region CreateExternalObject
-        internal override Series CreateExternalObject()
+        internal override Infragistics.Win.DataVisualization.Series CreateExternalObject()
         {
             return new Infragistics.Win.DataVisualization.Stacked100SplineAreaSeries(this);
         }

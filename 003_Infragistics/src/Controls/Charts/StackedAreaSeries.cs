@@ -9,7 +9,7 @@ namespace Infragistics.Controls.Charts
     internal class StackedAreaSeries : HorizontalStackedSeriesBase
     {
         #region CreateExternalObject
-        internal override Series CreateExternalObject()
+        internal override Infragistics.Win.DataVisualization.Series CreateExternalObject()
         {
             return new Infragistics.Win.DataVisualization.StackedAreaSeries(this);
         }

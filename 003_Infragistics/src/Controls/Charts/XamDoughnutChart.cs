@@ -11,6 +11,7 @@ using Infragistics.Win.DataVisualization;
 
 namespace Infragistics.Controls.Charts
 {
+	using Style = Infragistics.Portable.Components.UI.Style;
 	/// <summary>
 	/// Provides a chart that displays data as concentric rings of slices.
 	/// </summary>

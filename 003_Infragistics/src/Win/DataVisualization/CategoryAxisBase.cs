@@ -9,6 +9,8 @@ using Infragistics.Portable.Runtime;
 using Infragistics.Portable.Graphics;
 using DV = Infragistics.Win.DataVisualization;
 using Infragistics.Portable.Graphics.Media;
+using Point = System.Drawing.Point;
+using Rectangle = System.Drawing.Rectangle;
 
 namespace Infragistics.Win.DataVisualization
 {

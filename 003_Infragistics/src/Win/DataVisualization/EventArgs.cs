@@ -1,3 +1,5 @@
+using Point = System.Drawing.Point;
+using Rectangle = System.Drawing.Rectangle;
 // ReSharper disable UnusedMember.Global
 // ReSharper disable UnusedAutoPropertyAccessor.Global
 // ReSharper disable MemberCanBePrivate.Global

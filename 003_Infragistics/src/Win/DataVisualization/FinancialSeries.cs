@@ -5,6 +5,7 @@ using Infragistics.Portable.Component.Model;
 using Infragistics.Portable.Component;
 using System.Windows.Forms;
 using System.Drawing.Design;
+using Point = System.Drawing.Point;
 
 namespace Infragistics.Win.DataVisualization
 {

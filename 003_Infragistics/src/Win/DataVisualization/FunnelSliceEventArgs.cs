@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using Infragistics.Portable.Component;
 using Infragistics.Portable.Runtime;
+using Rectangle = System.Drawing.Rectangle;
 
 namespace Infragistics.Win.DataVisualization
 {

@@ -2499,7 +2499,7 @@ namespace Infragistics.Win.DataVisualization
         /// Simulates a click at the specified point on the control.
         /// 
         /// The point to be clicked. The point is relative to the control.
-        public void SimulateLeftClick(Point point)
+        public void SimulateLeftClick(System.Drawing.Point point)
         {
             // The point is in control coordinates and is converted before the implementation
             // hit-tests it.

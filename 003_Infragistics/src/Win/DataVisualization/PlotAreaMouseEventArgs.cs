@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using Infragistics.Controls.Charts ; 
 using Infragistics.Portable.Runtime;
+using Point = System.Drawing.Point;
 
 namespace Infragistics.Win.DataVisualization
 {

@@ -2,6 +2,7 @@ using Infragistics.Controls.Charts;
 using System;
 using System.Windows;
 using Infragistics.Portable.Runtime;
+using Point = System.Drawing.Point;
 namespace Infragistics.Win.DataVisualization
 {
     #region RadialBase

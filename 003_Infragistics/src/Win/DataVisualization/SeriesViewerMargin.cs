@@ -3,6 +3,8 @@ using System.ComponentModel;
 using System.Drawing.Design;
 using Padding = System.Windows.Forms.Padding;
 using Math = System.Math;
+using Rectangle = System.Drawing.Rectangle;
+using RectangleConverter = System.Drawing.RectangleConverter;
 
 namespace Infragistics.Win.DataVisualization
 {

@@ -1,3 +1,4 @@
+using Rectangle = System.Drawing.Rectangle;
 namespace Infragistics.Win.DataVisualization
 {
     public partial class SeriesViewer

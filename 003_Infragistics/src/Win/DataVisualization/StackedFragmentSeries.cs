@@ -6,6 +6,8 @@ using Infragistics.Portable.Components.UI;
 using Infragistics.Controls.Charts;
 using Infragistics.Portable.Collections;
 using Infragistics.Graphics;
+using Point = System.Drawing.Point;
+using Rectangle = System.Drawing.Rectangle;
 namespace Infragistics.Win.DataVisualization
 {
     /// <summary>

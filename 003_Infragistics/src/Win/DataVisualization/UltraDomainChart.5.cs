@@ -5,11 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.Layout;
 using Infragistics.Win;
-using ISize = global::System.Windows.Size;
-using IPoint = global::System.Windows.Point;
 using IBrush = global::Infragistics.Win.DataVisualization.Brush;
-using IDependencyProperty = global::System.Windows.DependencyProperty;
-using IFrameworkPropertyMetadata = global::System.Windows.FrameworkPropertyMetadata;
 using IValueChangedEventHandler = global::System.EventHandler;
 using IRoutedEventArgs = global::System.EventArgs;
 
@@ -45,8 +41,6 @@ using Infragistics.Portable.DataVisualization.Specialized.Text;
 using TimeSpan = System.TimeSpan;
 using DragChartsEventHandler = System.EventHandler<System.EventArgs>;
 using DragChartsEventArgs = System.EventArgs;
-using MouseClickChartsEventHandler = System.EventHandler<Infragistics.Win.DataVisualization.MouseChartsEventArgs>;
-using MouseButtonChartsEventHandler = System.EventHandler<Infragistics.Win.DataVisualization.MouseButtonChartsEventArgs>;
 
 
 using Infragistics.Controls.Toolbar;
@@ -54,7 +48,6 @@ using ICommandAvailabilityListener = Infragistics.Controls.Toolbar.ICommandAvail
 using ICommandStateChangedListener = Infragistics.Controls.Toolbar.ICommandStateChangedListener;
 using ToolCommand = Infragistics.Controls.Toolbar.ToolCommand;
 using ToolActionInfo = Infragistics.Controls.Toolbar.ToolActionInfo;
-using JitterSimulationCollection = System.Collections.Generic.List<Infragistics.Portable.DataVisualization.Charts.JitterSimulation>;
 
 namespace Infragistics.Win.DataVisualization
 {

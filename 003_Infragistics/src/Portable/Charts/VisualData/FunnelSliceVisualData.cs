@@ -25,8 +25,8 @@ namespace Infragistics.Portable.Charts.VisualData
 			this.InnerLabelAppearance = new LabelAppearanceData();
 			// Label bounds start as the empty rect, not null, so they are scaled and written
 			// unless set to null.
-			this.OuterLabelBounds = RectData.FromRect(Components.UI.Rect.Empty);
-			this.InnerLabelBounds = RectData.FromRect(Components.UI.Rect.Empty);
+			this.OuterLabelBounds = RectData.FromRect(Infragistics.Portable.Rect.Empty);
+			this.InnerLabelBounds = RectData.FromRect(Infragistics.Portable.Rect.Empty);
 		}
 
 		public bool IsSelected

@@ -1,7 +1,8 @@
 // Stand-in for the chart engine's colour helpers: parsing, lightening, interpolation and hue/saturation/lightness conversion.
 using System;
+using Infragistics.Portable.Graphics.Media;
 
-namespace Infragistics.Portable.Graphics.Media
+namespace Infragistics.Portable
 {
     public static class ColorUtil
     {
@@ -34,6 +35,45 @@ namespace Infragistics.Portable.Graphics.Media
                 (byte)Math.Round(min.R + (max.R - min.R) * q),
                 (byte)Math.Round(min.G + (max.G - min.G) * q),
                 (byte)Math.Round(min.B + (max.B - min.B) * q));
+        }
+
+        // HSV interpolates the hue the short way round the colour wheel (in hue, saturation and
+        // lightness); the other modes interpolate the channels.
+        public static Color GetInterpolation(Color min, double p, Color max, InterpolationMode mode)
+        {
+            if (mode != InterpolationMode.HSV)
+            {
+                return GetInterpolation(min, p, max);
+            }
+            double q = Math.Max(0.0, Math.Min(1.0, p));
+            double[] a = GetAHSL(min);
+            double[] b = GetAHSL(max);
+            double hueDelta = b[1] - a[1];
+            if (hueDelta > 180.0)
+            {
+                hueDelta -= 360.0;
+            }
+            else if (hueDelta < -180.0)
+            {
+                hueDelta += 360.0;
+            }
+            double hue = a[1] + hueDelta * q;
+            if (hue < 0.0)
+            {
+                hue += 360.0;
+            }
+            else if (hue >= 360.0)
+            {
+                hue -= 360.0;
+            }
+            double[] result = new double[]
+            {
+                a[0] + (b[0] - a[0]) * q,
+                hue,
+                a[2] + (b[2] - a[2]) * q,
+                a[3] + (b[3] - a[3]) * q
+            };
+            return FromAHSL(result);
         }
 
         public static Color GetLightened(Color color, double amount)

@@ -1,0 +1,11 @@
+// Stand-in for the chart engine's public mirror of the engine OuterLabelAlignment enum (same values).
+using System;
+
+namespace Infragistics.Win.DataVisualization
+{
+    public enum OuterLabelAlignment
+    {
+        Left = 0,
+        Right = 1
+    }
+}
