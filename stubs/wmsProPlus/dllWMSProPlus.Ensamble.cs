@@ -360,7 +360,7 @@ namespace wmsProPlus
                             .Select(r => Entero(r, "No_Estacion")).DefaultIfEmpty(0).Max());
                         DataTable total = Nueva("Estaciones", "No_Estacion:int");
                         total.Rows.Add(cuantas);
-                        DataTable tiempos = Nueva("Lead_Time", "No_Estacion:int", "Lead_Time:int");
+                        DataTable tiempos = Nueva("Lead_Time", "Id_Cnsc_Estacion:int", "Tiempo_Objetivo:int");
                         foreach (DataRow r in estaciones)
                             tiempos.Rows.Add(r["Id_Cnsc_Estacion"], r["Tiempo_Objetivo"]);
                         return Json(entradas, salidas, total, tiempos);

@@ -65,42 +65,6 @@ namespace ControlLogistico.Tests
             espera.Start();
         }
 
-        static bool confirmado;
-
-        /// <summary>
-        /// Answers Yes to the next confirmation ("Desea eliminar ...?"). The message box answerer
-        /// of Ui runs every 100 ms: it is let run first, so this faster one sees the box before it.
-        /// The first Yes/No box of a run is slow to build, so one is shown and closed beforehand.
-        /// </summary>
-        static void Confirmar()
-        {
-            if (!confirmado)
-            {
-                confirmado = true;
-                using (Responder(DialogResult.No))
-                {
-                    MessageBox.Show("", "", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
-                }
-            }
-            System.Threading.Thread.Sleep(110);
-            Application.DoEvents();
-            Responder(DialogResult.Yes);
-        }
-
-        static Timer Responder(DialogResult respuesta)
-        {
-            Timer espera = new Timer { Interval = 1 };
-            espera.Tick += (s, e) =>
-            {
-                Form caja = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                if (caja == null) return;
-                espera.Dispose();
-                caja.DialogResult = respuesta;
-            };
-            espera.Start();
-            return espera;
-        }
-
         static UltraGrid Grid(Form form, string nombre = "gCatalogo")
         {
             return Ui.Campo<UltraGrid>(form, nombre);
@@ -169,7 +133,7 @@ namespace ControlLogistico.Tests
                 Boton(perfiles, "Desc_Perfil", "Supervisor", "Modificar");
                 modificado = Columna(perfiles, "Desc_Perfil");
 
-                Confirmar();
+                Ui.Respuesta = DialogResult.Yes;
                 Boton(perfiles, "Desc_Perfil", "Supervisor de turno", "Eliminar");
                 eliminado = Columna(perfiles, "Desc_Perfil");
                 perfiles.Close();
@@ -193,7 +157,7 @@ namespace ControlLogistico.Tests
                 Ui.Clic(Ui.Campo<UltraButton>(forma, "bAdd"));
                 Cuando<frm_Impresora_Det>(d => { Texto(d, "txtRuta", @"\\almacen\Zebra03"); Grabar(d); });
                 Boton(forma, "Path_Impresora", @"\\servidor\Zebra03", "Modificar");
-                Confirmar();
+                Ui.Respuesta = DialogResult.Yes;
                 Boton(forma, "Path_Impresora", @"\\servidor\Zebra01", "Eliminar");
                 impresoras = Columna(forma, "Path_Impresora");
                 forma.Close();
@@ -204,7 +168,7 @@ namespace ControlLogistico.Tests
                 Ui.Clic(Ui.Campo<UltraButton>(forma, "bAdd"));
                 Cuando<frm_Justifica_Faltantes_Add>(d => { Texto(d, "txtDescripcion", "Mercancía mojada"); Grabar(d); });
                 Boton(forma, "Desc_Justificacion", "Mercancía dañada", "Modificar");
-                Confirmar();
+                Ui.Respuesta = DialogResult.Yes;
                 Boton(forma, "Desc_Justificacion", "Faltante del proveedor", "Eliminar");
                 justificaciones = Columna(forma, "Desc_Justificacion");
                 forma.Close();
@@ -242,7 +206,7 @@ namespace ControlLogistico.Tests
                 Boton(forma, "Abrev_Param", "DIAS_RESG", "Modificar");
                 cambiado = ((DataTable)Grid(forma).DataSource).Select("Abrev_Param = 'DIAS_RESG'")[0];
 
-                Confirmar();
+                Ui.Respuesta = DialogResult.Yes;
                 Boton(forma, "Abrev_Param", "DIAS_RESG", "Eliminar");
                 filas = Grid(forma).Rows.Count;
                 forma.Close();
@@ -268,7 +232,7 @@ namespace ControlLogistico.Tests
                 Boton(forma, "Id_Cve_Tpta", "PRV005", "Modificar");
                 modificado = Columna(forma, "Nom_Comercial");
 
-                Confirmar();
+                Ui.Respuesta = DialogResult.Yes;
                 Boton(forma, "Id_Cve_Tpta", "PRV005", "Eliminar");
                 eliminado = Columna(forma, "Nom_Comercial");
                 forma.Close();
@@ -324,7 +288,7 @@ namespace ControlLogistico.Tests
                 entro = (string)Global("Usuario");
                 Entrar("admin", "admin");
 
-                Confirmar();
+                Ui.Respuesta = DialogResult.Yes;
                 Boton(forma, "Id_Login", "jperez", "Eliminar");
                 eliminado = Columna(forma, "Id_Login");
                 forma.Close();
@@ -358,7 +322,7 @@ namespace ControlLogistico.Tests
                 Boton(forma, "Num_Unidad", "U-02", "Modificar");
                 modificado = Columna(forma, "Placas");
 
-                Confirmar();
+                Ui.Respuesta = DialogResult.Yes;
                 Boton(forma, "Num_Unidad", "U-02", "Eliminar");
                 eliminado = Columna(forma, "Placas");
                 forma.Close();
@@ -398,7 +362,7 @@ namespace ControlLogistico.Tests
                 futura = tarifas.Rows.First(r => (bool)r.Cells["Bit_Editable"].Value);
                 flete = Convert.ToDecimal(futura.ChildBands[0].Rows[0].Cells["Imp_Flete"].Value);
 
-                Confirmar();
+                Ui.Respuesta = DialogResult.Yes;
                 Boton(tarifas, futura, "Eliminar");
                 eliminado = tarifas.Rows.Count;
                 forma.Close();
@@ -473,7 +437,7 @@ namespace ControlLogistico.Tests
             {
                 Form forma = Abrir("frm_Perfil");
                 inicio = Columna(forma, "Desc_Perfil");
-                Confirmar();
+                Ui.Respuesta = DialogResult.Yes;
                 Boton(forma, "Desc_Perfil", "Operador", "Eliminar");
                 perfiles = Columna(forma, "Desc_Perfil");
                 forma.Close();

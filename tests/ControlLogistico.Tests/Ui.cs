@@ -16,6 +16,8 @@ namespace ControlLogistico.Tests
     {
         static Control marshal;
         public static readonly List<string> Mensajes = new List<string>();
+        /// <summary>The answer to the next message box (Yes to "Desea eliminar...?"); else it is closed.</summary>
+        public static DialogResult Respuesta = DialogResult.None;
 
         /// <summary>Starts the UI thread once (not in a static constructor: the thread reads this class).</summary>
         static void Iniciar()
@@ -34,7 +36,15 @@ namespace ControlLogistico.Tests
                     {
                         if (f.GetType().Name != "MessageBoxForm") continue;
                         Mensajes.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                        f.Close();
+                        if (Respuesta == DialogResult.None)
+                        {
+                            f.Close();
+                        }
+                        else
+                        {
+                            f.DialogResult = Respuesta;
+                            Respuesta = DialogResult.None;
+                        }
                     }
                 };
                 responder.Start();

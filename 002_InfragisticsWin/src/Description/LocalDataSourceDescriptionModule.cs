@@ -1,5 +1,4 @@
 using System.Diagnostics.Contracts;
-using Infragistics.Portable.DataSources;
 
 namespace Infragistics.Win.Description
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Infragistics.Portable.Runtime;
-using Infragistics.Portable.Serialization;
 
 namespace Infragistics.Win.Description
 {

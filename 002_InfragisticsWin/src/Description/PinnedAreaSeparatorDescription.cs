@@ -1,6 +1,5 @@
 using System;
 using Infragistics.Portable.Runtime;
-using Infragistics.Portable.Serialization;
 using System.Collections.Generic;
 
 namespace Infragistics.Win.Description

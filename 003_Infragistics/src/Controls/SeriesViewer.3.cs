@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Linq;
 using Infragistics.Collections;
 using Infragistics.Controls.Charts;
-using Infragistics.Controls.RuntimeBinding;
 using Infragistics.Portable;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Controls;

@@ -6,7 +6,6 @@ using Infragistics.Controls.Charts.Util;
 using Infragistics.Shared;
 using Infragistics.Controls.Charts;
 using Infragistics.Controls.Toolbar;
-using Infragistics.Controls.Charts.Primitives;
 using Infragistics.Portable;
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.UI;

@@ -3,8 +3,6 @@ using Infragistics.Controls.Charts;
 using Infragistics.Controls.Charts.Util;
 using Infragistics.Portable.Runtime;
 using Infragistics.Shared;
-using Infragistics.Portable.Primitives;
-using Infragistics.Portable.Rendering;
 using System;
 using System.Linq;
 

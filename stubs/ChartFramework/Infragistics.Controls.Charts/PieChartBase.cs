@@ -59,7 +59,7 @@ namespace Infragistics.Controls.Charts
 
         public SliceSelectionMode SelectionMode { get; set; }
 
-        public PieSliceOthersContext SelectedItem { get; set; }
+        public object SelectedItem { get; set; }
 
         public IndexCollection SelectedSlices { get; set; }
 
@@ -168,9 +168,9 @@ namespace Infragistics.Controls.Charts
 
         public Infragistics.Portable.CustomContent CurrentLegendItemContent { get; set; }
 
-        public Infragistics.Portable.CustomContent CreateLegendItemContent()
+        public CreateCustomContentHandler CreateLegendItemContent()
         {
-            return null;
+            return default(CreateCustomContentHandler);
         }
 
         public LabelsPosition LabelsPosition { get; set; }
@@ -293,9 +293,9 @@ namespace Infragistics.Controls.Charts
         {
         }
 
-        public event EventHandler<PieChartFormatLabelEventArgs> FormatLabel;
+        public event PieChartFormatLabelEventHandler FormatLabel;
 
-        public event EventHandler<PieChartFormatLabelEventArgs> FormatLegendLabel;
+        public event PieChartFormatLabelEventHandler FormatLegendLabel;
 
         public event EventHandler<LabelClickEventArgs> LabelClick;
 

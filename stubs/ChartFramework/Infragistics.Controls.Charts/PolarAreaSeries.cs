@@ -15,8 +15,6 @@ namespace Infragistics.Controls.Charts
 {
     internal class PolarAreaSeries : PolarLineSeriesBase
     {
-        public object CurrentRenderer { get; set; }
-
         public UnknownValuePlotting UnknownValuePlotting { get; set; }
     }
 }

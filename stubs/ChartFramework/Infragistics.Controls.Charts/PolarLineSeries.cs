@@ -16,7 +16,5 @@ namespace Infragistics.Controls.Charts
     internal class PolarLineSeries : PolarLineSeriesBase
     {
         public UnknownValuePlotting UnknownValuePlotting { get; set; }
-
-        public object CurrentRenderer { get; set; }
     }
 }

@@ -15,6 +15,42 @@ namespace Infragistics.Controls.Charts
 {
     internal abstract class PolarLineSeriesBase : PolarBase
     {
+        private PolarLineRenderer _currentRenderer = new PolarLineRenderer();
+
+        public PolarLineRenderer CurrentRenderer
+        {
+            get { return this._currentRenderer; }
+            set { this._currentRenderer = value; }
+        }
+
+        internal class PolarLineRenderer
+        {
+            public void Render(Path path, List<Point> points, double resolution)
+            {
+                if (path == null)
+                {
+                    return;
+                }
+
+                PathGeometry geometry = new PathGeometry();
+                if (points != null && points.Count > 0)
+                {
+                    PathFigure figure = new PathFigure();
+                    figure.StartPoint = points[0];
+                    PolyLineSegment segment = new PolyLineSegment();
+                    for (int i = 1; i < points.Count; i++)
+                    {
+                        segment.Points.Add(points[i]);
+                    }
+
+                    figure.Segments.Add(segment);
+                    geometry.Figures.Add(figure);
+                }
+
+                path.Data = geometry;
+            }
+        }
+
         protected virtual void ClearPoints(SeriesView view)
         {
         }
@@ -30,8 +66,9 @@ namespace Infragistics.Controls.Charts
 
         public PolarSeriesRenderManager RenderManager { get; set; }
 
-        public void ShouldOverridePolarStyle()
+        public bool ShouldOverridePolarStyle()
         {
+            return default(bool);
         }
 
         public void PerformPolarStyleOverride(int arg0, object arg1, object arg2)

@@ -15,6 +15,11 @@ namespace Infragistics.Controls.Charts
 {
     internal abstract class RangeCategorySeries : CategorySeries
     {
+        internal Point GetSeriesValuePositionHelper(Point world, bool useInterpolation, bool skipUnknowns, double offset, NumericAxisBase valueAxis, CategoryAxisBase categoryAxis, Func<Point, bool, bool, double> getValue, Func<Point, bool, int> getPreviousIndex, Func<Point, bool, int> getNextIndex)
+        {
+            return new Point(double.NaN, double.NaN);
+        }
+
         protected internal virtual Infragistics.Portable.Point[][] GetHighStrokeSegments(Infragistics.Portable.Point position)
         {
             return default(Infragistics.Portable.Point[][]);

@@ -72,6 +72,28 @@ namespace Infragistics.Controls.Charts
         {
         }
 
+        private SRProvider _sr;
+
+        protected SRProvider Res
+        {
+            get
+            {
+                if (this._sr == null)
+                {
+                    this._sr = new SRProvider();
+                }
+
+                return this._sr;
+            }
+        }
+
+        public Infragistics.Portable.Components.UI.Controls.Canvas RootCanvas { get; set; }
+
+        public Rect GetEffectiveViewport()
+        {
+            return this.GetEffectiveViewport(this.View);
+        }
+
         protected internal virtual void ClearAxes()
         {
         }
@@ -416,7 +438,7 @@ namespace Infragistics.Controls.Charts
 
         public bool IsStacked { get; set; }
 
-        public void ForSubVisualSeries(Action<Series> visitor)
+        public void ForSubVisualSeries(Func<Series, bool> visitor)
         {
         }
 
@@ -492,11 +514,11 @@ namespace Infragistics.Controls.Charts
 
         public Color ShadowColor { get; set; }
 
-        public int ShadowBlur { get; set; }
+        public double ShadowBlur { get; set; }
 
-        public int ShadowOffsetX { get; set; }
+        public double ShadowOffsetX { get; set; }
 
-        public int ShadowOffsetY { get; set; }
+        public double ShadowOffsetY { get; set; }
 
         public bool UseSingleShadow { get; set; }
 
@@ -568,11 +590,6 @@ namespace Infragistics.Controls.Charts
         public Infragistics.Portable.Charts.VisualData.SeriesVisualData ExportVisualData()
         {
             return default(Infragistics.Portable.Charts.VisualData.SeriesVisualData);
-        }
-
-        public Rect GetEffectiveViewport(SeriesView arg0)
-        {
-            return default(Rect);
         }
 
         public Rect GetContentViewport(SeriesView arg0)
@@ -669,10 +686,7 @@ namespace Infragistics.Controls.Charts
 
         public Infragistics.Portable.CustomContent CurrentLegendItemContent { get; set; }
 
-        public Infragistics.Portable.CustomContent CreateLegendItemContent()
-        {
-            return null;
-        }
+        public CreateCustomContentHandler CreateLegendItemContent { get; set; }
 
         public SeriesHitTestMode ActualHitTestMode { get; set; }
 
@@ -848,9 +862,9 @@ namespace Infragistics.Controls.Charts
             return default(double);
         }
 
-        public string GetDataLegendSeriesGroup()
+        public DataLegendSeriesGroup GetDataLegendSeriesGroup()
         {
-            return default(string);
+            return default(DataLegendSeriesGroup);
         }
 
         public const string FastItemsSourcePropertyName = "FastItemsSource";

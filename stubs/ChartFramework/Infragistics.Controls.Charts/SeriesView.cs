@@ -22,6 +22,8 @@ namespace Infragistics.Controls.Charts
 
         public Series Model { get; private set; }
 
+        public bool IsDirty { get; set; }
+
         public virtual void Destroy()
         {
         }
@@ -159,7 +161,7 @@ namespace Infragistics.Controls.Charts
         {
         }
 
-        public void SetupMarkerAppearance(Marker arg0, int arg1, bool arg2)
+        public void SetupMarkerAppearance(object item, int index, bool isHitContext)
         {
         }
 

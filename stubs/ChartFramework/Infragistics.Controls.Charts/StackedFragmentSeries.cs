@@ -15,10 +15,7 @@ namespace Infragistics.Controls.Charts
 {
     internal class StackedFragmentSeries : DependencyObject
     {
-        public Infragistics.Portable.CustomContent CreateLegendItemContent()
-        {
-            return null;
-        }
+        public CreateCustomContentHandler CreateLegendItemContent { get; set; }
 
         public void UpdateAreaFillOpacity()
         {
@@ -190,14 +187,14 @@ namespace Infragistics.Controls.Charts
 
         public Visibility Visibility { get; set; }
 
-        public System.Drawing.Point FromWorldPosition(object arg0)
+        public Point FromWorldPosition(object arg0)
         {
-            return default(System.Drawing.Point);
+            return default(Point);
         }
 
-        public System.Drawing.Rectangle GetEffectiveViewport()
+        public Rect GetEffectiveViewport()
         {
-            return default(System.Drawing.Rectangle);
+            return default(Rect);
         }
 
         public double GetExactItemIndexFromSeriesPixel(object arg0)
@@ -255,14 +252,14 @@ namespace Infragistics.Controls.Charts
             return default(double);
         }
 
-        public System.Drawing.Point GetSeriesHighValuePosition(object arg0, bool arg1, bool arg2)
+        public Point GetSeriesHighValuePosition(object arg0, bool arg1, bool arg2)
         {
-            return default(System.Drawing.Point);
+            return default(Point);
         }
 
-        public System.Drawing.Point GetSeriesHighValuePositionFromSeriesPixel(object arg0, bool arg1, bool arg2)
+        public Point GetSeriesHighValuePositionFromSeriesPixel(object arg0, bool arg1, bool arg2)
         {
-            return default(System.Drawing.Point);
+            return default(Point);
         }
 
         public double GetSeriesLowValue(object arg0, bool arg1, bool arg2)
@@ -275,14 +272,14 @@ namespace Infragistics.Controls.Charts
             return default(double);
         }
 
-        public System.Drawing.Point GetSeriesLowValuePosition(object arg0, bool arg1, bool arg2)
+        public Point GetSeriesLowValuePosition(object arg0, bool arg1, bool arg2)
         {
-            return default(System.Drawing.Point);
+            return default(Point);
         }
 
-        public System.Drawing.Point GetSeriesLowValuePositionFromSeriesPixel(object arg0, bool arg1, bool arg2)
+        public Point GetSeriesLowValuePositionFromSeriesPixel(object arg0, bool arg1, bool arg2)
         {
-            return default(System.Drawing.Point);
+            return default(Point);
         }
 
         public double GetSeriesValue(object arg0, bool arg1, bool arg2)
@@ -290,9 +287,9 @@ namespace Infragistics.Controls.Charts
             return default(double);
         }
 
-        public System.Drawing.Rectangle GetSeriesValueBoundingBox(object arg0)
+        public Rect GetSeriesValueBoundingBox(object arg0)
         {
-            return default(System.Drawing.Rectangle);
+            return default(Rect);
         }
 
         public Rect GetSeriesValueBoundingBoxFromSeriesPixel(object arg0)
@@ -305,24 +302,24 @@ namespace Infragistics.Controls.Charts
             return default(double);
         }
 
-        public System.Drawing.Rectangle GetSeriesValueMarkerBoundingBox(object arg0)
+        public Rect GetSeriesValueMarkerBoundingBox(object arg0)
         {
-            return default(System.Drawing.Rectangle);
+            return default(Rect);
         }
 
-        public System.Drawing.Rectangle GetSeriesValueMarkerBoundingBoxFromSeriesPixel(object arg0)
+        public Rect GetSeriesValueMarkerBoundingBoxFromSeriesPixel(object arg0)
         {
-            return default(System.Drawing.Rectangle);
+            return default(Rect);
         }
 
-        public System.Drawing.Point GetSeriesValuePosition(object arg0, bool arg1, bool arg2)
+        public Point GetSeriesValuePosition(object arg0, bool arg1, bool arg2)
         {
-            return default(System.Drawing.Point);
+            return default(Point);
         }
 
-        public System.Drawing.Point GetSeriesValuePositionFromSeriesPixel(object arg0, bool arg1, bool arg2)
+        public Point GetSeriesValuePositionFromSeriesPixel(object arg0, bool arg1, bool arg2)
         {
-            return default(System.Drawing.Point);
+            return default(Point);
         }
 
         public void MoveCursorPoint(object arg0)
@@ -346,9 +343,9 @@ namespace Infragistics.Controls.Charts
         {
         }
 
-        public System.Drawing.Point ToWorldPosition(object arg0)
+        public Point ToWorldPosition(object arg0)
         {
-            return default(System.Drawing.Point);
+            return default(Point);
         }
 
         public event PropertyUpdatedEventHandler PropertyUpdated;

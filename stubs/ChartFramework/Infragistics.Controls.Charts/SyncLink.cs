@@ -15,15 +15,27 @@ namespace Infragistics.Controls.Charts
 {
     internal class SyncLink : IFastItemsSourceProvider
     {
-        public void RemoveChart(Infragistics.Controls.SeriesViewer arg0)
+        private readonly List<Infragistics.Controls.SeriesViewer> _charts = new List<Infragistics.Controls.SeriesViewer>();
+
+        public List<Infragistics.Controls.SeriesViewer> Charts
         {
+            get { return this._charts; }
+        }
+
+        public void AddChart(Infragistics.Controls.SeriesViewer chart)
+        {
+            if (chart != null && !this._charts.Contains(chart))
+            {
+                this._charts.Add(chart);
+            }
+        }
+
+        public void RemoveChart(Infragistics.Controls.SeriesViewer chart)
+        {
+            this._charts.Remove(chart);
         }
 
         public event PropertyUpdatedEventHandler PropertyUpdated;
-
-        public void AddChart(Infragistics.Controls.SeriesViewer arg0)
-        {
-        }
 
         public void CrosshairNotify(Infragistics.Controls.SeriesViewer arg0, Point arg1)
         {
@@ -36,8 +48,6 @@ namespace Infragistics.Controls.Charts
         public void PreviewNotify(Infragistics.Controls.SeriesViewer arg0, Rect arg1)
         {
         }
-
-        public System.Collections.IEnumerable Charts { get; set; }
 
         public string SyncChannel { get; set; }
     }

@@ -123,7 +123,7 @@ namespace Infragistics.Controls
 
         public bool MobileMode { get; set; }
 
-        public void NotifyClearItems(System.Collections.IList arg0)
+        public void NotifyClearItems(object source)
         {
         }
 

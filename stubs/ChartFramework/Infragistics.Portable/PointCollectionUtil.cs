@@ -1,4 +1,4 @@
-// Stand-in for the chart engine's point collection helpers for Windows Forms points: bounds of System.Drawing point lists.
+// Stand-in for the chart engine's point collection helpers: bounds of System.Drawing point lists and point lists to PointCollection.
 using System;
 using System.Collections.Generic;
 
@@ -7,6 +7,11 @@ namespace Infragistics.Portable
 
     internal static class PointCollectionUtil
     {
+        public static PointCollection ToPointCollection(this IEnumerable<Point> points)
+        {
+            return new PointCollection(points);
+        }
+
         public static System.Drawing.Rectangle GetBounds(IEnumerable<IEnumerable<System.Drawing.Point>> points)
         {
             System.Drawing.Rectangle bounds = System.Drawing.Rectangle.Empty;

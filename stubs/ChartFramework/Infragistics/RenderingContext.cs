@@ -24,7 +24,7 @@ namespace Infragistics
 
         public ComponentContainer Container { get; set; }
 
-        public System.Drawing.Bitmap Bitmap { get; set; }
+        public System.Drawing.Image Bitmap { get; set; }
 
         public bool Displayed { get; set; }
 
@@ -156,9 +156,9 @@ namespace Infragistics
             return new Size(width, includeHeight ? fontHeight : 0);
         }
 
-        public byte[] GetPixelAt(double x, double y)
+        public int[] GetPixelAt(double x, double y)
         {
-            return new byte[4];
+            return new int[4];
         }
 
         private double MeasureText(string text)

@@ -244,6 +244,24 @@ namespace wmsProPlus.Bases
             // Help file of each screen (by form name) and where it can be downloaded from.
             Tabla(ds, "Archivo_Ayuda", "Id_Num_Ayuda", "Id_Num_Ayuda:int", "Forma", "Archivo", "Ruta_FTP", "Usuario_FTP", "Clave_FTP");
 
+            // ---- RF emulator ----
+            // What a task of the handheld moves when it is not a whole pallet (refills, distribution, transfer zone):
+            // the code and units, the units confirmed, the pallet they go onto and the destination (store) they are for.
+            Tabla(ds, "Tarea_Emulador", "Id_Tarea",
+                "Id_Tarea:int", "Id_Num_SKU:int", "Cant_Empaque:int", "Cant_Confirmada:int", "Id_Fol_TarimaDestino:int", "Id_Num_Destino:int");
+            // Shipment loading with the handheld: the shipment each worker loads, the destinations closed, the seals of the unit.
+            Tabla(ds, "Embarque_Maniobrista", "Id_Usuario", "Id_Usuario:int", "Id_Fol_Emb:int", "Fec_Alta:DateTime");
+            Tabla(ds, "Embarque_Destino_Estado", "Id_Fol_Emb,Num_Secuencia",
+                "Id_Fol_Emb:int", "Num_Secuencia:int", "Bit_Cerrado:bool", "Fec_Movto:DateTime", "Id_Usuario:int");
+            Tabla(ds, "Embarque_Marchamo", "Id_Fol_Emb,Cve_Marchamo", "Id_Fol_Emb:int", "Cve_Marchamo", "Id_Usuario:int", "Fec_Alta:DateTime");
+            // Inventory count with the handheld: per folio and location, each pallet counted (Id_Num_SKU 0) or the packs of a
+            // code counted in a picking location (Id_Fol_Tarima 0); a row with both 0 records an empty location.
+            Tabla(ds, "Inventario_Conteo", "Id_Fol_Inv,Id_Num_Localidad,Id_Fol_Tarima,Id_Num_SKU",
+                "Id_Fol_Inv:int", "Id_Num_Localidad:int", "Id_Fol_Tarima:int", "Id_Num_SKU:int", "Cant_Contada:int", "Id_Usuario:int", "Fec_Conteo:DateTime");
+            // Condition of a pallet received at a destination (Bit_Danada: its packs count as damaged), and the one each pallet had.
+            Tabla(ds, "Condicion_Tarima", "Id_Num_TipoCondicionTarima", "Id_Num_TipoCondicionTarima:int", "Desc_TipoCondicionTarima", "Bit_Danada:bool");
+            Tabla(ds, "Recibo_Destino_Condicion", "Id_Fol_Recibo,Id_Fol_Tarima", "Id_Fol_Recibo:int", "Id_Fol_Tarima:int", "Id_Num_TipoCondicionTarima:int");
+
             return ds;
         }
 

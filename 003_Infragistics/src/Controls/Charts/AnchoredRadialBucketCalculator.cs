@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Infragistics;
 using Infragistics.Portable;
-using Infragistics.Portable.Rendering;
 using Infragistics.Controls;
 using Infragistics.Portable.Graphics.Shapes;
 using Infragistics.Portable.Runtime;

@@ -2,7 +2,6 @@ using Infragistics.Portable;
 using Infragistics.Portable.Runtime;
 using Infragistics.Portable.Graphics.Shapes;
 using Infragistics.Shared;
-using Infragistics.Portable.Shared;
 
 namespace Infragistics.Controls.Charts
 {

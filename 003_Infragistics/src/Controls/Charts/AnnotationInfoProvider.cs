@@ -1,12 +1,8 @@
-using Infragistics.Portable.Graphics.Primitives;
 using Infragistics.Portable.Components.UI.Controls;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Graphics.Shapes;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Graphics;
-using Infragistics.Portable.Geometry;
-using Infragistics.Portable.Collections;
-using Infragistics.Portable.DataBinding;
 
 
 namespace Infragistics.Controls.Charts

@@ -2,17 +2,11 @@ using System;
 using System.Collections.Generic;
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.UI;
-using Infragistics.Portable.Components.Presentation;
 using Infragistics.Portable.Graphics.Media;
-using Infragistics.Portable.Components.Media.Animation;
 using Infragistics.Portable;
 using Infragistics.Portable.Graphics.Shapes;
 using Infragistics.Portable.Runtime;
-using Infragistics.Portable.Containers;
-using Infragistics.Portable.Components.Presentation.UI;		
-using Infragistics.Portable.Graphics.Transformations;
 using System.Collections.Specialized;
-using Infragistics.Portable.Shared;
 using Infragistics.Controls.Charts.Util;
 
 namespace Infragistics.Controls.Charts

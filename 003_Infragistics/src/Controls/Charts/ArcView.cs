@@ -5,7 +5,6 @@ using Infragistics.Portable.Graphics.Media;
 using Infragistics.Collections;
 using Infragistics.Portable;
 using Infragistics;
-using Infragistics.Portable.DataBinding;
 using Infragistics.Portable.Graphics.Shapes;
 
 namespace Infragistics.Controls.Charts

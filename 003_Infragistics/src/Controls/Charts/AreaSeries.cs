@@ -1,13 +1,9 @@
 using System.Collections.Generic;
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.UI;
-using Infragistics.Portable.Components.Presentation;
 using Infragistics.Portable.Graphics.Media;
-using Infragistics.Portable.Components.Media.Animation;
-using Infragistics.Portable.Shared;
 using Infragistics.Portable.Runtime;
 using Infragistics.Portable.Graphics.Shapes;
-using Infragistics.Portable.Graphics.Transformations;
 using Infragistics.Portable;
 using System;
 using System.Linq;

@@ -3,7 +3,6 @@ using Infragistics.Portable;
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Graphics;
 using Infragistics.Portable.Graphics.Media;
-using Infragistics.Portable.Primitives;
 using Infragistics.Portable.Runtime;
 
 namespace Infragistics.Controls.Charts

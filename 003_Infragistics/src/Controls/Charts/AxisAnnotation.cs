@@ -8,10 +8,8 @@ using Infragistics.Portable.Runtime;
 
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Graphics;
-using Infragistics.Portable.DataSources;
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.UI;
-using Infragistics.Portable.Components.Rendering;
 
 namespace Infragistics.Controls.Charts
 {

@@ -5,11 +5,9 @@ using System.Windows;
 using Infragistics.Controls.Charts;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Components;
-using Infragistics.Portable.Components.Rendering;
 using FrameworkElement = Infragistics.Portable.Components.UI.FrameworkElement;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Graphics;
-using Infragistics.Portable.Graphics.Primitives;
 using InterpolationMode = Infragistics.Portable.InterpolationMode;
 
 namespace Infragistics.Controls.Charts

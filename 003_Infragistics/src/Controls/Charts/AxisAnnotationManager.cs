@@ -1,14 +1,10 @@
 using System;
 using System.Collections.Generic;
-using Infragistics.Portable.Graphics.Primitives;
 using Infragistics.Portable.Components.UI.Controls;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Graphics.Shapes;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Graphics;
-using Infragistics.Portable.Geometry;
-using Infragistics.Portable.Collections;
-using Infragistics.Portable.DataBinding;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using Infragistics.Portable.Runtime;

@@ -5,7 +5,6 @@ using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Runtime;
 using System.Collections.Generic;
 using Infragistics.Portable;
-using Infragistics.Portable.Collections;
 
 namespace Infragistics.Controls.Charts
 {

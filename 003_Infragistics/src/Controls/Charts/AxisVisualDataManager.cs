@@ -1,6 +1,5 @@
 using Infragistics.Portable;
 using Infragistics.Portable.Charts.VisualData;
-using Infragistics.Portable.Charts.VisualData.UIStateData;
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.UI.Controls;
 using Infragistics.Portable.Controls;

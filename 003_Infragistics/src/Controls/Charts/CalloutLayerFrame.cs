@@ -4,16 +4,12 @@ using System.Linq;
 using System.ComponentModel;
 using System.Windows;
 using Infragistics.Portable.Components;
-using Infragistics.Portable.Components.Rendering;
 using Infragistics.Portable.Components.Data;
 using Infragistics.Controls.Charts;
 using Infragistics.Portable.Components.UI;
 using FrameworkElement = Infragistics.Portable.Components.UI.FrameworkElement;
 using Infragistics.Portable.Graphics.Media;
-using Infragistics.Portable.Components.UI.Primitives;
 using Infragistics.Portable.Graphics;
-using Infragistics.Portable.DataVisualization.Charts;
-using Infragistics.Portable.Graphics.Primitives;
 using InterpolationMode = Infragistics.Portable.InterpolationMode;
 
 namespace Infragistics.Controls.Charts

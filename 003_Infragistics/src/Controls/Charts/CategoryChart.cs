@@ -7,14 +7,10 @@ using Infragistics;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Graphics;
 using Infragistics.Portable.Graphics.Media;
-using Infragistics.Portable.Threading;
-using Infragistics.Portable.Graphics.Animation;
-using Infragistics.Portable.DataSource;
 using Infragistics.Controls.Charts;
 using Infragistics.Controls.Charts.Util;
 using Infragistics.Portable.Components;
 using Infragistics.Win.DataVisualization.DataAdapters;
-using Infragistics.Controls.Charts.Itemized;
 namespace Infragistics.Controls.Charts
 {
     [Infragistics.Portable.Runtime.MainWidget("CategoryChart")]

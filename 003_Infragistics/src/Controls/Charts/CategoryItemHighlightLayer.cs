@@ -1,10 +1,8 @@
 using System;
 using Infragistics.Portable;
-using Infragistics.Portable.Collections;
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.Data;
 using Infragistics.Portable.Components.UI;
-using Infragistics.Portable.Graphics.Core;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Graphics.Shapes;
 using Infragistics.Portable.Runtime;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Infragistics.Portable.Components.UI;
-using Infragistics.Portable.Events;
 using Infragistics.Portable;
 using Infragistics.Portable.Components;
 

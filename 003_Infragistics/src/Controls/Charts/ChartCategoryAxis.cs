@@ -1,11 +1,10 @@
 using System.Collections.Generic;
 using Infragistics.Portable.Components.UI.Controls;
 using Infragistics.Portable.Components.UI;
-using Infragistics.Portable.DataBinding;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Graphics;
-using Infragistics.Portable.Collections;
 using InterpolationMode = Infragistics.Portable.InterpolationMode;
+using BrushUtil = Infragistics.Portable.BrushUtil;
 
 namespace Infragistics.Controls.Charts
 {

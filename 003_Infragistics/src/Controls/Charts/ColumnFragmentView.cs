@@ -7,7 +7,6 @@ using Infragistics.Portable.Graphics.Shapes;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Runtime;
 using System;
-using Infragistics.Portable.Shared;
 
 namespace Infragistics.Controls.Charts
 {

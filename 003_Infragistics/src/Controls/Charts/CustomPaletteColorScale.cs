@@ -10,8 +10,6 @@ namespace Infragistics.Controls.Charts {
     using Infragistics.Portable.Graphics;
     using Infragistics.Portable.Components;
     using Infragistics.Portable.Components.UI;
-    using Infragistics.Portable.Components.UI.Primitives;
-    using Infragistics.Portable.Components.UI.Utilities;
     using Infragistics;
 
     /// <summary>

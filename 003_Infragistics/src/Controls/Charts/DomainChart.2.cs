@@ -1,23 +1,13 @@
 using Infragistics.Portable.Runtime;
 using Infragistics.Portable;
-using Infragistics.Portable.Component;
 using System.Collections.Generic;
 using Infragistics.Collections;
 using System.ComponentModel;
-using Infragistics.Portable.Component.Text;
-using Infragistics.Portable.Component.Color;
 using Infragistics.Controls.Charts.DataAdapters;
 using Infragistics.Portable.Graphics.Media;
-using Infragistics.Controls.Primitives;
-using Infragistics.Controls.Common.Themes;
-using Infragistics.Controls.Charts.Themes;
-using Infragistics.Controls.Common;
 using Infragistics.Portable.Graphics
 ;using Infragistics.Portable.Data;
-using Infragistics.Controls.Charts.DataAdapters.Implementation;
 using Infragistics.Controls.Charts.Util;
-using Infragistics.Controls.Charts.Trendlines;
-using Infragistics.Controls.Charts.Components;
 namespace Infragistics.Controls.Charts
 {
     /// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using Infragistics.Controls.Charts.DataAdapters.Implementation;
 using Infragistics.Portable;
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.UI;
@@ -10,12 +9,9 @@ using Infragistics.Portable.Runtime;
 using Infragistics.Win.DataVisualization.DataAdapters;
 using Infragistics.Win.DataVisualization.DataSource;
 using Infragistics.Controls.Charts.Util;
-using Infragistics.Portable.Collections;
 using Infragistics.Portable.Graphics.Media;
-using Infragistics.Controls.Charts.MassVectorCharts;
 using Infragistics.Controls.Charts.DataAdapters;
 using Infragistics.Controls.Toolbar;
-using Infragistics.Portable.Collections.Syncable;
 using AppearingCellClippingMode = Infragistics.Controls.Charts.AppearingCellClippingType;
 
 namespace Infragistics.Controls.Charts {

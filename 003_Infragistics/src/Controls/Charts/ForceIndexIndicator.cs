@@ -1,7 +1,6 @@
 using System;
 using Infragistics.Controls.Charts.CalculationStrategies;
 using Infragistics.Portable.Components;
-using Infragistics.Portable.Components.ComponentModel;
 using Infragistics.Portable.Runtime;
 
 #pragma warning disable

@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using Infragistics.Portable.Components;
-using Infragistics.Portable.Components.ComponentModel;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Runtime;
 using Infragistics.Portable.Graphics;

@@ -4,7 +4,6 @@ using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Graphics;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Runtime;
-using ColorUtil = Infragistics.Portable.Graphics.Media.ColorUtil;
 
 #pragma warning disable
 namespace Infragistics.Controls.Charts

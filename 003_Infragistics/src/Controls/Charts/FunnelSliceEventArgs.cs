@@ -1,11 +1,9 @@
 using System;
 using Infragistics.Portable.Components;
-using Infragistics.Portable.Components.ComponentModel;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Graphics;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Runtime;
-using ColorUtil = Infragistics.Portable.Graphics.Media.ColorUtil;
 
 #pragma warning disable
 namespace Infragistics.Controls.Charts

@@ -9,7 +9,6 @@ using System.Reflection;
 using System.Windows;
 using System.Xml.Linq;
 using Infragistics.Controls.Charts;
-using Infragistics.Portable.Components.ComponentModel;
 
 #pragma warning disable
 namespace Infragistics.Controls.Charts

@@ -8,7 +8,6 @@ namespace Infragistics.Controls.Charts
 	using Infragistics.Portable.Graphics;
 	using Infragistics.Portable.Graphics.Media;
 	using Infragistics.Portable.Graphics.Shapes;
-	using Infragistics.Portable.Primitives;
 	using PortableRect = Infragistics.Portable.Rect;
 	using LinearGradientBrush = Infragistics.Portable.Graphics.Media.LinearGradientBrush;
 	using GradientStop = Infragistics.Portable.Graphics.Media.GradientStop;

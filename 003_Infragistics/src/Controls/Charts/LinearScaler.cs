@@ -1,9 +1,7 @@
 using Infragistics.Portable;
 using Infragistics.Portable.Components;
-using Infragistics.Portable.Components.ComponentModel;
 using Infragistics.Portable.Controls;
 using Infragistics.Portable.Components.Data;
-using Infragistics.Portable.Components.Shapes;
 
 namespace Infragistics.Controls.Charts
 {

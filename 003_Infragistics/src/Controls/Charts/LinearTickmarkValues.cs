@@ -3,7 +3,6 @@ using System.Linq;
 using Infragistics.Portable;
 using Infragistics.Collections;
 using Infragistics.Portable.Components;
-using Infragistics.Portable.Components.ComponentModel;
 using Infragistics.Portable.Controls;
 using Infragistics.Portable.Components.Data;
 

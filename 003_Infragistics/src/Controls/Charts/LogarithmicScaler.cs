@@ -1,10 +1,8 @@
 using System;
 using Infragistics.Portable;
 using Infragistics.Portable.Components;
-using Infragistics.Portable.Components.ComponentModel;
 using Infragistics.Portable.Controls;
 using Infragistics.Portable.Components.Data;
-using Infragistics.Portable.Components.Shapes;
 
 namespace Infragistics.Controls.Charts
 {

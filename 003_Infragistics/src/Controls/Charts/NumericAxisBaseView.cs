@@ -1,6 +1,5 @@
 using Infragistics.Portable.Graphics;
 using Infragistics.Portable.Graphics.Media;
-using Infragistics.Portable.Graphics.Primitives;
 using Infragistics.Portable.Graphics.Shapes;
 using Infragistics.Controls.Charts.Util;
 

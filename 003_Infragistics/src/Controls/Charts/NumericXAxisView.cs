@@ -1,7 +1,6 @@
 using Infragistics.Portable.Graphics;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Graphics.Media;
-using Infragistics.Portable.Graphics.Primitives;
 using Infragistics.Portable.Graphics.Shapes;
 
 namespace Infragistics.Controls.Charts

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Infragistics.Portable.Collections;
 
 namespace Infragistics.Controls.Charts
 {

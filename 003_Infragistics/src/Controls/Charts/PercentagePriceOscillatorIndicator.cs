@@ -1,5 +1,4 @@
 using System;
-using Infragistics.Portable.Collections;
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Runtime;
 using Infragistics.Controls.Charts.Util;

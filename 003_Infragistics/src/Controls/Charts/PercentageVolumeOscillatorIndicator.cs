@@ -3,7 +3,6 @@ using Infragistics.Portable.Components;
 using Infragistics.Portable.Runtime;
 using Infragistics.Controls.Charts.Util;
 using Infragistics.Controls.Charts.CalculationStrategies;
-using Infragistics.Portable.Collections;
 
 namespace Infragistics.Controls.Charts
 {

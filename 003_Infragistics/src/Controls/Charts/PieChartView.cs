@@ -3,7 +3,6 @@ namespace Infragistics.Controls.Charts
 	using System;
 	using System.Collections.Generic;
 	using System.Linq;
-	using Infragistics.Portable.Primitives;
 	using System.Collections;
 	using System.Collections.ObjectModel;
 	using Infragistics.Portable.Graphics.Shapes;

@@ -4,7 +4,6 @@ namespace Infragistics.Controls.Charts
 	using Infragistics.Portable.Components.UI;
 	using Infragistics.Portable.Components.UI.Controls;
 	
-	using Infragistics.Portable.Primitives;
 	using PortableRect = global::Infragistics.Portable.Rect;
 	using Point = global::Infragistics.Portable.Point;
 	using GeometryUtil = global::Infragistics.Portable.GeometryUtil;

@@ -1,5 +1,4 @@
 using System; using System.Collections.Generic; using System.Linq; using System.Text; using Infragistics.Portable.Runtime;using System.Collections; using System.ComponentModel; using System.Linq.Expressions; using Infragistics.Collections;
-using Infragistics.Portable.Component;
 using Infragistics.Controls.Charts.Util;
 
 namespace Infragistics.Controls.Charts

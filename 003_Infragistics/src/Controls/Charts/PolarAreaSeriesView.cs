@@ -5,8 +5,6 @@ using Infragistics.Portable.Graphics;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable;
 using Infragistics.Portable.Controls.Charts;
-using Infragistics.Controls.Charts.Services;
-using Infragistics.Portable.Shared;
 using Infragistics.Portable.Graphics.Shapes;
 using Infragistics.Portable.Runtime;
 

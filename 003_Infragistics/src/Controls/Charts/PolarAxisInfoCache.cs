@@ -3,18 +3,12 @@ using System.ComponentModel;
 
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.UI;
-using Infragistics.Portable.Events;
 using Infragistics.Portable.Graphics;
 using Infragistics.Portable.Graphics.Shapes;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable;
-using Infragistics.Portable.Rendering;
-using Infragistics.Portable.Collections;
 using Infragistics.Portable.Controls.Charts;
-using Infragistics.Controls.Charts.Services;
 using Infragistics.Portable.Controls.Charts.Util;
-using Infragistics.Portable.Shared;
-using Infragistics.Portable.DataSources;
 using Infragistics.Portable.Controls;
 using Infragistics.Portable.Runtime;
 

@@ -4,17 +4,12 @@ using Infragistics.Portable.Graphics.Shapes;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable;
 using Infragistics.Portable.Controls.Charts;
-using Infragistics.Controls.Charts.Services;
-using Infragistics.Portable.Shared;
 using Infragistics.Portable.Components.UI;
-using Infragistics.Portable.Events;
 
 
 using Infragistics.Portable.Runtime;
 
 using Infragistics.Portable.Controls.Charts.Util;
-using Infragistics.Portable.DataSources;
-using Infragistics.Portable.Collections;
 
 namespace Infragistics.Controls.Charts
 {

@@ -1,10 +1,9 @@
 using Infragistics.Controls.Charts;
-using Infragistics.Controls.Charts.Services;
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Graphics;
 using Infragistics.Portable.Graphics.Media;
-using Infragistics.Portable.Shared;
+using Infragistics.Portable.Runtime;
 
 
 namespace Infragistics.Controls.Charts

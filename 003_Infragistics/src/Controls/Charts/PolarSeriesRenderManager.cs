@@ -4,9 +4,6 @@ using Infragistics.Portable.Components;
 using Infragistics.Portable.Graphics;
 using Infragistics.Portable;
 using Infragistics.Portable.Controls.Charts;
-using Infragistics.Controls.Charts.Services;
-using Infragistics.Portable.Shared;
-using Infragistics.Portable.Collections;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Runtime;
 

@@ -6,8 +6,6 @@ using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Graphics.Shapes;
 using Infragistics.Portable;
 using Infragistics.Portable.Controls.Charts;
-using Infragistics.Controls.Charts.Services;
-using Infragistics.Portable.Shared;
 using Infragistics.Portable.Runtime;
 using System.Collections.Generic;
 

@@ -4,7 +4,6 @@ using Infragistics.Portable;
 using Infragistics.Shared;
 using Infragistics.Portable.Graphics.Shapes;
 using Infragistics.Portable.Runtime;
-using Infragistics.Portable.Shared;
 
 
 namespace Infragistics.Controls.Charts

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Infragistics.Portable;
 using Infragistics.Portable.Runtime;
-using Infragistics.Portable.Rendering;
 
 
 namespace Infragistics.Controls.Charts

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using Infragistics.Portable.Runtime;
 
 namespace Infragistics.Controls.Charts
 {

@@ -7,7 +7,6 @@ using Infragistics.Portable.Graphics.Media;
 using Infragistics.Shared;
 using Infragistics.Portable.Components.Data;
 using Infragistics.Portable.Graphics.Shapes;
-using Infragistics.Portable.DataBinding;
 
 namespace Infragistics.Controls.Charts
 {

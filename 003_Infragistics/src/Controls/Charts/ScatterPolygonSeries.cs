@@ -4,12 +4,9 @@ using J = Infragistics.Portable;
 using Infragistics.Portable;
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.UI;
-using Infragistics.Portable.Primitives;
 using Infragistics.Portable.Runtime;
 using Infragistics.Portable.Graphics.Media;
 using System.Linq;
-using Infragistics.Portable.Events;
-using Infragistics.Portable.Collections;
 using Infragistics.Portable.Components.Data;
 
 namespace Infragistics.Controls.Charts

@@ -1,17 +1,14 @@
 using System; 
 using System.Collections.Generic; 
-using Infragistics.Portable.Components.Shapes; 
 using Infragistics.Portable.Components.UI; 
 using Infragistics.Portable.Graphics.Media; 
 using Infragistics.Portable.Graphics.Shapes; 
 using Infragistics.Portable.Components; 
 using Infragistics.Controls.Charts.Util; 
-using Infragistics.Controls.Charts.Primitives; 
 using Infragistics.Portable.Components.Data;
 using Infragistics.Portable;
 using Infragistics; 
 using Infragistics.Portable.Graphics;
-using Infragistics.Portable.Charts.SeriesImpl;
 using Infragistics.Portable.Charts.VisualData;
 
 namespace Infragistics.Controls.Charts

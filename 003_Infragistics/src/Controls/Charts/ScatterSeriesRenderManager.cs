@@ -1,6 +1,5 @@
 using Infragistics.Portable;
 using Infragistics.Portable.Components;
-using Infragistics.Portable.Shared;
 using Infragistics.Portable.Graphics.Shapes;
 using Infragistics.Portable.Runtime;
 

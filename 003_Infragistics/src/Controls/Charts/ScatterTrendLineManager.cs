@@ -6,7 +6,6 @@ using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Runtime;
-using Infragistics.Portable.Shared;
 
 namespace Infragistics.Controls.Charts
 {

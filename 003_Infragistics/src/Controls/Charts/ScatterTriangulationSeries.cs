@@ -6,7 +6,6 @@ using Infragistics.Collections;
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Core.Collections;using Infragistics.Portable;
 using Infragistics.Portable.Runtime;
-using Infragistics.Portable.Rendering;
 
 
 

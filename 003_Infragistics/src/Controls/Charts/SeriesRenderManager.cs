@@ -2,7 +2,6 @@ using System.ComponentModel;
 using Infragistics.Portable.Graphics.Shapes;
 using Infragistics.Portable.Graphics.Media;
 using System.Windows;
-using Infragistics.Portable.Collections;
 
 namespace Infragistics.Controls.Charts
 {

@@ -1,6 +1,5 @@
 using Infragistics.Collections;
 using Infragistics.Portable;
-using Infragistics.Portable.Collections;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Components;
 

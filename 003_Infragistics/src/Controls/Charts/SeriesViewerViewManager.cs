@@ -4,7 +4,6 @@ using System.Linq;
 using Infragistics.Portable.Graphics;
 using Infragistics.Portable;
 using Infragistics.Portable.Graphics.Media;
-using Infragistics.Portable.Events;
 using Infragistics.Portable.Controls;
 using Infragistics.Portable.Runtime;
 

@@ -1,6 +1,5 @@
 using Infragistics.Portable.Graphics.Shapes;
 using Infragistics.Portable;
-using Infragistics.Portable.Graphics.Primitives;
 using Infragistics.Portable.Runtime;
 
 namespace Infragistics.Controls.Charts

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Graphics.Media;
-using Infragistics.Portable.Graphics.Primitives;
 using Infragistics.Portable.Graphics.Shapes;
 using Infragistics.Portable;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using Infragistics.Portable;
-using Infragistics.Portable.Rendering;
 using Infragistics.Portable.Runtime;
 
 namespace Infragistics.Controls.Charts

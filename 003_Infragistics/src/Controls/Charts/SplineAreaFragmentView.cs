@@ -4,7 +4,6 @@ using Infragistics.Portable.Graphics.Shapes;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable;
 using Infragistics.Portable.Runtime;
-using Infragistics.Portable.Shared;
 
 namespace Infragistics.Controls.Charts
 {

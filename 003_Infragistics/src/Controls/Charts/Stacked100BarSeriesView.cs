@@ -3,7 +3,6 @@ using Infragistics.Controls.Charts;
 using Infragistics.Portable;
 using Infragistics.Portable.Runtime;
 using Infragistics.Controls.Charts.Util;
-using Infragistics.Portable.Shared;
 
 namespace Infragistics.Controls.Charts
 {

@@ -1,5 +1,4 @@
 using Infragistics.Portable.Components;
-using Infragistics.Portable.Components.ComponentModel;
 
 namespace Infragistics.Controls.Charts
 {

@@ -2,16 +2,12 @@ using System;
 using System.Collections.Generic;
 
 using Infragistics.Portable.Components;
-using Infragistics.Portable.Coordination;
 using Infragistics.Controls.Charts.Util;
 using Infragistics.Portable;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Controls;
 
 using Infragistics.Portable.Runtime;
-using Infragistics.Portable.Components.ObjectModel;
-using Infragistics.Portable.Graphics.Core;
-using Infragistics.Controls.Charts.Internal;
 
 namespace Infragistics.Controls.Charts
 {

@@ -6,11 +6,7 @@ using System.Collections.Specialized;
 using System.Globalization;
 using Infragistics.Portable;
 using Infragistics.Portable.Components;
-using Infragistics.Portable.Components.Graphics;
 using Infragistics.Portable.Components.UI;
-using Infragistics.Portable.Components.UI.Primitives;
-using Infragistics.Portable.Components.UI.Utilities;
-using Infragistics.Portable.DataSources;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Runtime;
 

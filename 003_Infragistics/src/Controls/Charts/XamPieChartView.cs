@@ -1,16 +1,11 @@
-using Infragistics.Controls.Charts.Services;
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.UI;
-using Infragistics.Portable.Events;
 using Infragistics.Portable.Graphics;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Graphics.Shapes;
 using Infragistics.Portable;
-using Infragistics.Portable.Rendering;
 using Infragistics.Portable.Controls.Charts;
 using Infragistics.Portable.Controls.Charts.Util;
-using Infragistics.Portable.Collections;
-using Infragistics.Portable.DataSources;
 using Infragistics.Portable.Runtime;
 
 namespace Infragistics.Controls.Charts

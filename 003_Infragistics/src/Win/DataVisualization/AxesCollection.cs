@@ -5,7 +5,6 @@ using System.Windows;
 using System.Drawing.Design;
 using Infragistics.Controls.Charts.Util;
 using Infragistics.Collections;
-using Infragistics.Portable.Events;
 using Infragistics.Portable.Controls;
 using Infragistics.Controls.Charts;
 using Infragistics.Portable.Runtime;

@@ -8,7 +8,6 @@ using Infragistics.Controls;
 using Infragistics.Portable;
 using Infragistics.Shared;
 using Infragistics.Portable.Runtime;
-using Infragistics.Portable.Component;
 using Infragistics.Win.DataVisualization;
 using System.Resources;
 using System.Diagnostics.CodeAnalysis;

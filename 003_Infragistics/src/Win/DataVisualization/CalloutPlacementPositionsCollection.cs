@@ -2,9 +2,7 @@ using Infragistics.Collections;
 
 
 using Infragistics.Controls.Charts;
-using Infragistics.Portable.Component;
 using Infragistics.Portable.Runtime;
-using Infragistics.Portable.Component.Design;
 
 
 namespace Infragistics.Win.DataVisualization

@@ -1,7 +1,5 @@
 using Infragistics.Controls.Charts;
-using Infragistics.Portable.Component;
 using Infragistics.Portable.Runtime;
-using Infragistics.Portable.Component.Design;
 
 namespace Infragistics.Win.DataVisualization
 {

@@ -1,9 +1,7 @@
 using System;
 
 using Infragistics.Controls.Charts;
-using Infragistics.Portable.Component;
 using Infragistics.Portable.Runtime;
-using Infragistics.Portable.Component.Design;
 
 namespace Infragistics.Win.DataVisualization
 {

@@ -3,7 +3,6 @@ using Infragistics.Controls.Charts;
 using System.ComponentModel.Design.Serialization;
 using System.ComponentModel;
 
-using Infragistics.Portable.Component.Design;
 
 
 using Infragistics.Portable.Runtime;

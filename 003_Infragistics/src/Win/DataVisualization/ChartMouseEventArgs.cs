@@ -1,5 +1,4 @@
 using Infragistics.Controls.Charts;
-using Infragistics.Portable.Primitives;
 using System.ComponentModel;
 using Infragistics.Portable.Runtime;
 using Point = System.Drawing.Point;

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using Infragistics.Controls.Charts;
-using Infragistics.Portable.Primitives;
 using Infragistics.Portable.Runtime;
 using Point = System.Drawing.Point;
 

@@ -1,8 +1,5 @@
 using System;
 using System.ComponentModel;
-using Infragistics.Portable.Primitives;
-using Infragistics.Portable.Component.Model;
-using Infragistics.Portable.Component;
 using System.Windows.Forms;
 using System.Drawing.Design;
 using Point = System.Drawing.Point;

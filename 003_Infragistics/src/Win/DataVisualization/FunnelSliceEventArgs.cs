@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Infragistics.Portable.Component;
 using Infragistics.Portable.Runtime;
 using Rectangle = System.Drawing.Rectangle;
 

@@ -1,7 +1,6 @@
 using System;
 using Infragistics.Collections;
 using System.ComponentModel;
-using Infragistics.Portable.Component;
 
 namespace Infragistics.Win.DataVisualization
 {

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using Infragistics.Portable.Component;
 using Infragistics.Portable.Runtime;
 using Point = System.Drawing.Point;
 

@@ -1,7 +1,6 @@
 using Infragistics.Portable.Controls;
 using Infragistics.Collections;
 using Infragistics.Portable.Runtime;
-using Infragistics.Portable.Events;
 using System.ComponentModel.Design;
 using System.Drawing.Design;
 using Infragistics.Controls.Charts;

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using Infragistics.Portable.Component;
 using Infragistics.Portable.Runtime;
 
 namespace Infragistics.Win.DataVisualization

@@ -77,7 +77,7 @@ namespace Infragistics.Win.DataVisualization
             object title = "Series Title";
             // currentData is expected to be a ChartDataContext; anything else causes a null
             // dereference on this line.
-            var pieSliceContext = (currentData as ChartDataContext)._context as PieSliceDataContext;
+            var pieSliceContext = (currentData as ChartDataContext)._context as Infragistics.Controls.Charts.PieSliceDataContext;
             if (pieSliceContext != null)
             {
                 if (pieSliceContext.LegendLabel != null)

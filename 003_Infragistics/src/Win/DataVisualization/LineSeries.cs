@@ -1,6 +1,5 @@
 using Infragistics.Collections;
 using System.ComponentModel;
-using Infragistics.Portable.Component;
 namespace Infragistics.Win.DataVisualization
 {
     /// <summary>

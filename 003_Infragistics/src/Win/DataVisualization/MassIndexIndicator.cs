@@ -1,5 +1,4 @@
 using Infragistics.Collections;
-using Infragistics.Portable.Component;
 namespace Infragistics.Win.DataVisualization
 {
     /// <summary>

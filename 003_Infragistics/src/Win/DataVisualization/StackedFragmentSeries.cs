@@ -4,7 +4,6 @@ using Infragistics.Portable.Graphics.Media;
 using System.ComponentModel;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Controls.Charts;
-using Infragistics.Portable.Collections;
 using Infragistics.Graphics;
 using Point = System.Drawing.Point;
 using Rectangle = System.Drawing.Rectangle;

@@ -10,6 +10,7 @@ using Infragistics.Portable.Graphics;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Runtime;
 using FontStyle = System.Drawing.FontStyle;
+using Color = System.Drawing.Color;
 
 namespace Infragistics.Win.DataVisualization
 {

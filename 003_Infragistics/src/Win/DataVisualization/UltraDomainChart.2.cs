@@ -6,7 +6,6 @@ using Infragistics.Controls.Charts;
 using Infragistics.Win;
 using System.ComponentModel.Design.Serialization;
 using Infragistics.Win.DataVisualization;
-using Infragistics.Portable.DataSources;
 using Infragistics.Controls.Maps;
 
 namespace Infragistics.Win.DataVisualization

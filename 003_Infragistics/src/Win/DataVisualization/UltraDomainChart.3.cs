@@ -1,5 +1,4 @@
 using Infragistics.Controls.Charts;
-using Infragistics.Portable.Shared;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -11,10 +11,7 @@ using IRoutedEventArgs = global::System.EventArgs;
 
 using Infragistics.Win;
 
-using Infragistics.Portable.DataVisualization;
-using Infragistics.Portable.DataVisualization.Annotations;
 using Infragistics.Portable.Components;
-using Infragistics.Portable.DataVisualization.Charts;
 
 
 
@@ -23,21 +20,10 @@ using Infragistics.Portable.DataVisualization.Charts;
 
 
 
-using Infragistics.Portable.DataVisualization.Charts.Market;
-using Infragistics.Portable.DataVisualization.Charts.Synchronization;
-using Infragistics.Portable.DataVisualization.DataToolTips;
-using Infragistics.Portable.DataVisualization.Data;
-using Infragistics.Portable.DataVisualization.Data.DataSummary;
-using Infragistics.Portable.DataVisualization.Data.Grouping;
 
 
-using Infragistics.Portable.DataVisualization.Data.OLAP;
 using WindowsResourceManager = System.Resources.ResourceManager;
-using Infragistics.Portable.DataVisualization.Charts.VisualData;
 
-using Infragistics.Portable.DataVisualization.Specialized;
-using Infragistics.Portable.DataVisualization.Specialized.Chart;
-using Infragistics.Portable.DataVisualization.Specialized.Text;
 using TimeSpan = System.TimeSpan;
 using DragChartsEventHandler = System.EventHandler<System.EventArgs>;
 using DragChartsEventArgs = System.EventArgs;

@@ -1,8 +1,5 @@
 using Infragistics.Controls.Charts;
-using Infragistics.Controls.Primitives;
 using Infragistics.Portable.Components.UI;
-using Infragistics.Portable.DataSources;
-using Infragistics.Portable.Primitives;
 using Infragistics.Shared;
 using Infragistics.Win.DataVisualization;
 using Infragistics.Win.DataVisualization.UltraWinDataChart.Design;

@@ -273,7 +273,7 @@ namespace Infragistics.Portable.Charts.VisualData
 		/// This is the inverse scaling only for a viewport at the origin. The viewport's Left and
 		/// Top are not added back.
 		/// </summary>
-		internal void UnScaleByViewport(System.Windows.Rect viewport)
+		internal void UnScaleByViewport(RectData viewport)
 		{
 			double left = this.TextPlotArea.Left * viewport.Width;
 			double top = this.TextPlotArea.Top * viewport.Height;
