@@ -42,7 +42,12 @@ namespace wmsProPlus
                 DataRow t = ds.Tables["Tarima"].Rows.Find(pId_Fol_Tarima);
                 if (t == null)
                     return Error("La tarima " + pId_Fol_Tarima + " no existe.");
-                return Json(DatosTarima(ds, new[] { t }));
+                // The screens print the label from the grid's "Imprimir" button column.
+                DataTable dt = DatosTarima(ds, new[] { t });
+                dt.Columns.Add("Imprimir", typeof(string));
+                foreach (DataRow r in dt.Rows)
+                    r["Imprimir"] = "Imprimir";
+                return Json(dt);
             });
         }
 

@@ -45,7 +45,7 @@ namespace wmsProPlus
             {
                 int usuario = EmuUsuario(ds);
                 DataTable dt = Nueva("Trabajo", "Id_Tarea:int", "Id_TareaStat:int", "Id_Cnsc_TipoTarea:int");
-                DataRow t = Filas(ds, "Tarea").Where(x => Entero(x, "Id_TareaStat") == 2 && Entero(x, "Id_Usuario") == usuario)
+                DataRow t = Filas(ds, "Tarea").Where(x => Entero(x, "Id_TareaStat") == 2 && Entero(x, "Id_Usuario") == usuario && EmuDelEmulador(ds, x))
                     .OrderBy(x => (int)x["Id_Tarea"]).FirstOrDefault();
                 if (t != null)
                     dt.Rows.Add(t["Id_Tarea"], t["Id_TareaStat"], t["Id_Cnsc_TipoTarea"]);
@@ -76,8 +76,10 @@ namespace wmsProPlus
                 else
                 {
                     var abiertas = Filas(ds, "Tarea").Where(x => Entero(x, "Id_Cnsc_TipoTarea") == pTipoTarea && EmuDelEmulador(ds, x)).ToList();
-                    t = abiertas.Where(x => Entero(x, "Id_TareaStat") == 2 && Entero(x, "Id_Usuario") == usuario).OrderBy(x => (int)x["Id_Tarea"]).FirstOrDefault()
-                        ?? abiertas.Where(x => Entero(x, "Id_TareaStat") == 1).OrderBy(x => (int)x["Id_Tarea"]).FirstOrDefault();
+                    DataRow mia = abiertas.Where(x => Entero(x, "Id_TareaStat") == 2 && Entero(x, "Id_Usuario") == usuario).OrderBy(x => (int)x["Id_Tarea"]).FirstOrDefault();
+                    DataRow pendiente = abiertas.Where(x => Entero(x, "Id_TareaStat") == 1).OrderBy(x => (int)x["Id_Tarea"]).FirstOrDefault();
+                    // Picking to the transfer zone takes several tasks before ending them together: the next pending one first.
+                    t = pTipoTarea == EmuPickingZT ? (pendiente ?? mia) : (mia ?? pendiente);
                 }
                 if (t != null && Entero(t, "Id_TareaStat") == 2 && Entero(t, "Id_Usuario") != usuario)
                     return Error("El trabajo " + t["Id_Tarea"] + " lo tiene otro usuario.");
@@ -294,7 +296,8 @@ namespace wmsProPlus
 
         /// <summary>
         /// Ends every picking-to-transfer-zone task the user has in process: the units confirmed
-        /// leave the picking pallet and go onto the transfer zone's pallet.
+        /// (the task's units when none were confirmed) leave the picking pallet and go onto the
+        /// transfer zone's pallet confirmed, or onto one new pallet there.
         /// </summary>
         public string emu_pzt_Terminarla_pUP(int pId_Usuario, int pId_Ambiente, string pUsuario, string pClave, int pAplicacion, string pEquipo, int pSesion, string pForma)
         {
@@ -305,13 +308,22 @@ namespace wmsProPlus
                 var tareas = Filas(ds, "Tarea").Where(t => Entero(t, "Id_Cnsc_TipoTarea") == EmuPickingZT && Entero(t, "Id_TareaStat") == 2 && Entero(t, "Id_Usuario") == usuario).ToList();
                 if (tareas.Count == 0)
                     return Error("No tiene trabajos de picking a zona de traslado en proceso.");
+                int nueva = 0;
                 foreach (DataRow t in tareas)
                 {
                     DataRow d = ds.Tables["Tarea_Emulador"].Rows.Find(t["Id_Tarea"]);
-                    int cant = Entero(d, "Cant_Confirmada");
-                    if (d == null || cant <= 0)
-                        return Error("El trabajo " + t["Id_Tarea"] + " no tiene la cantidad confirmada.");
+                    if (d == null)
+                        return Error("El trabajo " + t["Id_Tarea"] + " no tiene código.");
+                    int cant = Entero(d, "Cant_Confirmada") > 0 ? Entero(d, "Cant_Confirmada") : Entero(d, "Cant_Empaque");
                     int destino = Entero(d, "Id_Fol_TarimaDestino");
+                    if (destino == 0)
+                    {
+                        if (nueva == 0)
+                            nueva = Siguiente(ds.Tables["Tarima"], "Id_Fol_Tarima");
+                        destino = nueva;
+                    }
+                    d["Cant_Confirmada"] = cant;
+                    d["Id_Fol_TarimaDestino"] = destino;
                     if (ds.Tables["Tarima"].Rows.Find(destino) == null)
                         ds.Tables["Tarima"].Rows.Add(destino, Entero(t, "Id_LocalidadDestino"), 0, "A", DateTime.Now);
                     string error = EmuPasarUnidades(ds, Entero(t, "Id_Fol_Tarima"), destino, Entero(d, "Id_Num_SKU"), cant);
@@ -436,15 +448,19 @@ namespace wmsProPlus
             return u != null ? (int)u["Id_Usuario"] : ctxUsuario;
         }
 
-        /// <summary>Whether a task is open and is worked by the emulator (not a component task of an assembly).</summary>
+        /// <summary>
+        /// Whether a task is open and is worked by the emulator: of a type its menus have, and of
+        /// type 8 only a distribution (the assembly's component tasks share that number).
+        /// </summary>
         private static bool EmuDelEmulador(DataSet ds, DataRow t)
         {
             int stat = Entero(t, "Id_TareaStat");
             if (stat != 1 && stat != 2)
                 return false;
-            if (Entero(t, "Id_Cnsc_TipoTarea") == EmuDistribucion && Filas(ds, "Orden_Ensamble_Tarea").Any(o => Entero(o, "Id_Tarea") == (int)t["Id_Tarea"]))
-                return false;
-            return true;
+            int tipo = Entero(t, "Id_Cnsc_TipoTarea");
+            if (tipo == EmuDistribucion)
+                return ds.Tables["Tarea_Distribucion"].Select("Id_Tarea = " + t["Id_Tarea"]).Length > 0;
+            return tipo >= EmuAcomodo && tipo <= EmuPickingZT && tipo != 4;
         }
 
         /// <summary>An open task (pending or in process) of a type, or null.</summary>

@@ -557,8 +557,8 @@ namespace Infragistics.Controls
         {
             get
             {
-                return (this.CachedHorizontalViewScrollbarMode != ScrollbarMode.None ||
-                        this.CachedVerticalViewScrollbarMode != ScrollbarMode.None);
+                return (this.CachedHorizontalViewScrollbarMode != SeriesViewerScrollbarMode.None ||
+                        this.CachedVerticalViewScrollbarMode != SeriesViewerScrollbarMode.None);
             }
         }
 

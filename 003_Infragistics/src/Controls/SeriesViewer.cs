@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using Infragistics.Collections;
 using Infragistics.Controls.Charts.Util;
-using Infragistics.Shared;
 using Infragistics.Controls.Charts;
 using Infragistics.Controls.Toolbar;
 using Infragistics.Portable;

@@ -2,7 +2,6 @@ using Infragistics.Controls;
 using Infragistics.Controls.Charts;
 using Infragistics.Controls.Charts.Util;
 using Infragistics.Portable.Runtime;
-using Infragistics.Shared;
 using System;
 using System.Linq;
 

@@ -7,11 +7,10 @@ using System.ComponentModel;
 
 namespace Infragistics.Collections
 {
-
     public class ObservableCollectionWrapper<T> : IList<T>, IList, INotifyCollectionChanged, INotifyPropertyChanged
     {
         private readonly IList<T> _inner;
-    private readonly bool _innerNotifies;
+        private readonly bool _innerNotifies;
 
         public ObservableCollectionWrapper()
             : this(new List<T>())
@@ -193,14 +192,14 @@ namespace Infragistics.Collections
         }
 
         private void RaiseIfOwn(NotifyCollectionChangedEventArgs e)
-    {
-        if (!this._innerNotifies)
         {
-            this.OnInnerCollectionChanged(this, e);
+            if (!this._innerNotifies)
+            {
+                this.OnInnerCollectionChanged(this, e);
+            }
         }
-    }
 
-    private void OnInnerCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        private void OnInnerCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
             this.OnCollectionChanged(e);
             this.OnPropertyChanged(new PropertyChangedEventArgs("Count"));

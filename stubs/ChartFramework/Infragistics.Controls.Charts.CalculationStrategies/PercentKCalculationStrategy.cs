@@ -5,7 +5,6 @@ using Infragistics.Portable.Charts;
 
 namespace Infragistics.Controls.Charts.CalculationStrategies
 {
-
     internal class PercentKCalculationStrategy : StreamingIndicatorCalculationStrategy
     {
         public override IList<string> BasedOn(FinancialCalculationDataSource dataSource, FinancialCalculationSupportingCalculations supportingCalculations)

@@ -10,5 +10,15 @@ namespace Infragistics.Controls.Charts
         public StackedSeriesBase ParentSeries { get; set; }
 
         public StackedFragmentSeries LogicalSeriesLink { get; set; }
+
+        protected bool TestOverPoly(Point position, PathGeometry data)
+        {
+            return this.SeriesInteractionManager != null && this.SeriesInteractionManager.TestOverPoly(this, position, data);
+        }
+
+        protected bool TestNearStroke(Point position, bool isFinger, PathGeometry data)
+        {
+            return this.SeriesInteractionManager != null && this.SeriesInteractionManager.TestNearStroke(this, position, isFinger, data);
+        }
     }
 }

@@ -4,7 +4,6 @@ using System.Globalization;
 
 namespace Infragistics.Controls.Charts
 {
-
     internal class NumberFormatSpecifier
     {
         public NumberFormatSpecifier()

@@ -5,7 +5,6 @@ using Infragistics.Portable.Graphics.Media;
 
 namespace Infragistics.Controls.Charts
 {
-
     internal static class Numeric
     {
         public static PathFigureCollection Spline2D(int count, Func<int, double> x, Func<int, double> y, double stiffness)

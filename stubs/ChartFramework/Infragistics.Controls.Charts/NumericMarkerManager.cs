@@ -5,7 +5,6 @@ using Infragistics.Portable;
 
 namespace Infragistics.Controls.Charts
 {
-
     internal class NumericMarkerManager
     {
         private readonly Func<object, Marker> _provideMarker;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 
 namespace Infragistics.Controls.Charts
 {
-
     internal static class OwnedPointDictInterpolator
     {
         public static void Interpolate(Dictionary<object, OwnedPoint> target, float p, Dictionary<object, OwnedPoint> min, Dictionary<object, OwnedPoint> max, Frame minFrame, Frame maxFrame)

@@ -168,10 +168,7 @@ namespace Infragistics.Controls.Charts
 
         public Infragistics.Portable.CustomContent CurrentLegendItemContent { get; set; }
 
-        public CreateCustomContentHandler CreateLegendItemContent()
-        {
-            return default(CreateCustomContentHandler);
-        }
+        public CreateCustomContentHandler CreateLegendItemContent { get; set; }
 
         public LabelsPosition LabelsPosition { get; set; }
 

@@ -3,7 +3,6 @@ using System;
 
 namespace Infragistics.Controls.Charts
 {
-
     internal static class PolySimplification
     {
         public static int VertexReduction(Tuple<double[], double[]> points, double tolerance)

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 
 namespace Infragistics.Controls.Charts
 {
-
     internal class SafeSortedReadOnlyDoubleCollection : IList<double>
     {
         private readonly IList<double> _values;

@@ -94,6 +94,11 @@ namespace Infragistics.Controls.Charts
             return this.GetEffectiveViewport(this.View);
         }
 
+        public Rect GetEffectiveViewport(SeriesView view)
+        {
+            return view != null && view.Viewport != null ? view.Viewport : Rect.Empty;
+        }
+
         protected internal virtual void ClearAxes()
         {
         }

@@ -84,7 +84,8 @@ namespace Infragistics.Controls.Charts
 
         public void GetViewInfo(out Rect arg0, out Rect arg1)
         {
-            arg0 = default; arg1 = default;
+            arg0 = default;
+            arg1 = default;
         }
 
         public bool IsThumbnailView { get; set; }

@@ -7,7 +7,6 @@ using Infragistics.Portable.Runtime;
 
 namespace Infragistics.Controls.Charts
 {
-
     internal class StackedSeriesCreatedEventArgs : EventArgs, IWidgetInternalObject
     {
         internal Infragistics.Win.DataVisualization.StackedSeriesCreatedEventArgs ExternalObject;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 
 namespace Infragistics.Controls.Charts
 {
-
     internal class StackedSeriesManager
     {
         private readonly List<Series> _seriesVisual = new List<Series>();

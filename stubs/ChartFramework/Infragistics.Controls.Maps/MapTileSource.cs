@@ -3,7 +3,6 @@ using System;
 
 namespace Infragistics.Controls.Maps
 {
-
     internal abstract class MapTileSource
     {
         public int ImageWidth { get; set; }

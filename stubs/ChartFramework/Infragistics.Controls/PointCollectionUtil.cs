@@ -5,7 +5,6 @@ using Infragistics.Portable;
 
 namespace Infragistics.Controls
 {
-
     internal static class PointCollectionUtil
     {
         public static Rect GetBounds(IEnumerable<IEnumerable<Point>> points)

@@ -382,7 +382,8 @@ namespace Infragistics.Controls
 
         public Series GetHitSeries(Point arg0, bool arg1, out DataContext arg2, bool arg3)
         {
-            arg2 = default; return default(Series);
+            arg2 = default;
+            return default(Series);
         }
 
         public RenderingContext OverlayContext { get; set; }

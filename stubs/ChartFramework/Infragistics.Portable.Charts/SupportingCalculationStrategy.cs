@@ -3,6 +3,5 @@ using System.Collections.Generic;
 
 namespace Infragistics.Portable.Charts
 {
-
     public delegate IEnumerable<double> SupportingCalculationStrategy(IEnumerable<double> values, int period);
 }

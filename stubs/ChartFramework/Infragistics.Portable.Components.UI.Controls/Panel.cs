@@ -4,7 +4,6 @@ using Infragistics.Portable.Components.UI;
 
 namespace Infragistics.Portable.Components.UI.Controls
 {
-
     public class Panel : FrameworkElement
     {
         private readonly ObservableCollection<UIElement> _children = new ObservableCollection<UIElement>();

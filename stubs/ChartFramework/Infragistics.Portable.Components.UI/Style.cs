@@ -3,7 +3,6 @@ using Infragistics.Portable.Graphics.Media;
 
 namespace Infragistics.Portable.Components.UI
 {
-
     public class Style
     {
         public Style()

@@ -5,7 +5,6 @@ using System.Collections.Specialized;
 
 namespace Infragistics.Portable.Controls
 {
-
     public class SyncableObservableCollection<T> : ObservableCollection<T>
     {
         private SyncableObservableCollection<T> _syncTarget;

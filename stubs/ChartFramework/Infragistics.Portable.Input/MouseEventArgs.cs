@@ -3,7 +3,6 @@ using System;
 
 namespace Infragistics.Portable.Input
 {
-
     public class MouseEventArgs : EventArgs
     {
         public MouseEventArgs()

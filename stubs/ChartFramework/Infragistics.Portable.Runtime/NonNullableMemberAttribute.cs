@@ -3,7 +3,6 @@ using System;
 
 namespace Infragistics.Portable.Runtime
 {
-
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = false)]
     public class NonNullableMemberAttribute : Attribute
     {

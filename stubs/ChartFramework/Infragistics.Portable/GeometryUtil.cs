@@ -58,12 +58,12 @@ namespace Infragistics.Portable
             return x * x + y * y;
         }
 
-        public static bool IsPointNearLineSegment(Point p, Point a, Point b, double allowance)
+        public static bool IsPointNearLineSegment(this Point p, Point a, Point b, double allowance)
         {
             return DistSquaredToLineSegment(p, a, b) <= allowance * allowance;
         }
 
-        public static bool IsPointNearPolyline(Point p, Point start, IList<Point> points, double allowance)
+        public static bool IsPointNearPolyline(this Point p, Point start, IList<Point> points, double allowance)
         {
             Point previous = start;
             for (int i = 0; i < points.Count; i++)

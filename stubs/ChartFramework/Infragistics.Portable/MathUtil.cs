@@ -5,7 +5,6 @@ using System.Globalization;
 
 namespace Infragistics.Portable
 {
-
     public static class MathUtil
     {
         public static double Clamp(double value, double minimum, double maximum)

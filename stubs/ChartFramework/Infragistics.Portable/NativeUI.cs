@@ -6,7 +6,6 @@ using Infragistics.Portable.Components.UI;
 
 namespace Infragistics.Portable
 {
-
     internal static class NativeUI
     {
         private static readonly ConditionalWeakTable<object, Dictionary<UIElementPropertyId, object>> Values = new ConditionalWeakTable<object, Dictionary<UIElementPropertyId, object>>();

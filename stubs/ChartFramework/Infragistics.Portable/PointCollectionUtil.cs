@@ -4,7 +4,6 @@ using System.Collections.Generic;
 
 namespace Infragistics.Portable
 {
-
     internal static class PointCollectionUtil
     {
         public static PointCollection ToPointCollection(this IEnumerable<Point> points)

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 
 namespace Infragistics.Portable
 {
-
     public static class PolygonUtil
     {
         public static bool PolygonContainsPoint(IList<Point> polygon, Point point)

@@ -3,8 +3,10 @@ using System;
 
 namespace Infragistics.Portable
 {
-    public class RectChangedEventArgs : EventArgs
+    public class RectChangedEventArgs : EventArgs, Infragistics.Portable.Runtime.IWidgetInternalObject
     {
+        internal object ExternalObject;
+
         public RectChangedEventArgs(Rect oldRect, Rect newRect)
         {
             this.OldRect = oldRect;
@@ -14,6 +16,11 @@ namespace Infragistics.Portable
         public Rect OldRect { get; private set; }
 
         public Rect NewRect { get; private set; }
+
+        object Infragistics.Portable.Runtime.IWidgetInternalObject.ExternalObject
+        {
+            get { return this.ExternalObject ?? new Infragistics.Win.DataVisualization.RectChangedEventArgs(this); }
+        }
     }
 
     public delegate void RectChangedEventHandler(object sender, RectChangedEventArgs e);

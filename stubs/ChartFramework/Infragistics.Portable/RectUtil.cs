@@ -3,7 +3,6 @@ using System;
 
 namespace Infragistics.Portable
 {
-
     public static class RectUtil
     {
         public static Point GetCenter(Rect rect)

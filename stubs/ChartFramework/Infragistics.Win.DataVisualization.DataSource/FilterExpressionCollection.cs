@@ -1,9 +1,44 @@
 // Stand-in for the chart engine's collection of a chart's data filter expressions, kept in step with the data adapter's.
+using System.Collections.Specialized;
+using System.Linq;
 using Infragistics.Portable.Controls;
 
 namespace Infragistics.Win.DataVisualization.DataSource
 {
     public class FilterExpressionCollection : SyncableObservableCollection<object>
     {
+        // When true, a change made to the sync target by someone else ends the syncing.
+        public bool ShouldDetachOnTargetChange { get; set; }
+
+        public new SyncableObservableCollection<object> SyncTarget
+        {
+            get
+            {
+                return base.SyncTarget;
+            }
+            set
+            {
+                if (base.SyncTarget != null)
+                {
+                    base.SyncTarget.CollectionChanged -= this.SyncTarget_CollectionChanged;
+                }
+                base.SyncTarget = value;
+                if (value != null)
+                {
+                    value.CollectionChanged += this.SyncTarget_CollectionChanged;
+                }
+            }
+        }
+
+        private void SyncTarget_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            SyncableObservableCollection<object> target = base.SyncTarget;
+            if (!this.ShouldDetachOnTargetChange || target == null || target.SequenceEqual(this))
+            {
+                return;
+            }
+            target.CollectionChanged -= this.SyncTarget_CollectionChanged;
+            base.SyncTarget = null;
+        }
     }
 }

@@ -4,7 +4,6 @@ using System.ComponentModel;
 
 namespace Infragistics.Win.DataVisualization.DataSource
 {
-
     internal class SortGroupParser
     {
         public void Parse(string text, Action<string, ListSortDirection, string> onItem)

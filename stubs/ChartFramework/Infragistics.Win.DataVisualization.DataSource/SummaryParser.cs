@@ -3,7 +3,6 @@ using System;
 
 namespace Infragistics.Win.DataVisualization.DataSource
 {
-
     internal class SummaryParser
     {
         public void Parse(string text, Action<string, object, string> onItem)

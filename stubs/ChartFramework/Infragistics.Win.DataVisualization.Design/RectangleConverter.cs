@@ -4,7 +4,6 @@ using System.ComponentModel;
 
 namespace Infragistics.Win.DataVisualization.Design
 {
-
     public class RectangleConverter : ExpandableObjectConverter
     {
     }

@@ -3,7 +3,6 @@ using System;
 
 namespace Infragistics.Win.DataVisualization.Touch
 {
-
     public class PanGestureEventArgs : EventArgs
     {
         public PanGestureEventArgs(System.Drawing.Point location, bool isInertial)

@@ -3,7 +3,6 @@ using System;
 
 namespace Infragistics.Win.DataVisualization.Touch
 {
-
     public class PressAndHoldDragEventArgs : EventArgs
     {
         public PressAndHoldDragEventArgs(System.Drawing.Point location, bool starting)

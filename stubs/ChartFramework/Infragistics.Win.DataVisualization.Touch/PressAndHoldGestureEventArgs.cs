@@ -3,7 +3,6 @@ using System;
 
 namespace Infragistics.Win.DataVisualization.Touch
 {
-
     public class PressAndHoldGestureEventArgs : EventArgs
     {
         public PressAndHoldGestureEventArgs(System.Drawing.Point location, int timeElapsed)

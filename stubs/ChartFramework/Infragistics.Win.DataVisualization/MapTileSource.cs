@@ -4,7 +4,6 @@ using Infragistics.Portable.Runtime;
 
 namespace Infragistics.Win.DataVisualization
 {
-
     public abstract class MapTileSource : IWidgetExternalObject
     {
         internal Infragistics.Controls.Maps.MapTileSource _implementation;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 
 namespace Infragistics.Win.DataVisualization
 {
-
     public class ObjectConverter : TypeConverter
     {
         public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)

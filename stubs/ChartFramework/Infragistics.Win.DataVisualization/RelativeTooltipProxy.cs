@@ -3,7 +3,6 @@ using System;
 
 namespace Infragistics.Win.DataVisualization
 {
-
     internal class RelativeTooltipProxy : Infragistics.Portable.CompositeCustomContent
     {
         public RelativeTooltipProxy(SeriesViewer owner)

@@ -3,7 +3,6 @@ using System;
 
 namespace Infragistics.Win.DataVisualization
 {
-
     internal class RenderingContainer : Infragistics.Portable.CustomRenderingContainer
     {
     }

@@ -3,7 +3,6 @@ using System;
 
 namespace Infragistics.Win.DataVisualization
 {
-
     public abstract class ScatterTriangulationSeries : Series
     {
         internal ScatterTriangulationSeries(Infragistics.Controls.Charts.ScatterTriangulationSeries impl)

@@ -5,7 +5,6 @@ using Infragistics.Portable.Runtime;
 
 namespace Infragistics.Win.DataVisualization
 {
-
     public abstract class Series : IWidgetExternalObject
     {
         internal Infragistics.Controls.Charts.Series _implementation;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 
 namespace Infragistics.Win.DataVisualization
 {
-
     public class Style : INotifyPropertyChanged
     {
         private Brush _fill;

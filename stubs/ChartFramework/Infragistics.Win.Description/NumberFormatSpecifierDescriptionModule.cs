@@ -3,7 +3,6 @@ using System;
 
 namespace Infragistics.Win.Description
 {
-
     public class NumberFormatSpecifierDescriptionModule
     {
         public static void Register(TypeDescriptionContext context)

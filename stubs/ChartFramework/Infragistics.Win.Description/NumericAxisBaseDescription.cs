@@ -3,7 +3,6 @@ using System;
 
 namespace Infragistics.Win.Description
 {
-
     public abstract class NumericAxisBaseDescription : Description
     {
         public override string Type

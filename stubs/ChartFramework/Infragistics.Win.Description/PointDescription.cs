@@ -3,7 +3,6 @@ using System;
 
 namespace Infragistics.Win.Description
 {
-
     public class PointDescription : Description
     {
         public override string Type

@@ -3,7 +3,6 @@ using System;
 
 namespace Infragistics.Win.Description
 {
-
     public abstract class RadialBaseDescription : SeriesDescription
     {
         public override string Type

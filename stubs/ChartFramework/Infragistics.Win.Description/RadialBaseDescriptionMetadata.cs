@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 namespace Infragistics.Win.Description
 {
-
     public class RadialBaseDescriptionMetadata
     {
         private static Dictionary<string, string> _metadata;

@@ -3,7 +3,6 @@ using System;
 
 namespace Infragistics.Win.Description
 {
-
     public class SectionHeaderCellInfoDescription : CellInfoDescription
     {
         public override string Type

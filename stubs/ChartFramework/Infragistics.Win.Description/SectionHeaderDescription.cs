@@ -3,7 +3,6 @@ using System;
 
 namespace Infragistics.Win.Description
 {
-
     public class SectionHeaderDescription : HeaderDescription
     {
         public override string Type

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 
 namespace Infragistics
 {
-
     public class SRProvider
     {
         private static readonly Dictionary<string, string> Strings = new Dictionary<string, string>

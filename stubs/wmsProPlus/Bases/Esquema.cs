@@ -261,6 +261,13 @@ namespace wmsProPlus.Bases
             // Condition of a pallet received at a destination (Bit_Danada: its packs count as damaged), and the one each pallet had.
             Tabla(ds, "Condicion_Tarima", "Id_Num_TipoCondicionTarima", "Id_Num_TipoCondicionTarima:int", "Desc_TipoCondicionTarima", "Bit_Danada:bool");
             Tabla(ds, "Recibo_Destino_Condicion", "Id_Fol_Recibo,Id_Fol_Tarima", "Id_Fol_Recibo:int", "Id_Fol_Tarima:int", "Id_Num_TipoCondicionTarima:int");
+            // The assembly position of each master pallet in assembly.
+            Tabla(ds, "Tarima_Maestra_Posicion", "Id_Fol_TarimaMaestra", "Id_Fol_TarimaMaestra:int", "Num_Posicion:int");
+            // Activities of a distribution task (type 8): packs of a code of the task's pallet to leave for a destination,
+            // the packs confirmed and the picked pallet they went onto.
+            Tabla(ds, "Tarea_Distribucion", "Id_Tarea,Id_Tarea_Detalle",
+                "Id_Tarea:int", "Id_Tarea_Detalle:int", "Id_Num_Destino_Prop:int", "Id_Num_SKU:int", "Cant_Empaque:int", "Cant_Confirmada:int",
+                "Bit_Confirmada:bool", "Id_Fol_TarimaDestino:int");
 
             return ds;
         }

@@ -1,7 +1,6 @@
 using Infragistics.Portable;
 using Infragistics.Portable.Runtime;
 using Infragistics.Portable.Graphics.Shapes;
-using Infragistics.Shared;
 
 namespace Infragistics.Controls.Charts
 {

@@ -76,7 +76,7 @@ namespace Infragistics.Controls.Charts
 				var axisBase = (CategoryAxisBase)axis;
 				// In Mode2 values sit at category centres, so shift by half a category, e.g. size
 				// 40 moves the label 20 px, in the opposite direction when inverted.
-				if (axisBase.CategoryMode == Infragistics.Controls.CategoryMode.Mode2)
+				if (axisBase.CategoryMode == Infragistics.Controls.Charts.CategoryMode.Mode2)
 				{
 					// Move it half of the category size over...
 					Rect winRect = axis.SeriesViewer.ActualWindowRect;

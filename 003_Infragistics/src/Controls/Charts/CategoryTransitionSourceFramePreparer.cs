@@ -66,7 +66,7 @@ namespace Infragistics.Controls.Charts
 
 			CategoryTransitionInMode internalMode = mode;
 
-			if (internalMode == CategoryTransitionInMode.Default)
+			if (internalMode == CategoryTransitionInMode.Auto)
 			{
 				internalMode = defaultMode;
 			}

@@ -6,7 +6,7 @@ using System.ComponentModel;
 using Infragistics.Controls.Charts.DataAdapters;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Graphics
-;using Infragistics.Portable.Data;
+;
 using Infragistics.Controls.Charts.Util;
 namespace Infragistics.Controls.Charts
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using Infragistics.Shared;
 using Infragistics.Controls.Charts;
 using Infragistics.Collections;
 using Infragistics.Controls.Charts.Util;
@@ -219,7 +218,7 @@ namespace Infragistics.Controls.Charts
         /// </summary>
         protected override SeriesHitTestMode GetResolvedHitTestMode()
         {
-            if (this.HitTestMode == SeriesHitTestMode.Default)
+            if (this.HitTestMode == SeriesHitTestMode.Auto)
             {
                 return SeriesHitTestMode.Computational;
             }

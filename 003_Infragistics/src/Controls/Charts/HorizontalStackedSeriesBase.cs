@@ -1,6 +1,5 @@
 using System;
 
-using Infragistics.Shared;
 using Infragistics.Controls.Charts;
 using Infragistics.Controls.Charts.Util;
 using Infragistics.Portable.Components;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Infragistics.Portable;
-using Infragistics.Shared;
 using Infragistics.Portable.Graphics.Shapes;
 using Infragistics.Portable.Runtime;
 

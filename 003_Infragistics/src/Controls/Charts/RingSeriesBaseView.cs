@@ -4,7 +4,6 @@ using Infragistics.Portable;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Graphics;
 using Infragistics.Portable.Graphics.Media;
-using Infragistics.Shared;
 using Infragistics.Portable.Components.Data;
 using Infragistics.Portable.Graphics.Shapes;
 

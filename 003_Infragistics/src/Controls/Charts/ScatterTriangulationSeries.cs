@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Infragistics.Collections;
 using Infragistics.Portable.Components;
-using Infragistics.Portable.Core.Collections;using Infragistics.Portable;
+using Infragistics.Portable;
 using Infragistics.Portable.Runtime;
 
 

@@ -1,7 +1,6 @@
 #if WPF4 || SILVERLIGHT || NETFX_CORE
 using System.Windows;
 #elif !MIGRATION
-using Infragistics.Shared;
 #endif
 
 namespace Infragistics.Controls.Charts

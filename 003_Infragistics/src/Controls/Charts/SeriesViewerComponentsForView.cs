@@ -3,7 +3,6 @@ using System.Windows;
 using AppStyling = Infragistics.Controls.AppStyling.LiveTile.Charts;
 #elif !MIGRATION
 using System.Drawing;
-using Infragistics.Shared;
 #endif
 
 namespace Infragistics.Controls.Charts

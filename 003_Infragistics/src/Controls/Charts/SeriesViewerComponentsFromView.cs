@@ -3,7 +3,6 @@ using Infragistics.Collections;
 #if WPF4 || SILVERLIGHT || NETFX_CORE
 using System.Windows;
 #elif !MIGRATION
-using Infragistics.Shared;
 #endif
 
 namespace Infragistics.Controls.Charts

@@ -103,7 +103,7 @@ namespace Infragistics.Controls.Charts
         public ChartHitTestMode GetResolvedHitTestmode(Infragistics.Controls.SeriesViewer target)
         {
             // An explicit hit test mode on the viewer overrides the one computed from the series.
-            if (target.ContentHitTestMode != ChartHitTestMode.Default)
+            if (target.ContentHitTestMode != ChartHitTestMode.Auto)
                 return target.ContentHitTestMode;
 
             ChartHitTestMode mode = ChartHitTestMode.Computational;

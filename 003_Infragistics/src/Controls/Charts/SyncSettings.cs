@@ -10,7 +10,6 @@ namespace Infragistics.Controls.Charts
     using Infragistics.Portable.Components.UI;
 
     using Infragistics.Portable.Components;
-    using Infragistics.Shared;
     using Infragistics.Portable.Runtime;
 
     #region SyncSettings, SyncSettingsConverter

@@ -1,6 +1,5 @@
 using Infragistics.Collections;
 using Infragistics.Controls.Charts.Util;
-using Infragistics.Shared;
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Runtime;

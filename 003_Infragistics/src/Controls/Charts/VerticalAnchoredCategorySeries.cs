@@ -278,7 +278,7 @@ namespace Infragistics.Controls.Charts
 
         protected override SeriesHitTestMode GetResolvedHitTestMode()
         {
-            if (this.HitTestMode == SeriesHitTestMode.Automatic)
+            if (this.HitTestMode == SeriesHitTestMode.Auto)
             {
                 // Automatic resolves to computational hit testing for this series type.
                 return SeriesHitTestMode.Computational;

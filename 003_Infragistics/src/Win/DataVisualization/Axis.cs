@@ -7,6 +7,7 @@ using System.ComponentModel;
 using System.Windows.Forms.Design;
 using System.Windows.Forms;
 using Infragistics.Win.DataVisualization;
+using Infragistics.Win.DataVisualization.Design;
 using Infragistics.Win.DataVisualization.UltraWinDataChart.Design;
 using Implementation = Infragistics.Controls.Charts;
 using Infragistics.Portable.Runtime;

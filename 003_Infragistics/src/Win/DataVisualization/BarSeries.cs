@@ -6,7 +6,6 @@ using Infragistics.Collections;
 using Infragistics;
 using Infragistics.Controls;
 using Infragistics.Portable;
-using Infragistics.Shared;
 using Infragistics.Portable.Runtime;
 using Infragistics.Win.DataVisualization;
 using System.Resources;

@@ -1,5 +1,4 @@
 using Infragistics.Controls.Charts;
-using Infragistics.Shared;
 using Infragistics.Win.DataVisualization.UltraWinDataChart.Design;
 using System;
 using System.Collections.Generic;

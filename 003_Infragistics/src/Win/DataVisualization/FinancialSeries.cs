@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using Infragistics.Win.DataVisualization.Design;
 using System.Windows.Forms;
 using System.Drawing.Design;
 using Point = System.Drawing.Point;

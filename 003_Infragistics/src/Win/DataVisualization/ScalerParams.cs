@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 
 using Infragistics.Portable.Runtime;
+using Infragistics.Win.DataVisualization.Design;
 namespace Infragistics.Win.DataVisualization
 {
 	/// <summary>

@@ -8,6 +8,7 @@ using Infragistics.Controls;
 using Infragistics.Controls.Toolbar;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Runtime;
+using Infragistics.Win.DataVisualization.Design;
 using Padding = System.Windows.Forms.Padding;
 
 namespace Infragistics.Win.DataVisualization

@@ -1,5 +1,6 @@
 using Infragistics.Controls.Charts;
 using Infragistics.Portable.Components.UI;
+using Infragistics.Win.DataVisualization.Design;
 using Padding = System.Windows.Forms.Padding;
 using System.ComponentModel;
 

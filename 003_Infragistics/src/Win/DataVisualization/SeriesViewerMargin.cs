@@ -1,10 +1,10 @@
 using System;
 using System.ComponentModel;
 using System.Drawing.Design;
+using Infragistics.Win.DataVisualization.Design;
 using Padding = System.Windows.Forms.Padding;
 using Math = System.Math;
 using Rectangle = System.Drawing.Rectangle;
-using RectangleConverter = System.Drawing.RectangleConverter;
 
 namespace Infragistics.Win.DataVisualization
 {

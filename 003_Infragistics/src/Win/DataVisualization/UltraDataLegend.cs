@@ -9,7 +9,6 @@ using Infragistics.Controls.Charts;
 using Infragistics.Portable.Charts;
 using Infragistics.Portable.Charts.VisualData;
 using Infragistics.Portable.Runtime;
-using Infragistics.Shared;
 using Infragistics.Licensing;
 using FontNameConverter = System.Drawing.FontConverter.FontNameConverter;
 

@@ -2,7 +2,6 @@ using Infragistics.Controls.Charts;
 using Infragistics.Controls.Charts.Util;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Runtime;
-using Infragistics.Shared;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -12,7 +12,6 @@ using System.Resources;
 using System.Windows.Forms;
 using Infragistics.Controls.Charts;
 using Infragistics.Controls.Charts.Util;
-using Infragistics.Shared;
 using Infragistics.Licensing;
 
 namespace Infragistics.Win.DataVisualization
@@ -22,7 +21,7 @@ namespace Infragistics.Win.DataVisualization
 	[LicenseProvider(typeof(UltraLicenseProvider))]
 	[UltraLicenseAttribute("UltraDomainChart")]
 
-	public abstract partial class UltraDomainChart : DVBaseControl, Infragistics.Controls.Toolbar.IToolbarTarget, Infragistics.Portable.Runtime.IWidgetExternalObject, Infragistics.Shared.IUltraLicensedComponent
+	public abstract partial class UltraDomainChart : DVBaseControl, Infragistics.Controls.Toolbar.IToolbarTarget, Infragistics.Portable.Runtime.IWidgetExternalObject, Infragistics.Win.DataVisualization.IUltraLicensedComponent
 	{
 		#region Members
 

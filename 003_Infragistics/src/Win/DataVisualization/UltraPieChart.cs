@@ -168,6 +168,8 @@ namespace Infragistics.Win.DataVisualization
 
         #region IUltraLicensedComponent Members
 
+        private UltraLicense license;
+
         UltraLicense IUltraLicensedComponent.License
         {
             get

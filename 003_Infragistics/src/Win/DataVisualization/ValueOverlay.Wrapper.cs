@@ -1,7 +1,7 @@
 using Infragistics.Controls.Charts;
 using Infragistics.Portable.Components.UI;
-using Infragistics.Shared;
 using Infragistics.Win.DataVisualization;
+using Infragistics.Win.DataVisualization.Design;
 using Infragistics.Win.DataVisualization.UltraWinDataChart.Design;
 using System;
 using System.ComponentModel;
