@@ -207,7 +207,7 @@ namespace wmsProPlus
                 DataTable t0 = Nueva("Embarque", "Id_Fol_Emb:int", "CEDIS_Origen", "Fec_IniEmb:DateTime", "Fec_FinEmb:DateTime", "Desc_Ruta", "Id_Cve_Tpta", "Nom_Comercial",
                     "Desc_TptaTipoTpte", "Num_Unidad", "Placas", "Num_Caja", "Nom_Operador");
                 DataTable t1 = Nueva("Guia", "Id_Fol_Emb:int", "Id_Fol_GuiaEmb:int", "Id_Num_Destino:int", "Desc_Destino");
-                DataTable t2 = Nueva("Transferencias", "Id_Fol_GuiaEmb:int", "Id_Num_Destino:int", "Id_Fol_Transf:int", "Id_Num_SKU:int", "Num_CodigoBarra:decimal", "Id_Cve_Parte",
+                DataTable t2 = Nueva("Transferencias", "Id_Fol_GuiaEmb:int", "Id_Num_Destino:int", "Desc_Destino", "Id_Fol_Transf:int", "Id_Num_SKU:int", "Num_CodigoBarra:decimal", "Id_Cve_Parte",
                     "Desc_Codigo", "Cant_Transferida:int", "Capacidad_Empaque:int");
                 DataTable t3 = Nueva("Tarimas", "Id_Fol_Emb:int", "Id_Fol_GuiaEmb:int", "Id_Fol_Tarima:int", "Num_Posicion:int");
                 DataRow emb = ds.Tables["Embarque"].Rows.Find(pId_Fol_Emb);
@@ -231,7 +231,8 @@ namespace wmsProPlus
                     int guia = Entero(tr, "Id_Fol_GuiaEmb");
                     int destino = Entero(tr, "Id_Num_Destino");
                     int cliente = Entero(tr, "Id_Num_Cliente");
-                    t1.Rows.Add(pId_Fol_Emb, guia, destino, cliente > 0 ? Texto(ds.Tables["Cliente"].Rows.Find(cliente), "Nom_Cliente") : DescDestino(ds, destino));
+                    string nombre = cliente > 0 ? Texto(ds.Tables["Cliente"].Rows.Find(cliente), "Nom_Cliente") : DescDestino(ds, destino);
+                    t1.Rows.Add(pId_Fol_Emb, guia, destino, nombre);
                     var suyas = cargadas.Where(t => Entero(t, "Id_Num_Destino") == destino && Entero(t, "Id_Num_Cliente") == cliente).ToList();
                     foreach (DataRow t in suyas)
                         t3.Rows.Add(pId_Fol_Emb, guia, t["Id_Fol_Tarima"], t["Num_Posicion"]);
@@ -239,7 +240,7 @@ namespace wmsProPlus
                     foreach (var g in Filas(ds, "Tarima_Det").Where(d => folios.Contains((int)d["Id_Fol_Tarima"])).GroupBy(d => (int)d["Id_Num_SKU"]).OrderBy(g => g.Key))
                     {
                         DataRow c = ds.Tables["Codigo"].Rows.Find(g.Key);
-                        t2.Rows.Add(guia, destino, tr["Id_Fol_Transferencia"], g.Key, c == null ? 0m : c["Num_CodigoBarra"], Texto(c, "Id_Cve_Parte"), Texto(c, "Desc_Codigo"),
+                        t2.Rows.Add(guia, destino, nombre, tr["Id_Fol_Transferencia"], g.Key, c == null ? 0m : c["Num_CodigoBarra"], Texto(c, "Id_Cve_Parte"), Texto(c, "Desc_Codigo"),
                             g.Sum(d => Entero(d, "Cant_Empaque")), Entero(c, "Cant_Empaque"));
                     }
                 }

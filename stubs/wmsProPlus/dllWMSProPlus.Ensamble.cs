@@ -326,7 +326,7 @@ namespace wmsProPlus
                     return Consultar(ds =>
                     {
                         DataTable dt = Nueva("Componentes", "Id_Num_SKU:int", "Num_CodigoBarra:decimal", "Desc_Codigo", "Bit_SubEnsamble:bool", "Cant_Unidades:int",
-                            "Cant_Asignadas:int", "Disponibles:int", "Quitar");
+                            "Cant_Asignadas:int", "Disponibles:int", "Entrada", "Salida");
                         foreach (DataRow d in Filas(ds, "Codigo_Ensamble_Det").Where(d => Entero(d, "Id_Num_SKUEnsamble") == pId).OrderBy(d => Entero(d, "Id_Num_SKU")))
                         {
                             int sku = Entero(d, "Id_Num_SKU");
@@ -334,7 +334,7 @@ namespace wmsProPlus
                             int asignadas = Filas(ds, "Ensamble_Estacion_Det").Where(r => Entero(r, "Id_Num_SKUEnsamble") == pId && Texto(r, "Tipo") == "E" && Entero(r, "Id_Num_SKU") == sku)
                                 .Sum(r => Entero(r, "Cant_Asignadas"));
                             dt.Rows.Add(sku, c == null ? 0m : c["Num_CodigoBarra"], Texto(c, "Desc_Codigo"), ds.Tables["Codigo_Ensamble"].Rows.Find(sku) != null,
-                                Entero(d, "Cant_Unidades"), asignadas, Entero(d, "Cant_Unidades") - asignadas, "Quitar");
+                                Entero(d, "Cant_Unidades"), asignadas, Entero(d, "Cant_Unidades") - asignadas, "Entrada", "Salida");
                         }
                         return Json(dt);
                     });
@@ -343,6 +343,10 @@ namespace wmsProPlus
                     {
                         string[] columnas = { "No_Estacion:int", "Id_Num_SKU:int", "Num_CodigoBarra:decimal", "Desc_Codigo", "Bit_SubEnsamble:bool", "Cant_Unidades:int",
                             "Cant_Asignadas:int", "Disponibles:int", "Editar" };
+                        // A code not configured yet answers nothing: the screen then starts with one station.
+                        if (!Filas(ds, "Ensamble_Estacion").Any(r => Entero(r, "Id_Num_SKUEnsamble") == pId)
+                            && !Filas(ds, "Ensamble_Estacion_Det").Any(r => Entero(r, "Id_Num_SKUEnsamble") == pId))
+                            return string.Empty;
                         DataTable entradas = Nueva("Entradas", columnas);
                         DataTable salidas = Nueva("Salidas", columnas);
                         foreach (DataRow r in Filas(ds, "Ensamble_Estacion_Det").Where(r => Entero(r, "Id_Num_SKUEnsamble") == pId)

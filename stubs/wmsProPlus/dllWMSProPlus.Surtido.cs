@@ -593,6 +593,13 @@ namespace wmsProPlus
             folio["Fec_Alta"] = DateTime.Now;
             folios.Rows.Add(folio);
             SurCrearLote(ds, folio, elegidos, pConsiderar == 1, zt);
+            if (pClientes)
+            {
+                // The client screen reads the folio from the column Cantidad.
+                DataTable dt = Nueva("Resultado", "Id_Folio_SOS:int", "Cantidad:int", "Mensaje");
+                dt.Rows.Add(folio["Id_Folio_SOS"], folio["Id_Folio_SOS"], "Se generó el folio " + folio["Id_Folio_SOS"] + ".");
+                return Json(dt);
+            }
             return Resultado("Id_Folio_SOS", (int)folio["Id_Folio_SOS"], "Se generó el folio " + folio["Id_Folio_SOS"] + ".");
         }
 

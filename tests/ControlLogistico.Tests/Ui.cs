@@ -49,7 +49,11 @@ namespace ControlLogistico.Tests
                 };
                 responder.Start();
                 listo.Set();
-                Application.Run();
+                // "Salir" ends the program with Application.Exit: the loop starts again for the next test.
+                while (true)
+                {
+                    Application.Run();
+                }
             });
             hilo.SetApartmentState(ApartmentState.STA);
             hilo.IsBackground = true;

@@ -311,7 +311,7 @@ namespace Infragistics.Win.DataVisualization
         void OnPressAndHoldDrag(object sender, PressAndHoldDragEventArgs e)
         {
             var location = Utilities.FromGdiPoint(e.Source.Location);
-            var pinchPosition = GetContainerPosition(location);
+            var pinchPosition = GetContainerPosition(e.Source.Location);
             // The starting notice only marks the beginning; only later moves are reported as drag
             // deltas.
             if (!e.Starting)

@@ -173,6 +173,12 @@ namespace Infragistics.Controls.Charts
             }
         }
 
+        internal const string TrendLineTypePropertyName = "TrendLineType";
+
+        // How far, in items, the visible range is widened on each side when the series looks
+        // for the items in view.
+        internal const double VisibleRangeExtension = 1.0;
+
         private TrendLineType _trendLineType;
 
         public TrendLineType TrendLineType
@@ -185,7 +191,7 @@ namespace Infragistics.Controls.Charts
             {
                 TrendLineType oldValue = this._trendLineType;
                 this._trendLineType = value;
-                this.RaisePropertyChanged("TrendLineType", oldValue, value);
+                this.RaisePropertyChanged(TrendLineTypePropertyName, oldValue, value);
             }
         }
 

@@ -26,6 +26,6 @@ namespace Infragistics.Controls.Charts
             return new Rect(0, 0, 0, 0);
         }
 
-        internal CategoryTrendLineManagerBase TrendLineManager { get; set; }
+        internal ITrendLineManager TrendLineManager { get; set; }
     }
 }

@@ -25,7 +25,8 @@ namespace Infragistics.Controls.Charts
             return context == null ? null : (context.ExternalObject ?? context.CreateExternalObject());
         }
 
-        public Series Series { get; set; }
+        // The series, pie chart, ring or funnel the item belongs to.
+        public object Series { get; set; }
 
         public object Item { get; set; }
 

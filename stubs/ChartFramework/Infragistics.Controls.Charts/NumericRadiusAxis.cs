@@ -15,6 +15,11 @@ namespace Infragistics.Controls.Charts
 {
     internal class NumericRadiusAxis : NumericAxisBase
     {
+        public double GetScaledValue(double unscaledValue)
+        {
+            return this.GetScaledValue(unscaledValue, new ScalerParams(new Rect(0, 0, 1, 1), this.ViewportRect, this.IsInverted));
+        }
+
         public double ActualRadiusExtentScale { get; set; }
 
         public double ActualInnerRadiusExtentScale { get; set; }

@@ -63,7 +63,12 @@ namespace Infragistics.Controls.Charts
 
         public IndexCollection SelectedSlices { get; set; }
 
-        public System.Collections.IList SelectedItems { get; set; }
+        private readonly System.Collections.ObjectModel.ObservableCollection<object> _selectedItems = new System.Collections.ObjectModel.ObservableCollection<object>();
+
+        public System.Collections.ObjectModel.ObservableCollection<object> SelectedItems
+        {
+            get { return this._selectedItems; }
+        }
 
         public void OnSelectedItemsChanging(PieChartSliceSelector arg0, SelectedItemsChangingEventArgs arg1)
         {
@@ -78,7 +83,7 @@ namespace Infragistics.Controls.Charts
 
         public LegendBase Legend { get; set; }
 
-        public Infragistics.Portable.CustomContent GetDiscreteLegendItem(PieSliceDataContext arg0)
+        public Infragistics.Portable.CustomContent GetDiscreteLegendItem(DataContext arg0)
         {
             return default(Infragistics.Portable.CustomContent);
         }
@@ -182,7 +187,7 @@ namespace Infragistics.Controls.Charts
 
         public double OthersCategoryThreshold { get; set; }
 
-        public Infragistics.Win.DataVisualization.CompositeTooltipProxy ToolTip { get; set; }
+        public object ToolTip { get; set; }
 
         public BrushCollection GetDefaultBrushes()
         {

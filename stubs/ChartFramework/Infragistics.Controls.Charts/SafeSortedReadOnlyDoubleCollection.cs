@@ -1,4 +1,4 @@
-// Stand-in for the chart engine's read-only view of a value column in sorted order (through sorted indices), out-of-range reads give NaN.
+// Stand-in for the chart engine's SafeSortedReadOnlyDoubleCollection: read-only view of a value column in sorted order (through sorted indices), out-of-range reads give NaN.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -634,6 +634,8 @@ namespace Infragistics.Controls.Charts
 
         public double AreaFillOpacity { get; set; }
 
+        public double ActualAreaFillOpacity { get; set; }
+
         public double GetSeriesValueTypeFromAxis(ValueLayerValueMode arg0, Axis arg1)
         {
             return default(double);
@@ -675,9 +677,9 @@ namespace Infragistics.Controls.Charts
             return default(double);
         }
 
-        public LegendItemBadgeShape GetActualLegendItemBadgeShape()
+        public ActualLegendItemBadgeShape GetActualLegendItemBadgeShape()
         {
-            return default(LegendItemBadgeShape);
+            return ActualLegendItemBadgeShape.SquareShape;
         }
 
         public Brush ActualLegendItemBadgeBrush { get; set; }

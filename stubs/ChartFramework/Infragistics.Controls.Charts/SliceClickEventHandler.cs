@@ -1,4 +1,4 @@
-// Stand-in for the chart engine's SliceClickEventHandler delegate of the engine's pie and doughnut charts.
+// Stand-in for the chart engine's SliceClickEventHandler: SliceClickEventHandler delegate of the engine's pie and doughnut charts.
 using System;
 
 namespace Infragistics.Controls.Charts

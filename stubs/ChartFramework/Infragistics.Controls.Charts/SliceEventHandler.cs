@@ -1,4 +1,4 @@
-// Stand-in for the chart engine's SliceEventHandler delegate of the engine's pie chart (slice enter, hover, leave).
+// Stand-in for the chart engine's SliceEventHandler: SliceEventHandler delegate of the engine's pie chart (slice enter, hover, leave).
 using System;
 
 namespace Infragistics.Controls.Charts

@@ -1,4 +1,4 @@
-// Stand-in for the chart engine's point collection helpers of the engine: bounds of point lists and conversion to nested point lists.
+// Stand-in for the chart engine's point collection helpers of the engine: bounds of point lists and conversion to point lists.
 using System;
 using System.Collections.Generic;
 using Infragistics.Portable;
@@ -38,11 +38,9 @@ namespace Infragistics.Controls
             return bounds;
         }
 
-        public static List<List<Point>> ToPointList(IEnumerable<Point> points)
+        public static List<Point> ToPointList(IEnumerable<Point> points)
         {
-            List<List<Point>> result = new List<List<Point>>();
-            result.Add(points == null ? new List<Point>() : new List<Point>(points));
-            return result;
+            return points == null ? new List<Point>() : new List<Point>(points);
         }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the chart engine's sweep direction enum of arc segments.
+// Stand-in for the chart engine's SweepDirection: sweep direction enum of arc segments.
 using System;
 
 namespace Infragistics.Portable.Graphics.Media

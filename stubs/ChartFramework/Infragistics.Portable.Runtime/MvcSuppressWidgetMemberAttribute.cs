@@ -1,4 +1,4 @@
-// Stand-in for the chart engine's marker attribute hiding a member from the MVC widget.
+// Stand-in for the chart engine's MvcSuppressWidgetMemberAttribute: marker attribute hiding a member from the MVC widget.
 using System;
 
 namespace Infragistics.Portable.Runtime

@@ -1,4 +1,4 @@
-// Stand-in for the chart engine's namespace names used by the widget attributes.
+// Stand-in for the chart engine's Namespaces: namespace names used by the widget attributes.
 using System;
 
 namespace Infragistics.Portable.Runtime

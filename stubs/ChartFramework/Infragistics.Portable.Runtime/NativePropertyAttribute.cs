@@ -1,4 +1,4 @@
-// Stand-in for the chart engine's marker attribute for a property mapped to a native one.
+// Stand-in for the chart engine's NativePropertyAttribute: marker attribute for a property mapped to a native one.
 using System;
 
 namespace Infragistics.Portable.Runtime

@@ -1,4 +1,4 @@
-// Stand-in for the chart engine's marker attribute for a member that never holds null.
+// Stand-in for the chart engine's NonNullableMemberAttribute: marker attribute for a member that never holds null.
 using System;
 
 namespace Infragistics.Portable.Runtime

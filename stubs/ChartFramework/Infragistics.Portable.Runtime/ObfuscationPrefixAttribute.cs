@@ -1,4 +1,4 @@
-// Stand-in for the chart engine's attribute giving a type's obfuscation prefix.
+// Stand-in for the chart engine's ObfuscationPrefixAttribute: attribute giving a type's obfuscation prefix.
 using System;
 
 namespace Infragistics.Portable.Runtime

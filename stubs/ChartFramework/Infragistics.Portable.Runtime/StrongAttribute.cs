@@ -1,4 +1,4 @@
-// Stand-in for the chart engine's marker attribute for a strongly held reference.
+// Stand-in for the chart engine's StrongAttribute: marker attribute for a strongly held reference.
 using System;
 
 namespace Infragistics.Portable.Runtime

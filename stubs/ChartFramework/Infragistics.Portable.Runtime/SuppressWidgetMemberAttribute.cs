@@ -1,4 +1,4 @@
-// Stand-in for the chart engine's marker attribute hiding a member from the widget.
+// Stand-in for the chart engine's SuppressWidgetMemberAttribute: marker attribute hiding a member from the widget.
 using System;
 
 namespace Infragistics.Portable.Runtime

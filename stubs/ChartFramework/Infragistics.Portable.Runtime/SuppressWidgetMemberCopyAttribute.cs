@@ -1,4 +1,4 @@
-// Stand-in for the chart engine's marker attribute keeping a member out of widget copies.
+// Stand-in for the chart engine's SuppressWidgetMemberCopyAttribute: marker attribute keeping a member out of widget copies.
 using System;
 
 namespace Infragistics.Portable.Runtime

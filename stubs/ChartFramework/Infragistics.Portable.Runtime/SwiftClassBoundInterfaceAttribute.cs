@@ -1,4 +1,4 @@
-// Stand-in for the chart engine's marker attribute for an interface bound to classes on the Swift side.
+// Stand-in for the chart engine's SwiftClassBoundInterfaceAttribute: marker attribute for an interface bound to classes on the Swift side.
 using System;
 
 namespace Infragistics.Portable.Runtime

@@ -1,4 +1,4 @@
-// Stand-in for the chart engine's attribute giving a member's Swift client name.
+// Stand-in for the chart engine's SwiftClientNameAttribute: attribute giving a member's Swift client name.
 using System;
 
 namespace Infragistics.Portable.Runtime

@@ -1,4 +1,4 @@
-// Stand-in for the chart engine's marker attribute for a parameter the Swift side may change.
+// Stand-in for the chart engine's SwiftMutableParameterAttribute: marker attribute for a parameter the Swift side may change.
 using System;
 
 namespace Infragistics.Portable.Runtime

@@ -1,4 +1,4 @@
-// Stand-in for the chart engine's marker attribute hiding a member from the Swift widget.
+// Stand-in for the chart engine's SwiftSuppressWidgetMemberAttribute: marker attribute hiding a member from the Swift widget.
 using System;
 
 namespace Infragistics.Portable.Runtime

@@ -1,4 +1,4 @@
-// Stand-in for the chart engine's marker attribute for a type exposed as a Swift widget.
+// Stand-in for the chart engine's SwiftWidgetAttribute: marker attribute for a type exposed as a Swift widget.
 using System;
 
 namespace Infragistics.Portable.Runtime

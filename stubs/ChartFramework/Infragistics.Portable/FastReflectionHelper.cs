@@ -31,6 +31,11 @@ namespace Infragistics.Portable
             get { return string.IsNullOrEmpty(this._propertyName); }
         }
 
+        public object GetPropertyValue(System.Type type, object item)
+        {
+            return this.GetPropertyValue(item);
+        }
+
         public object GetPropertyValue(object item)
         {
             if (item == null || string.IsNullOrEmpty(this._propertyName))

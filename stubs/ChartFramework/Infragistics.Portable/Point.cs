@@ -1,4 +1,4 @@
-// Stand-in for the chart engine's 2-D point (a reference type with double X, Y) used by the chart geometry.
+// Stand-in for the chart engine's Point: 2-D point (a reference type with double X, Y) used by the chart geometry.
 using System;
 using System.Globalization;
 

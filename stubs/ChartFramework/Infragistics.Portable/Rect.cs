@@ -1,4 +1,4 @@
-// Stand-in for the chart engine's rectangle (a reference type with double X, Y, Width, Height) with the usual geometry helpers.
+// Stand-in for the chart engine's Rect: rectangle (a reference type with double X, Y, Width, Height) with the usual geometry helpers.
 using System;
 using System.Globalization;
 

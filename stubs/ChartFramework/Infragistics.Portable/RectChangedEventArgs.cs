@@ -1,4 +1,4 @@
-// Stand-in for the chart engine's event data for a rectangle change (old and new Rect).
+// Stand-in for the chart engine's RectChangedEventArgs: event data for a rectangle change (old and new Rect).
 using System;
 
 namespace Infragistics.Portable

@@ -1,4 +1,4 @@
-// Stand-in for the chart engine's 2-D size struct (double Width, Height) used by the chart layout.
+// Stand-in for the chart engine's Size: 2-D size struct (double Width, Height) used by the chart layout.
 using System;
 using System.Globalization;
 

@@ -1,4 +1,4 @@
-// Stand-in for the chart engine's data series adapter rule that turns a flat list of items into category series.
+// Stand-in for the chart engine's SimpleCategorySeriesRule: data series adapter rule that turns a flat list of items into category series.
 using System;
 
 namespace Infragistics.Win.DataVisualization.DataAdapters

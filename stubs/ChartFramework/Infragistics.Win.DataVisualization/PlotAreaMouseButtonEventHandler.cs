@@ -1,4 +1,4 @@
-// Stand-in for the chart engine's PlotAreaMouseButtonEventHandler delegate of the chart wrappers (plot area clicks and button presses).
+// Stand-in for the chart engine's PlotAreaMouseButtonEventHandler: PlotAreaMouseButtonEventHandler delegate of the chart wrappers (plot area clicks and button presses).
 using System;
 
 namespace Infragistics.Win.DataVisualization

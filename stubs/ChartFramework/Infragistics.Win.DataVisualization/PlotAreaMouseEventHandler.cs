@@ -1,4 +1,4 @@
-// Stand-in for the chart engine's PlotAreaMouseEventHandler delegate of the chart wrappers (plot area mouse enter, leave, over).
+// Stand-in for the chart engine's PlotAreaMouseEventHandler: PlotAreaMouseEventHandler delegate of the chart wrappers (plot area mouse enter, leave, over).
 using System;
 
 namespace Infragistics.Win.DataVisualization

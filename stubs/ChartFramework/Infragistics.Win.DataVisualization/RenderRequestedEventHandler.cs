@@ -1,4 +1,4 @@
-// Stand-in for the chart engine's RenderRequestedEventHandler delegate of the chart wrappers (axis render requests).
+// Stand-in for the chart engine's RenderRequestedEventHandler: RenderRequestedEventHandler delegate of the chart wrappers (axis render requests).
 using System;
 
 namespace Infragistics.Win.DataVisualization

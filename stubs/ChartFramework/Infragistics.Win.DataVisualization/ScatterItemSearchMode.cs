@@ -1,4 +1,4 @@
-// Stand-in for the chart engine's public mirror of the engine ScatterItemSearchMode enum (same values).
+// Stand-in for the chart engine's ScatterItemSearchMode: public mirror of the engine ScatterItemSearchMode enum (same values).
 using System;
 
 namespace Infragistics.Win.DataVisualization

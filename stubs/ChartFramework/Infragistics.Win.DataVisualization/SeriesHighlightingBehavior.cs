@@ -1,4 +1,4 @@
-// Stand-in for the chart engine's public mirror of the engine SeriesHighlightingBehavior enum (same values).
+// Stand-in for the chart engine's SeriesHighlightingBehavior: public mirror of the engine SeriesHighlightingBehavior enum (same values).
 using System;
 
 namespace Infragistics.Win.DataVisualization

@@ -1,4 +1,4 @@
-// Stand-in for the chart engine's public mirror of the engine SeriesHighlightingMode enum (same values).
+// Stand-in for the chart engine's SeriesHighlightingMode: public mirror of the engine SeriesHighlightingMode enum (same values).
 using System;
 
 namespace Infragistics.Win.DataVisualization

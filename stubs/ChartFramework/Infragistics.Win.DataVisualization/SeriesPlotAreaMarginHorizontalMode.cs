@@ -1,4 +1,4 @@
-// Stand-in for the chart engine's public mirror of the engine SeriesPlotAreaMarginHorizontalMode enum (same values).
+// Stand-in for the chart engine's SeriesPlotAreaMarginHorizontalMode: public mirror of the engine SeriesPlotAreaMarginHorizontalMode enum (same values).
 using System;
 
 namespace Infragistics.Win.DataVisualization

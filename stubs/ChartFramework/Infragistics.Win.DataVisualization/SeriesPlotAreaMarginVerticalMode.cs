@@ -1,4 +1,4 @@
-// Stand-in for the chart engine's public mirror of the engine SeriesPlotAreaMarginVerticalMode enum (same values).
+// Stand-in for the chart engine's SeriesPlotAreaMarginVerticalMode: public mirror of the engine SeriesPlotAreaMarginVerticalMode enum (same values).
 using System;
 
 namespace Infragistics.Win.DataVisualization

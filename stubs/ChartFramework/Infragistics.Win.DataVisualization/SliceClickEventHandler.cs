@@ -1,4 +1,4 @@
-// Stand-in for the chart engine's SliceClickEventHandler delegate of the pie chart wrapper.
+// Stand-in for the chart engine's SliceClickEventHandler: SliceClickEventHandler delegate of the pie chart wrapper.
 using System;
 
 namespace Infragistics.Win.DataVisualization

@@ -1,4 +1,4 @@
-// Stand-in for the chart engine's SliceEventHandler delegate of the pie chart wrapper (slice enter, hover, leave).
+// Stand-in for the chart engine's SliceEventHandler: SliceEventHandler delegate of the pie chart wrapper (slice enter, hover, leave).
 using System;
 
 namespace Infragistics.Win.DataVisualization

@@ -1,4 +1,4 @@
-// Stand-in for the chart engine's SliceSelectionMode enum, public mirror of the engine one (same values).
+// Stand-in for the chart engine's SliceSelectionMode: SliceSelectionMode enum, public mirror of the engine one (same values).
 using System;
 
 namespace Infragistics.Win.DataVisualization

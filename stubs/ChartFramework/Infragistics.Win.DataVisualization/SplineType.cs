@@ -1,4 +1,4 @@
-// Stand-in for the chart engine's SplineType enum, public mirror of the engine one (same values).
+// Stand-in for the chart engine's SplineType: SplineType enum, public mirror of the engine one (same values).
 using System;
 
 namespace Infragistics.Win.DataVisualization

@@ -1,4 +1,4 @@
-// Stand-in for the chart engine's StackedSeriesCreatedEventHandler delegate of the stacked series wrapper.
+// Stand-in for the chart engine's StackedSeriesCreatedEventHandler: StackedSeriesCreatedEventHandler delegate of the stacked series wrapper.
 using System;
 
 namespace Infragistics.Win.DataVisualization

@@ -61,6 +61,11 @@ namespace Infragistics.Win.DataVisualization
             return result;
         }
 
+        internal Infragistics.Portable.Components.UI.Style ToStyle()
+        {
+            return ToStyle(this);
+        }
+
         internal static Style FromStyle(Infragistics.Portable.Components.UI.Style style)
         {
             if (style == null)

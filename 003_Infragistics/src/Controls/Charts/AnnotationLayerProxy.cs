@@ -164,7 +164,7 @@ namespace Infragistics.Controls.Charts
 		/// </summary>
 		public void SetGreedyCollisionMode(Series series, bool value)
 		{
-			(series as CalloutLayer).CalloutCollisionMode = value ? Controls.CalloutCollisionMode.Greedy : Controls.CalloutCollisionMode.None;
+			(series as CalloutLayer).CalloutCollisionMode = value ? CalloutCollisionMode.Greedy : CalloutCollisionMode.Auto;
 		}
 
 		/// <summary>
@@ -172,7 +172,7 @@ namespace Infragistics.Controls.Charts
 		/// </summary>
 		public void SetUseDedicatedLanes(Series series, bool value)
 		{
-			(series as CalloutLayer).AutoCalloutVisibilityMode = value ? AutoCalloutVisibilityMode.UseDedicatedLanes : Controls.AutoCalloutVisibilityMode.None;
+			(series as CalloutLayer).AutoCalloutVisibilityMode = value ? AutoCalloutVisibilityMode.DedicatedLanes : AutoCalloutVisibilityMode.Auto;
 		}
 
 		/// <summary>

@@ -2276,7 +2276,7 @@ namespace Infragistics.Controls.Charts
             // for category X offset, we only need Category axis types,
             // because otherwise there's no point in getting any kind of category offset.
             if (xAxis.IsCategory &&
-                (((CategoryAxisBase)xAxis).CategoryMode != CategoryMode.DateTime))
+                (((CategoryAxisBase)xAxis).CategoryMode != CategoryMode.Mode0))
             {
                 if (series.IsFinancial)
                 {
@@ -2290,7 +2290,7 @@ namespace Infragistics.Controls.Charts
 
 
             if (yAxis.IsCategory &&
-                (((CategoryAxisBase)yAxis).CategoryMode != CategoryMode.DateTime) &&
+                (((CategoryAxisBase)yAxis).CategoryMode != CategoryMode.Mode0) &&
                 series.IsCategory)
             {
                 finanOffsetY = ((IHasCategoryAxis)series).GetOffsetValue();

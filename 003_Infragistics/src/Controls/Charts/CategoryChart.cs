@@ -2164,7 +2164,7 @@ namespace Infragistics.Controls.Charts
         protected override IEnumerable ResolveMockData()
         {
             if (this._mockData == null)
-                this._mockData = Itemized.CategoryChartMockDataGenerator.Generate();
+                this._mockData = CategoryChartMockDataGenerator.Generate();
             return this._mockData;
         }
 

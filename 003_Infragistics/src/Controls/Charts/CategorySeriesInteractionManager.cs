@@ -47,7 +47,7 @@ namespace Infragistics.Controls.Charts
                 // Outside Ordinal mode categories are centred in their slots, so half a slot is
                 // removed to make whole numbers fall on item centres. Example: value 3.5 becomes
                 // 3.0.
-                if (axis.CategoryMode != CategoryMode.Ordinal)
+                if (axis.CategoryMode != CategoryMode.Mode0)
                 {
                     value -= 0.5;
                 }

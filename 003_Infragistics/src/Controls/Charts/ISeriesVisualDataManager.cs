@@ -29,13 +29,13 @@ namespace Infragistics.Controls.Charts
 		object ExportStackedVisualData(Series series, Rect viewport);
 		object CreateFragmentVisualData(Series series, Rect viewport, string name1, string name2);
 		void AddSubSeriesVisualData(object svd, object fragmentVisualData);
-		void ExportRectangleData(object svd, Rectangle rectangle, string name, string[] tags);
+		void ExportRectangleData(object svd, Rectangle rectangle, string name, params string[] tags);
 
 		void ExportMarkerVisualDataFromMarker(Series series, object svd, ContentControl m);
 
-		void ExportPathData(object svd, Path path, string name, string[] tags);
-		void ExportPolylineData(object svd, Polyline polyline, string name, string[] tags);
-		void ExportPolygonData(object svd, Polygon polygon, string name, string[] tags);
+		void ExportPathData(object svd, Path path, string name, params string[] tags);
+		void ExportPolylineData(object svd, Polyline polyline, string name, params string[] tags);
+		void ExportPolygonData(object svd, Polygon polygon, string name, params string[] tags);
 		void ExportSeriesPixelsData(object svd, Int32[] pixels, int imageWidth, int imageHeight);
 		void AddPointerTooltipData(object svd, object vd, double offsetX, double offsetY, List<string> categoryNames);
 
@@ -45,6 +45,6 @@ namespace Infragistics.Controls.Charts
 
 		void ExportCalloutData(double left, double top, double marginLeft, double marginTop, object svd, 
 			Rectangle calloutBackgrond, TextBlock calloutText, FontInfo font, Line calloutLeaderLine, 
-			string name, string[] tags);
+			string name, params string[] tags);
 	}
 }

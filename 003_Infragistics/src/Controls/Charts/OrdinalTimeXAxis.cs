@@ -808,7 +808,7 @@ namespace Infragistics.Controls.Charts
 
 			// ValueIntersection rounds to the nearest item, otherwise the value is floored to the
 			// item slot containing it.
-			if (this.CategoryMode == CategoryMode.ValueIntersection)
+			if (this.CategoryMode == CategoryMode.Mode0)
 			{
 				index = (int)Math.Round(value);
 			}
@@ -880,7 +880,7 @@ namespace Infragistics.Controls.Charts
 		{
 			// Outside ValueIntersection, major lines are shifted half an item so they fall in item
 			// centres.
-			double offsetFromCategoryMode = this.CategoryMode == CategoryMode.ValueIntersection ? 0.0d : 0.5d;
+			double offsetFromCategoryMode = this.CategoryMode == CategoryMode.Mode0 ? 0.0d : 0.5d;
 			return base.GetMajorValue(unscaledValue + offsetFromCategoryMode, xParams);
 		}
 
@@ -986,7 +986,7 @@ namespace Infragistics.Controls.Charts
 			int newMax;
 			// ValueIntersection ends at the last index; other modes extend one slot further so the
 			// last item gets a full slot.
-			if (this.CategoryMode == CategoryMode.ValueIntersection)
+			if (this.CategoryMode == CategoryMode.Mode0)
 				newMax = this.FastItemsSource.Count - 1;
 			else
 				newMax = this.FastItemsSource.Count;

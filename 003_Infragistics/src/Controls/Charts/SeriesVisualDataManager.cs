@@ -239,7 +239,7 @@ namespace Infragistics.Controls.Charts
             dvd.MarkerShapes.Add(mvd);
         }
 
-        public void ExportPathData(object svd, Path path, string name, string[] tags)
+        public void ExportPathData(object svd, Path path, string name, params string[] tags)
         {
             SeriesVisualData seriesVisualData = (SeriesVisualData)svd;
             // A null tags array adds no tags; entries are added in array order.
@@ -255,7 +255,7 @@ namespace Infragistics.Controls.Charts
             seriesVisualData.Shapes.Add(p);
         }
 
-        public void ExportPolygonData(object svd, Polygon polygon, string name, string[] tags)
+        public void ExportPolygonData(object svd, Polygon polygon, string name, params string[] tags)
         {
             SeriesVisualData seriesVisualData = (SeriesVisualData)svd;
             PolygonVisualData p = new PolygonVisualData(name, polygon);
@@ -269,7 +269,7 @@ namespace Infragistics.Controls.Charts
             seriesVisualData.Shapes.Add(p);
         }
 
-        public void ExportPolylineData(object svd, Polyline polyline, string name, string[] tags)
+        public void ExportPolylineData(object svd, Polyline polyline, string name, params string[] tags)
         {
             SeriesVisualData seriesVisualData = (SeriesVisualData)svd;
             PolyLineVisualData p = new PolyLineVisualData(name, polyline);
@@ -283,7 +283,7 @@ namespace Infragistics.Controls.Charts
             seriesVisualData.Shapes.Add(p);
         }
 
-        public void ExportRectangleData(object svd, Infragistics.Portable.Graphics.Shapes.Rectangle rectangle, string name, string[] tags)
+        public void ExportRectangleData(object svd, Infragistics.Portable.Graphics.Shapes.Rectangle rectangle, string name, params string[] tags)
         {
             SeriesVisualData seriesVisualData = (SeriesVisualData)svd;
             RectangleVisualData p = new RectangleVisualData(name, rectangle);
@@ -401,7 +401,7 @@ namespace Infragistics.Controls.Charts
         #region Callout Annotations
 
         public void ExportCalloutData(double left, double top, double marginLeft, double marginTop, object svd,
-                                      Infragistics.Portable.Graphics.Shapes.Rectangle calloutBackgrond, TextBlock calloutText, FontInfo font, Infragistics.Portable.Graphics.Shapes.Line calloutLeaderLine, string name, string[] tags)
+                                      Infragistics.Portable.Graphics.Shapes.Rectangle calloutBackgrond, TextBlock calloutText, FontInfo font, Infragistics.Portable.Graphics.Shapes.Line calloutLeaderLine, string name, params string[] tags)
         {
             // Each call appends one callout to the series' CalloutShapes, and svd must be a
             // SeriesVisualData.

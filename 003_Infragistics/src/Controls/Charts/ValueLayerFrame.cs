@@ -41,8 +41,8 @@ namespace Infragistics.Controls.Charts
 
 			// Line sizes and brushes are blended by p between the two frames; the brushes are
 			// blended in RGB.
-			Frame.Interpolate<double>(LineHeights, p, minCast.LineHeights, maxCast.LineHeights);
-			Frame.Interpolate<double>(LineWidths, p, minCast.LineWidths, maxCast.LineWidths);
+			Frame.Interpolate(LineHeights, p, minCast.LineHeights, maxCast.LineHeights);
+			Frame.Interpolate(LineWidths, p, minCast.LineWidths, maxCast.LineWidths);
 
 			FrameExtended.Interpolate(this.HorizontalLineBrushes, p, minCast.HorizontalLineBrushes, maxCast.HorizontalLineBrushes, InterpolationMode.RGB);
 			FrameExtended.Interpolate(this.VerticalLineBrushes, p, minCast.VerticalLineBrushes, maxCast.VerticalLineBrushes, InterpolationMode.RGB);

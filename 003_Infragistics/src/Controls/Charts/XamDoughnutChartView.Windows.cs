@@ -312,7 +312,7 @@ namespace Infragistics.Controls.Charts
                           var labelVisualData = new DoughnutChartLabelVisualData
                           {
                              LabelSize = SizeData.FromSize(RectUtil.Size(label.Bounds)),
-                             LabelValue = label.Label.Text,
+                             LabelValue = ((TextBlock)label.Label).Text,
                           };
                           
                           // A label gets a position only when both canvas coordinates are numbers;

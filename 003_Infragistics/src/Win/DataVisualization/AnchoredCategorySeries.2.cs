@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using Infragistics.Controls.Charts;
 
 namespace Infragistics.Win.DataVisualization
 {
@@ -260,7 +261,7 @@ namespace Infragistics.Win.DataVisualization
 		/// <include file='../../docs/Series/AnchoredCategorySeries.xml' path='/AnchoredCategorySeries/TrendLineType/*'/>
 		[LocalizedCategory( "LC_Behavior" )]
 		[LocalizedDescription( "LD_AnchoredCategorySeries_P_TrendLineType" )]
-		public Infragistics.Win.DataVisualization.TrendLineType TrendLineType
+		public Infragistics.Controls.Charts.TrendLineType TrendLineType
 		{
 			get
 			{

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using Infragistics.Controls.Charts;
 
 namespace Infragistics.Win.DataVisualization
 {
@@ -176,7 +177,7 @@ namespace Infragistics.Win.DataVisualization
 		/// <include file='../../docs/Series/AnchoredRadialSeries.xml' path='/AnchoredRadialSeries/TrendLineType/*'/>
 		[LocalizedCategory( "LC_Behavior" )]
 		[LocalizedDescription( "LD_AnchoredRadialSeries_P_TrendLineType" )]
-		public Infragistics.Win.DataVisualization.TrendLineType TrendLineType
+		public Infragistics.Controls.Charts.TrendLineType TrendLineType
 		{
 			get
 			{

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using Infragistics.Controls.Charts;
 
 namespace Infragistics.Win.DataVisualization
 {
@@ -29,7 +30,7 @@ namespace Infragistics.Win.DataVisualization
 		/// </summary>
 		[LocalizedCategory( "LC_Behavior" )]
 		[LocalizedDescription( "LD_AreaSeries_P_UnknownValuePlotting" )]
-		public Infragistics.Win.DataVisualization.UnknownValuePlotting	UnknownValuePlotting
+		public Infragistics.Controls.Charts.UnknownValuePlotting	UnknownValuePlotting
 		{
 			get
 			{

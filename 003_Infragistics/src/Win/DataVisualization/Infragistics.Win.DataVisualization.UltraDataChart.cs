@@ -1,3 +1,4 @@
+using Infragistics.Controls.Charts;
 namespace Infragistics.Win.DataVisualization
 {
 

@@ -1,5 +1,6 @@
 using Infragistics.Collections;
 using System.ComponentModel;
+using Infragistics.Controls.Charts;
 namespace Infragistics.Win.DataVisualization
 {
     /// <summary>

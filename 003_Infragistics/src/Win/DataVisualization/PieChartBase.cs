@@ -2503,7 +2503,7 @@ namespace Infragistics.Win.DataVisualization
         {
             // The point is in control coordinates and is converted before the implementation
             // hit-tests it.
-            this.Implementation.SimulateLeftClick(point.ConvertPoint());
+            this.Implementation.SimulateLeftClick(DVAPIConverters.ConvertPoint(point));
         }
 
         /// 

@@ -2,6 +2,7 @@ using Infragistics.Portable.Graphics.Media;
 using System;
 using System.ComponentModel;
 using System.Drawing.Design;
+using Infragistics.Controls.Charts;
 
 namespace Infragistics.Win.DataVisualization
 {

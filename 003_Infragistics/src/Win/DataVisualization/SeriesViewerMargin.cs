@@ -131,8 +131,8 @@ namespace Infragistics.Win.DataVisualization
         {
             // Values are converted to and from the portable rectangle on each access; there is no
             // local cache.
-            get { return Rectangle.FromPortableRect(this._implementation.WindowRect); }
-            set { this._implementation.WindowRect = value.ToPortableRect(); }
+            get { return DVAPIConverters.ConvertRect(this._implementation.WindowRect); }
+            set { this._implementation.WindowRect = DVAPIConverters.ConvertRect(value); }
         }
 
         protected bool ShouldSerializeWindowRect()
@@ -144,7 +144,7 @@ namespace Infragistics.Win.DataVisualization
         public void ResetWindowRect()
         {
             // DefaultWindowRect is (0, 0, 1, 1), that is, the full range on both axes.
-            this.WindowRect = (Rectangle)this.DefaultWindowRect;
+            this.WindowRect = Rectangle.Truncate(this.DefaultWindowRect);
         }
 
         /// <summary>

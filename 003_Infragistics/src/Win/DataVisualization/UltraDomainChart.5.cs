@@ -34,6 +34,7 @@ using ICommandAvailabilityListener = Infragistics.Controls.Toolbar.ICommandAvail
 using ICommandStateChangedListener = Infragistics.Controls.Toolbar.ICommandStateChangedListener;
 using ToolCommand = Infragistics.Controls.Toolbar.ToolCommand;
 using ToolActionInfo = Infragistics.Controls.Toolbar.ToolActionInfo;
+using Infragistics.Controls.Charts;
 
 namespace Infragistics.Win.DataVisualization
 {
@@ -135,7 +136,7 @@ namespace Infragistics.Win.DataVisualization
 		/// Both sides are cast to uint so the test compares the raw enum values. None is the
 		/// default.
 		/// </summary>
-		protected bool ShouldSerializeTrendLineType() { return (uint)this.TrendLineType != (uint)Infragistics.Win.DataVisualization.TrendLineType.None; }
+		protected bool ShouldSerializeTrendLineType() { return (uint)this.TrendLineType != (uint)Infragistics.Controls.Charts.TrendLineType.None; }
 		[EditorBrowsable(EditorBrowsableState.Advanced)]
 		public void ResetTrendLineType() { this.TrendLineType = TrendLineType.None; }
 		public UnknownValuePlotting UnknownValuePlotting

@@ -1,0 +1,347 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Control_Logistico;
+using Control_Logistico.Administracion;
+using Control_Logistico.Almacen;
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using Newtonsoft.Json;
+using Xunit;
+
+namespace ControlLogistico.Tests
+{
+    /// <summary>
+    /// The Almacén and Administración screens, used as the program joins them: signed in, opened
+    /// from the menu row's type name, their controls filled and their buttons clicked.
+    /// </summary>
+    public class AlmacenTests
+    {
+        static void Entrar()
+        {
+            frm_Acceso acceso = new frm_Acceso();
+            acceso.Show();
+            Ui.Campo<UltraCombo>(acceso, "cbAmbiente").Value = "Local";
+            Ui.Campo<UltraTextEditor>(acceso, "txtUsuario").Text = "admin";
+            Ui.Campo<UltraTextEditor>(acceso, "txtClave").Text = "admin";
+            Ui.Clic(Ui.Campo<UltraButton>(acceso, "bAceptar"));
+            acceso.Close();
+            Ui.Mensajes.RemoveAll(m => m.Contains("frm_Menu"));
+        }
+
+        static object Global(string nombre)
+        {
+            return typeof(frm_Acceso).Assembly.GetType("Control_Logistico.Globales").GetField(nombre).GetValue(null);
+        }
+
+        /// <summary>Signs in as admin and opens the screen of the admin's menu row for it, as the menu does.</summary>
+        static Form Abrir(string forma)
+        {
+            Entrar();
+            string menu = Backend().ConsultaMenuAplicacion_pUP_v2((int)Global("id_usuario"), (int)Global("Id_Ambiente"), (string)Global("Usuario"),
+                (string)Global("Clave"), (int)Global("Aplicacion"), (string)Global("Equipo"), (int)Global("Sesion"), "frm_Menu");
+            string tipo = JsonConvert.DeserializeObject<DataSet>(menu).Tables[1].Rows.Cast<DataRow>()
+                .Select(r => r["Forma_Base"].ToString()).Single(f => f.EndsWith("." + forma));
+            Form form = (Form)Activator.CreateInstance(typeof(frm_Acceso).Assembly.GetType(tipo, true), true);
+            form.Show();
+            return form;
+        }
+
+        static wmsProPlus.dllWMSProPlus Backend()
+        {
+            return new wmsProPlus.dllWMSProPlus((string)Global("Configuracion"));
+        }
+
+        /// <summary>Runs the action on the dialog of type T as soon as the screen shows it.</summary>
+        static void Cuando<T>(Action<T> accion) where T : Form
+        {
+            Timer espera = new Timer { Interval = 20 };
+            espera.Tick += (s, e) =>
+            {
+                T dialogo = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialogo == null) return;
+                espera.Dispose();
+                accion(dialogo);
+            };
+            espera.Start();
+        }
+
+        /// <summary>The messages the screens showed, without the confirmations they asked ("Desea...?").</summary>
+        static List<string> Avisos()
+        {
+            return Ui.Mensajes.Where(m => !m.StartsWith("Desea")).ToList();
+        }
+
+        static void Texto(Form form, string campo, string valor)
+        {
+            Ui.Campo<Control>(form, campo).Text = valor;
+        }
+
+        static void Clic(Form form, string boton)
+        {
+            Ui.Clic(Ui.Campo<Control>(form, boton));
+        }
+
+        /// <summary>Picks the combo's row whose column holds the text, as the user does.</summary>
+        static void Elegir(Form form, string combo, string columna, string texto)
+        {
+            UltraCombo cb = Ui.Campo<UltraCombo>(form, combo);
+            DataRow fila = ((DataTable)cb.DataSource).Rows.Cast<DataRow>().First(r => r[columna].ToString() == texto);
+            cb.Value = fila[cb.ValueMember];
+        }
+
+        static void Doble(UltraGrid grid, UltraGridCell celda)
+        {
+            typeof(UltraGrid).GetMethod("RaiseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { celda, celda.Row });
+        }
+
+        static void Boton(UltraGrid grid, UltraGridRow fila, string boton)
+        {
+            grid.ActiveRow = fila;
+            typeof(UltraGrid).GetMethod("RaiseClickCellButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { fila.Cells[boton] });
+        }
+
+        static List<string> Columna(UltraGrid grid, string columna)
+        {
+            return grid.Rows.Select(r => r.Cells[columna].Value.ToString()).ToList();
+        }
+
+        [Fact]
+        public void Zona_pasillo_y_lado_con_sus_localidades_que_se_imprimen()
+        {
+            List<string> zonas = null, niveles = null, etiquetas = null;
+            string vista = null;
+            Ui.Nuevo(() =>
+            {
+                Form zona = Abrir("frm_Almacen_Zona");
+                Cuando<frm_Almacen_Zona_Det>(d =>
+                {
+                    Texto(d, "txtDescZona", "Zona de Calidad Norte");
+                    Texto(d, "txtAbrevZona", "ZCN");
+                    Ui.Campo<UltraOptionSet>(d, "uosTipoZona").CheckedIndex = 2;
+                    Clic(d, "bGrabar");
+                });
+                Clic(zona, "bAdd");
+                zonas = Columna(Ui.Campo<UltraGrid>(zona, "gCatalogo"), "Abrev_ZonaProd");
+                zona.Close();
+
+                // The aisle and side dialogs, opened on warehouse 1 as the layout screen would.
+                frm_Almacen_Pasillo_Det pasillo = new frm_Almacen_Pasillo_Det(1, 0, "", "");
+                pasillo.Show();
+                Texto(pasillo, "txtCvePasillo", "P9");
+                Clic(pasillo, "bGrabar");
+                pasillo.Close();
+
+                Form picking = Abrir("frm_Almacen_Localidad_Picking");
+                Elegir(picking, "cbAlm", "Id_Cnsc_Alm", "1");
+                Elegir(picking, "cbPasillo", "Cve_Pas", "P9");
+                int idPasillo = Convert.ToInt32(Ui.Campo<UltraCombo>(picking, "cbPasillo").Value);
+                frm_Almacen_Lado_Det lado = new frm_Almacen_Lado_Det(idPasillo, 0, "P9", "", 0, 0, 0, 0, 0, 0, 0, 0, 0, false);
+                lado.Show();
+                Texto(lado, "txtCveLado", "A");
+                foreach (var campo in new[] { "txtCantFondos:2", "txtPesoMax:1000", "txtCantTarimas:1", "txtCantPza:100", "txtCantEmp:10", "txtStipo_Manejo:1", "txtNivPicking:1", "txtNivReserva:2" })
+                    Texto(lado, campo.Split(':')[0], campo.Split(':')[1]);
+                UltraCombo clasificacion = Ui.Campo<UltraCombo>(lado, "cbClasificacion");
+                clasificacion.Value = ((DataTable)clasificacion.DataSource).Rows[0][clasificacion.ValueMember];
+                Clic(lado, "bGrabar");
+                lado.Close();
+
+                Ui.Campo<UltraCombo>(picking, "cbPasillo").Value = null;
+                Elegir(picking, "cbPasillo", "Cve_Pas", "P9");
+                Elegir(picking, "cbLado", "Cve_Lado", "A");
+                niveles = Columna(Ui.Campo<UltraGrid>(picking, "gLocalidad"), "No Nivel");
+                int idLado = Convert.ToInt32(Ui.Campo<UltraCombo>(picking, "cbLado").Value);
+                picking.Close();
+
+                frm_Almacen_Localidad_Imprimir imprimir = new frm_Almacen_Localidad_Imprimir(idLado);
+                imprimir.Show();
+                UltraGrid localidades = Ui.Campo<UltraGrid>(imprimir, "gLocalidad");
+                etiquetas = Columna(localidades, "Desc_Localidad");
+                Ui.Campo<UltraCheckEditor>(imprimir, "chTodo").Checked = true;
+                Cuando<PrintPreviewDialog>(d => { vista = d.Document.DocumentName; d.Close(); });
+                Clic(imprimir, "bImprimir");
+                imprimir.Close();
+            });
+            Assert.Contains("ZCN", zonas);
+            Assert.Equal(new[] { "Zona generada.", "Pasillo generado.", "Lado generado." }, Ui.Mensajes);
+            Assert.Equal(new[] { "Nivel 1", "Nivel 2", "Nivel 3" }, niveles);
+            Assert.Equal(new[] { "A-01-1", "A-01-2", "A-02-1", "A-02-2", "A-03-1", "A-03-2" }, etiquetas);
+            Assert.Equal("Localidad", vista);
+        }
+
+        [Fact]
+        public void Picking_se_asigna_a_un_codigo_en_una_localidad_de_picking_libre()
+        {
+            int localidad = 0;
+            Ui.Nuevo(() =>
+            {
+                // Every picking location of the seed is taken: the rice's one is freed first.
+                Form picking = Abrir("frm_Almacen_Localidad_Picking");
+                Elegir(picking, "cbCodigo", "Desc_Codigo", "Arroz 1 kg");
+                Ui.Respuesta = DialogResult.Yes;
+                Clic(picking, "bEliminar");
+                Elegir(picking, "cbCodigo", "Desc_Codigo", "Frijol negro 1 kg");
+                Elegir(picking, "cbAlm", "Id_Cnsc_Alm", "1");
+                UltraGrid grid = Ui.Campo<UltraGrid>(picking, "gLocalidad");
+                UltraGridCell libre = null;
+                UltraCombo pasillos = Ui.Campo<UltraCombo>(picking, "cbPasillo"), lados = Ui.Campo<UltraCombo>(picking, "cbLado");
+                foreach (DataRow pasillo in ((DataTable)pasillos.DataSource).Rows.Cast<DataRow>().ToList())
+                {
+                    pasillos.Value = pasillo["Id_Num_Pasillo"];
+                    foreach (DataRow lado in ((DataTable)lados.DataSource).Rows.Cast<DataRow>().ToList())
+                    {
+                        lados.Value = lado["Id_Cnsc_Lado"];
+                        libre = libre ?? grid.Rows.Where(r => (bool)r.Cells["Bit_Picking"].Value).SelectMany(r => r.Cells.Cast<UltraGridCell>())
+                            .FirstOrDefault(c => c.Column.Key.StartsWith("Fondo") && c.Appearance.BackColor != System.Drawing.Color.Red);
+                        if (libre != null) break;
+                    }
+                    if (libre != null) break;
+                }
+                Doble(grid, libre);
+                Texto(picking, "txtMinimo", "4");
+                Texto(picking, "txtMaximo", "20");
+                Ui.Respuesta = DialogResult.Yes;
+                Clic(picking, "bGuardar");
+                Elegir(picking, "cbCodigo", "Desc_Codigo", "Frijol negro 1 kg");
+                localidad = Ui.Campo<int>(picking, "Id_Num_Localidad");
+                picking.Close();
+            });
+            Assert.Contains("Se genero el picking", Ui.Mensajes);
+            Assert.DoesNotContain(Ui.Mensajes, m => m.Contains("ERROR"));
+            Assert.NotEqual(0, localidad);
+        }
+
+        [Fact]
+        public void Un_ajuste_de_cantidad_se_ve_en_el_kardex()
+        {
+            List<string> movimientos = null;
+            Ui.Nuevo(() =>
+            {
+                Form ajustes = Abrir("frm_Ajustes");
+                Texto(ajustes, "txtTarima", "1");
+                Clic(ajustes, "bBuscar");
+                UltraCombo motivo = Ui.Campo<UltraCombo>(ajustes, "cbMotivoCant");
+                motivo.Value = ((DataTable)motivo.DataSource).Rows[0][motivo.ValueMember];
+                Texto(ajustes, "txtCantidad", "3");
+                Clic(ajustes, "bGuardar");
+                ajustes.Close();
+
+                Form kardex = Abrir("frm_Kardex");
+                Ui.Campo<UltraCheckEditor>(kardex, "uceTodo").Checked = true;
+                Clic(kardex, "bBuscar");
+                movimientos = Ui.Campo<UltraGrid>(kardex, "gKardex").Rows.Select(r => r.Cells["Desc_TipoMovtoKardex"].Value + ":" + r.Cells["Ajuste_UniComp"].Value).ToList();
+                kardex.Close();
+            });
+            Assert.Contains("Ajuste generado", Ui.Mensajes);
+            Assert.Contains(movimientos, m => m.StartsWith("Ajuste") && !m.EndsWith(":0"));
+        }
+
+        [Fact]
+        public void La_etiqueta_de_una_tarima_se_reimprime()
+        {
+            string vista = null;
+            Ui.Nuevo(() =>
+            {
+                Form reimpresion = Abrir("frm_ReImpresion_Etiquetas");
+                Texto(reimpresion, "txtTarima", "1");
+                Clic(reimpresion, "bBuscar");
+                UltraGrid grid = Ui.Campo<UltraGrid>(reimpresion, "gTarima");
+                Cuando<PrintPreviewDialog>(d => { vista = d.Document.DocumentName; d.Close(); });
+                Boton(grid, grid.Rows[0], "Imprimir");
+                reimpresion.Close();
+            });
+            Assert.NotNull(vista);
+            Assert.Empty(Ui.Mensajes);
+        }
+
+        [Fact]
+        public void Una_tarima_se_reubica_en_una_localidad_libre_con_un_trabajo()
+        {
+            List<int> tarimas = null;
+            Ui.Nuevo(() =>
+            {
+                Form reubicacion = Abrir("frm_Reubicacion");
+                Texto(reubicacion, "txtTarima", "4");
+                Clic(reubicacion, "bBuscar");
+                Elegir(reubicacion, "cbAlm", "Id_Cnsc_Alm", "1");
+                UltraGrid grid = Ui.Campo<UltraGrid>(reubicacion, "gLocalidad");
+                UltraGridCell libre = null;
+                UltraCombo pasillos = Ui.Campo<UltraCombo>(reubicacion, "cbPasillo"), lados = Ui.Campo<UltraCombo>(reubicacion, "cbLado");
+                foreach (DataRow pasillo in ((DataTable)pasillos.DataSource).Rows.Cast<DataRow>().ToList())
+                {
+                    pasillos.Value = pasillo["Id_Num_Pasillo"];
+                    foreach (DataRow lado in ((DataTable)lados.DataSource).Rows.Cast<DataRow>().ToList())
+                    {
+                        lados.Value = lado["Id_Cnsc_Lado"];
+                        libre = libre ?? grid.Rows.SelectMany(r => r.Cells.Cast<UltraGridCell>()).FirstOrDefault(c => c.Column.Key.StartsWith("Fondo")
+                            && c.Appearance.BackColor != System.Drawing.Color.Red && c.Appearance.BackColor != System.Drawing.Color.Green);
+                        if (libre != null) break;
+                    }
+                    if (libre != null) break;
+                }
+                Doble(grid, libre);
+                Clic(reubicacion, "bGuardar");
+                reubicacion.Close();
+                string trabajos = Backend().ConsultaTareas_pUP((int)Global("id_usuario"), (int)Global("Id_Ambiente"), (string)Global("Usuario"), (string)Global("Clave"),
+                    (int)Global("Aplicacion"), (string)Global("Equipo"), (int)Global("Sesion"), "frm_Trabajos");
+                tarimas = JsonConvert.DeserializeObject<DataSet>(trabajos).Tables[2].Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["Id_Fol_Tarima"])).ToList();
+            });
+            Assert.Equal(new[] { "Se genero el trabajo de reubicación" }, Ui.Mensajes);
+            Assert.Contains(4, tarimas);
+        }
+
+        [Fact]
+        public void Un_anden_con_cita_en_recibo_y_una_zona_con_tarimas_no_se_eliminan()
+        {
+            List<string> andenes = null, zonas = null;
+            Ui.Nuevo(() =>
+            {
+                Form anden = Abrir("frm_Almacen_Anden");
+                Ui.Respuesta = DialogResult.Yes;
+                Boton(Ui.Campo<UltraGrid>(anden, "gCatalogo"), Ui.Campo<UltraGrid>(anden, "gCatalogo").Rows.First(r => r.Cells["Cve_Anden"].Value.ToString() == "AND-01"), "Eliminar");
+                andenes = Columna(Ui.Campo<UltraGrid>(anden, "gCatalogo"), "Cve_Anden");
+                anden.Close();
+
+                Form zona = Abrir("frm_Almacen_Zona");
+                Ui.Respuesta = DialogResult.Yes;
+                Boton(Ui.Campo<UltraGrid>(zona, "gCatalogo"), Ui.Campo<UltraGrid>(zona, "gCatalogo").Rows.First(r => r.Cells["Desc_ZonaProd"].Value.ToString() == "Zona de Recibo"), "Eliminar");
+                zonas = Columna(Ui.Campo<UltraGrid>(zona, "gCatalogo"), "Desc_ZonaProd");
+                zona.Close();
+            });
+            List<string> errores = Avisos().ToList();
+            Assert.Equal(2, errores.Count);
+            Assert.EndsWith("El andén AND-01 está asignado a la cita 4 en recibo.", errores[0]);
+            Assert.Contains("La zona Zona de Recibo tiene", errores[1]);
+            Assert.Contains("AND-01", andenes);
+            Assert.Contains("Zona de Recibo", zonas);
+        }
+
+        [Fact]
+        public void Un_ajuste_rechaza_una_tarima_que_no_existe_y_una_cantidad_negativa()
+        {
+            int filas = -1;
+            Ui.Nuevo(() =>
+            {
+                Form ajustes = Abrir("frm_Ajustes");
+                Texto(ajustes, "txtTarima", "999");
+                Clic(ajustes, "bBuscar");
+                filas = Ui.Campo<UltraGrid>(ajustes, "gTarima").Rows.Count();
+                Texto(ajustes, "txtTarima", "1");
+                Clic(ajustes, "bBuscar");
+                UltraCombo motivo = Ui.Campo<UltraCombo>(ajustes, "cbMotivoCant");
+                motivo.Value = ((DataTable)motivo.DataSource).Rows[0][motivo.ValueMember];
+                Texto(ajustes, "txtCantidad", "-2");
+                Clic(ajustes, "bGuardar");
+                ajustes.Close();
+            });
+            Assert.Equal(0, filas);
+            Assert.Equal(2, Ui.Mensajes.Count);
+            Assert.Contains("999", Ui.Mensajes[0]);
+            Assert.Equal("La cantidad no puede ser negativa", Ui.Mensajes[1]);
+        }
+    }
+}

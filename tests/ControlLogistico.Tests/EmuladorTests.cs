@@ -1,0 +1,474 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Control_Logistico;
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+
+namespace ControlLogistico.Tests
+{
+    /// <summary>The RF emulator: opened from the menu, signed in, each job through its handheld screen.</summary>
+    public class EmuladorTests
+    {
+        /// <summary>Signs in as the program does and opens the emulator as the menu does (its Forma_Base).</summary>
+        static Form Emulador(string usuario, string clave)
+        {
+            frm_Acceso acceso = new frm_Acceso();
+            acceso.Show();
+            Ui.Campo<UltraCombo>(acceso, "cbAmbiente").Value = "Local";
+            Ui.Campo<UltraTextEditor>(acceso, "txtUsuario").Text = usuario;
+            Ui.Campo<UltraTextEditor>(acceso, "txtClave").Text = clave;
+            Ui.Clic(Ui.Campo<UltraButton>(acceso, "bAceptar"));
+            acceso.Close();
+            Form emulador = (Form)Activator.CreateInstance(typeof(frm_Acceso).Assembly.GetType("Control_Logistico.frmEmulador"), true);
+            emulador.Show();
+            Teclear(Ui.Campo<UltraTextEditor>(emulador, "txtUsuario"), usuario);
+            Teclear(Ui.Campo<UltraTextEditor>(emulador, "txtClave"), clave);
+            return emulador;
+        }
+
+        /// <summary>Types the text in a handheld field and presses Enter, as the scanner does.</summary>
+        static void Teclear(UltraTextEditor caja, string texto)
+        {
+            caja.Text = texto;
+            Tecla(caja, Keys.Enter);
+        }
+
+        static void Tecla(Control caja, Keys tecla)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(caja, new object[] { new KeyEventArgs(tecla) });
+        }
+
+        /// <summary>Clicks a button of the emulator that opens a handheld screen as a dialog, and works that screen while it is open.</summary>
+        static void EnPantalla<T>(Control boton, Action<T> trabajar) where T : Form
+        {
+            Timer espera = new Timer { Interval = 50 };
+            Exception falla = null;
+            espera.Tick += (s, e) =>
+            {
+                T pantalla = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (pantalla == null) return;
+                espera.Stop();
+                try { trabajar(pantalla); }
+                catch (Exception ex) { falla = ex; }
+                if (!pantalla.IsDisposed) pantalla.Close();
+            };
+            espera.Start();
+            Ui.Clic(boton);
+            espera.Dispose();
+            if (falla != null) throw new Exception("En " + typeof(T).Name, falla);
+        }
+
+        /// <summary>The message boxes the handheld showed (the sign-in's note that the menu is not built yet left out).</summary>
+        static string[] Avisos()
+        {
+            return Ui.Mensajes.Where(m => !m.Contains("frm_Menu")).ToArray();
+        }
+
+        /// <summary>The rows of a table of the backend's store as it was saved.</summary>
+        static DataRow[] Filas(string tabla)
+        {
+            DataSet ds = new DataSet();
+            ds.ReadXml(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "wmsProPlus.xml"));
+            return ds.Tables.Contains(tabla) ? ds.Tables[tabla].Select() : new DataRow[0];
+        }
+
+        static DataRow Fila(string tabla, object llave)
+        {
+            return Filas(tabla).FirstOrDefault(r => r[0].ToString() == llave.ToString());
+        }
+
+        [Fact]
+        public void El_operador_entra_al_emulador_desde_el_menu_y_ve_su_menu()
+        {
+            bool menu = false, login = true;
+            Ui.Nuevo(() =>
+            {
+                Form emu = Emulador("operador", "operador");
+                menu = Ui.Campo<UltraGroupBox>(emu, "gbMenu").Visible;
+                login = Ui.Campo<UltraGroupBox>(emu, "gbLogin").Visible;
+                emu.Close();
+            });
+            Assert.True(menu);
+            Assert.False(login);
+            Assert.DoesNotContain(Ui.Mensajes, m => m.Contains("ERROR"));
+        }
+
+        [Fact]
+        public void Acomodo_una_tarima_recibida_la_lleva_a_su_localidad_y_sale_de_la_zona_de_recibo()
+        {
+            string destino = null;
+            bool habilitado = false;
+            Ui.Nuevo(() =>
+            {
+                Form emu = Emulador("operador", "operador");
+                EnPantalla<frmTrabajo>(Ui.Campo<UltraButton>(emu, "btT01"), t =>
+                {
+                    Teclear(Ui.Campo<UltraTextEditor>(t, "txt_rs_Tarima"), "101");
+                    Teclear(Ui.Campo<UltraTextEditor>(t, "txt_rs_Bultos"), "30");
+                    DataSet trabajo = Ui.Campo<DataSet>(t, "informacion_trabajo");
+                    destino = trabajo.Tables[0].Rows[0]["Id_LocalidadDestino"].ToString();
+                    Teclear(Ui.Campo<UltraTextEditor>(t, "txt_rs_LocDest_Confirm"), destino);
+                });
+                habilitado = emu.Enabled && Ui.Campo<UltraGroupBox>(emu, "gbMenuTrabajo").Enabled;
+                emu.Close();
+            });
+            Assert.Empty(Avisos());
+            DataRow tarima = Fila("Tarima", 101);
+            Assert.Equal(destino, tarima["Id_Num_Localidad"].ToString());
+            Assert.Equal("A", tarima["Estatus"].ToString());
+            Assert.True(habilitado);
+        }
+
+        [Fact]
+        public void Surtido_de_tarima_viaje_confirma_cada_codigo_y_deja_la_tarima_en_su_destino()
+        {
+            string destino = null;
+            Ui.Nuevo(() =>
+            {
+                Form emu = Emulador("operador", "operador");
+                EnPantalla<frmSurtido>(Ui.Campo<UltraButton>(emu, "btS02"), s =>
+                {
+                    for (int i = 0; i < 10 && Ui.Campo<UltraTextEditor>(s, "txt_Viaje_Loc_Origen_Confirm").Enabled; i++)
+                    {
+                        DataTable filas = Ui.Campo<DataSet>(s, "informacion_trabajo").Tables[0];
+                        DataRow fila = filas.Rows[filas.Rows.Count - 1];
+                        Teclear(Ui.Campo<UltraTextEditor>(s, "txt_Viaje_Loc_Origen_Confirm"), fila["Id_LocalidadOrigen"].ToString());
+                        Teclear(Ui.Campo<UltraTextEditor>(s, "txt_Viaje_Cant_Confirm"), fila["Cant_Empaque"].ToString());
+                    }
+                    destino = Ui.Campo<DataSet>(s, "informacion_trabajo").Tables[0].Rows[0]["Id_LocalidadDestino"].ToString();
+                    Teclear(Ui.Campo<UltraTextEditor>(s, "txt_Viaje_LocDest_Confirm"), destino);
+                });
+                emu.Close();
+            });
+            Assert.Empty(Avisos());
+            Assert.Equal("3", Fila("Tarea", 306)["Id_TareaStat"].ToString());
+            Assert.Equal(destino, Fila("Tarima", 306)["Id_Num_Localidad"].ToString());
+        }
+
+        [Fact]
+        public void Tarima_ZE_a_almacen_la_acomoda_en_la_localidad_de_su_trabajo()
+        {
+            Ui.Nuevo(() =>
+            {
+                Form emu = Emulador("operador", "operador");
+                EnPantalla<frmTrabajo>(Ui.Campo<UltraButton>(emu, "btT04"), t =>
+                {
+                    Teclear(Ui.Campo<UltraTextEditor>(t, "txt_zes_tarima"), "201");
+                    Teclear(Ui.Campo<UltraTextEditor>(t, "txt_zes_Bultos"), "24");
+                    Teclear(Ui.Campo<UltraTextEditor>(t, "txt_zes_LocDest_Confirm"), "8");
+                });
+                emu.Close();
+            });
+            Assert.Empty(Avisos());
+            Assert.Equal("3", Fila("Tarea", 302)["Id_TareaStat"].ToString());
+            Assert.Equal("8", Fila("Tarima", 201)["Id_Num_Localidad"].ToString());
+        }
+
+        /// <summary>On dock 203: closes each destination of the shipment (in their order), then seals and closes it.</summary>
+        static void CerrarEmbarque(Form emu, string marchamo)
+        {
+            for (int i = 0; i < 2; i++)
+                EnPantalla<frmEmbarque>(Ui.Campo<UltraButton>(emu, "btE03"), e =>
+                {
+                    Teclear(Ui.Campo<UltraTextEditor>(e, "txt_Cerrar_Anden"), "203");
+                    Teclear(Ui.Campo<UltraTextEditor>(e, "txt_Cerrar_Confirm"), "S");
+                });
+            EnPantalla<frmEmbarque>(Ui.Campo<UltraButton>(emu, "btE05"), e =>
+            {
+                Teclear(Ui.Campo<UltraTextEditor>(e, "txt_Emb_Loc_Origen"), "203");
+                Ui.Respuesta = DialogResult.No;
+                Teclear(Ui.Campo<UltraTextEditor>(e, "txt_Emb_Marchamo_Confirm"), marchamo);
+            });
+        }
+
+        [Fact]
+        public void Embarque_sube_las_tarimas_cierra_sus_destinos_y_se_cierra_con_su_marchamo()
+        {
+            Ui.Nuevo(() =>
+            {
+                Form emu = Emulador("operador", "operador");
+                foreach (string tarima in new[] { "5", "7", "6", "202" })
+                    EnPantalla<frmEmbarque>(Ui.Campo<UltraButton>(emu, "btE01"), e =>
+                    {
+                        Teclear(Ui.Campo<UltraTextEditor>(e, "txt_Subir_Tarima"), tarima);
+                        Teclear(Ui.Campo<UltraTextEditor>(e, "txt_Subir_Loc_Dest_Confirm"), "203");
+                    });
+                CerrarEmbarque(emu, "M-100");
+                emu.Close();
+            });
+            Assert.Equal(new[] { "¿Desea capturar otro marchamo?" }, Avisos());
+            Assert.Equal("T", Fila("Embarque", 4)["Estatus"].ToString());
+            Assert.Equal(4, Filas("Embarque_Tarima").Count(r => r["Id_Fol_Emb"].ToString() == "4"));
+            Assert.Equal(2, Filas("Transferencia").Count(r => r["Id_Fol_Emb"].ToString() == "4"));
+        }
+
+        [Fact]
+        public void Toma_de_inventario_cuenta_la_tarima_de_un_rack_y_las_piezas_de_un_picking()
+        {
+            Ui.Nuevo(() =>
+            {
+                Form emu = Emulador("operador", "operador");
+                EnPantalla<frmInventario>(Ui.Campo<UltraButton>(emu, "btI01"), f =>
+                {
+                    Teclear(Ui.Campo<UltraTextEditor>(f, "txt_TI_Localidad"), "2");
+                    Teclear(Ui.Campo<UltraTextEditor>(f, "txt_TI_Tarima"), "2");
+                    Teclear(Ui.Campo<UltraTextEditor>(f, "txt_TI_Localidad"), "1");
+                    string codigo = Ui.Campo<DataSet>(f, "informacion_localidad").Tables[0].Rows[0]["Num_CodigoBarra"].ToString();
+                    Teclear(Ui.Campo<UltraTextEditor>(f, "txt_TI_Codigo"), codigo);
+                    Teclear(Ui.Campo<UltraTextEditor>(f, "txt_TI_Cantidad"), "38");
+                });
+                emu.Close();
+            });
+            Assert.Empty(Avisos());
+            DataRow[] conteo = Filas("Inventario_Conteo");
+            Assert.Contains(conteo, r => r["Id_Num_Localidad"].ToString() == "2" && r["Id_Fol_Tarima"].ToString() == "2" && r["Cant_Contada"].ToString() == "30");
+            Assert.Contains(conteo, r => r["Id_Num_Localidad"].ToString() == "1" && r["Id_Num_SKU"].ToString() == "1" && r["Cant_Contada"].ToString() == "38");
+        }
+
+        /// <summary>Signs in as the user and opens a desktop screen of the menu (its Forma_Base).</summary>
+        static Form Pantalla(string usuario, string forma)
+        {
+            Form emu = Emulador(usuario, usuario);
+            emu.Close();
+            Form form = (Form)Activator.CreateInstance(typeof(frm_Acceso).Assembly.GetType("Control_Logistico." + forma, true), true);
+            form.Show();
+            return form;
+        }
+
+        static void Marcar(UltraGridRow fila)
+        {
+            fila.Cells["Seleccion"].Value = true;
+            foreach (UltraGridChildBand banda in fila.ChildBands)
+                foreach (UltraGridRow hija in banda.Rows)
+                    Marcar(hija);
+        }
+
+        /// <summary>Works the open travel-pallet picking tasks on the handheld: each source, then the destination.</summary>
+        static void SurtirViajes(Form emu)
+        {
+            while (Filas("Tarea").Any(t => t["Id_Cnsc_TipoTarea"].ToString() == "6" && t["Id_TareaStat"].ToString() == "1"))
+                EnPantalla<frmSurtido>(Ui.Campo<UltraButton>(emu, "btS02"), s =>
+                {
+                    for (int i = 0; i < 10 && Ui.Campo<UltraTextEditor>(s, "txt_Viaje_Loc_Origen_Confirm").Enabled; i++)
+                    {
+                        DataTable filas = Ui.Campo<DataSet>(s, "informacion_trabajo").Tables[0];
+                        DataRow fila = filas.Rows[filas.Rows.Count - 1];
+                        Teclear(Ui.Campo<UltraTextEditor>(s, "txt_Viaje_Loc_Origen_Confirm"), fila["Id_LocalidadOrigen"].ToString());
+                        Teclear(Ui.Campo<UltraTextEditor>(s, "txt_Viaje_Cant_Confirm"), fila["Cant_Empaque"].ToString());
+                    }
+                    Teclear(Ui.Campo<UltraTextEditor>(s, "txt_Viaje_LocDest_Confirm"), Ui.Campo<DataSet>(s, "informacion_trabajo").Tables[0].Rows[0]["Id_LocalidadDestino"].ToString());
+                });
+        }
+
+        [Fact]
+        public void Flujo_una_tarima_recibida_se_acomoda_se_surte_se_embarca_se_cuenta_y_se_mueve()
+        {
+            string viaje = null;
+            List<string> enRecibo = null;
+            Ui.Nuevo(() =>
+            {
+                Form emu = Emulador("operador", "operador");
+                EnPantalla<frmTrabajo>(Ui.Campo<UltraButton>(emu, "btT01"), t =>
+                {
+                    Teclear(Ui.Campo<UltraTextEditor>(t, "txt_rs_Tarima"), "103");
+                    Teclear(Ui.Campo<UltraTextEditor>(t, "txt_rs_Bultos"), "24");
+                    Teclear(Ui.Campo<UltraTextEditor>(t, "txt_rs_LocDest_Confirm"), Ui.Campo<DataSet>(t, "informacion_trabajo").Tables[0].Rows[0]["Id_LocalidadDestino"].ToString());
+                });
+                emu.Close();
+                Form recibidas = Pantalla("admin", "Consultas.frm_Tarima_ZonaRecibo");
+                enRecibo = Ui.Campo<UltraGrid>(recibidas, "gTarimas").Rows.Select(r => r.Cells["Id_Fol_TarimaRecibo"].Value.ToString()).ToList();
+                recibidas.Close();
+
+                Form surtido = Pantalla("admin", "Surtido.frm_Surtido");
+                Ui.Campo<UltraDateTimeEditor>(surtido, "dtInicial").Value = new DateTime(2026, 12, 1);
+                Ui.Campo<UltraDateTimeEditor>(surtido, "dtFinal").Value = new DateTime(2026, 12, 31);
+                Ui.Clic(Ui.Campo<Control>(surtido, "bBuscar"));
+                UltraGrid grid = Ui.Campo<UltraGrid>(surtido, "gResultado");
+                grid.UpdateData();
+                Marcar(grid.Rows.First(r => r.Cells["Id_Fol_OS"].Value.ToString() == "2"));
+                Ui.Clic(Ui.Campo<Control>(surtido, "bSurtir"));
+                surtido.Close();
+                viaje = Filas("Tarea").Last()["Id_Fol_Tarima"].ToString();
+
+                emu = Emulador("operador", "operador");
+                SurtirViajes(emu);
+                EnPantalla<frmEmbarque>(Ui.Campo<UltraButton>(emu, "btE01"), e =>
+                {
+                    Teclear(Ui.Campo<UltraTextEditor>(e, "txt_Subir_Tarima"), viaje);
+                    Teclear(Ui.Campo<UltraTextEditor>(e, "txt_Subir_Loc_Dest_Confirm"), "203");
+                });
+                CerrarEmbarque(emu, "M-1");
+                EnPantalla<frmInventario>(Ui.Campo<UltraButton>(emu, "btI01"), f =>
+                {
+                    Teclear(Ui.Campo<UltraTextEditor>(f, "txt_TI_Localidad"), "2");
+                    Teclear(Ui.Campo<UltraTextEditor>(f, "txt_TI_Tarima"), "2");
+                });
+                EnPantalla<frmTrabajo>(Ui.Campo<UltraButton>(emu, "btT04"), t =>
+                {
+                    Teclear(Ui.Campo<UltraTextEditor>(t, "txt_zes_tarima"), "201");
+                    Teclear(Ui.Campo<UltraTextEditor>(t, "txt_zes_Bultos"), "24");
+                    Teclear(Ui.Campo<UltraTextEditor>(t, "txt_zes_LocDest_Confirm"), "8");
+                });
+                emu.Close();
+            });
+            Assert.Empty(Avisos().Where(m => !m.StartsWith("Se genero el folio") && m != "¿Desea capturar otro marchamo?"));
+            Assert.Equal("3", Fila("Tarea", 307)["Id_TareaStat"].ToString());
+            Assert.Equal("T", Fila("Embarque", 4)["Estatus"].ToString());
+            Assert.Contains(Filas("Embarque_Tarima"), r => r["Id_Fol_Emb"].ToString() == "4" && r["Id_Fol_Tarima"].ToString() == viaje);
+            Assert.Equal(new[] { "1", "2", "5" }, enRecibo);
+            Assert.Contains(Filas("Inventario_Conteo"), r => r["Id_Fol_Tarima"].ToString() == "2");
+            Assert.Equal("8", Fila("Tarima", 201)["Id_Num_Localidad"].ToString());
+        }
+
+        [Fact]
+        public void Reubicacion_y_reabasto_confirman_tarima_origen_y_destino_y_mueven_la_tarima()
+        {
+            Ui.Nuevo(() =>
+            {
+                Form emu = Emulador("operador", "operador");
+                EnPantalla<frmTrabajo>(Ui.Campo<UltraButton>(emu, "btT02"), t =>
+                {
+                    Teclear(Ui.Campo<UltraTextEditor>(t, "txt_reu_Tarima_Confirm"), "3");
+                    Teclear(Ui.Campo<UltraTextEditor>(t, "txt_reu_LocOri_Confirm"), "4");
+                    Teclear(Ui.Campo<UltraTextEditor>(t, "txt_reu_LocDest_Confirm"), "5");
+                });
+                EnPantalla<frmTrabajo>(Ui.Campo<UltraButton>(emu, "btT03"), t =>
+                {
+                    Teclear(Ui.Campo<UltraTextEditor>(t, "txt_reape_Tarima_Confirm"), "301");
+                    Teclear(Ui.Campo<UltraTextEditor>(t, "txt_reape_LocOri_Confirm"), "6");
+                    Teclear(Ui.Campo<UltraTextEditor>(t, "txt_reape_LocDest_Confirm"), "3");
+                });
+                emu.Close();
+            });
+            Assert.Empty(Avisos());
+            Assert.Equal("5", Fila("Tarima", 3)["Id_Num_Localidad"].ToString());
+            Assert.Equal("3", Fila("Tarea", 101)["Id_TareaStat"].ToString());
+            Assert.Equal("3", Fila("Tarea", 301)["Id_TareaStat"].ToString());
+        }
+
+        [Fact]
+        public void Acomodo_rechaza_una_tarima_fuera_de_recibo_y_una_localidad_distinta_a_la_de_su_trabajo()
+        {
+            string estado = null;
+            Ui.Nuevo(() =>
+            {
+                Form emu = Emulador("operador", "operador");
+                EnPantalla<frmTrabajo>(Ui.Campo<UltraButton>(emu, "btT01"), t =>
+                {
+                    Teclear(Ui.Campo<UltraTextEditor>(t, "txt_rs_Tarima"), "1");
+                    Teclear(Ui.Campo<UltraTextEditor>(t, "txt_rs_Tarima"), "101");
+                    Teclear(Ui.Campo<UltraTextEditor>(t, "txt_rs_Bultos"), "29");
+                    Teclear(Ui.Campo<UltraTextEditor>(t, "txt_rs_Bultos"), "30");
+                    Teclear(Ui.Campo<UltraTextEditor>(t, "txt_rs_LocDest_Confirm"), "2");
+                    Tecla(Ui.Campo<UltraTextEditor>(t, "txt_rs_LocDest_Confirm"), Keys.Escape);
+                });
+                estado = Fila("Tarea", Filas("Tarea").Last()[0])["Id_TareaStat"].ToString();
+                emu.Close();
+            });
+            Assert.Equal(new[] { "ERROR - La tarima 1 no está en la zona de recibo.", "La cantidad no es la correcta para la tarima capturada",
+                "La localidad destino es incorrecta.", "Tiene el trabajo en proceso, favor de terminarlo" }, Avisos());
+            Assert.Equal("2", estado);
+            Assert.Equal("R", Fila("Tarima", 101)["Estatus"].ToString());
+        }
+
+        [Fact]
+        public void Una_tarea_en_proceso_bloquea_las_de_otro_tipo_y_se_retoma_al_volver_a_entrar()
+        {
+            string retomada = null;
+            Ui.Nuevo(() =>
+            {
+                Form emu = Emulador("operador", "operador");
+                EnPantalla<frmTrabajo>(Ui.Campo<UltraButton>(emu, "btT01"), t =>
+                {
+                    Teclear(Ui.Campo<UltraTextEditor>(t, "txt_rs_Tarima"), "101");
+                    Teclear(Ui.Campo<UltraTextEditor>(t, "txt_rs_Bultos"), "30");
+                });
+                emu.Close();
+            });
+            Ui.Run(() =>
+            {
+                Form emu = Emulador("operador", "operador");
+                Ui.Clic(Ui.Campo<UltraButton>(emu, "btT02"));
+                EnPantalla<frmTrabajo>(Ui.Campo<UltraButton>(emu, "btT01"), t =>
+                {
+                    retomada = Ui.Campo<UltraTextEditor>(t, "txt_rs_Tarima").Text;
+                    Teclear(Ui.Campo<UltraTextEditor>(t, "txt_rs_Bultos"), "30");
+                    Teclear(Ui.Campo<UltraTextEditor>(t, "txt_rs_LocDest_Confirm"), Ui.Campo<DataSet>(t, "informacion_trabajo").Tables[0].Rows[0]["Id_LocalidadDestino"].ToString());
+                });
+                emu.Close();
+            });
+            Assert.Equal(new[] { "El usuario tiene una tarea en proceso y no es del tipo Reubicación de Tarima" }, Avisos());
+            Assert.Equal("101", retomada);
+            Assert.Equal("A", Fila("Tarima", 101)["Estatus"].ToString());
+        }
+
+        [Fact]
+        public void Zona_de_traslado_recibe_una_tarima_de_reserva_y_el_picking_de_otra()
+        {
+            Ui.Nuevo(() =>
+            {
+                Form emu = Emulador("operador", "operador");
+                EnPantalla<frm_ZonaTraslado>(Ui.Campo<UltraButton>(emu, "btT07"), z =>
+                {
+                    Teclear(Ui.Campo<UltraTextEditor>(z, "txt_rzt_Tarima_Confirm"), "2");
+                    Teclear(Ui.Campo<UltraTextEditor>(z, "txt_rzt_LocDest_Confirm"), "201");
+                });
+                EnPantalla<frm_ZonaTraslado>(Ui.Campo<UltraButton>(emu, "btT08"), z =>
+                {
+                    Teclear(Ui.Campo<UltraTextEditor>(z, "txt_pzt_LocOri_Confirm"), "1");
+                    Teclear(Ui.Campo<UltraTextEditor>(z, "txt_pzt_Bultos_Confirm"), Ui.Campo<int>(z, "Cant_Empaque").ToString());
+                    Teclear(Ui.Campo<UltraTextEditor>(z, "txt_pzt_Confirm_OtroCodigo"), "N");
+                    Teclear(Ui.Campo<UltraTextEditor>(z, "txt_pzt_LocDest_Confirm"), "201");
+                });
+                emu.Close();
+            });
+            Assert.Empty(Avisos());
+            Assert.Equal("201", Fila("Tarima", 2)["Id_Num_Localidad"].ToString());
+            Assert.Equal("3", Fila("Tarea", 303)["Id_TareaStat"].ToString());
+            Assert.Equal("3", Fila("Tarea", 304)["Id_TareaStat"].ToString());
+        }
+
+        [Fact]
+        public void Recibo_inicia_la_cita_recibe_una_tarima_a_la_zona_de_recibo_y_finaliza()
+        {
+            string[] preguntas = null;
+            Ui.Nuevo(() =>
+            {
+                Form emu = Emulador("operador", "operador");
+                EnPantalla<frmRecibo>(Ui.Campo<UltraButton>(emu, "btR01"), r =>
+                {
+                    Teclear(Ui.Campo<UltraTextEditor>(r, "txtCita"), "3");
+                    Ui.Respuesta = DialogResult.Yes;
+                    Teclear(Ui.Campo<UltraTextEditor>(r, "txtAnden"), "102");
+                });
+                EnPantalla<frmRecibo>(Ui.Campo<UltraButton>(emu, "btR02"), r =>
+                {
+                    DataRow codigo = Ui.Campo<DataSet>(r, "informacion_recibo").Tables[0].Select("Id_Num_Cita = 3").First();
+                    Teclear(Ui.Campo<UltraTextEditor>(r, "txtTarima"), "900");
+                    Teclear(Ui.Campo<UltraTextEditor>(r, "txtCodigo"), codigo["Num_CodigoBarra"].ToString());
+                    Teclear(Ui.Campo<UltraTextEditor>(r, "txtCapEmp"), Convert.ToInt32(codigo["Cap_Empaque"]).ToString());
+                    Teclear(Ui.Campo<UltraTextEditor>(r, "txtCant"), "5");
+                });
+                EnPantalla<frmRecibo>(Ui.Campo<UltraButton>(emu, "btR03"), r =>
+                {
+                    Teclear(Ui.Campo<UltraTextEditor>(r, "txtCitaFin"), "3");
+                    Ui.Respuesta = DialogResult.Yes;
+                    Teclear(Ui.Campo<UltraTextEditor>(r, "txtAndenFin"), "102");
+                });
+                preguntas = Avisos();
+                emu.Close();
+            });
+            Assert.Equal(new string[0], preguntas);
+            Assert.StartsWith("Quiere iniciar el recibo de la cita 3", preguntas[0]);
+            Assert.Equal("Se recibio la tarima 900", preguntas[1]);
+            Assert.Equal("R", Fila("Tarima", 900)["Estatus"].ToString());
+            Assert.NotEqual("4", Fila("Cita", 3)["Id_CitaStat"].ToString());
+        }
+    }
+}

@@ -1,0 +1,308 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Control_Logistico;
+using Control_Logistico.Ensamble;
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using Newtonsoft.Json;
+using Xunit;
+
+namespace ControlLogistico.Tests
+{
+    /// <summary>
+    /// Ensamble, Inventario and Ayuda, used as the program joins them: signed in, each screen
+    /// opened from its menu row's type name, its dialogs filled and its grid buttons clicked.
+    /// </summary>
+    public class EnsambleTests
+    {
+        static object Global(string nombre)
+        {
+            return typeof(frm_Acceso).Assembly.GetType("Control_Logistico.Globales").GetField(nombre).GetValue(null);
+        }
+
+        /// <summary>Signs in as admin and opens the screen of the admin's menu row for it, as the menu does.</summary>
+        static Form Abrir(string forma)
+        {
+            frm_Acceso acceso = new frm_Acceso();
+            acceso.Show();
+            Ui.Campo<UltraCombo>(acceso, "cbAmbiente").Value = "Local";
+            Ui.Campo<UltraTextEditor>(acceso, "txtUsuario").Text = "admin";
+            Ui.Campo<UltraTextEditor>(acceso, "txtClave").Text = "admin";
+            Ui.Clic(Ui.Campo<UltraButton>(acceso, "bAceptar"));
+            acceso.Close();
+
+            string menu = new wmsProPlus.dllWMSProPlus((string)Global("Configuracion")).ConsultaMenuAplicacion_pUP_v2((int)Global("id_usuario"), (int)Global("Id_Ambiente"),
+                (string)Global("Usuario"), (string)Global("Clave"), (int)Global("Aplicacion"), (string)Global("Equipo"), (int)Global("Sesion"), "frm_Menu");
+            string tipo = JsonConvert.DeserializeObject<DataSet>(menu).Tables[1].Rows.Cast<DataRow>()
+                .Select(r => r["Forma_Base"].ToString()).Single(f => f == "Control_Logistico." + forma);
+            Form form = (Form)Activator.CreateInstance(typeof(frm_Acceso).Assembly.GetType(tipo, true), true);
+            form.Show();
+            return form;
+        }
+
+        /// <summary>Runs the action on the dialog of type T as soon as the screen shows it.</summary>
+        static void Cuando<T>(Action<T> accion) where T : Form
+        {
+            Timer espera = new Timer { Interval = 20 };
+            espera.Tick += (s, e) =>
+            {
+                T dialogo = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialogo == null) return;
+                espera.Dispose();
+                accion(dialogo);
+            };
+            espera.Start();
+        }
+
+        static UltraGrid Grid(Form form, string nombre)
+        {
+            return Ui.Campo<UltraGrid>(form, nombre);
+        }
+
+        static void Clic(Form form, string boton)
+        {
+            Ui.Clic(Ui.Campo<Control>(form, boton));
+        }
+
+        /// <summary>The messages the screens showed (the sign-in's one about the menu, not built yet, left out).</summary>
+        static List<string> Mensajes()
+        {
+            return Ui.Mensajes.Where(m => !m.StartsWith("Could not load type")).ToList();
+        }
+
+        static void Texto(Form form, string campo, string valor)
+        {
+            Ui.Campo<Control>(form, campo).Text = valor;
+        }
+
+        static void Boton(UltraGrid grid, UltraGridRow fila, string boton)
+        {
+            grid.ActiveRow = fila;
+            typeof(UltraGrid).GetMethod("RaiseClickCellButton", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grid, new object[] { fila.Cells[boton] });
+        }
+
+        static void DobleClic(UltraGrid grid, UltraGridRow fila)
+        {
+            typeof(UltraGrid).GetMethod("RaiseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grid, new object[] { fila.Cells[0], fila });
+        }
+
+        /// <summary>Presses Enter in a text box, as the user does after typing.</summary>
+        static void Enter(Control control)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new KeyEventArgs(Keys.Enter) });
+        }
+
+        /// <summary>The flags of the assembly code named so in the list of codes.</summary>
+        static string Estado(UltraGrid codigos, string descripcion)
+        {
+            UltraGridRow fila = codigos.Rows.First(r => r.Cells["Desc_Codigo"].Value.ToString() == descripcion);
+            return string.Join(",", new[] { "Bit_FinCaptura", "Bit_Configurado", "Bit_FinConfig", "Bit_Autorizado" }.Select(c => fila.Cells[c].Value.ToString()));
+        }
+
+        /// <summary>Adds an assembly code made of the first two codes found by "a", two units each.</summary>
+        static void AgregarCodigo(Form codigos, string descripcion)
+        {
+            Cuando<frm_Codigo_Ensamble_Add>(d =>
+            {
+                Texto(d, "txtDescripcion", descripcion);
+                Cuando<frm_Codigo_Ensamble_Add_Componente>(c =>
+                {
+                    Control buscar = Ui.Campo<Control>(c, "txtBuscar");
+                    buscar.Text = "a";
+                    Enter(buscar);
+                    UltraGrid encontrados = Grid(c, "gCodigos");
+                    DobleClic(encontrados, encontrados.Rows[0]);
+                    DobleClic(encontrados, encontrados.Rows[0]);
+                    Clic(c, "bGuadar");
+                });
+                Clic(d, "bAdd");
+                foreach (UltraGridRow r in Grid(d, "gComponente").Rows)
+                    r.Cells["Cant_Unidades"].Value = 2m;
+                Clic(d, "bGuardar");
+            });
+            Clic(codigos, "bAdd");
+        }
+
+        [Fact]
+        public void Zona_y_codigo_de_ensamble_se_capturan_se_configuran_y_se_autorizan()
+        {
+            List<string> zonas = null;
+            string capturado = null, finalizado = null, configurado = null, autorizado = null;
+            int componentes = 0;
+            Ui.Nuevo(() =>
+            {
+                Form zona = Abrir("Ensamble.frm_Zona_Ensamble");
+                Cuando<frm_Zona_Ensamble_Add>(d => { Texto(d, "txtDescripcion", "Zona de kits"); Texto(d, "txtAbrev", "KIT"); Clic(d, "bGuardar"); });
+                Clic(zona, "bAdd");
+                zonas = Grid(zona, "gCatalogo").Rows.Select(r => r.Cells["Desc_ZonaEnsamble"].Value.ToString()).ToList();
+                zona.Close();
+
+                Form codigos = Abrir("Ensamble.frm_Codigo_Ensamble");
+                UltraGrid lista = Grid(codigos, "gCatalogo");
+                Func<UltraGridRow> kit = () => lista.Rows.First(r => r.Cells["Desc_Codigo"].Value.ToString() == "Kit de limpieza");
+                AgregarCodigo(codigos, "Kit de limpieza");
+                capturado = Estado(lista, "Kit de limpieza");
+                componentes = Convert.ToInt32(kit().Cells["Cant_Componentes"].Value);
+
+                Cuando<frm_Codigo_Ensamble_Add>(d => Clic(d, "bFinalizar"));
+                Boton(lista, kit(), "Modificar");
+                finalizado = Estado(lista, "Kit de limpieza");
+
+                Cuando<frm_Configuracion_Add>(d =>
+                {
+                    Ui.Campo<UltraNumericEditor>(d, "txtWkSt").Value = 1;
+                    Cuando<frm_Configuracion_Add_Estacion>(c =>
+                    {
+                        UltraGrid partes = Grid(c, "gComponentes");
+                        for (int i = 0; i < partes.Rows.Count; i++)
+                            while (Convert.ToInt32(partes.Rows[i].Cells["Disponibles"].Value) > 0)
+                                Boton(partes, partes.Rows[i], "Entrada");
+                        Clic(c, "bTerminar");
+                        Clic(c, "bGuardar");
+                    });
+                    Clic(d, "bConfig");
+                    foreach (UltraGridRow r in Grid(d, "gLeadTime").Rows)
+                        r.Cells["Lead_Time"].Value = 30;
+                    Clic(d, "bGuardar");
+                });
+                Boton(lista, kit(), "Configurar");
+                configurado = Estado(lista, "Kit de limpieza");
+
+                Cuando<frm_Configuracion_Add>(d => Clic(d, "bFinalizar"));
+                Boton(lista, kit(), "Configurar");
+                Boton(lista, kit(), "Autorizar");
+                autorizado = Estado(lista, "Kit de limpieza");
+                codigos.Close();
+            });
+            Assert.Contains("Zona de kits", zonas);
+            Assert.Equal(2, componentes);
+            Assert.Equal("False,False,False,False", capturado);
+            Assert.Equal("True,False,False,False", finalizado);
+            Assert.Equal("True,True,False,False", configurado);
+            Assert.Equal("True,True,True,True", autorizado);
+            Assert.Equal(new[] { "Zona de Ensamble generada.", "Componentes guardados.", "Captura finalizada.", "Configuración guardada.", "Configuración guardada.",
+                "Código de ensamble finalizada su configuración.", "Código de ensamble autorizado." }, Mensajes());
+        }
+
+        [Fact]
+        public void Un_codigo_de_ensamble_no_se_autoriza_sin_terminar_su_captura_ni_su_configuracion()
+        {
+            Ui.Nuevo(() =>
+            {
+                Form codigos = Abrir("Ensamble.frm_Codigo_Ensamble");
+                UltraGrid lista = Grid(codigos, "gCatalogo");
+                AgregarCodigo(codigos, "Kit escolar");
+                UltraGridRow kit = lista.Rows.First(r => r.Cells["Desc_Codigo"].Value.ToString() == "Kit escolar");
+                Boton(lista, kit, "Configurar");
+                Boton(lista, kit, "Autorizar");
+                Cuando<frm_Codigo_Ensamble_Add>(d => Clic(d, "bFinalizar"));
+                Boton(lista, kit, "Modificar");
+                kit = lista.Rows.First(r => r.Cells["Desc_Codigo"].Value.ToString() == "Kit escolar");
+                Boton(lista, kit, "Autorizar");
+                codigos.Close();
+            });
+            Assert.Equal(new[] { "Componentes guardados.", "El código de ensamble no esta finalizado su proceso de captura.",
+                "El código de ensamble no esta finalizado su proceso de captura.", "Captura finalizada.",
+                "El código de ensamble no se ha realizado su proceso de configuración." }, Mensajes());
+        }
+
+        [Fact]
+        public void Avance_de_produccion_cierra_sus_estaciones_y_genera_la_tarima_del_ensamble()
+        {
+            string antes = null, producido = null, generado = null;
+            Ui.Nuevo(() =>
+            {
+                Form avance = Abrir("Ensamble.frm_Avance_Produccion");
+                UltraCombo folio = Ui.Campo<UltraCombo>(avance, "cbFolio");
+                folio.Value = folio.Rows[0].Cells["Id_Folio"].Value;
+                UltraGrid estaciones = Grid(avance, "gEstaciones");
+                UltraGrid tarima = Grid(avance, "gTarima");
+                Func<string> cantidades = () => string.Join(",", new[] { "Cant_Produccion", "Cant_Producida", "Cant_Generada" }.Select(c => tarima.Rows[0].Cells[c].Value.ToString()));
+                antes = cantidades();
+                for (int i = 0; i < estaciones.Rows.Count; i++)
+                {
+                    Boton(estaciones, estaciones.Rows[i], "Iniciar");
+                    Boton(estaciones, estaciones.Rows[i], "Finalizar");
+                }
+                producido = cantidades();
+
+                // The quantity is asked in an input box: four units go on the pallet.
+                Timer respuesta = new Timer { Interval = 20 };
+                respuesta.Tick += (s, e) =>
+                {
+                    Form caja = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Controls.OfType<TextBox>().Any() && f.GetType() == typeof(Form));
+                    if (caja == null) return;
+                    respuesta.Dispose();
+                    caja.Controls.OfType<TextBox>().First().Text = "4";
+                    caja.DialogResult = DialogResult.OK;
+                };
+                respuesta.Start();
+                Boton(tarima, tarima.Rows[0], "Tarima");
+                generado = cantidades();
+                avance.Close();
+            });
+            Assert.Equal("10,0,0", antes);
+            Assert.Equal("10,10,0", producido);
+            Assert.Equal("10,10,4", generado);
+            Assert.Equal("Tarima de ensamble generada.", Ui.Mensajes.Last());
+        }
+
+        [Fact]
+        public void Con_un_inventario_abierto_no_se_crea_otro_y_el_ciclico_manual_se_genera_por_codigo()
+        {
+            bool siguiente = true;
+            List<string> antes = null, despues = null;
+            Ui.Nuevo(() =>
+            {
+                Form crear = Abrir("Inventario.frm_Inventario_Crear");
+                siguiente = Ui.Campo<Control>(crear, "bSiguiente").Enabled;
+                crear.Close();
+
+                Form ciclico = Abrir("Inventario.frm_Inventario_Ciclico");
+                UltraGrid codigos = Grid(ciclico, "gInventario");
+                UltraGrid ajustes = Grid(ciclico, "gAjuste");
+                antes = ajustes.Rows.Select(r => r.Cells["Id_Num_SKU"].Value.ToString()).ToList();
+                Ui.Campo<UltraOptionSet>(ciclico, "osCiclico").CheckedIndex = 1;
+                codigos.UpdateData();
+                codigos.Rows.First(r => r.Cells["Id_Num_SKU"].Value.ToString() == "1").Cells["Seleccion"].Value = true;
+                Clic(ciclico, "bGenerar");
+                despues = ajustes.Rows.Select(r => r.Cells["Id_Num_SKU"].Value.ToString()).ToList();
+                ciclico.Close();
+            });
+            Assert.False(siguiente);
+            Assert.Contains(Ui.Mensajes, m => m.StartsWith("ERROR - Existe el inventario 1 abierto"));
+            Assert.Equal(antes.Concat(new[] { "1" }), despues);
+            Assert.Equal("Se genero el inventario cíclico.", Ui.Mensajes.Last());
+        }
+
+        [Fact]
+        public void La_ayuda_de_una_pantalla_muestra_su_archivo_local()
+        {
+            List<string> documentos = new List<string>();
+            Ui.Nuevo(() =>
+            {
+                foreach (string forma in new[] { "Surtido.frm_Surtido", "Surtido.frm_Surtido_x_Codigo" })
+                {
+                    Form pantalla = Abrir(forma);
+                    Cuando<frm_Ayuda>(d =>
+                    {
+                        PdfiumViewer.PdfDocument documento = Ui.Campo<PdfiumViewer.PdfViewer>(d, "VisorAyuda").Document;
+                        documentos.Add(System.IO.Path.GetFileName(documento.FileName) + ":" + documento.PageCount);
+                        d.Close();
+                    });
+                    Clic(pantalla, "bAyuda");
+                    pantalla.Close();
+                }
+            });
+            Assert.Equal(new[] { "frm_Surtido.pdf:1", "frm_Surtido_x_Codigo.pdf:1" }, documentos);
+            Assert.Empty(Mensajes());
+        }
+    }
+}

@@ -1,0 +1,331 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Control_Logistico;
+using Control_Logistico.Recibo;
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using Newtonsoft.Json;
+using Xunit;
+
+namespace ControlLogistico.Tests
+{
+    /// <summary>
+    /// The Recibo, Arribo, Recibo en destino and Consultas screens, used as the program joins them:
+    /// signed in, opened from the menu row's type name, their controls filled and their buttons clicked.
+    /// </summary>
+    public class ReciboTests
+    {
+        static void Entrar()
+        {
+            frm_Acceso acceso = new frm_Acceso();
+            acceso.Show();
+            Ui.Campo<UltraCombo>(acceso, "cbAmbiente").Value = "Local";
+            Ui.Campo<UltraTextEditor>(acceso, "txtUsuario").Text = "admin";
+            Ui.Campo<UltraTextEditor>(acceso, "txtClave").Text = "admin";
+            Ui.Clic(Ui.Campo<UltraButton>(acceso, "bAceptar"));
+            acceso.Close();
+            Ui.Mensajes.RemoveAll(m => m.Contains("frm_Menu"));
+        }
+
+        static object Global(string nombre)
+        {
+            return typeof(frm_Acceso).Assembly.GetType("Control_Logistico.Globales").GetField(nombre).GetValue(null);
+        }
+
+        /// <summary>Signs in as admin and opens the screen of the admin's menu row for it, as the menu does.</summary>
+        static Form Abrir(string forma)
+        {
+            Entrar();
+            string menu = Backend().ConsultaMenuAplicacion_pUP_v2((int)Global("id_usuario"), (int)Global("Id_Ambiente"), (string)Global("Usuario"),
+                (string)Global("Clave"), (int)Global("Aplicacion"), (string)Global("Equipo"), (int)Global("Sesion"), "frm_Menu");
+            string tipo = JsonConvert.DeserializeObject<DataSet>(menu).Tables[1].Rows.Cast<DataRow>()
+                .Select(r => r["Forma_Base"].ToString()).Single(f => f.EndsWith("." + forma));
+            Form form = (Form)Activator.CreateInstance(typeof(frm_Acceso).Assembly.GetType(tipo, true), true);
+            form.Show();
+            return form;
+        }
+
+        static wmsProPlus.dllWMSProPlus Backend()
+        {
+            return new wmsProPlus.dllWMSProPlus((string)Global("Configuracion"));
+        }
+
+        /// <summary>Runs the action on the dialog of type T as soon as the screen shows it.</summary>
+        static void Cuando<T>(Action<T> accion) where T : Form
+        {
+            Timer espera = new Timer { Interval = 20 };
+            espera.Tick += (s, e) =>
+            {
+                T dialogo = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialogo == null) return;
+                espera.Dispose();
+                accion(dialogo);
+            };
+            espera.Start();
+        }
+
+        /// <summary>The messages the screens showed, without the confirmations they asked ("Desea...?").</summary>
+        static List<string> Avisos()
+        {
+            return Ui.Mensajes.Where(m => !m.StartsWith("Desea")).ToList();
+        }
+
+        static void Texto(Form form, string campo, string valor)
+        {
+            Ui.Campo<Control>(form, campo).Text = valor;
+        }
+
+        static void Clic(Form form, string boton)
+        {
+            Ui.Clic(Ui.Campo<Control>(form, boton));
+        }
+
+        static void Boton(UltraGrid grid, UltraGridRow fila, string boton)
+        {
+            grid.ActiveRow = fila;
+            typeof(UltraGrid).GetMethod("RaiseClickCellButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { fila.Cells[boton] });
+        }
+
+        static List<string> Columna(UltraGrid grid, string columna)
+        {
+            return grid.Rows.Select(r => r.Cells[columna].Value.ToString()).ToList();
+        }
+
+        /// <summary>Clicks the button cell of the row whose column holds the value, as the user does.</summary>
+        static void Boton(Form form, string grid, string columna, object valor, string boton)
+        {
+            UltraGrid g = Ui.Campo<UltraGrid>(form, grid);
+            Boton(g, g.Rows.First(r => r.Cells[columna].Value.ToString() == valor.ToString()), boton);
+        }
+
+        [Fact]
+        public void Una_cita_arribada_se_documenta_y_se_finaliza_para_asignarle_anden()
+        {
+            List<string> citas = null;
+            Ui.Nuevo(() =>
+            {
+                Form documentacion = Abrir("frm_Documentacion");
+                Cuando<frm_Doc_Documento>(d =>
+                {
+                    Cuando<frm_Doc_Agregar>(a =>
+                    {
+                        Texto(a, "txt_Cve_Documento", "FAC-1001");
+                        foreach (var campo in new[] { "txtSubtotal:100", "txtIEPS:0", "txtIVA:16", "txtTotal:116" })
+                            Texto(a, campo.Split(':')[0], campo.Split(':')[1]);
+                        Ui.Campo<UltraGrid>(a, "gCaptura").Rows[0].Cells["Cantidad_Capturada"].Value = 10;
+                        Clic(a, "bGrabar");
+                    });
+                    Clic(d, "bAgregar");
+                    Clic(d, "bSalir");
+                });
+                Boton(documentacion, "gCitaArribada", "Id_Num_Cita", 2, "Documentar");
+                Ui.Respuesta = DialogResult.Yes;
+                Boton(documentacion, "gCitaArribada", "Id_Num_Cita", 2, "Finalizar");
+                documentacion.Close();
+
+                Form anden = Abrir("frm_Asignar_Anden");
+                citas = Columna(Ui.Campo<UltraGrid>(anden, "gCitaAnden"), "Id_Num_Cita");
+                anden.Close();
+            });
+            Assert.Equal(new[] { "Documento generado.", "Se finalizo la documentación de la cita." }, Avisos());
+            Assert.Contains("2", citas);
+        }
+
+        [Fact]
+        public void Un_anden_libre_se_asigna_a_una_cita_documentada_que_pasa_a_recibo()
+        {
+            List<string> enRecibo = null, porAsignar = null;
+            Ui.Nuevo(() =>
+            {
+                Form anden = Abrir("frm_Asignar_Anden");
+                UltraGrid grid = Ui.Campo<UltraGrid>(anden, "gCitaAnden");
+                UltraGridRow cita = grid.Rows.First(r => r.Cells["Id_Num_Cita"].Value.ToString() == "3");
+                UltraDropDownBase andenes = Ui.Campo<UltraDropDownBase>(anden, "cbAnden");
+                cita.Cells["Cve_Anden"].Value = ((DataTable)andenes.DataSource).Rows[0][andenes.ValueMember];
+                Ui.Respuesta = DialogResult.Yes;
+                Boton(grid, cita, "Asignar");
+                porAsignar = Columna(grid, "Id_Num_Cita");
+                anden.Close();
+
+                Form avance = Abrir("frm_Avance_Recibo");
+                enRecibo = Columna(Ui.Campo<UltraGrid>(avance, "gAvance"), "Id_Num_Cita");
+                avance.Close();
+            });
+            Assert.Equal(new[] { "Se asigno el anden a la cita." }, Avisos());
+            Assert.DoesNotContain("3", porAsignar);
+            Assert.Contains("3", enRecibo);
+        }
+
+        [Fact]
+        public void El_acuse_de_una_cita_recibida_se_genera_y_se_reimprime()
+        {
+            string vista = null;
+            Ui.Nuevo(() =>
+            {
+                Form acuse = Abrir("frm_Acuse_Recibo");
+                string cita = Columna(Ui.Campo<UltraGrid>(acuse, "gAcuse"), "Id_Num_Cita").First();
+                // The seed's received appointment lacks goods: they are justified first.
+                Cuando<frm_Justifica_Faltantes>(d =>
+                {
+                    UltraCombo justificacion = Ui.Campo<UltraCombo>(d, "cbJustificacion");
+                    justificacion.Value = ((DataTable)justificacion.DataSource).Rows[0]["Id_Num_Justificacion"];
+                    Clic(d, "bGuardar");
+                });
+                Boton(acuse, "gAcuse", "Id_Num_Cita", cita, "Faltantes");
+                Ui.Respuesta = DialogResult.Yes;
+                Boton(acuse, "gAcuse", "Id_Num_Cita", cita, "Acuse");
+                acuse.Close();
+
+                Form reimpresion = Abrir("frm_Acuse_ReImpresion");
+                Texto(reimpresion, "txtCita", cita);
+                Clic(reimpresion, "bBuscar");
+                Cuando<PrintPreviewDialog>(d => { vista = d.Document.DocumentName; d.Close(); });
+                Clic(reimpresion, "bImprimir");
+                reimpresion.Close();
+            });
+            Assert.Equal(new[] { "Se justificaron los faltantes de la cita 5.", "Se genero el acuse de la cita." }, Avisos());
+            Assert.Equal("Acuse de Recibo - Reporte de Impresión", vista);
+        }
+
+        [Fact]
+        public void Un_recibo_finalizado_se_reabre_y_vuelve_al_avance()
+        {
+            List<string> enRecibo = null, finalizadas = null;
+            Ui.Nuevo(() =>
+            {
+                Form acuse = Abrir("frm_Acuse_Recibo");
+                Ui.Respuesta = DialogResult.Yes;
+                Boton(acuse, "gAcuse", "Id_Num_Cita", 5, "Recibo");
+                finalizadas = Columna(Ui.Campo<UltraGrid>(acuse, "gAcuse"), "Id_Num_Cita");
+                acuse.Close();
+
+                Form avance = Abrir("frm_Avance_Recibo");
+                enRecibo = Columna(Ui.Campo<UltraGrid>(avance, "gAvance"), "Id_Num_Cita");
+                avance.Close();
+            });
+            Assert.Equal(new[] { "Se re-abrio la cita." }, Avisos());
+            Assert.DoesNotContain("5", finalizadas);
+            Assert.Contains("5", enRecibo);
+        }
+
+        [Fact]
+        public void Una_tarima_cancelada_en_el_avance_ya_no_se_consulta_como_recibida()
+        {
+            List<string> antes = null, despues = null;
+            string cancelada = null;
+            Ui.Nuevo(() =>
+            {
+                Form consulta = Abrir("frm_Tarima_ZonaRecibo");
+                antes = Columna(Ui.Campo<UltraGrid>(consulta, "gTarimas"), "Id_Fol_TarimaRecibo");
+                consulta.Close();
+
+                Form avance = Abrir("frm_Avance_Recibo");
+                UltraGrid grid = Ui.Campo<UltraGrid>(avance, "gAvance");
+                UltraGridRow tarima = grid.Rows.SelectMany(c => c.ChildBands[0].Rows).SelectMany(c => c.ChildBands[0].Rows)
+                    .First(t => antes.Contains(t.Cells["Id_Fol_TarimaRecibo"].Value.ToString()));
+                cancelada = tarima.Cells["Id_Fol_TarimaRecibo"].Value.ToString();
+                Ui.Respuesta = DialogResult.Yes;
+                Boton(grid, tarima, "Cancelar");
+                avance.Close();
+
+                consulta = Abrir("frm_Tarima_ZonaRecibo");
+                despues = Columna(Ui.Campo<UltraGrid>(consulta, "gTarimas"), "Id_Fol_TarimaRecibo");
+                consulta.Close();
+            });
+            Assert.Equal(new[] { "Se cancelo la tarima de recibo." }, Avisos());
+            Assert.Equal(antes.Where(t => t != cancelada), despues);
+        }
+
+        [Fact]
+        public void Una_cita_arribada_se_cancela_y_sale_de_documentacion()
+        {
+            List<string> citas = null;
+            Ui.Nuevo(() =>
+            {
+                Form documentacion = Abrir("frm_Documentacion");
+                Ui.Respuesta = DialogResult.Yes;
+                Boton(documentacion, "gCitaArribada", "Id_Num_Cita", 2, "Cancelar");
+                citas = Columna(Ui.Campo<UltraGrid>(documentacion, "gCitaArribada"), "Id_Num_Cita");
+                documentacion.Close();
+            });
+            Assert.Equal(new[] { "Se cancelo la cita." }, Avisos());
+            Assert.DoesNotContain("2", citas);
+        }
+
+        [Fact]
+        public void Quitar_el_arribo_de_una_cita_la_regresa_a_programada()
+        {
+            List<string> arribos = null, citas = null;
+            Ui.Nuevo(() =>
+            {
+                Form patio = Abrir("frm_Arribo_Patio");
+                Ui.Respuesta = DialogResult.Yes;
+                Boton(patio, "gArribos", "Id_Num_Cita", 2, "Eliminar");
+                arribos = Columna(Ui.Campo<UltraGrid>(patio, "gArribos"), "Id_Num_Cita");
+                patio.Close();
+
+                Form documentacion = Abrir("frm_Documentacion");
+                citas = Columna(Ui.Campo<UltraGrid>(documentacion, "gCitaArribada"), "Id_Num_Cita");
+                documentacion.Close();
+            });
+            Assert.Equal(new[] { "Arribo eliminado." }, Avisos());
+            Assert.DoesNotContain("2", arribos);
+            Assert.DoesNotContain("2", citas);
+        }
+
+        [Fact]
+        public void El_recibo_en_destino_se_acusa_y_se_reimprime()
+        {
+            List<string> pendientes = null;
+            string folio = null, vista = null;
+            Ui.Nuevo(() =>
+            {
+                Form acuse = Abrir("frm_RecDest_Acuse");
+                UltraGrid grid = Ui.Campo<UltraGrid>(acuse, "gInformacion");
+                folio = grid.Rows[0].Cells["Id_Fol_Recibo"].Value.ToString();
+                Ui.Respuesta = DialogResult.Yes;
+                Boton(grid, grid.Rows[0], "Acuse");
+                pendientes = Columna(grid, "Id_Fol_Recibo");
+                acuse.Close();
+
+                Form reimpresion = Abrir("frm_RecDest_Acuse_ReImpresion");
+                Texto(reimpresion, "txtCita", folio);
+                Clic(reimpresion, "bBuscar");
+                Cuando<PrintPreviewDialog>(d => { vista = d.Document.DocumentName; d.Close(); });
+                Clic(reimpresion, "bImprimir");
+                reimpresion.Close();
+            });
+            Assert.Equal(new[] { "Se genero el acuse del recibo de mercancía." }, Avisos());
+            Assert.DoesNotContain(folio, pendientes);
+            Assert.NotNull(vista);
+        }
+
+        [Fact]
+        public void Una_cita_sin_documentos_no_se_finaliza_y_un_arribo_documentandose_no_se_quita()
+        {
+            List<string> citas = null, arribos = null;
+            Ui.Nuevo(() =>
+            {
+                Form documentacion = Abrir("frm_Documentacion");
+                Boton(documentacion, "gCitaArribada", "Id_Num_Cita", 2, "Finalizar");
+                citas = Columna(Ui.Campo<UltraGrid>(documentacion, "gCitaArribada"), "Id_Num_Cita");
+                documentacion.Close();
+
+                Form patio = Abrir("frm_Arribo_Patio");
+                Ui.Respuesta = DialogResult.Yes;
+                Boton(patio, "gArribos", "Id_Num_Cita", 8, "Eliminar");
+                arribos = Columna(Ui.Campo<UltraGrid>(patio, "gArribos"), "Id_Num_Cita");
+                patio.Close();
+            });
+            Assert.Equal("No se puede finalizar la cita porque no tiene documentos declarados.", Avisos()[0]);
+            Assert.Contains("ERROR", Avisos()[1]);
+            Assert.Contains("2", citas);
+            Assert.Contains("8", arribos);
+        }
+    }
+}

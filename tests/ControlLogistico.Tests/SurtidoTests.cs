@@ -1,0 +1,414 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Control_Logistico;
+using Control_Logistico.Embarque;
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using Newtonsoft.Json;
+using Xunit;
+
+namespace ControlLogistico.Tests
+{
+    /// <summary>
+    /// Surtido, Zona de traslado, Salida, Embarque and Reverse, used as the program joins them:
+    /// signed in, each screen opened from its menu row's type name, its dialogs filled and its
+    /// grid buttons clicked.
+    /// </summary>
+    public class SurtidoTests
+    {
+        static object Global(string nombre)
+        {
+            return typeof(frm_Acceso).Assembly.GetType("Control_Logistico.Globales").GetField(nombre).GetValue(null);
+        }
+
+        /// <summary>Signs in as admin and opens the screen of the admin's menu row for it, as the menu does.</summary>
+        static Form Abrir(string forma)
+        {
+            frm_Acceso acceso = new frm_Acceso();
+            acceso.Show();
+            Ui.Campo<UltraCombo>(acceso, "cbAmbiente").Value = "Local";
+            Ui.Campo<UltraTextEditor>(acceso, "txtUsuario").Text = "admin";
+            Ui.Campo<UltraTextEditor>(acceso, "txtClave").Text = "admin";
+            Ui.Clic(Ui.Campo<UltraButton>(acceso, "bAceptar"));
+            acceso.Close();
+
+            string menu = new wmsProPlus.dllWMSProPlus((string)Global("Configuracion")).ConsultaMenuAplicacion_pUP_v2((int)Global("id_usuario"), (int)Global("Id_Ambiente"),
+                (string)Global("Usuario"), (string)Global("Clave"), (int)Global("Aplicacion"), (string)Global("Equipo"), (int)Global("Sesion"), "frm_Menu");
+            string tipo = JsonConvert.DeserializeObject<DataSet>(menu).Tables[1].Rows.Cast<DataRow>()
+                .Select(r => r["Forma_Base"].ToString()).Single(f => f == "Control_Logistico." + forma);
+            Form form = (Form)Activator.CreateInstance(typeof(frm_Acceso).Assembly.GetType(tipo, true), true);
+            form.Show();
+            return form;
+        }
+
+        /// <summary>Runs the action on the dialog of type T as soon as the screen shows it.</summary>
+        static void Cuando<T>(Action<T> accion) where T : Form
+        {
+            Timer espera = new Timer { Interval = 20 };
+            espera.Tick += (s, e) =>
+            {
+                T dialogo = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialogo == null) return;
+                espera.Dispose();
+                accion(dialogo);
+            };
+            espera.Start();
+        }
+
+        static UltraGrid Grid(Form form, string nombre)
+        {
+            return Ui.Campo<UltraGrid>(form, nombre);
+        }
+
+        static void Clic(Form form, string boton)
+        {
+            Ui.Clic(Ui.Campo<Control>(form, boton));
+        }
+
+        static void Boton(UltraGrid grid, UltraGridRow fila, string boton)
+        {
+            grid.ActiveRow = fila;
+            typeof(UltraGrid).GetMethod("RaiseClickCellButton", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grid, new object[] { fila.Cells[boton] });
+        }
+
+        static List<string> Columna(UltraGrid grid, string columna)
+        {
+            return grid.Rows.Select(r => r.Cells[columna].Value.ToString()).ToList();
+        }
+
+        static List<string> Folios(Form form)
+        {
+            UltraCombo combo = Ui.Campo<UltraCombo>(form, "cbFolio");
+            return combo.Rows.Select(r => r.Cells["Id_Folio_SOS"].Value.ToString()).ToList();
+        }
+
+        /// <summary>Searches December's orders (the seed's) on a picking screen.</summary>
+        static UltraGrid Buscar(Form form)
+        {
+            Ui.Campo<UltraDateTimeEditor>(form, "dtInicial").Value = new DateTime(2026, 12, 1);
+            Ui.Campo<UltraDateTimeEditor>(form, "dtFinal").Value = new DateTime(2026, 12, 31);
+            Clic(form, "bBuscar");
+            UltraGrid grid = Grid(form, "gResultado");
+            // Ends the grid's edit so that the ticks below are the ones the screen reads.
+            grid.UpdateData();
+            return grid;
+        }
+
+        /// <summary>Ticks a row and every row below it, as the user does level by level.</summary>
+        static void Marcar(UltraGridRow fila)
+        {
+            fila.Cells["Seleccion"].Value = true;
+            foreach (UltraGridChildBand banda in fila.ChildBands)
+                foreach (UltraGridRow hija in banda.Rows)
+                    Marcar(hija);
+        }
+
+        /// <summary>Ticks the first row of the screen's search, clicks Surtir and answers the folio it made.</summary>
+        static string Surtir(Form form, UltraGridRow fila)
+        {
+            Marcar(fila);
+            Clic(form, "bSurtir");
+            string mensaje = Ui.Mensajes.Last();
+            Assert.StartsWith("Se genero el folio ", mensaje);
+            return mensaje.Substring("Se genero el folio ".Length);
+        }
+
+        /// <summary>On a folio screen: picks the folio, reprints its labels and finishes it; answers the label lines.</summary>
+        static int ReimprimirYFinalizar(Form form, string folio)
+        {
+            Ui.Campo<UltraCombo>(form, "cbFolio").Value = int.Parse(folio);
+            Assert.Equal(1, Grid(form, "gInformacion").Rows.Count);
+            Cuando<PrintPreviewDialog>(d => d.Close());
+            Clic(form, "bImprimir");
+            Clic(form, "bFinalizar");
+            Assert.Equal("Se genero el cierre del folio.", Ui.Mensajes.Last());
+            return Ui.Campo<Hashtable>(form, "Lineas").Count;
+        }
+
+        [Fact]
+        public void Surtido_por_orden_genera_el_folio_que_reimprime_sus_etiquetas_y_se_finaliza()
+        {
+            List<string> antes = null, despues = null, folios = null, alFinal = null;
+            string folio = null;
+            int etiquetas = 0;
+            Ui.Nuevo(() =>
+            {
+                Form surtido = Abrir("Surtido.frm_Surtido");
+                UltraGrid grid = Buscar(surtido);
+                antes = Columna(grid, "Id_Fol_OS");
+                folio = Surtir(surtido, grid.Rows.First(r => r.Cells["Id_Fol_OS"].Value.ToString() == "1"));
+                despues = Columna(grid, "Id_Fol_OS");
+                surtido.Close();
+
+                Form pendiente = Abrir("Surtido.frm_Surtido_Pendiente");
+                folios = Folios(pendiente);
+                etiquetas = ReimprimirYFinalizar(pendiente, folio);
+                alFinal = Folios(pendiente);
+                pendiente.Close();
+            });
+            Assert.Equal(new[] { "1", "2", "5" }, antes);
+            Assert.Equal(new[] { "2", "5" }, despues);
+            Assert.Contains(folio, folios);
+            Assert.True(etiquetas > 0);
+            Assert.DoesNotContain(folio, alFinal);
+        }
+
+        [Fact]
+        public void Surtido_por_cliente_y_por_codigo_generan_sus_folios_y_el_de_codigo_se_finaliza()
+        {
+            string folioCliente = null, folioCodigo = null;
+            List<string> foliosCodigo = null;
+            int clientes = 0;
+            Ui.Nuevo(() =>
+            {
+                Form cliente = Abrir("Surtido.frm_Surtido_Cliente");
+                UltraCombo combo = Ui.Campo<UltraCombo>(cliente, "cbCliente");
+                clientes = combo.Rows.Count;
+                combo.Value = combo.Rows[0].Cells["Id_Num_Cliente"].Value;
+                UltraGrid grid = Buscar(cliente);
+                folioCliente = Surtir(cliente, grid.Rows[0]);
+                cliente.Close();
+
+                Form codigo = Abrir("Surtido.frm_Surtido_x_Codigo");
+                folioCodigo = Surtir(codigo, Buscar(codigo).Rows[0]);
+                codigo.Close();
+
+                Form folios = Abrir("Surtido.frm_Surtido_x_Codigo_Folio");
+                foliosCodigo = Folios(folios);
+                ReimprimirYFinalizar(folios, folioCodigo);
+                folios.Close();
+            });
+            Assert.True(clientes > 0);
+            Assert.Equal(int.Parse(folioCliente) + 1, int.Parse(folioCodigo));
+            Assert.Contains(folioCodigo, foliosCodigo);
+            Assert.DoesNotContain(folioCliente, foliosCodigo);
+        }
+
+        [Fact]
+        public void Zona_de_traslado_surte_hacia_ella_y_desde_ella_y_sus_folios_se_finalizan()
+        {
+            string haciaZona = null, desdeZona = null;
+            Ui.Nuevo(() =>
+            {
+                Form aZona = Abrir("ZonaTraslado.frm_Surtido_a_ZT");
+                haciaZona = Surtir(aZona, Buscar(aZona).Rows[0]);
+                aZona.Close();
+                Form folios = Abrir("ZonaTraslado.frm_Surtido_a_ZT_Folio");
+                Assert.Contains(haciaZona, Folios(folios));
+                ReimprimirYFinalizar(folios, haciaZona);
+                folios.Close();
+
+                Form deZona = Abrir("ZonaTraslado.frm_Surtido_ZT");
+                desdeZona = Surtir(deZona, Buscar(deZona).Rows[0]);
+                deZona.Close();
+                folios = Abrir("ZonaTraslado.frm_Surtido_ZT_Folio");
+                Assert.Contains(desdeZona, Folios(folios));
+                ReimprimirYFinalizar(folios, desdeZona);
+                folios.Close();
+            });
+            Assert.NotEqual(haciaZona, desdeZona);
+        }
+
+        [Fact]
+        public void Surtir_sin_marcar_nada_no_genera_folio()
+        {
+            List<string> folios = null;
+            Ui.Nuevo(() =>
+            {
+                Form surtido = Abrir("Surtido.frm_Surtido");
+                Buscar(surtido);
+                Clic(surtido, "bSurtir");
+                surtido.Close();
+                Form pendiente = Abrir("Surtido.frm_Surtido_Pendiente");
+                folios = Folios(pendiente);
+                pendiente.Close();
+            });
+            Assert.Contains("No existe nada para mandar surtir", Ui.Mensajes);
+            Assert.DoesNotContain("2", folios);
+        }
+
+        [Fact]
+        public void Analisis_de_reabastos_lista_los_codigos_a_reabastecer()
+        {
+            int filas = 0;
+            Ui.Nuevo(() =>
+            {
+                Form analisis = Abrir("Surtido.frm_Analisis_Reabastos");
+                filas = Grid(analisis, "gResultado").Rows.Count;
+                analisis.Close();
+            });
+            Assert.True(filas > 0);
+        }
+
+        /// <summary>The docks of the shipment screen: dock, shipment folio and destinations.</summary>
+        static List<string> Andenes(UltraGrid andenes)
+        {
+            return andenes.Rows.Select(r => r.Cells["Id_Num_Localidad"].Value + ":" + r.Cells["Id_Fol_Emb"].Value + ":" + r.Cells["Desc_Destinos"].Value).ToList();
+        }
+
+        [Fact]
+        public void Embarques_de_cliente_y_de_paqueteria_se_crean_y_se_cancelan()
+        {
+            List<string> inicio = null, cliente = null, cancelado = null, paqueteria = null;
+            Ui.Nuevo(() =>
+            {
+                Form embarques = Abrir("Embarque.frm_Embarque");
+                UltraGrid andenes = Grid(embarques, "gAndenes");
+                inicio = Andenes(andenes);
+                UltraGridRow libre = andenes.Rows.First(r => r.Cells["Id_Fol_Emb"].Value is DBNull);
+
+                Cuando<frm_Embarque_Crear_Cliente>(d =>
+                {
+                    UltraCombo arribo = Ui.Campo<UltraCombo>(d, "cbFolio");
+                    arribo.Value = arribo.Rows[0].Cells["Id_Cnsc_Arribo"].Value;
+                    Clic(d, "bSelTodos");
+                    Clic(d, "bGenerar");
+                    if (d.Visible) d.Close();
+                });
+                Boton(andenes, libre, "Embarque_Cliente");
+                cliente = Andenes(andenes);
+
+                Ui.Respuesta = DialogResult.Yes;
+                Boton(andenes, libre, "Cancelar");
+                cancelado = Andenes(andenes);
+
+                Cuando<frm_Embarque_Crear_Paqueteria>(d =>
+                {
+                    foreach (string nombre in new[] { "cbProvPaq", "cbFolio", "cbRuta" })
+                    {
+                        UltraCombo combo = Ui.Campo<UltraCombo>(d, nombre);
+                        combo.Value = combo.Rows[0].Cells[combo.ValueMember].Value;
+                    }
+                    Clic(d, "bSelTodos");
+                    Clic(d, "bGenerar");
+                    if (d.Visible) d.Close();
+                });
+                Boton(andenes, libre, "Embarque_Paq");
+                paqueteria = Andenes(andenes);
+
+                Boton(andenes, libre, "Embarque_Cliente");
+                embarques.Close();
+            });
+            Assert.Contains("102::", inicio);
+            Assert.Contains(cliente, a => a.StartsWith("102:") && a.EndsWith(":Cliente Mostrador, Distribuidora del Bajío"));
+            Assert.Contains("Desea cancelar el embarque " + cliente.First(a => a.StartsWith("102:")).Split(':')[1] + "?", Ui.Mensajes);
+            Assert.Equal(inicio, cancelado);
+            Assert.Contains(paqueteria, a => a.StartsWith("102:") && a.Split(':')[1].Length > 0);
+            Assert.Equal("El anden ya tiene embarque asignado, favor de seleccionar otro anden.", Ui.Mensajes.Last());
+        }
+
+        [Fact]
+        public void Las_transferencias_de_un_embarque_se_generan_se_imprimen_y_el_embarque_sale_del_CEDIS()
+        {
+            int guias = 0, lineas = 0, porSalir = 0, salidos = 0;
+            string embarque = null;
+            Ui.Nuevo(() =>
+            {
+                Form embarques = Abrir("Embarque.frm_Embarque");
+                UltraGrid andenes = Grid(embarques, "gAndenes");
+                UltraGridRow conEmbarque = andenes.Rows.First(r => !(r.Cells["Id_Fol_Emb"].Value is DBNull));
+                embarque = conEmbarque.Cells["Id_Fol_Emb"].Value.ToString();
+                Ui.Respuesta = DialogResult.Yes;
+                Boton(andenes, conEmbarque, "Transferencias");
+                embarques.Close();
+
+                Form transferencia = Abrir("Embarque.frm_Transferencia");
+                Ui.Campo<Control>(transferencia, "txtEmbarque").Text = embarque;
+                Clic(transferencia, "bBuscar");
+                guias = ((DataSet)Grid(transferencia, "gTransferencia").DataSource).Tables[1].Rows.Count;
+                Cuando<PrintPreviewDialog>(d => d.Close());
+                Clic(transferencia, "bImprimir");
+                lineas = Ui.Campo<Hashtable>(transferencia, "Lineas").Count;
+                transferencia.Close();
+
+                Form salida = Abrir("Salida.frm_Salida");
+                Ui.Campo<UltraOptionSet>(salida, "uoTipoSalida").CheckedIndex = 1;
+                UltraGrid grid = Grid(salida, "gSalida");
+                porSalir = grid.Rows.Count;
+                Ui.Respuesta = DialogResult.Yes;
+                Boton(grid, grid.Rows.First(r => r.Cells["Id_Fol_Emb"].Value.ToString() == embarque), "Salida");
+                salidos = porSalir - grid.Rows.Count;
+                salida.Close();
+            });
+            Assert.True(guias > 0 && lineas > 0);
+            Assert.Contains("Se genero la salida del almacén.", Ui.Mensajes);
+            Assert.Equal(1, salidos);
+        }
+
+        [Fact]
+        public void Transferencias_de_un_embarque_sin_tarimas_se_rechazan()
+        {
+            Ui.Nuevo(() =>
+            {
+                Form embarques = Abrir("Embarque.frm_Embarque");
+                UltraGrid andenes = Grid(embarques, "gAndenes");
+                UltraGridRow libre = andenes.Rows.First(r => r.Cells["Id_Fol_Emb"].Value is DBNull);
+                Cuando<frm_Embarque_Crear_Cliente>(d =>
+                {
+                    UltraCombo arribo = Ui.Campo<UltraCombo>(d, "cbFolio");
+                    arribo.Value = arribo.Rows[0].Cells["Id_Cnsc_Arribo"].Value;
+                    Clic(d, "bSelTodos");
+                    Clic(d, "bGenerar");
+                    if (d.Visible) d.Close();
+                });
+                Boton(andenes, libre, "Embarque_Cliente");
+                Ui.Respuesta = DialogResult.Yes;
+                Boton(andenes, libre, "Transferencias");
+                embarques.Close();
+            });
+            Assert.Matches("^ERROR - El embarque [0-9]+ no tiene tarimas cargadas.$", Ui.Mensajes.Last());
+        }
+
+        [Fact]
+        public void Salida_de_una_cita_la_quita_de_las_pendientes()
+        {
+            List<string> antes = null, despues = null;
+            Ui.Nuevo(() =>
+            {
+                Form salida = Abrir("Salida.frm_Salida");
+                UltraGrid grid = Grid(salida, "gSalida");
+                antes = Columna(grid, "Id_Num_Cita");
+                Ui.Respuesta = DialogResult.Yes;
+                Boton(grid, grid.Rows[0], "Salida");
+                despues = Columna(grid, "Id_Num_Cita");
+                salida.Close();
+            });
+            Assert.Equal(antes.Skip(1), despues);
+            Assert.Contains("Desea darle salida a la cita " + antes[0] + " del almacén?", Ui.Mensajes);
+        }
+
+        [Fact]
+        public void Tarimas_maestras_se_generan_y_el_inventario_de_pre_embarque_las_lista()
+        {
+            List<string> generadas = null, inventario = null;
+            string exportado = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Inventario Reverse " + Guid.NewGuid() + ".xls");
+            Ui.Nuevo(() =>
+            {
+                Form maestras = Abrir("Reverse.frm_Generar_TarimaMaestra");
+                Ui.Campo<Control>(maestras, "txtCantidad").Text = "3";
+                Clic(maestras, "bGenerar");
+                generadas = Columna(Grid(maestras, "gTarimas"), "Id_Fol_TarimaMaestra");
+                maestras.Close();
+
+                Form preEmbarque = Abrir("Reverse.frm_Inv_PreEmbarque");
+                Ui.Campo<UltraCheckEditor>(preEmbarque, "uceTodo").Checked = true;
+                Clic(preEmbarque, "bBuscar");
+                UltraGrid grid = Grid(preEmbarque, "gInventario");
+                inventario = Columna(grid, "Id_Fol_TarimaMaestra");
+                Ui.Campo<Infragistics.Win.UltraWinGrid.ExcelExport.UltraGridExcelExporter>(preEmbarque, "exportar").Export(grid, exportado);
+                preEmbarque.Close();
+            });
+            Assert.Equal(3, generadas.Count);
+            Assert.Subset(new HashSet<string>(inventario), new HashSet<string>(generadas));
+            Assert.True(new System.IO.FileInfo(exportado).Length > 0);
+            System.IO.File.Delete(exportado);
+        }
+    }
+}
