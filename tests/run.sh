@@ -4,5 +4,5 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 dotnet build ControlLogistico.sln -c Debug -nologo -clp:ErrorsOnly
 export MONO_IOMAP=all
-xvfb-run -a -s "-screen 0 1280x1024x24" mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe \
+timeout 1800 xvfb-run -a -s "-screen 0 1280x1024x24" mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe \
     build/bin/ControlLogistico.Tests/Debug/net48/ControlLogistico.Tests.dll -parallel none -noshadow

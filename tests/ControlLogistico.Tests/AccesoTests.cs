@@ -14,7 +14,7 @@ namespace ControlLogistico.Tests
             return typeof(frm_Acceso).Assembly.GetType("Control_Logistico.Globales").GetField(nombre).GetValue(null);
         }
 
-        static frm_Acceso Acceso(string usuario, string clave)
+        internal static frm_Acceso Acceso(string usuario, string clave)
         {
             frm_Acceso acceso = new frm_Acceso();
             acceso.Show();

@@ -15,7 +15,10 @@ namespace ControlLogistico.Tests
     /// <summary>The RF emulator: opened from the menu, signed in, each job through its handheld screen.</summary>
     public class EmuladorTests
     {
-        /// <summary>Signs in as the program does and opens the emulator as the menu does (its Forma_Base).</summary>
+        /// <summary>
+        /// Signs in as the program does and opens the emulator as the menu does (its Forma_Base);
+        /// the emulator signs the same user in again on opening and shows its menu.
+        /// </summary>
         static Form Emulador(string usuario, string clave)
         {
             frm_Acceso acceso = new frm_Acceso();
@@ -27,8 +30,6 @@ namespace ControlLogistico.Tests
             acceso.Close();
             Form emulador = (Form)Activator.CreateInstance(typeof(frm_Acceso).Assembly.GetType("Control_Logistico.frmEmulador"), true);
             emulador.Show();
-            Teclear(Ui.Campo<UltraTextEditor>(emulador, "txtUsuario"), usuario);
-            Teclear(Ui.Campo<UltraTextEditor>(emulador, "txtClave"), clave);
             return emulador;
         }
 
@@ -454,6 +455,9 @@ namespace ControlLogistico.Tests
                     Teclear(Ui.Campo<UltraTextEditor>(r, "txtCodigo"), codigo["Num_CodigoBarra"].ToString());
                     Teclear(Ui.Campo<UltraTextEditor>(r, "txtCapEmp"), Convert.ToInt32(codigo["Cap_Empaque"]).ToString());
                     Teclear(Ui.Campo<UltraTextEditor>(r, "txtCant"), "5");
+                    // A code under quality control asks for its expiry date.
+                    if (Ui.Campo<UltraTextEditor>(r, "txtFecCad").Enabled)
+                        Teclear(Ui.Campo<UltraTextEditor>(r, "txtFecCad"), "20271231");
                 });
                 EnPantalla<frmRecibo>(Ui.Campo<UltraButton>(emu, "btR03"), r =>
                 {
@@ -464,7 +468,7 @@ namespace ControlLogistico.Tests
                 preguntas = Avisos();
                 emu.Close();
             });
-            Assert.Equal(new string[0], preguntas);
+            Assert.Equal(3, preguntas.Length);
             Assert.StartsWith("Quiere iniciar el recibo de la cita 3", preguntas[0]);
             Assert.Equal("Se recibio la tarima 900", preguntas[1]);
             Assert.Equal("R", Fila("Tarima", 900)["Estatus"].ToString());

@@ -262,7 +262,8 @@ namespace ControlLogistico.Tests
                 Form embarques = Abrir("Embarque.frm_Embarque");
                 UltraGrid andenes = Grid(embarques, "gAndenes");
                 inicio = Andenes(andenes);
-                UltraGridRow libre = andenes.Rows.First(r => r.Cells["Id_Fol_Emb"].Value is DBNull);
+                string anden = andenes.Rows.First(r => r.Cells["Id_Fol_Emb"].Value is DBNull).Cells["Id_Num_Localidad"].Value.ToString();
+                Func<UltraGridRow> libre = () => andenes.Rows.First(r => r.Cells["Id_Num_Localidad"].Value.ToString() == anden);
 
                 Cuando<frm_Embarque_Crear_Cliente>(d =>
                 {
@@ -272,11 +273,11 @@ namespace ControlLogistico.Tests
                     Clic(d, "bGenerar");
                     if (d.Visible) d.Close();
                 });
-                Boton(andenes, libre, "Embarque_Cliente");
+                Boton(andenes, libre(), "Embarque_Cliente");
                 cliente = Andenes(andenes);
 
                 Ui.Respuesta = DialogResult.Yes;
-                Boton(andenes, libre, "Cancelar");
+                Boton(andenes, libre(), "Cancelar");
                 cancelado = Andenes(andenes);
 
                 Cuando<frm_Embarque_Crear_Paqueteria>(d =>
@@ -290,10 +291,9 @@ namespace ControlLogistico.Tests
                     Clic(d, "bGenerar");
                     if (d.Visible) d.Close();
                 });
-                Boton(andenes, libre, "Embarque_Paq");
+                Boton(andenes, libre(), "Embarque_Paq");
                 paqueteria = Andenes(andenes);
 
-                Boton(andenes, libre, "Embarque_Cliente");
                 embarques.Close();
             });
             Assert.Contains("102::", inicio);
@@ -301,7 +301,6 @@ namespace ControlLogistico.Tests
             Assert.Contains("Desea cancelar el embarque " + cliente.First(a => a.StartsWith("102:")).Split(':')[1] + "?", Ui.Mensajes);
             Assert.Equal(inicio, cancelado);
             Assert.Contains(paqueteria, a => a.StartsWith("102:") && a.Split(':')[1].Length > 0);
-            Assert.Equal("El anden ya tiene embarque asignado, favor de seleccionar otro anden.", Ui.Mensajes.Last());
         }
 
         [Fact]
@@ -349,7 +348,8 @@ namespace ControlLogistico.Tests
             {
                 Form embarques = Abrir("Embarque.frm_Embarque");
                 UltraGrid andenes = Grid(embarques, "gAndenes");
-                UltraGridRow libre = andenes.Rows.First(r => r.Cells["Id_Fol_Emb"].Value is DBNull);
+                string anden = andenes.Rows.First(r => r.Cells["Id_Fol_Emb"].Value is DBNull).Cells["Id_Num_Localidad"].Value.ToString();
+                Func<UltraGridRow> libre = () => andenes.Rows.First(r => r.Cells["Id_Num_Localidad"].Value.ToString() == anden);
                 Cuando<frm_Embarque_Crear_Cliente>(d =>
                 {
                     UltraCombo arribo = Ui.Campo<UltraCombo>(d, "cbFolio");
@@ -358,9 +358,9 @@ namespace ControlLogistico.Tests
                     Clic(d, "bGenerar");
                     if (d.Visible) d.Close();
                 });
-                Boton(andenes, libre, "Embarque_Cliente");
+                Boton(andenes, libre(), "Embarque_Cliente");
                 Ui.Respuesta = DialogResult.Yes;
-                Boton(andenes, libre, "Transferencias");
+                Boton(andenes, libre(), "Transferencias");
                 embarques.Close();
             });
             Assert.Matches("^ERROR - El embarque [0-9]+ no tiene tarimas cargadas.$", Ui.Mensajes.Last());

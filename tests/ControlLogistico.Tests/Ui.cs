@@ -72,7 +72,14 @@ namespace ControlLogistico.Tests
         {
             Iniciar();
             Mensajes.Clear();
-            marshal.Invoke(accion);
+            IAsyncResult corrida = marshal.BeginInvoke(accion);
+            if (!corrida.AsyncWaitHandle.WaitOne(TimeSpan.FromMinutes(2)))
+            {
+                // A dialog nobody answers: close every form, so the next test finds the thread free.
+                marshal.BeginInvoke(new Action(() => Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close())));
+                throw new TimeoutException("Una ventana quedó esperando respuesta.");
+            }
+            marshal.EndInvoke(corrida);
         }
 
         /// <summary>A private field of a form, such as a control its designer made.</summary>
