@@ -278,7 +278,8 @@ namespace ControlLogistico.Tests
 
                 Cuando<frm_Clave_Acceso>(d =>
                 {
-                    Ui.Campo<UltraCombo>(d, "cbUsuario").Value = 3;
+                    Ui.Campo<UltraCombo>(d, "cbUsuario").Value = Grid(forma).Rows.Cast<UltraGridRow>()
+                        .Single(r => r.Cells["Id_Login"].Value.ToString() == "jperez").Cells["Id_Usuario"].Value;
                     Texto(d, "txtClave", "dos");
                     Texto(d, "txtReClave", "dos");
                     Grabar(d);

@@ -61,9 +61,10 @@ namespace ControlLogistico.Tests
             listo.WaitOne();
         }
 
-        /// <summary>Runs the action on the UI thread; a fresh copy of the seed data first.</summary>
+        /// <summary>Runs the action on the UI thread as at the program's start: no form open, the seed data.</summary>
         public static void Nuevo(Action accion)
         {
+            Run(() => Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close()));
             File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "wmsProPlus.xml"));
             Run(accion);
         }

@@ -5,7 +5,7 @@ namespace Infragistics.Portable
 {
     internal interface INativeUIContentBridge : INativeUIElementBridge
     {
-        object GetContent(object target);
+        NativeUIComponent GetContent(object target);
 
         void SetContent(object target, object value);
     }

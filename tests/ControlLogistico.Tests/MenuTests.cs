@@ -1,0 +1,65 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Control_Logistico;
+using Control_Logistico.Catalogos;
+using Infragistics.Win.UltraWinExplorerBar;
+using Infragistics.Win.UltraWinStatusBar;
+using Xunit;
+
+namespace ControlLogistico.Tests
+{
+    public class MenuTests
+    {
+        static object Global(string nombre)
+        {
+            return typeof(frm_Acceso).Assembly.GetType("Control_Logistico.Globales").GetField(nombre).GetValue(null);
+        }
+
+        [Fact]
+        public void El_menu_abre_cada_pantalla_una_vez_dentro_de_si_y_Salir_cierra_la_sesion()
+        {
+            string[] estado = null;
+            int hijas = 0;
+            FormWindowState ventana = FormWindowState.Normal;
+            bool sigueAbierto = true;
+            Ui.Nuevo(() =>
+            {
+                AccesoTests.Acceso("admin", "admin");
+                Form menu = Application.OpenForms.Cast<Form>().Last(f => f.GetType().FullName == "Control_Logistico.frm_Menu");
+                UltraStatusBar barraEstado = Ui.Campo<UltraStatusBar>(menu, "usbEstatus");
+                estado = new[] { "Nombre", "Ambiente", "Login" }.Select(p => barraEstado.Panels[p].Text).ToArray();
+
+                UltraExplorerBar barra = Ui.Campo<UltraExplorerBar>(menu, "uebMenu");
+                UltraExplorerBarItem perfiles = barra.Groups.SelectMany(g => g.Items)
+                    .First(i => (string)i.Tag == "Control_Logistico.Catalogos.frm_Perfil");
+                barra.PerformItemClick(perfiles);
+                barra.PerformItemClick(perfiles);
+                hijas = menu.MdiChildren.Count(f => f is frm_Perfil);
+                ventana = menu.MdiChildren.Single().WindowState;
+
+                barra.PerformItemClick(barra.Groups["Sistema"].Items["Salir"]);
+                sigueAbierto = Application.OpenForms.Cast<Form>().Contains(menu);
+            });
+            Assert.Equal(new[] { "Administrador", "CEDIS Centro", "admin" }, estado);
+            Assert.Equal(1, hijas);
+            Assert.Equal(FormWindowState.Maximized, ventana);
+            Assert.False(sigueAbierto);
+
+            DataSet datos = new DataSet();
+            datos.ReadXml(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "wmsProPlus.xml"));
+            DataRow sesion = datos.Tables["Sesion"].Rows.Cast<DataRow>().Single(r => r["Id_Sesion"].ToString() == Global("Sesion").ToString());
+            Assert.Equal("F", sesion["Estatus"]);
+        }
+
+        [Fact]
+        public void El_tablero_crea_sus_graficas_como_el_menu_y_se_detiene_en_su_licencia()
+        {
+            Exception error = null;
+            Ui.Nuevo(() => error = Record.Exception(() => new frm_Menu().CreateDoughnutChart(1)));
+            Assert.IsType<System.ComponentModel.LicenseException>(error);
+        }
+    }
+}
