@@ -160,7 +160,7 @@ namespace Infragistics.Controls.Charts
 		}
 
 		/// <summary>
-		/// Only two modes are reachable here: true selects Greedy, false selects None.
+		/// Only two modes are reachable here: true selects Greedy, false the default (Auto).
 		/// </summary>
 		public void SetGreedyCollisionMode(Series series, bool value)
 		{
@@ -168,7 +168,7 @@ namespace Infragistics.Controls.Charts
 		}
 
 		/// <summary>
-		/// True selects dedicated lanes, false turns the visibility mode off entirely.
+		/// True selects dedicated lanes, false the default visibility mode (Auto).
 		/// </summary>
 		public void SetUseDedicatedLanes(Series series, bool value)
 		{
