@@ -48,6 +48,12 @@ namespace ControlLogistico.Tests
         /// <summary>Clicks a button of the emulator that opens a handheld screen as a dialog, and works that screen while it is open.</summary>
         static void EnPantalla<T>(Control boton, Action<T> trabajar) where T : Form
         {
+            EnPantalla<T>(() => Ui.Clic(boton), trabajar);
+        }
+
+        /// <summary>Opens a handheld screen as a dialog (abrir) and works that screen while it is open.</summary>
+        static void EnPantalla<T>(Action abrir, Action<T> trabajar) where T : Form
+        {
             Timer espera = new Timer { Interval = 50 };
             Exception falla = null;
             espera.Tick += (s, e) =>
@@ -60,7 +66,7 @@ namespace ControlLogistico.Tests
                 if (!pantalla.IsDisposed) pantalla.Close();
             };
             espera.Start();
-            Ui.Clic(boton);
+            abrir();
             espera.Dispose();
             if (falla != null) throw new Exception("En " + typeof(T).Name, falla);
         }
@@ -473,6 +479,43 @@ namespace ControlLogistico.Tests
             Assert.Equal("Se recibio la tarima 900", preguntas[1]);
             Assert.Equal("R", Fila("Tarima", 900)["Estatus"].ToString());
             Assert.NotEqual("4", Fila("Cita", 3)["Id_CitaStat"].ToString());
+        }
+
+        [Fact]
+        public void Remonte_parcial_y_total_pasan_los_codigos_de_una_tarima_a_otra_almacenada()
+        {
+            Ui.Nuevo(() =>
+            {
+                Form emu = Emulador("operador", "operador");
+                // Pallet 3 has a relocation pending: it is done first, so the pallet is free to receive.
+                EnPantalla<frmTrabajo>(Ui.Campo<UltraButton>(emu, "btT02"), t =>
+                {
+                    Teclear(Ui.Campo<UltraTextEditor>(t, "txt_reu_Tarima_Confirm"), "3");
+                    Teclear(Ui.Campo<UltraTextEditor>(t, "txt_reu_LocOri_Confirm"), "4");
+                    Teclear(Ui.Campo<UltraTextEditor>(t, "txt_reu_LocDest_Confirm"), "5");
+                });
+                Teclear(Ui.Campo<UltraTextEditor>(emu, "txtMenu"), "5");
+                UltraTextEditor menuRemonte = Ui.Campo<UltraTextEditor>(emu, "txtMenuRemonte");
+                EnPantalla<frmRemonte>(() => Teclear(menuRemonte, "2"), r =>
+                {
+                    Teclear(Ui.Campo<UltraTextEditor>(r, "txt_RP_Tarima_Origen"), "4");
+                    Teclear(Ui.Campo<UltraTextEditor>(r, "txt_RP_Codigo"), "7501000000011");
+                    Teclear(Ui.Campo<UltraTextEditor>(r, "txt_RP_Cantidad"), "10");
+                    Teclear(Ui.Campo<UltraTextEditor>(r, "txt_RP_Tarima_Destino"), "3");
+                });
+                EnPantalla<frmRemonte>(() => Teclear(menuRemonte, "1"), r =>
+                {
+                    Teclear(Ui.Campo<UltraTextEditor>(r, "txt_RT_Tarima_Origen"), "4");
+                    Teclear(Ui.Campo<UltraTextEditor>(r, "txt_RT_Tarima_Destino"), "3");
+                });
+                emu.Close();
+            });
+            Assert.Empty(Avisos());
+            Assert.Equal("X", Fila("Tarima", 4)["Estatus"].ToString());
+            Assert.DoesNotContain(Filas("Tarima_Det"), d => d["Id_Fol_Tarima"].ToString() == "4");
+            var tarima3 = Filas("Tarima_Det").Where(d => d["Id_Fol_Tarima"].ToString() == "3")
+                .ToDictionary(d => d["Id_Num_SKU"].ToString(), d => d["Cant_Empaque"].ToString());
+            Assert.Equal(new Dictionary<string, string> { { "4", "60" }, { "1", "10" }, { "3", "25" } }, tarima3);
         }
     }
 }

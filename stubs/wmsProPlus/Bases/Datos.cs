@@ -43,18 +43,11 @@ namespace wmsProPlus.Bases
             }
         }
 
-        /// <summary>
-        /// When set (for example by tests), the data file is this path, whatever the setting says.
-        /// </summary>
-        public static string RutaForzada { get; set; }
-
         /// <summary>Path of the data file.</summary>
         public static string Ruta
         {
             get
             {
-                if (!string.IsNullOrEmpty(RutaForzada))
-                    return RutaForzada;
                 string ruta = null;
                 try
                 {
@@ -117,29 +110,6 @@ namespace wmsProPlus.Bases
                     File.Delete(ruta);
                 File.Move(temporal, ruta);
                 fechaCache = File.GetLastWriteTimeUtc(ruta);
-            }
-        }
-
-        /// <summary>
-        /// Deletes the data file, so the next call starts again from the seed data.
-        /// </summary>
-        public static void Restablecer()
-        {
-            lock (candado)
-            {
-                cache = null;
-                string ruta = Ruta;
-                if (File.Exists(ruta))
-                    File.Delete(ruta);
-            }
-        }
-
-        /// <summary>Drops the in-memory copy, so the next call reads the file again.</summary>
-        public static void Olvidar()
-        {
-            lock (candado)
-            {
-                cache = null;
             }
         }
 
