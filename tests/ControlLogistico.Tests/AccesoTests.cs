@@ -9,11 +9,6 @@ namespace ControlLogistico.Tests
 {
     public class AccesoTests
     {
-        static object Global(string nombre)
-        {
-            return typeof(frm_Acceso).Assembly.GetType("Control_Logistico.Globales").GetField(nombre).GetValue(null);
-        }
-
         internal static frm_Acceso Acceso(string usuario, string clave)
         {
             frm_Acceso acceso = new frm_Acceso();
@@ -36,21 +31,21 @@ namespace ControlLogistico.Tests
                 acceso.Close();
             });
             Assert.Equal("Ambiente : localhost y ControlLogistico", ambiente);
-            Assert.True((int)Global("Sesion") > 0);
-            Assert.Equal("admin", Global("Usuario"));
-            Assert.Equal("Administrador", Global("nombre_completo"));
+            Assert.True((int)Ui.Global("Sesion") > 0);
+            Assert.Equal("admin", Ui.Global("Usuario"));
+            Assert.Equal("Administrador", Ui.Global("nombre_completo"));
         }
 
         [Fact]
         public void Una_clave_equivocada_muestra_el_error_y_un_campo_vacio_no_hace_nada()
         {
-            int sesion = (int)Global("Sesion");
+            int sesion = (int)Ui.Global("Sesion");
             Ui.Nuevo(() => Acceso("admin", "otra").Close());
             Assert.Contains(Ui.Mensajes, m => m.Contains("ERROR"));
 
             Ui.Run(() => Acceso("admin", "").Close());
             Assert.Empty(Ui.Mensajes);
-            Assert.Equal(sesion, (int)Global("Sesion"));
+            Assert.Equal(sesion, (int)Ui.Global("Sesion"));
         }
     }
 }

@@ -21,39 +21,9 @@ namespace ControlLogistico.Tests
     /// </summary>
     public class AlmacenTests
     {
-        static void Entrar()
-        {
-            frm_Acceso acceso = new frm_Acceso();
-            acceso.Show();
-            Ui.Campo<UltraCombo>(acceso, "cbAmbiente").Value = "Local";
-            Ui.Campo<UltraTextEditor>(acceso, "txtUsuario").Text = "admin";
-            Ui.Campo<UltraTextEditor>(acceso, "txtClave").Text = "admin";
-            Ui.Clic(Ui.Campo<UltraButton>(acceso, "bAceptar"));
-            acceso.Close();
-            Ui.Mensajes.RemoveAll(m => m.Contains("frm_Menu"));
-        }
-
-        static object Global(string nombre)
-        {
-            return typeof(frm_Acceso).Assembly.GetType("Control_Logistico.Globales").GetField(nombre).GetValue(null);
-        }
-
-        /// <summary>Signs in as admin and opens the screen of the admin's menu row for it, as the menu does.</summary>
-        static Form Abrir(string forma)
-        {
-            Entrar();
-            string menu = Backend().ConsultaMenuAplicacion_pUP_v2((int)Global("id_usuario"), (int)Global("Id_Ambiente"), (string)Global("Usuario"),
-                (string)Global("Clave"), (int)Global("Aplicacion"), (string)Global("Equipo"), (int)Global("Sesion"), "frm_Menu");
-            string tipo = JsonConvert.DeserializeObject<DataSet>(menu).Tables[1].Rows.Cast<DataRow>()
-                .Select(r => r["Forma_Base"].ToString()).Single(f => f.EndsWith("." + forma));
-            Form form = (Form)Activator.CreateInstance(typeof(frm_Acceso).Assembly.GetType(tipo, true), true);
-            form.Show();
-            return form;
-        }
-
         static wmsProPlus.dllWMSProPlus Backend()
         {
-            return new wmsProPlus.dllWMSProPlus((string)Global("Configuracion"));
+            return new wmsProPlus.dllWMSProPlus((string)Ui.Global("Configuracion"));
         }
 
         /// <summary>Runs the action on the dialog of type T as soon as the screen shows it.</summary>
@@ -117,7 +87,7 @@ namespace ControlLogistico.Tests
             string vista = null;
             Ui.Nuevo(() =>
             {
-                Form zona = Abrir("frm_Almacen_Zona");
+                Form zona = Ui.Abrir("frm_Almacen_Zona");
                 Cuando<frm_Almacen_Zona_Det>(d =>
                 {
                     Texto(d, "txtDescZona", "Zona de Calidad Norte");
@@ -136,7 +106,7 @@ namespace ControlLogistico.Tests
                 Clic(pasillo, "bGrabar");
                 pasillo.Close();
 
-                Form picking = Abrir("frm_Almacen_Localidad_Picking");
+                Form picking = Ui.Abrir("frm_Almacen_Localidad_Picking");
                 Elegir(picking, "cbAlm", "Id_Cnsc_Alm", "1");
                 Elegir(picking, "cbPasillo", "Cve_Pas", "P9");
                 int idPasillo = Convert.ToInt32(Ui.Campo<UltraCombo>(picking, "cbPasillo").Value);
@@ -180,7 +150,7 @@ namespace ControlLogistico.Tests
             Ui.Nuevo(() =>
             {
                 // Every picking location of the seed is taken: the rice's one is freed first.
-                Form picking = Abrir("frm_Almacen_Localidad_Picking");
+                Form picking = Ui.Abrir("frm_Almacen_Localidad_Picking");
                 Elegir(picking, "cbCodigo", "Desc_Codigo", "Arroz 1 kg");
                 Ui.Respuesta = DialogResult.Yes;
                 Clic(picking, "bEliminar");
@@ -221,7 +191,7 @@ namespace ControlLogistico.Tests
             List<string> movimientos = null;
             Ui.Nuevo(() =>
             {
-                Form ajustes = Abrir("frm_Ajustes");
+                Form ajustes = Ui.Abrir("frm_Ajustes");
                 Texto(ajustes, "txtTarima", "1");
                 Clic(ajustes, "bBuscar");
                 UltraCombo motivo = Ui.Campo<UltraCombo>(ajustes, "cbMotivoCant");
@@ -230,7 +200,7 @@ namespace ControlLogistico.Tests
                 Clic(ajustes, "bGuardar");
                 ajustes.Close();
 
-                Form kardex = Abrir("frm_Kardex");
+                Form kardex = Ui.Abrir("frm_Kardex");
                 Ui.Campo<UltraCheckEditor>(kardex, "uceTodo").Checked = true;
                 Clic(kardex, "bBuscar");
                 movimientos = Ui.Campo<UltraGrid>(kardex, "gKardex").Rows.Select(r => r.Cells["Desc_TipoMovtoKardex"].Value + ":" + r.Cells["Ajuste_UniComp"].Value).ToList();
@@ -246,7 +216,7 @@ namespace ControlLogistico.Tests
             string vista = null;
             Ui.Nuevo(() =>
             {
-                Form reimpresion = Abrir("frm_ReImpresion_Etiquetas");
+                Form reimpresion = Ui.Abrir("frm_ReImpresion_Etiquetas");
                 Texto(reimpresion, "txtTarima", "1");
                 Clic(reimpresion, "bBuscar");
                 UltraGrid grid = Ui.Campo<UltraGrid>(reimpresion, "gTarima");
@@ -264,7 +234,7 @@ namespace ControlLogistico.Tests
             List<int> tarimas = null;
             Ui.Nuevo(() =>
             {
-                Form reubicacion = Abrir("frm_Reubicacion");
+                Form reubicacion = Ui.Abrir("frm_Reubicacion");
                 Texto(reubicacion, "txtTarima", "4");
                 Clic(reubicacion, "bBuscar");
                 Elegir(reubicacion, "cbAlm", "Id_Cnsc_Alm", "1");
@@ -286,8 +256,8 @@ namespace ControlLogistico.Tests
                 Doble(grid, libre);
                 Clic(reubicacion, "bGuardar");
                 reubicacion.Close();
-                string trabajos = Backend().ConsultaTareas_pUP((int)Global("id_usuario"), (int)Global("Id_Ambiente"), (string)Global("Usuario"), (string)Global("Clave"),
-                    (int)Global("Aplicacion"), (string)Global("Equipo"), (int)Global("Sesion"), "frm_Trabajos");
+                string trabajos = Backend().ConsultaTareas_pUP((int)Ui.Global("id_usuario"), (int)Ui.Global("Id_Ambiente"), (string)Ui.Global("Usuario"), (string)Ui.Global("Clave"),
+                    (int)Ui.Global("Aplicacion"), (string)Ui.Global("Equipo"), (int)Ui.Global("Sesion"), "frm_Trabajos");
                 tarimas = JsonConvert.DeserializeObject<DataSet>(trabajos).Tables[2].Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["Id_Fol_Tarima"])).ToList();
             });
             Assert.Equal(new[] { "Se genero el trabajo de reubicación" }, Ui.Mensajes);
@@ -300,13 +270,13 @@ namespace ControlLogistico.Tests
             List<string> andenes = null, zonas = null;
             Ui.Nuevo(() =>
             {
-                Form anden = Abrir("frm_Almacen_Anden");
+                Form anden = Ui.Abrir("frm_Almacen_Anden");
                 Ui.Respuesta = DialogResult.Yes;
                 Boton(Ui.Campo<UltraGrid>(anden, "gCatalogo"), Ui.Campo<UltraGrid>(anden, "gCatalogo").Rows.First(r => r.Cells["Cve_Anden"].Value.ToString() == "AND-01"), "Eliminar");
                 andenes = Columna(Ui.Campo<UltraGrid>(anden, "gCatalogo"), "Cve_Anden");
                 anden.Close();
 
-                Form zona = Abrir("frm_Almacen_Zona");
+                Form zona = Ui.Abrir("frm_Almacen_Zona");
                 Ui.Respuesta = DialogResult.Yes;
                 Boton(Ui.Campo<UltraGrid>(zona, "gCatalogo"), Ui.Campo<UltraGrid>(zona, "gCatalogo").Rows.First(r => r.Cells["Desc_ZonaProd"].Value.ToString() == "Zona de Recibo"), "Eliminar");
                 zonas = Columna(Ui.Campo<UltraGrid>(zona, "gCatalogo"), "Desc_ZonaProd");
@@ -326,7 +296,7 @@ namespace ControlLogistico.Tests
             int filas = -1;
             Ui.Nuevo(() =>
             {
-                Form ajustes = Abrir("frm_Ajustes");
+                Form ajustes = Ui.Abrir("frm_Ajustes");
                 Texto(ajustes, "txtTarima", "999");
                 Clic(ajustes, "bBuscar");
                 filas = Ui.Campo<UltraGrid>(ajustes, "gTarima").Rows.Count();

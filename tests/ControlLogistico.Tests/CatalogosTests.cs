@@ -20,11 +20,6 @@ namespace ControlLogistico.Tests
     /// </summary>
     public class CatalogosTests
     {
-        static object Global(string nombre)
-        {
-            return typeof(frm_Acceso).Assembly.GetType("Control_Logistico.Globales").GetField(nombre).GetValue(null);
-        }
-
         static void Entrar(string usuario, string clave)
         {
             frm_Acceso acceso = new frm_Acceso();
@@ -34,21 +29,6 @@ namespace ControlLogistico.Tests
             Ui.Campo<UltraTextEditor>(acceso, "txtClave").Text = clave;
             Ui.Clic(Ui.Campo<UltraButton>(acceso, "bAceptar"));
             acceso.Close();
-        }
-
-        /// <summary>Signs in as admin and opens the screen of the admin's menu row for it, as the menu does.</summary>
-        static Form Abrir(string forma)
-        {
-            Entrar("admin", "admin");
-
-            string menu = new wmsProPlus.dllWMSProPlus((string)Global("Configuracion")).ConsultaMenuAplicacion_pUP_v2(
-                (int)Global("id_usuario"), (int)Global("Id_Ambiente"), (string)Global("Usuario"), (string)Global("Clave"),
-                (int)Global("Aplicacion"), (string)Global("Equipo"), (int)Global("Sesion"), "frm_Menu");
-            string tipo = JsonConvert.DeserializeObject<DataSet>(menu).Tables[1].Rows.Cast<DataRow>()
-                .Select(r => r["Forma_Base"].ToString()).Single(f => f == "Control_Logistico.Catalogos." + forma);
-            Form form = (Form)Activator.CreateInstance(typeof(frm_Acceso).Assembly.GetType(tipo, true), true);
-            form.Show();
-            return form;
         }
 
         /// <summary>Runs the action on the dialog of type T as soon as the screen shows it.</summary>
@@ -111,7 +91,7 @@ namespace ControlLogistico.Tests
             List<string> inicio = null, agregado = null, modificado = null, eliminado = null, opciones = null;
             Ui.Nuevo(() =>
             {
-                Form perfiles = Abrir("frm_Perfil");
+                Form perfiles = Ui.Abrir("frm_Perfil");
                 inicio = Columna(perfiles, "Desc_Perfil");
 
                 Cuando<frm_Perfil_Add>(d =>
@@ -151,7 +131,7 @@ namespace ControlLogistico.Tests
             List<string> impresoras = null, justificaciones = null, antesImpresoras = null, antesJustificaciones = null;
             Ui.Nuevo(() =>
             {
-                Form forma = Abrir("frm_Impresora");
+                Form forma = Ui.Abrir("frm_Impresora");
                 antesImpresoras = Columna(forma, "Path_Impresora");
                 Cuando<frm_Impresora_Det>(d => { Texto(d, "txtRuta", @"\\servidor\Zebra03"); Grabar(d); });
                 Ui.Clic(Ui.Campo<UltraButton>(forma, "bAdd"));
@@ -162,7 +142,7 @@ namespace ControlLogistico.Tests
                 impresoras = Columna(forma, "Path_Impresora");
                 forma.Close();
 
-                forma = Abrir("frm_Justifica_Faltantes");
+                forma = Ui.Abrir("frm_Justifica_Faltantes");
                 antesJustificaciones = Columna(forma, "Desc_Justificacion");
                 Cuando<frm_Justifica_Faltantes_Add>(d => { Texto(d, "txtDescripcion", "Caja vacía"); Texto(d, "txtAbreviacion", "CV"); Grabar(d); });
                 Ui.Clic(Ui.Campo<UltraButton>(forma, "bAdd"));
@@ -184,7 +164,7 @@ namespace ControlLogistico.Tests
             int filas = 0, antes = 0;
             Ui.Nuevo(() =>
             {
-                Form forma = Abrir("frm_Parametro");
+                Form forma = Ui.Abrir("frm_Parametro");
                 antes = Grid(forma).Rows.Count;
                 Cuando<frm_Parametro_Add>(d =>
                 {
@@ -222,7 +202,7 @@ namespace ControlLogistico.Tests
             List<string> inicio = null, agregado = null, modificado = null, eliminado = null;
             Ui.Nuevo(() =>
             {
-                Form forma = Abrir("frm_Tpta");
+                Form forma = Ui.Abrir("frm_Tpta");
                 inicio = Columna(forma, "Nom_Comercial");
                 Cuando<frm_Tpta_Det>(d => { Ui.Campo<UltraCombo>(d, "cbProv").Value = 5; Grabar(d); });
                 Ui.Clic(Ui.Campo<UltraButton>(forma, "bAdd"));
@@ -249,7 +229,7 @@ namespace ControlLogistico.Tests
             string entro = null;
             Ui.Nuevo(() =>
             {
-                Form forma = Abrir("frm_Usuarios");
+                Form forma = Ui.Abrir("frm_Usuarios");
                 inicio = Columna(forma, "Id_Login");
                 Cuando<frm_Usuario_Add>(d =>
                 {
@@ -286,7 +266,7 @@ namespace ControlLogistico.Tests
                 });
                 Ui.Clic(Ui.Campo<UltraButton>(forma, "bCveAcceso"));
                 Entrar("jperez", "dos");
-                entro = (string)Global("Usuario");
+                entro = (string)Ui.Global("Usuario");
                 Entrar("admin", "admin");
 
                 Ui.Respuesta = DialogResult.Yes;
@@ -306,7 +286,7 @@ namespace ControlLogistico.Tests
             List<string> inicio = null, agregado = null, modificado = null, eliminado = null;
             Ui.Nuevo(() =>
             {
-                Form forma = Abrir("frm_Unidades_Propias");
+                Form forma = Ui.Abrir("frm_Unidades_Propias");
                 inicio = Columna(forma, "Placas");
                 Cuando<frm_Unidades_Propias_Add>(d =>
                 {
@@ -340,7 +320,7 @@ namespace ControlLogistico.Tests
             decimal flete = 0;
             Ui.Nuevo(() =>
             {
-                Form forma = Abrir("frm_Tarifas");
+                Form forma = Ui.Abrir("frm_Tarifas");
                 Ui.Campo<UltraCombo>(forma, "cbTpta").Value = "PRV001";
                 UltraGrid tarifas = Grid(forma, "gTarifa");
                 antes = tarifas.Rows.Count;
@@ -379,7 +359,7 @@ namespace ControlLogistico.Tests
             int perfiles = 0, antes = 0;
             Ui.Nuevo(() =>
             {
-                Form forma = Abrir("frm_Perfil");
+                Form forma = Ui.Abrir("frm_Perfil");
                 antes = Grid(forma).Rows.Count;
                 Cuando<frm_Perfil_Add>(d =>
                 {
@@ -394,12 +374,12 @@ namespace ControlLogistico.Tests
                 perfiles = Grid(forma).Rows.Count;
                 forma.Close();
 
-                forma = Abrir("frm_Impresora");
+                forma = Ui.Abrir("frm_Impresora");
                 Cuando<frm_Impresora_Det>(d => { Grabar(d); Ui.Clic(Ui.Campo<UltraButton>(d, "bSalir")); });
                 Ui.Clic(Ui.Campo<UltraButton>(forma, "bAdd"));
                 forma.Close();
 
-                forma = Abrir("frm_Parametro");
+                forma = Ui.Abrir("frm_Parametro");
                 Cuando<frm_Parametro_Add>(d =>
                 {
                     Texto(d, "txtDescripcion", "Ruta");
@@ -412,7 +392,7 @@ namespace ControlLogistico.Tests
                 Ui.Clic(Ui.Campo<UltraButton>(forma, "bAdd"));
                 forma.Close();
 
-                forma = Abrir("frm_Tpta");
+                forma = Ui.Abrir("frm_Tpta");
                 Cuando<frm_Tpta_Det>(d => { Grabar(d); Ui.Clic(Ui.Campo<UltraButton>(d, "bSalir")); });
                 Ui.Clic(Ui.Campo<UltraButton>(forma, "bAdd"));
                 forma.Close();
@@ -436,7 +416,7 @@ namespace ControlLogistico.Tests
             List<string> perfiles = null, inicio = null;
             Ui.Nuevo(() =>
             {
-                Form forma = Abrir("frm_Perfil");
+                Form forma = Ui.Abrir("frm_Perfil");
                 inicio = Columna(forma, "Desc_Perfil");
                 Ui.Respuesta = DialogResult.Yes;
                 Boton(forma, "Desc_Perfil", "Operador", "Eliminar");

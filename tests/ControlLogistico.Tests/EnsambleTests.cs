@@ -20,31 +20,6 @@ namespace ControlLogistico.Tests
     /// </summary>
     public class EnsambleTests
     {
-        static object Global(string nombre)
-        {
-            return typeof(frm_Acceso).Assembly.GetType("Control_Logistico.Globales").GetField(nombre).GetValue(null);
-        }
-
-        /// <summary>Signs in as admin and opens the screen of the admin's menu row for it, as the menu does.</summary>
-        static Form Abrir(string forma)
-        {
-            frm_Acceso acceso = new frm_Acceso();
-            acceso.Show();
-            Ui.Campo<UltraCombo>(acceso, "cbAmbiente").Value = "Local";
-            Ui.Campo<UltraTextEditor>(acceso, "txtUsuario").Text = "admin";
-            Ui.Campo<UltraTextEditor>(acceso, "txtClave").Text = "admin";
-            Ui.Clic(Ui.Campo<UltraButton>(acceso, "bAceptar"));
-            acceso.Close();
-
-            string menu = new wmsProPlus.dllWMSProPlus((string)Global("Configuracion")).ConsultaMenuAplicacion_pUP_v2((int)Global("id_usuario"), (int)Global("Id_Ambiente"),
-                (string)Global("Usuario"), (string)Global("Clave"), (int)Global("Aplicacion"), (string)Global("Equipo"), (int)Global("Sesion"), "frm_Menu");
-            string tipo = JsonConvert.DeserializeObject<DataSet>(menu).Tables[1].Rows.Cast<DataRow>()
-                .Select(r => r["Forma_Base"].ToString()).Single(f => f == "Control_Logistico." + forma);
-            Form form = (Form)Activator.CreateInstance(typeof(frm_Acceso).Assembly.GetType(tipo, true), true);
-            form.Show();
-            return form;
-        }
-
         /// <summary>Runs the action on the dialog of type T as soon as the screen shows it.</summary>
         static void Cuando<T>(Action<T> accion) where T : Form
         {
@@ -138,13 +113,13 @@ namespace ControlLogistico.Tests
             int componentes = 0;
             Ui.Nuevo(() =>
             {
-                Form zona = Abrir("Ensamble.frm_Zona_Ensamble");
+                Form zona = Ui.Abrir("Ensamble.frm_Zona_Ensamble");
                 Cuando<frm_Zona_Ensamble_Add>(d => { Texto(d, "txtDescripcion", "Zona de kits"); Texto(d, "txtAbrev", "KIT"); Clic(d, "bGuardar"); });
                 Clic(zona, "bAdd");
                 zonas = Grid(zona, "gCatalogo").Rows.Select(r => r.Cells["Desc_ZonaEnsamble"].Value.ToString()).ToList();
                 zona.Close();
 
-                Form codigos = Abrir("Ensamble.frm_Codigo_Ensamble");
+                Form codigos = Ui.Abrir("Ensamble.frm_Codigo_Ensamble");
                 UltraGrid lista = Grid(codigos, "gCatalogo");
                 Func<UltraGridRow> kit = () => lista.Rows.First(r => r.Cells["Desc_Codigo"].Value.ToString() == "Kit de limpieza");
                 AgregarCodigo(codigos, "Kit de limpieza");
@@ -196,7 +171,7 @@ namespace ControlLogistico.Tests
         {
             Ui.Nuevo(() =>
             {
-                Form codigos = Abrir("Ensamble.frm_Codigo_Ensamble");
+                Form codigos = Ui.Abrir("Ensamble.frm_Codigo_Ensamble");
                 UltraGrid lista = Grid(codigos, "gCatalogo");
                 AgregarCodigo(codigos, "Kit escolar");
                 UltraGridRow kit = lista.Rows.First(r => r.Cells["Desc_Codigo"].Value.ToString() == "Kit escolar");
@@ -219,7 +194,7 @@ namespace ControlLogistico.Tests
             string antes = null, producido = null, generado = null;
             Ui.Nuevo(() =>
             {
-                Form avance = Abrir("Ensamble.frm_Avance_Produccion");
+                Form avance = Ui.Abrir("Ensamble.frm_Avance_Produccion");
                 UltraCombo folio = Ui.Campo<UltraCombo>(avance, "cbFolio");
                 folio.Value = folio.Rows[0].Cells["Id_Folio"].Value;
                 UltraGrid estaciones = Grid(avance, "gEstaciones");
@@ -261,11 +236,11 @@ namespace ControlLogistico.Tests
             List<string> antes = null, despues = null;
             Ui.Nuevo(() =>
             {
-                Form crear = Abrir("Inventario.frm_Inventario_Crear");
+                Form crear = Ui.Abrir("Inventario.frm_Inventario_Crear");
                 siguiente = Ui.Campo<Control>(crear, "bSiguiente").Enabled;
                 crear.Close();
 
-                Form ciclico = Abrir("Inventario.frm_Inventario_Ciclico");
+                Form ciclico = Ui.Abrir("Inventario.frm_Inventario_Ciclico");
                 UltraGrid codigos = Grid(ciclico, "gInventario");
                 UltraGrid ajustes = Grid(ciclico, "gAjuste");
                 antes = ajustes.Rows.Select(r => r.Cells["Id_Num_SKU"].Value.ToString()).ToList();
@@ -290,7 +265,7 @@ namespace ControlLogistico.Tests
             {
                 foreach (string forma in new[] { "Surtido.frm_Surtido", "Surtido.frm_Surtido_x_Codigo" })
                 {
-                    Form pantalla = Abrir(forma);
+                    Form pantalla = Ui.Abrir(forma);
                     Cuando<frm_Ayuda>(d =>
                     {
                         PdfiumViewer.PdfDocument documento = Ui.Campo<PdfiumViewer.PdfViewer>(d, "VisorAyuda").Document;

@@ -13,11 +13,6 @@ namespace ControlLogistico.Tests
 {
     public class MenuTests
     {
-        static object Global(string nombre)
-        {
-            return typeof(frm_Acceso).Assembly.GetType("Control_Logistico.Globales").GetField(nombre).GetValue(null);
-        }
-
         [Fact]
         public void El_menu_abre_cada_pantalla_una_vez_dentro_de_si_y_Salir_cierra_la_sesion()
         {
@@ -50,7 +45,7 @@ namespace ControlLogistico.Tests
 
             DataSet datos = new DataSet();
             datos.ReadXml(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "wmsProPlus.xml"));
-            DataRow sesion = datos.Tables["Sesion"].Rows.Cast<DataRow>().Single(r => r["Id_Sesion"].ToString() == Global("Sesion").ToString());
+            DataRow sesion = datos.Tables["Sesion"].Rows.Cast<DataRow>().Single(r => r["Id_Sesion"].ToString() == Ui.Global("Sesion").ToString());
             Assert.Equal("F", sesion["Estatus"]);
         }
 

@@ -20,39 +20,9 @@ namespace ControlLogistico.Tests
     /// </summary>
     public class ReciboTests
     {
-        static void Entrar()
-        {
-            frm_Acceso acceso = new frm_Acceso();
-            acceso.Show();
-            Ui.Campo<UltraCombo>(acceso, "cbAmbiente").Value = "Local";
-            Ui.Campo<UltraTextEditor>(acceso, "txtUsuario").Text = "admin";
-            Ui.Campo<UltraTextEditor>(acceso, "txtClave").Text = "admin";
-            Ui.Clic(Ui.Campo<UltraButton>(acceso, "bAceptar"));
-            acceso.Close();
-            Ui.Mensajes.RemoveAll(m => m.Contains("frm_Menu"));
-        }
-
-        static object Global(string nombre)
-        {
-            return typeof(frm_Acceso).Assembly.GetType("Control_Logistico.Globales").GetField(nombre).GetValue(null);
-        }
-
-        /// <summary>Signs in as admin and opens the screen of the admin's menu row for it, as the menu does.</summary>
-        static Form Abrir(string forma)
-        {
-            Entrar();
-            string menu = Backend().ConsultaMenuAplicacion_pUP_v2((int)Global("id_usuario"), (int)Global("Id_Ambiente"), (string)Global("Usuario"),
-                (string)Global("Clave"), (int)Global("Aplicacion"), (string)Global("Equipo"), (int)Global("Sesion"), "frm_Menu");
-            string tipo = JsonConvert.DeserializeObject<DataSet>(menu).Tables[1].Rows.Cast<DataRow>()
-                .Select(r => r["Forma_Base"].ToString()).Single(f => f.EndsWith("." + forma));
-            Form form = (Form)Activator.CreateInstance(typeof(frm_Acceso).Assembly.GetType(tipo, true), true);
-            form.Show();
-            return form;
-        }
-
         static wmsProPlus.dllWMSProPlus Backend()
         {
-            return new wmsProPlus.dllWMSProPlus((string)Global("Configuracion"));
+            return new wmsProPlus.dllWMSProPlus((string)Ui.Global("Configuracion"));
         }
 
         /// <summary>Runs the action on the dialog of type T as soon as the screen shows it.</summary>
@@ -109,7 +79,7 @@ namespace ControlLogistico.Tests
             List<string> citas = null;
             Ui.Nuevo(() =>
             {
-                Form documentacion = Abrir("frm_Documentacion");
+                Form documentacion = Ui.Abrir("frm_Documentacion");
                 Cuando<frm_Doc_Documento>(d =>
                 {
                     Cuando<frm_Doc_Agregar>(a =>
@@ -128,7 +98,7 @@ namespace ControlLogistico.Tests
                 Boton(documentacion, "gCitaArribada", "Id_Num_Cita", 2, "Finalizar");
                 documentacion.Close();
 
-                Form anden = Abrir("frm_Asignar_Anden");
+                Form anden = Ui.Abrir("frm_Asignar_Anden");
                 citas = Columna(Ui.Campo<UltraGrid>(anden, "gCitaAnden"), "Id_Num_Cita");
                 anden.Close();
             });
@@ -142,7 +112,7 @@ namespace ControlLogistico.Tests
             List<string> enRecibo = null, porAsignar = null;
             Ui.Nuevo(() =>
             {
-                Form anden = Abrir("frm_Asignar_Anden");
+                Form anden = Ui.Abrir("frm_Asignar_Anden");
                 UltraGrid grid = Ui.Campo<UltraGrid>(anden, "gCitaAnden");
                 UltraGridRow cita = grid.Rows.First(r => r.Cells["Id_Num_Cita"].Value.ToString() == "3");
                 UltraDropDownBase andenes = Ui.Campo<UltraDropDownBase>(anden, "cbAnden");
@@ -152,7 +122,7 @@ namespace ControlLogistico.Tests
                 porAsignar = Columna(grid, "Id_Num_Cita");
                 anden.Close();
 
-                Form avance = Abrir("frm_Avance_Recibo");
+                Form avance = Ui.Abrir("frm_Avance_Recibo");
                 enRecibo = Columna(Ui.Campo<UltraGrid>(avance, "gAvance"), "Id_Num_Cita");
                 avance.Close();
             });
@@ -167,7 +137,7 @@ namespace ControlLogistico.Tests
             string vista = null;
             Ui.Nuevo(() =>
             {
-                Form acuse = Abrir("frm_Acuse_Recibo");
+                Form acuse = Ui.Abrir("frm_Acuse_Recibo");
                 string cita = Columna(Ui.Campo<UltraGrid>(acuse, "gAcuse"), "Id_Num_Cita").First();
                 // The seed's received appointment lacks goods: they are justified first.
                 Cuando<frm_Justifica_Faltantes>(d =>
@@ -181,7 +151,7 @@ namespace ControlLogistico.Tests
                 Boton(acuse, "gAcuse", "Id_Num_Cita", cita, "Acuse");
                 acuse.Close();
 
-                Form reimpresion = Abrir("frm_Acuse_ReImpresion");
+                Form reimpresion = Ui.Abrir("frm_Acuse_ReImpresion");
                 Texto(reimpresion, "txtCita", cita);
                 Clic(reimpresion, "bBuscar");
                 Cuando<PrintPreviewDialog>(d => { vista = d.Document.DocumentName; d.Close(); });
@@ -198,13 +168,13 @@ namespace ControlLogistico.Tests
             List<string> enRecibo = null, finalizadas = null;
             Ui.Nuevo(() =>
             {
-                Form acuse = Abrir("frm_Acuse_Recibo");
+                Form acuse = Ui.Abrir("frm_Acuse_Recibo");
                 Ui.Respuesta = DialogResult.Yes;
                 Boton(acuse, "gAcuse", "Id_Num_Cita", 5, "Recibo");
                 finalizadas = Columna(Ui.Campo<UltraGrid>(acuse, "gAcuse"), "Id_Num_Cita");
                 acuse.Close();
 
-                Form avance = Abrir("frm_Avance_Recibo");
+                Form avance = Ui.Abrir("frm_Avance_Recibo");
                 enRecibo = Columna(Ui.Campo<UltraGrid>(avance, "gAvance"), "Id_Num_Cita");
                 avance.Close();
             });
@@ -220,11 +190,11 @@ namespace ControlLogistico.Tests
             string cancelada = null;
             Ui.Nuevo(() =>
             {
-                Form consulta = Abrir("frm_Tarima_ZonaRecibo");
+                Form consulta = Ui.Abrir("frm_Tarima_ZonaRecibo");
                 antes = Columna(Ui.Campo<UltraGrid>(consulta, "gTarimas"), "Id_Fol_TarimaRecibo");
                 consulta.Close();
 
-                Form avance = Abrir("frm_Avance_Recibo");
+                Form avance = Ui.Abrir("frm_Avance_Recibo");
                 UltraGrid grid = Ui.Campo<UltraGrid>(avance, "gAvance");
                 UltraGridRow tarima = grid.Rows.SelectMany(c => c.ChildBands[0].Rows).SelectMany(c => c.ChildBands[0].Rows)
                     .First(t => antes.Contains(t.Cells["Id_Fol_TarimaRecibo"].Value.ToString()));
@@ -233,7 +203,7 @@ namespace ControlLogistico.Tests
                 Boton(grid, tarima, "Cancelar");
                 avance.Close();
 
-                consulta = Abrir("frm_Tarima_ZonaRecibo");
+                consulta = Ui.Abrir("frm_Tarima_ZonaRecibo");
                 despues = Columna(Ui.Campo<UltraGrid>(consulta, "gTarimas"), "Id_Fol_TarimaRecibo");
                 consulta.Close();
             });
@@ -247,7 +217,7 @@ namespace ControlLogistico.Tests
             List<string> citas = null;
             Ui.Nuevo(() =>
             {
-                Form documentacion = Abrir("frm_Documentacion");
+                Form documentacion = Ui.Abrir("frm_Documentacion");
                 Ui.Respuesta = DialogResult.Yes;
                 Boton(documentacion, "gCitaArribada", "Id_Num_Cita", 2, "Cancelar");
                 citas = Columna(Ui.Campo<UltraGrid>(documentacion, "gCitaArribada"), "Id_Num_Cita");
@@ -263,13 +233,13 @@ namespace ControlLogistico.Tests
             List<string> arribos = null, citas = null;
             Ui.Nuevo(() =>
             {
-                Form patio = Abrir("frm_Arribo_Patio");
+                Form patio = Ui.Abrir("frm_Arribo_Patio");
                 Ui.Respuesta = DialogResult.Yes;
                 Boton(patio, "gArribos", "Id_Num_Cita", 2, "Eliminar");
                 arribos = Columna(Ui.Campo<UltraGrid>(patio, "gArribos"), "Id_Num_Cita");
                 patio.Close();
 
-                Form documentacion = Abrir("frm_Documentacion");
+                Form documentacion = Ui.Abrir("frm_Documentacion");
                 citas = Columna(Ui.Campo<UltraGrid>(documentacion, "gCitaArribada"), "Id_Num_Cita");
                 documentacion.Close();
             });
@@ -285,7 +255,7 @@ namespace ControlLogistico.Tests
             string folio = null, vista = null;
             Ui.Nuevo(() =>
             {
-                Form acuse = Abrir("frm_RecDest_Acuse");
+                Form acuse = Ui.Abrir("frm_RecDest_Acuse");
                 UltraGrid grid = Ui.Campo<UltraGrid>(acuse, "gInformacion");
                 folio = grid.Rows[0].Cells["Id_Fol_Recibo"].Value.ToString();
                 Ui.Respuesta = DialogResult.Yes;
@@ -293,7 +263,7 @@ namespace ControlLogistico.Tests
                 pendientes = Columna(grid, "Id_Fol_Recibo");
                 acuse.Close();
 
-                Form reimpresion = Abrir("frm_RecDest_Acuse_ReImpresion");
+                Form reimpresion = Ui.Abrir("frm_RecDest_Acuse_ReImpresion");
                 Texto(reimpresion, "txtCita", folio);
                 Clic(reimpresion, "bBuscar");
                 Cuando<PrintPreviewDialog>(d => { vista = d.Document.DocumentName; d.Close(); });
@@ -311,12 +281,12 @@ namespace ControlLogistico.Tests
             List<string> citas = null, arribos = null;
             Ui.Nuevo(() =>
             {
-                Form documentacion = Abrir("frm_Documentacion");
+                Form documentacion = Ui.Abrir("frm_Documentacion");
                 Boton(documentacion, "gCitaArribada", "Id_Num_Cita", 2, "Finalizar");
                 citas = Columna(Ui.Campo<UltraGrid>(documentacion, "gCitaArribada"), "Id_Num_Cita");
                 documentacion.Close();
 
-                Form patio = Abrir("frm_Arribo_Patio");
+                Form patio = Ui.Abrir("frm_Arribo_Patio");
                 Ui.Respuesta = DialogResult.Yes;
                 Boton(patio, "gArribos", "Id_Num_Cita", 8, "Eliminar");
                 arribos = Columna(Ui.Campo<UltraGrid>(patio, "gArribos"), "Id_Num_Cita");

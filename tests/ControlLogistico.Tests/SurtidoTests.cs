@@ -22,31 +22,6 @@ namespace ControlLogistico.Tests
     /// </summary>
     public class SurtidoTests
     {
-        static object Global(string nombre)
-        {
-            return typeof(frm_Acceso).Assembly.GetType("Control_Logistico.Globales").GetField(nombre).GetValue(null);
-        }
-
-        /// <summary>Signs in as admin and opens the screen of the admin's menu row for it, as the menu does.</summary>
-        static Form Abrir(string forma)
-        {
-            frm_Acceso acceso = new frm_Acceso();
-            acceso.Show();
-            Ui.Campo<UltraCombo>(acceso, "cbAmbiente").Value = "Local";
-            Ui.Campo<UltraTextEditor>(acceso, "txtUsuario").Text = "admin";
-            Ui.Campo<UltraTextEditor>(acceso, "txtClave").Text = "admin";
-            Ui.Clic(Ui.Campo<UltraButton>(acceso, "bAceptar"));
-            acceso.Close();
-
-            string menu = new wmsProPlus.dllWMSProPlus((string)Global("Configuracion")).ConsultaMenuAplicacion_pUP_v2((int)Global("id_usuario"), (int)Global("Id_Ambiente"),
-                (string)Global("Usuario"), (string)Global("Clave"), (int)Global("Aplicacion"), (string)Global("Equipo"), (int)Global("Sesion"), "frm_Menu");
-            string tipo = JsonConvert.DeserializeObject<DataSet>(menu).Tables[1].Rows.Cast<DataRow>()
-                .Select(r => r["Forma_Base"].ToString()).Single(f => f == "Control_Logistico." + forma);
-            Form form = (Form)Activator.CreateInstance(typeof(frm_Acceso).Assembly.GetType(tipo, true), true);
-            form.Show();
-            return form;
-        }
-
         /// <summary>Runs the action on the dialog of type T as soon as the screen shows it.</summary>
         static void Cuando<T>(Action<T> accion) where T : Form
         {
@@ -140,14 +115,14 @@ namespace ControlLogistico.Tests
             int etiquetas = 0;
             Ui.Nuevo(() =>
             {
-                Form surtido = Abrir("Surtido.frm_Surtido");
+                Form surtido = Ui.Abrir("Surtido.frm_Surtido");
                 UltraGrid grid = Buscar(surtido);
                 antes = Columna(grid, "Id_Fol_OS");
                 folio = Surtir(surtido, grid.Rows.First(r => r.Cells["Id_Fol_OS"].Value.ToString() == "1"));
                 despues = Columna(grid, "Id_Fol_OS");
                 surtido.Close();
 
-                Form pendiente = Abrir("Surtido.frm_Surtido_Pendiente");
+                Form pendiente = Ui.Abrir("Surtido.frm_Surtido_Pendiente");
                 folios = Folios(pendiente);
                 etiquetas = ReimprimirYFinalizar(pendiente, folio);
                 alFinal = Folios(pendiente);
@@ -168,7 +143,7 @@ namespace ControlLogistico.Tests
             int clientes = 0;
             Ui.Nuevo(() =>
             {
-                Form cliente = Abrir("Surtido.frm_Surtido_Cliente");
+                Form cliente = Ui.Abrir("Surtido.frm_Surtido_Cliente");
                 UltraCombo combo = Ui.Campo<UltraCombo>(cliente, "cbCliente");
                 clientes = combo.Rows.Count;
                 combo.Value = combo.Rows[0].Cells["Id_Num_Cliente"].Value;
@@ -176,11 +151,11 @@ namespace ControlLogistico.Tests
                 folioCliente = Surtir(cliente, grid.Rows[0]);
                 cliente.Close();
 
-                Form codigo = Abrir("Surtido.frm_Surtido_x_Codigo");
+                Form codigo = Ui.Abrir("Surtido.frm_Surtido_x_Codigo");
                 folioCodigo = Surtir(codigo, Buscar(codigo).Rows[0]);
                 codigo.Close();
 
-                Form folios = Abrir("Surtido.frm_Surtido_x_Codigo_Folio");
+                Form folios = Ui.Abrir("Surtido.frm_Surtido_x_Codigo_Folio");
                 foliosCodigo = Folios(folios);
                 ReimprimirYFinalizar(folios, folioCodigo);
                 folios.Close();
@@ -197,18 +172,18 @@ namespace ControlLogistico.Tests
             string haciaZona = null, desdeZona = null;
             Ui.Nuevo(() =>
             {
-                Form aZona = Abrir("ZonaTraslado.frm_Surtido_a_ZT");
+                Form aZona = Ui.Abrir("ZonaTraslado.frm_Surtido_a_ZT");
                 haciaZona = Surtir(aZona, Buscar(aZona).Rows[0]);
                 aZona.Close();
-                Form folios = Abrir("ZonaTraslado.frm_Surtido_a_ZT_Folio");
+                Form folios = Ui.Abrir("ZonaTraslado.frm_Surtido_a_ZT_Folio");
                 Assert.Contains(haciaZona, Folios(folios));
                 ReimprimirYFinalizar(folios, haciaZona);
                 folios.Close();
 
-                Form deZona = Abrir("ZonaTraslado.frm_Surtido_ZT");
+                Form deZona = Ui.Abrir("ZonaTraslado.frm_Surtido_ZT");
                 desdeZona = Surtir(deZona, Buscar(deZona).Rows[0]);
                 deZona.Close();
-                folios = Abrir("ZonaTraslado.frm_Surtido_ZT_Folio");
+                folios = Ui.Abrir("ZonaTraslado.frm_Surtido_ZT_Folio");
                 Assert.Contains(desdeZona, Folios(folios));
                 ReimprimirYFinalizar(folios, desdeZona);
                 folios.Close();
@@ -222,11 +197,11 @@ namespace ControlLogistico.Tests
             List<string> folios = null;
             Ui.Nuevo(() =>
             {
-                Form surtido = Abrir("Surtido.frm_Surtido");
+                Form surtido = Ui.Abrir("Surtido.frm_Surtido");
                 Buscar(surtido);
                 Clic(surtido, "bSurtir");
                 surtido.Close();
-                Form pendiente = Abrir("Surtido.frm_Surtido_Pendiente");
+                Form pendiente = Ui.Abrir("Surtido.frm_Surtido_Pendiente");
                 folios = Folios(pendiente);
                 pendiente.Close();
             });
@@ -240,7 +215,7 @@ namespace ControlLogistico.Tests
             int filas = 0;
             Ui.Nuevo(() =>
             {
-                Form analisis = Abrir("Surtido.frm_Analisis_Reabastos");
+                Form analisis = Ui.Abrir("Surtido.frm_Analisis_Reabastos");
                 filas = Grid(analisis, "gResultado").Rows.Count;
                 analisis.Close();
             });
@@ -259,7 +234,7 @@ namespace ControlLogistico.Tests
             List<string> inicio = null, cliente = null, cancelado = null, paqueteria = null;
             Ui.Nuevo(() =>
             {
-                Form embarques = Abrir("Embarque.frm_Embarque");
+                Form embarques = Ui.Abrir("Embarque.frm_Embarque");
                 UltraGrid andenes = Grid(embarques, "gAndenes");
                 inicio = Andenes(andenes);
                 string anden = andenes.Rows.First(r => r.Cells["Id_Fol_Emb"].Value is DBNull).Cells["Id_Num_Localidad"].Value.ToString();
@@ -310,7 +285,7 @@ namespace ControlLogistico.Tests
             string embarque = null;
             Ui.Nuevo(() =>
             {
-                Form embarques = Abrir("Embarque.frm_Embarque");
+                Form embarques = Ui.Abrir("Embarque.frm_Embarque");
                 UltraGrid andenes = Grid(embarques, "gAndenes");
                 UltraGridRow conEmbarque = andenes.Rows.First(r => !(r.Cells["Id_Fol_Emb"].Value is DBNull));
                 embarque = conEmbarque.Cells["Id_Fol_Emb"].Value.ToString();
@@ -318,7 +293,7 @@ namespace ControlLogistico.Tests
                 Boton(andenes, conEmbarque, "Transferencias");
                 embarques.Close();
 
-                Form transferencia = Abrir("Embarque.frm_Transferencia");
+                Form transferencia = Ui.Abrir("Embarque.frm_Transferencia");
                 Ui.Campo<Control>(transferencia, "txtEmbarque").Text = embarque;
                 Clic(transferencia, "bBuscar");
                 guias = ((DataSet)Grid(transferencia, "gTransferencia").DataSource).Tables[1].Rows.Count;
@@ -327,7 +302,7 @@ namespace ControlLogistico.Tests
                 lineas = Ui.Campo<Hashtable>(transferencia, "Lineas").Count;
                 transferencia.Close();
 
-                Form salida = Abrir("Salida.frm_Salida");
+                Form salida = Ui.Abrir("Salida.frm_Salida");
                 Ui.Campo<UltraOptionSet>(salida, "uoTipoSalida").CheckedIndex = 1;
                 UltraGrid grid = Grid(salida, "gSalida");
                 porSalir = grid.Rows.Count;
@@ -346,7 +321,7 @@ namespace ControlLogistico.Tests
         {
             Ui.Nuevo(() =>
             {
-                Form embarques = Abrir("Embarque.frm_Embarque");
+                Form embarques = Ui.Abrir("Embarque.frm_Embarque");
                 UltraGrid andenes = Grid(embarques, "gAndenes");
                 string anden = andenes.Rows.First(r => r.Cells["Id_Fol_Emb"].Value is DBNull).Cells["Id_Num_Localidad"].Value.ToString();
                 Func<UltraGridRow> libre = () => andenes.Rows.First(r => r.Cells["Id_Num_Localidad"].Value.ToString() == anden);
@@ -372,7 +347,7 @@ namespace ControlLogistico.Tests
             List<string> antes = null, despues = null;
             Ui.Nuevo(() =>
             {
-                Form salida = Abrir("Salida.frm_Salida");
+                Form salida = Ui.Abrir("Salida.frm_Salida");
                 UltraGrid grid = Grid(salida, "gSalida");
                 antes = Columna(grid, "Id_Num_Cita");
                 Ui.Respuesta = DialogResult.Yes;
@@ -391,13 +366,13 @@ namespace ControlLogistico.Tests
             string exportado = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Inventario Reverse " + Guid.NewGuid() + ".xls");
             Ui.Nuevo(() =>
             {
-                Form maestras = Abrir("Reverse.frm_Generar_TarimaMaestra");
+                Form maestras = Ui.Abrir("Reverse.frm_Generar_TarimaMaestra");
                 Ui.Campo<Control>(maestras, "txtCantidad").Text = "3";
                 Clic(maestras, "bGenerar");
                 generadas = Columna(Grid(maestras, "gTarimas"), "Id_Fol_TarimaMaestra");
                 maestras.Close();
 
-                Form preEmbarque = Abrir("Reverse.frm_Inv_PreEmbarque");
+                Form preEmbarque = Ui.Abrir("Reverse.frm_Inv_PreEmbarque");
                 Ui.Campo<UltraCheckEditor>(preEmbarque, "uceTodo").Checked = true;
                 Clic(preEmbarque, "bBuscar");
                 UltraGrid grid = Grid(preEmbarque, "gInventario");

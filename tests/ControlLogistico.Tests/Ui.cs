@@ -83,6 +83,27 @@ namespace ControlLogistico.Tests
             marshal.EndInvoke(corrida);
         }
 
+        /// <summary>A static field of the program's Globales (session, user...).</summary>
+        public static object Global(string nombre)
+        {
+            return typeof(Control_Logistico.frm_Acceso).Assembly.GetType("Control_Logistico.Globales").GetField(nombre).GetValue(null);
+        }
+
+        /// <summary>Signs in as admin and opens the screen of the menu row whose Forma_Base ends in
+        /// "." + forma, creating its type as the menu does.</summary>
+        public static Form Abrir(string forma)
+        {
+            ControlLogistico.Tests.AccesoTests.Acceso("admin", "admin").Close();
+            string menu = new wmsProPlus.dllWMSProPlus((string)Global("Configuracion")).ConsultaMenuAplicacion_pUP_v2(
+                (int)Global("id_usuario"), (int)Global("Id_Ambiente"), (string)Global("Usuario"), (string)Global("Clave"),
+                (int)Global("Aplicacion"), (string)Global("Equipo"), (int)Global("Sesion"), "frm_Menu");
+            string tipo = Newtonsoft.Json.JsonConvert.DeserializeObject<System.Data.DataSet>(menu).Tables[1].Rows.Cast<System.Data.DataRow>()
+                .Select(r => r["Forma_Base"].ToString()).Single(f => f.EndsWith("." + forma));
+            Form form = (Form)Activator.CreateInstance(typeof(Control_Logistico.frm_Acceso).Assembly.GetType(tipo, true), true);
+            form.Show();
+            return form;
+        }
+
         /// <summary>A private field of a form, such as a control its designer made.</summary>
         public static T Campo<T>(object forma, string nombre)
         {
