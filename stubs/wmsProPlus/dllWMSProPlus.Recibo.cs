@@ -338,7 +338,8 @@ namespace wmsProPlus
 
         /// <summary>
         /// Appointments documented or in receipt with their codes and whether each code has its
-        /// data set (line, category, bar code, picking location...), and their destinations.
+        /// data set (line, category, bar code, picking location...), and their destinations
+        /// (Bit_Reverse: it has master pallets; Bit_PreEmbarque: it has a pre-shipment location).
         /// </summary>
         public string ValidaCodigosCita_pUP(int pId_Usuario, int pId_Ambiente, string pUsuario, string pClave, int pAplicacion, string pEquipo, int pSesion, string pForma)
         {
@@ -369,7 +370,8 @@ namespace wmsProPlus
                     foreach (int d in OrdenesCita(ds, cita).Select(o => Entero(o, "Id_Num_Destino")).Distinct())
                     {
                         DataRow dr = ds.Tables["Destino"].Rows.Find(d);
-                        dest.Rows.Add(cita, d, Texto(dr, "Desc_Destino"), false, dr != null && !EsVerdad(dr, "Bit_CEDIS"));
+                        dest.Rows.Add(cita, d, Texto(dr, "Desc_Destino"), Filas(ds, "Tarima_Maestra").Any(t => Entero(t, "Id_Num_Destino") == d),
+                            Filas(ds, "Localidad_PreEmbarque").Any(l => Entero(l, "Id_Num_Destino") == d));
                     }
                 }
                 return Json(cab, det, dest);

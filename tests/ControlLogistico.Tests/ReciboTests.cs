@@ -297,5 +297,59 @@ namespace ControlLogistico.Tests
             Assert.Contains("2", citas);
             Assert.Contains("8", arribos);
         }
+
+        [Fact]
+        public void Una_tarima_de_una_cita_que_se_pesa_se_cancela_en_el_recibo()
+        {
+            List<string> tarimas = null;
+            Ui.Nuevo(() =>
+            {
+                Form recibo = Ui.Abrir("frm_Recibo");
+                UltraGrid grid = Ui.Campo<UltraGrid>(recibo, "gRecibo");
+                Func<IEnumerable<UltraGridRow>> filas = () => grid.Rows.SelectMany(c => c.ChildBands[0].Rows).SelectMany(c => c.ChildBands[0].Rows);
+                Ui.Respuesta = DialogResult.Yes;
+                Boton(grid, filas().First(t => t.Cells["Id_Fol_TarimaRecibo"].Value.ToString() == "1"), "Cancelar");
+                tarimas = filas().Select(t => t.Cells["Id_Fol_TarimaRecibo"].Value.ToString()).ToList();
+                recibo.Close();
+            });
+            Assert.Equal(new[] { "Se cancelo la tarima de recibo." }, Avisos());
+            Assert.Equal(new[] { "5" }, tarimas);
+        }
+
+        [Fact]
+        public void La_validacion_de_las_citas_documentadas_imprime_la_etiqueta_de_un_codigo()
+        {
+            List<string> citas = null;
+            string vista = null;
+            Ui.Nuevo(() =>
+            {
+                Form validacion = Ui.Abrir("frm_Cita_Validacion");
+                UltraGrid grid = Ui.Campo<UltraGrid>(validacion, "gCita");
+                citas = Columna(grid, "Id_Num_Cita");
+                Cuando<PrintPreviewDialog>(d => { vista = d.Document.DocumentName; d.Close(); });
+                Boton(grid, grid.Rows[0].ChildBands[0].Rows[0], "Imprimir");
+                validacion.Close();
+            });
+            Assert.Equal(new[] { "3", "4" }, citas);
+            Assert.Equal("Código de Barras", vista);
+        }
+
+        [Fact]
+        public void El_recibo_en_destino_de_un_codigo_se_cancela_en_el_avance()
+        {
+            List<string> recibidos = null;
+            Ui.Nuevo(() =>
+            {
+                Form avance = Ui.Abrir("frm_RecDest_Avance");
+                UltraGrid grid = Ui.Campo<UltraGrid>(avance, "gInformacion");
+                Func<IEnumerable<UltraGridRow>> codigos = () => grid.Rows.SelectMany(r => r.ChildBands[1].Rows).SelectMany(t => t.ChildBands[0].Rows);
+                Ui.Respuesta = DialogResult.Yes;
+                Boton(grid, codigos().First(c => c.Cells["Id_Fol_Tarima"].Value.ToString() == "104"), "Cancelar");
+                recibidos = codigos().Where(c => (bool)c.Cells["Bit_Recibido"].Value).Select(c => c.Cells["Id_Fol_Tarima"].Value.ToString()).ToList();
+                avance.Close();
+            });
+            Assert.Equal(new[] { "Se cancelo el recibo de la tarima-código." }, Avisos());
+            Assert.DoesNotContain("104", recibidos);
+        }
     }
 }
