@@ -222,6 +222,27 @@ namespace ControlLogistico.Tests
             Assert.True(filas > 0);
         }
 
+        [Fact]
+        public void La_consulta_de_ordenes_de_salida_lista_por_codigo_las_ordenes_con_saldo_desde_la_fecha()
+        {
+            List<string> codigos = null, ordenes = null;
+            Ui.Nuevo(() =>
+            {
+                Form consulta = Ui.Abrir("Surtido.frm_Orden_Salida");
+                Ui.Campo<UltraDateTimeEditor>(consulta, "dtInicial").Value = new DateTime(2026, 12, 3);
+                Clic(consulta, "bBuscar");
+                UltraGrid grid = Grid(consulta, "gResultado");
+                codigos = Columna(grid, "Desc_Codigo");
+                ordenes = grid.Rows.First(r => r.Cells["Desc_Codigo"].Value.ToString() == "Leche entera 1 L").ChildBands[0].Rows
+                    .SelectMany(o => o.ChildBands[0].Rows).Select(d => d.Cells["Id_Fol_OS"].Value + ":" + d.Cells["Desc_Destino"].Value + ":" + d.Cells["Saldo"].Value).ToList();
+                consulta.Close();
+            });
+            Assert.Empty(Ui.Mensajes);
+            Assert.Equal(new[] { "Arroz 1 kg", "Frijol negro 1 kg", "Atún en agua 140 g", "Leche entera 1 L" }, codigos);
+            // Order 1 asks for 12 and an open picking task of the seed already takes 8.
+            Assert.Equal(new[] { "1:Tienda Norte:4", "2:Tienda Sur:10" }, ordenes);
+        }
+
         /// <summary>The docks of the shipment screen: dock, shipment folio and destinations.</summary>
         static List<string> Andenes(UltraGrid andenes)
         {
@@ -339,6 +360,33 @@ namespace ControlLogistico.Tests
                 embarques.Close();
             });
             Assert.Matches("^ERROR - El embarque [0-9]+ no tiene tarimas cargadas.$", Ui.Mensajes.Last());
+        }
+
+        [Fact]
+        public void Los_documentos_de_un_embarque_se_reimprimen_una_vez_generadas_sus_transferencias()
+        {
+            List<string> documento = null;
+            Ui.Nuevo(() =>
+            {
+                Form reimpresion = Ui.Abrir("Embarque.frm_Embarque_ReImpresion");
+                Ui.Campo<Control>(reimpresion, "txtEmbarque").Text = "4";
+                Clic(reimpresion, "bImprimir");
+
+                Form embarques = Ui.Abrir("Embarque.frm_Embarque");
+                UltraGrid andenes = Grid(embarques, "gAndenes");
+                Ui.Respuesta = DialogResult.Yes;
+                Boton(andenes, andenes.Rows.First(r => r.Cells["Id_Fol_Emb"].Value.ToString() == "4"), "Transferencias");
+                embarques.Close();
+
+                Cuando<PrintPreviewDialog>(d => d.Close());
+                Clic(reimpresion, "bImprimir");
+                documento = Ui.Campo<Hashtable>(reimpresion, "Lineas").Values.Cast<object>()
+                    .Select(l => (string)l.GetType().GetProperty("Text").GetValue(l)).ToList();
+                reimpresion.Close();
+            });
+            Assert.Equal("El Embarque no existe o no tiene generadas sus transferencias", Ui.Mensajes[0]);
+            Assert.Contains("Número de la cita de entrega: 4", documento);
+            Assert.Contains("7501000000042", documento);
         }
 
         [Fact]
