@@ -164,7 +164,7 @@ namespace wmsProPlus
                 foreach (var x in os.OrderBy(x => Entero(x.D, "Id_Num_SKU")).ThenBy(x => Entero(x.D, "Id_Fol_OS")))
                 {
                     int cliente = Entero(x.O, "Id_Num_Cliente");
-                    tOS.Rows.Add(Entero(x.D, "Id_Num_SKU"), x.O["Id_Fol_OS"], "OS-" + Entero(x.O, "Id_Fol_OS").ToString("0000"), Entero(x.O, "Id_Num_Destino"),
+                    tOS.Rows.Add(Entero(x.D, "Id_Num_SKU"), x.O["Id_Fol_OS"], "OS-" + Entero(x.O, "Id_Fol_OS").ToString("D6"), Entero(x.O, "Id_Num_Destino"),
                         DescDestino(ds, Entero(x.O, "Id_Num_Destino")), cliente, Texto(ds.Tables["Cliente"].Rows.Find(cliente), "Nom_Cliente"), Texto(x.O, "Estatus"),
                         x.O["Fec_OS"], x.O["Fec_OS"], DBNull.Value, Entero(x.D, "Cant_Solicitada"), Entero(x.D, "Cant_Surtida"));
                 }

@@ -80,7 +80,7 @@ namespace wmsProPlus
                     foreach (var o in g.GroupBy(r => r.OS).OrderBy(o => o.Key))
                     {
                         SurRenglon r0 = o.First();
-                        t2.Rows.Add(g.Key, o.Key, r0.CveOS, r0.Cliente, r0.EstatusOS, r0.Fecha, r0.Fecha.AddDays(7), o.Select(r => r.Destino).Distinct().Count(), o.Sum(r => r.Saldo));
+                        t2.Rows.Add(g.Key, o.Key, r0.CveOS, r0.Cliente, r0.EstatusOS, r0.Fecha, DBNull.Value, o.Select(r => r.Destino).Distinct().Count(), o.Sum(r => r.Saldo));
                         foreach (SurRenglon r in o)
                             t3.Rows.Add(false, g.Key, o.Key, r.Destino, DescDestino(ds, r.Destino), r.Cliente,
                                 Texto(ds.Tables["Cliente"].Rows.Find(r.Cliente), "Nom_Cliente"), r.Saldo);
@@ -509,7 +509,6 @@ namespace wmsProPlus
                         n["Id_Cve_OC"] = r0.CveOS;
                         n["Desc_OCStat"] = r0.EstatusOS;
                         n["Fec_IniOS"] = r0.Fecha;
-                        n["Fec_FinOS"] = r0.Fecha.AddDays(7);
                     }
                     if (llaves.Contains("D"))
                     {
