@@ -297,7 +297,6 @@ namespace ControlLogistico.Tests
                 Ui.Campo<UltraDateTimeEditor>(surtido, "dtFinal").Value = new DateTime(2026, 12, 31);
                 Ui.Clic(Ui.Campo<Control>(surtido, "bBuscar"));
                 UltraGrid grid = Ui.Campo<UltraGrid>(surtido, "gResultado");
-                grid.UpdateData();
                 Marcar(grid.Rows.First(r => r.Cells["Id_Fol_OS"].Value.ToString() == "2"));
                 Ui.Clic(Ui.Campo<Control>(surtido, "bSurtir"));
                 surtido.Close();

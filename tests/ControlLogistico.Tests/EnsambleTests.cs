@@ -245,7 +245,6 @@ namespace ControlLogistico.Tests
                 UltraGrid ajustes = Grid(ciclico, "gAjuste");
                 antes = ajustes.Rows.Select(r => r.Cells["Id_Num_SKU"].Value.ToString()).ToList();
                 Ui.Campo<UltraOptionSet>(ciclico, "osCiclico").CheckedIndex = 1;
-                codigos.UpdateData();
                 codigos.Rows.First(r => r.Cells["Id_Num_SKU"].Value.ToString() == "1").Cells["Seleccion"].Value = true;
                 Clic(ciclico, "bGenerar");
                 despues = ajustes.Rows.Select(r => r.Cells["Id_Num_SKU"].Value.ToString()).ToList();

@@ -55,10 +55,20 @@ namespace ControlLogistico.Tests
             Ui.Clic(Ui.Campo<Control>(form, boton));
         }
 
+        /// <summary>Clicks a row's button cell: the click makes it the active cell, ending the edit of another.</summary>
         static void Boton(UltraGrid grid, UltraGridRow fila, string boton)
         {
-            grid.ActiveRow = fila;
+            grid.ActiveCell = fila.Cells[boton];
             typeof(UltraGrid).GetMethod("RaiseClickCellButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { fila.Cells[boton] });
+        }
+
+        /// <summary>Picks an item of a drop-down cell by its text, as the user does in the cell's list.</summary>
+        static void Elegir(UltraGrid grid, UltraGridCell celda, string texto)
+        {
+            grid.ActiveCell = celda;
+            grid.PerformAction(UltraGridAction.EnterEditMode, false, false);
+            ComboBox lista = (ComboBox)((DataGridView)grid.Controls[0]).EditingControl;
+            lista.SelectedIndex = lista.FindStringExact(texto);
         }
 
         static List<string> Columna(UltraGrid grid, string columna)
@@ -116,7 +126,7 @@ namespace ControlLogistico.Tests
                 UltraGrid grid = Ui.Campo<UltraGrid>(anden, "gCitaAnden");
                 UltraGridRow cita = grid.Rows.First(r => r.Cells["Id_Num_Cita"].Value.ToString() == "3");
                 UltraDropDownBase andenes = Ui.Campo<UltraDropDownBase>(anden, "cbAnden");
-                cita.Cells["Cve_Anden"].Value = ((DataTable)andenes.DataSource).Rows[0][andenes.ValueMember];
+                Elegir(grid, cita.Cells["Cve_Anden"], ((DataTable)andenes.DataSource).Rows[0][andenes.DisplayMember].ToString());
                 Ui.Respuesta = DialogResult.Yes;
                 Boton(grid, cita, "Asignar");
                 porAsignar = Columna(grid, "Id_Num_Cita");

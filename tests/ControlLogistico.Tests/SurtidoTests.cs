@@ -70,10 +70,7 @@ namespace ControlLogistico.Tests
             Ui.Campo<UltraDateTimeEditor>(form, "dtInicial").Value = new DateTime(2026, 12, 1);
             Ui.Campo<UltraDateTimeEditor>(form, "dtFinal").Value = new DateTime(2026, 12, 31);
             Clic(form, "bBuscar");
-            UltraGrid grid = Grid(form, "gResultado");
-            // Ends the grid's edit so that the ticks below are the ones the screen reads.
-            grid.UpdateData();
-            return grid;
+            return Grid(form, "gResultado");
         }
 
         /// <summary>Ticks a row and every row below it, as the user does level by level.</summary>

@@ -43,10 +43,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             foreach (BandView view in views)
             {
-                if (view.IsCurrentCellInEditMode)
-                {
-                    view.EndEdit();
-                }
+                view.UpdateEdit();
             }
         }
 
