@@ -222,7 +222,7 @@ namespace wmsProPlus
         /// Cyclic count. "I": there is a folio to count. "VC": the open folio of a code
         /// (Id_Num_Folio, Id_Num_SKU, Desc_Codigo). "VL": a location (Bit_Picking, Desc_Localidad).
         /// "R": the packs counted of the code on a pallet (in a picking location, the pallet there).
-        /// "CC": ends the count of the code: pallets not counted count 0.
+        /// "CC": ends the count of the code (Bit_Cerrado): pallets not counted count 0.
         /// </summary>
         public string emu_ProcTomaInvCiclico_pUP(int pId_Usuario, int pId_Ambiente, string pUsuario, string pClave, int pAplicacion, string pEquipo, int pSesion, string pForma,
             string pOperacion, decimal pCodigo, int pId_Num_Localidad, int pId_Num_Folio, int pId_Num_SKU, int pBit_Picking, int pId_Fol_Tarima, int pCantidad)
@@ -281,7 +281,7 @@ namespace wmsProPlus
                                 if (!abiertos.Any(x => Entero(x, "Id_Num_Folio") == pId_Num_Folio && Entero(x, "Id_Num_SKU") == pId_Num_SKU))
                                     return Error("El folio " + pId_Num_Folio + " no está abierto para el código.");
                                 DataRow det = ds.Tables["Tarima_Det"].Rows.Find(new object[] { tarima, pId_Num_SKU });
-                                i = inv.Rows.Add(pId_Num_Folio, pId_Num_SKU, pId_Num_Localidad, tarima, DateTime.Now, true, false, false, Entero(det, "Cant_Empaque"), DBNull.Value, EmuUsuario(ds));
+                                i = inv.Rows.Add(pId_Num_Folio, pId_Num_SKU, pId_Num_Localidad, tarima, DateTime.Now, true, false, false, Entero(det, "Cant_Empaque"), DBNull.Value, EmuUsuario(ds), false);
                             }
                             else if (EsVerdad(i, "Bit_Cerrado"))
                                 return Error("El folio " + pId_Num_Folio + " ya está cerrado.");
@@ -294,8 +294,12 @@ namespace wmsProPlus
                             var filas = abiertos.Where(x => Entero(x, "Id_Num_Folio") == pId_Num_Folio && Entero(x, "Id_Num_SKU") == pId_Num_SKU).ToList();
                             if (filas.Count == 0)
                                 return Error("El folio " + pId_Num_Folio + " no está abierto para el código.");
-                            foreach (DataRow x in filas.Where(x => x.IsNull("Cant_Fisica")))
-                                x["Cant_Fisica"] = 0;
+                            foreach (DataRow x in filas)
+                            {
+                                if (x.IsNull("Cant_Fisica"))
+                                    x["Cant_Fisica"] = 0;
+                                x["Bit_Cerrado"] = true;
+                            }
                             return "Conteo del código terminado.";
                         }
                 }

@@ -10,7 +10,8 @@ namespace wmsProPlus
     /// Physical inventories (Inventario_Folio, Id_Fol_Inv) of racks (Tipo 1, by location) or of
     /// picked pallets of destinations (Tipo 2), and the cyclic inventory of codes: its settings
     /// (InvCiclico_Config), and per folio and code the pallets to count (InvCiclico: Cant_Teorica
-    /// from the stock, Cant_Fisica as counted by the handheld), closed with adjustments.
+    /// from the stock, Cant_Fisica as counted by the handheld, Bit_Cerrado when the handheld ends
+    /// the count), then adjusted on the desktop (Bit_Ajustado).
     /// </summary>
     public partial class dllWMSProPlus
     {
@@ -204,14 +205,14 @@ namespace wmsProPlus
                 {
                     if (ds.Tables["Codigo"].Rows.Find(sku) == null)
                         return Error("El código " + sku + " no existe.");
-                    if (Filas(ds, "InvCiclico").Any(i => Entero(i, "Id_Num_SKU") == sku && !(bool)i["Bit_Cerrado"]))
+                    if (Filas(ds, "InvCiclico").Any(i => Entero(i, "Id_Num_SKU") == sku && !EsVerdad(i, "Bit_Ajustado")))
                         return Error("El código " + sku + " ya tiene un inventario cíclico abierto.");
                     foreach (DataRow t in Filas(ds, "Tarima").Where(t => Texto(t, "Estatus") == "A").OrderBy(t => (int)t["Id_Fol_Tarima"]))
                     {
                         DataRow d = ds.Tables["Tarima_Det"].Rows.Find(new object[] { t["Id_Fol_Tarima"], sku });
                         if (d == null)
                             continue;
-                        inv.Rows.Add(folio, sku, Entero(t, "Id_Num_Localidad"), t["Id_Fol_Tarima"], DateTime.Now, true, false, false, Entero(d, "Cant_Empaque"), DBNull.Value, ctxUsuario);
+                        inv.Rows.Add(folio, sku, Entero(t, "Id_Num_Localidad"), t["Id_Fol_Tarima"], DateTime.Now, true, false, false, Entero(d, "Cant_Empaque"), DBNull.Value, ctxUsuario, false);
                         renglones++;
                     }
                 }
@@ -222,8 +223,8 @@ namespace wmsProPlus
         }
 
         /// <summary>
-        /// Cyclic inventories. "A": the open ones (table 0 by folio and code with the Abrir and
-        /// Ajustar buttons, table 1 its pallets). "H" with a date (yyyyMMdd): the ones since that
+        /// Cyclic inventories. "A": the ones not adjusted (table 0 by folio and code with the Abrir
+        /// and Ajustar buttons, Bit_Cerrado once the handheld ended the count; table 1 its pallets). "H" with a date (yyyyMMdd): the ones since that
         /// date, with table 2 the adjustments made on closing.
         /// </summary>
         public string InvCiclico_Consulta_pUP(int pId_Usuario, int pId_Ambiente, string pUsuario, string pClave, int pAplicacion, string pEquipo, int pSesion, string pForma,
@@ -236,7 +237,7 @@ namespace wmsProPlus
             return Consultar(ds =>
             {
                 DateTime desde = SurFecha(pFecha, DateTime.MinValue);
-                var filas = Filas(ds, "InvCiclico").Where(i => op == "A" ? !(bool)i["Bit_Cerrado"] : (!i.IsNull("Fec_Inventario") && ((DateTime)i["Fec_Inventario"]).Date >= desde)).ToList();
+                var filas = Filas(ds, "InvCiclico").Where(i => op == "A" ? !EsVerdad(i, "Bit_Ajustado") : (!i.IsNull("Fec_Inventario") && ((DateTime)i["Fec_Inventario"]).Date >= desde)).ToList();
                 DataTable t0 = Nueva("Inventario", "Id_Num_Folio:int", "Id_Num_SKU:int", "Fec_Inventario:DateTime", "Num_CodigoBarra:decimal", "Id_Cve_Parte", "Desc_Codigo",
                     "Bit_Manual:bool", "Bit_Automatico:bool", "Bit_Cerrado:bool", "Id_Num_Categoria:int", "Desc_Categoria", "Id_Num_Linea:int", "Desc_Linea", "Abrir", "Ajustar");
                 DataTable t1 = Nueva("Detalle", "Id_Num_Folio:int", "Id_Num_SKU:int", "Id_Num_Localidad:int", "Desc_Localidad", "Id_Fol_Tarima:int", "Cant_Teorica:int", "Cant_Fisica:int");
@@ -264,9 +265,9 @@ namespace wmsProPlus
         }
 
         /// <summary>
-        /// Closing a code's cyclic inventory. "RA" opens the count again (the counted quantities are
-        /// cleared). "CC" adjusts each pallet to what was counted (an adjustment of quantity and a
-        /// kardex movement for each difference) and closes it.
+        /// A code's cyclic inventory whose count the handheld ended. "RA" opens the count again (the
+        /// counted quantities are cleared). "CC" adjusts each pallet to what was counted (an
+        /// adjustment of quantity and a kardex movement for each difference) and closes it.
         /// </summary>
         public string InvCiclico_Ajustes_pUP(int pId_Usuario, int pId_Ambiente, string pUsuario, string pClave, int pAplicacion, string pEquipo, int pSesion, string pForma,
             string pOperacion, int pId_Num_Folio, int pId_Num_SKU)
@@ -280,12 +281,17 @@ namespace wmsProPlus
                 var filas = Filas(ds, "InvCiclico").Where(i => Entero(i, "Id_Num_Folio") == pId_Num_Folio && Entero(i, "Id_Num_SKU") == pId_Num_SKU).ToList();
                 if (filas.Count == 0)
                     return Error("El inventario cíclico " + pId_Num_Folio + " no tiene el código " + pId_Num_SKU + ".");
-                if ((bool)filas[0]["Bit_Cerrado"])
+                if (EsVerdad(filas[0], "Bit_Ajustado"))
                     return Error("El inventario cíclico " + pId_Num_Folio + " ya está cerrado para el código.");
+                if (!EsVerdad(filas[0], "Bit_Cerrado"))
+                    return Error("El conteo del inventario cíclico " + pId_Num_Folio + " no se ha terminado.");
                 if (op == "RA")
                 {
                     foreach (DataRow i in filas)
+                    {
                         i["Cant_Fisica"] = DBNull.Value;
+                        i["Bit_Cerrado"] = false;
+                    }
                     return Resultado("Id_Num_Folio", pId_Num_Folio, "Se reabrió el inventario cíclico para el código.");
                 }
                 if (filas.Any(i => i.IsNull("Cant_Fisica")))
@@ -308,13 +314,11 @@ namespace wmsProPlus
                     DataTable ajustes = ds.Tables["Ajuste"];
                     int idAjuste = Siguiente(ajustes, "Id_Cnsc_Ajuste");
                     ajustes.Rows.Add(idAjuste, 1, 0, tarima, pId_Num_SKU, actual.ToString(), fisica.ToString(), ctxUsuario, DateTime.Now);
-                    DataTable kardex = ds.Tables["Kardex"];
-                    kardex.Rows.Add(Siguiente(kardex, "Id_Cnsc_Kardex"), pId_Num_SKU, InvAlmacen(ds, Entero(i, "Id_Num_Localidad")), 0,
-                        "INV-" + pId_Num_Folio, 0, 0, diferencia, ctxUsuario, DateTime.Now);
+                    RegistraKardex(ds, pId_Num_SKU, AlmacenDe(ds, Entero(i, "Id_Num_Localidad")), KardexAjuste, "INV-" + pId_Num_Folio, 0, 0, diferencia);
                     ds.Tables["InvCiclico_Ajuste"].Rows.Add(idAjuste, pId_Num_Folio, pId_Num_SKU, tarima, diferencia);
                 }
                 foreach (DataRow i in filas)
-                    i["Bit_Cerrado"] = true;
+                    i["Bit_Ajustado"] = true;
                 return Resultado("Id_Num_Folio", pId_Num_Folio, "Se ajustó y cerró el inventario cíclico para el código.");
             });
         }
@@ -343,14 +347,6 @@ namespace wmsProPlus
                 if (ids == null || ids.Contains(g.Key))
                     dt.Rows.Add(g.Key, DescDestino(ds, g.Key), g.Count());
             return dt;
-        }
-
-        private static int InvAlmacen(DataSet ds, int loc)
-        {
-            DataRow l = ds.Tables["Localidad"].Rows.Find(loc);
-            DataRow lado = l == null ? null : ds.Tables["Lado"].Rows.Find(Entero(l, "Id_Cnsc_Lado"));
-            DataRow pas = lado == null ? null : ds.Tables["Pasillo"].Rows.Find(Entero(lado, "Id_Num_Pasillo"));
-            return Entero(pas, "Id_Cnsc_Alm");
         }
     }
 }

@@ -218,7 +218,8 @@ namespace ControlLogistico.Tests
         [Fact]
         public void Toma_de_inventario_cuenta_la_tarima_de_un_rack_y_las_piezas_de_un_picking()
         {
-            Ui.Nuevo(() =>
+            Ui.Nuevo(EnsambleTests.CrearInventario);
+            Ui.Run(() =>
             {
                 Form emu = Emulador("operador", "operador");
                 EnPantalla<frmInventario>(Ui.Campo<UltraButton>(emu, "btI01"), f =>
@@ -236,6 +237,53 @@ namespace ControlLogistico.Tests
             DataRow[] conteo = Filas("Inventario_Conteo");
             Assert.Contains(conteo, r => r["Id_Num_Localidad"].ToString() == "2" && r["Id_Fol_Tarima"].ToString() == "2" && r["Cant_Contada"].ToString() == "30");
             Assert.Contains(conteo, r => r["Id_Num_Localidad"].ToString() == "1" && r["Id_Num_SKU"].ToString() == "1" && r["Cant_Contada"].ToString() == "38");
+        }
+
+        [Fact]
+        public void Ciclico_se_cuenta_en_el_handheld_con_diferencia_y_se_ajusta_en_el_escritorio()
+        {
+            string[] handheld = null;
+            int pendientes = -1;
+            Ui.Nuevo(() =>
+            {
+                Form ciclico = Ui.Abrir("Inventario.frm_Inventario_Ciclico");
+                Ui.Campo<UltraOptionSet>(ciclico, "osCiclico").CheckedIndex = 1;
+                Ui.Campo<UltraGrid>(ciclico, "gInventario").Rows.First(r => r.Cells["Id_Num_SKU"].Value.ToString() == "4").Cells["Seleccion"].Value = true;
+                Ui.Clic(Ui.Campo<Control>(ciclico, "bGenerar"));
+                ciclico.Close();
+            });
+            Ui.Run(() =>
+            {
+                Form emu = Emulador("operador", "operador");
+                EnPantalla<frm_InvCiclico>(Ui.Campo<UltraButton>(emu, "bt07"), c =>
+                {
+                    Teclear(Ui.Campo<UltraTextEditor>(c, "txtMenuCiclico"), "1");
+                    Teclear(Ui.Campo<UltraTextEditor>(c, "txt_GT_Codigo"), "7501000000042");
+                    Teclear(Ui.Campo<UltraTextEditor>(c, "txt_GT_Localidad"), "4");
+                    Teclear(Ui.Campo<UltraTextEditor>(c, "txt_TI_Cantidad"), "58");
+                    Tecla(Ui.Campo<UltraTextEditor>(c, "txt_GT_Codigo"), Keys.Escape);
+                    Teclear(Ui.Campo<UltraTextEditor>(c, "txtMenuCiclico"), "2");
+                    Ui.Respuesta = DialogResult.Yes;
+                    Teclear(Ui.Campo<UltraTextEditor>(c, "txt_Fin_Codigo"), "7501000000042");
+                });
+                emu.Close();
+                handheld = Avisos();
+            });
+            Ui.Run(() =>
+            {
+                Form ciclico = Ui.Abrir("Inventario.frm_Inventario_Ciclico");
+                UltraGrid ajustes = Ui.Campo<UltraGrid>(ciclico, "gAjuste");
+                Ui.Respuesta = DialogResult.Yes;
+                EnsambleTests.Boton(ajustes, ajustes.Rows.First(r => r.Cells["Id_Num_SKU"].Value.ToString() == "4"), "Ajustar");
+                pendientes = ajustes.Rows.Count(r => r.Cells["Id_Num_SKU"].Value.ToString() == "4");
+                ciclico.Close();
+            });
+            Assert.Equal(new[] { "Toma registrada.", "¿Desea terminar el inventario cíclico del código?", "Inventario cíclico del código cerrado." }, handheld);
+            Assert.Equal("Se ajusto y cerro el  inventario cíclico para el código.", Ui.Mensajes.Last());
+            Assert.Equal(0, pendientes);
+            Assert.Equal("58", Filas("Tarima_Det").Single(d => d["Id_Fol_Tarima"].ToString() == "3" && d["Id_Num_SKU"].ToString() == "4")["Cant_Empaque"].ToString());
+            DataRow kardex = Filas("Kardex").Last();
+            Assert.Equal("4|-2", kardex["Id_Num_SKU"] + "|" + kardex["Ajuste"]);
         }
 
         /// <summary>Signs in as the user and opens a desktop screen of the menu (its Forma_Base).</summary>
@@ -280,6 +328,7 @@ namespace ControlLogistico.Tests
             List<string> enRecibo = null;
             Ui.Nuevo(() =>
             {
+                EnsambleTests.CrearInventario();
                 Form emu = Emulador("operador", "operador");
                 EnPantalla<frmTrabajo>(Ui.Campo<UltraButton>(emu, "btT01"), t =>
                 {

@@ -15,7 +15,7 @@ using Xunit;
 namespace ControlLogistico.Tests
 {
     /// <summary>
-    /// Ensamble, Inventario and Ayuda, used as the program joins them: signed in, each screen
+    /// Ensamble, Inventario, Trabajos and Ayuda, used as the program joins them: signed in, each screen
     /// opened from its menu row's type name, its dialogs filled and its grid buttons clicked.
     /// </summary>
     public class EnsambleTests
@@ -55,7 +55,7 @@ namespace ControlLogistico.Tests
             Ui.Campo<Control>(form, campo).Text = valor;
         }
 
-        static void Boton(UltraGrid grid, UltraGridRow fila, string boton)
+        internal static void Boton(UltraGrid grid, UltraGridRow fila, string boton)
         {
             grid.ActiveRow = fila;
             typeof(UltraGrid).GetMethod("RaiseClickCellButton", BindingFlags.NonPublic | BindingFlags.Instance)
@@ -84,10 +84,16 @@ namespace ControlLogistico.Tests
         /// <summary>Adds an assembly code made of the first two codes found by "a", two units each.</summary>
         static void AgregarCodigo(Form codigos, string descripcion)
         {
-            Cuando<frm_Codigo_Ensamble_Add>(d =>
+            AgregarCodigo<frm_Codigo_Ensamble_Add, frm_Codigo_Ensamble_Add_Componente>(codigos, descripcion);
+        }
+
+        /// <summary>The same through the dialogs A (the code) and C (its components) of an assembly or sub-assembly list.</summary>
+        static void AgregarCodigo<A, C>(Form codigos, string descripcion) where A : Form where C : Form
+        {
+            Cuando<A>(d =>
             {
                 Texto(d, "txtDescripcion", descripcion);
-                Cuando<frm_Codigo_Ensamble_Add_Componente>(c =>
+                Cuando<C>(c =>
                 {
                     Control buscar = Ui.Campo<Control>(c, "txtBuscar");
                     buscar.Text = "a";
@@ -103,6 +109,17 @@ namespace ControlLogistico.Tests
                 Clic(d, "bGuardar");
             });
             Clic(codigos, "bAdd");
+        }
+
+        /// <summary>Creates an inventory folio of every rack location through the wizard: type, sides, locations.</summary>
+        internal static void CrearInventario()
+        {
+            Form crear = Ui.Abrir("Inventario.frm_Inventario_Crear");
+            UltraCombo tipo = Ui.Campo<UltraCombo>(crear, "cbTipo");
+            tipo.Value = tipo.Rows[0].Cells["Id_Num_Tipo"].Value;
+            foreach (string boton in new[] { "bSiguiente", "bPasarTodos_01", "bSiguiente", "bPasarTodos_02", "bSiguiente" })
+                Clic(crear, boton);
+            if (!crear.IsDisposed) crear.Close();
         }
 
         [Fact]
@@ -230,31 +247,53 @@ namespace ControlLogistico.Tests
         }
 
         [Fact]
-        public void Con_un_inventario_abierto_no_se_crea_otro_y_el_ciclico_manual_se_genera_por_codigo()
+        public void Un_inventario_se_crea_con_el_asistente_y_mientras_esta_abierto_no_se_crea_otro()
         {
             bool siguiente = true;
-            List<string> antes = null, despues = null;
             Ui.Nuevo(() =>
             {
-                Form crear = Ui.Abrir("Inventario.frm_Inventario_Crear");
-                siguiente = Ui.Campo<Control>(crear, "bSiguiente").Enabled;
-                crear.Close();
-
-                Form ciclico = Ui.Abrir("Inventario.frm_Inventario_Ciclico");
-                UltraGrid codigos = Grid(ciclico, "gInventario");
-                UltraGrid ajustes = Grid(ciclico, "gAjuste");
-                antes = ajustes.Rows.Select(r => r.Cells["Id_Num_SKU"].Value.ToString()).ToList();
-                Ui.Campo<UltraOptionSet>(ciclico, "osCiclico").CheckedIndex = 1;
-                codigos.UpdateData();
-                codigos.Rows.First(r => r.Cells["Id_Num_SKU"].Value.ToString() == "1").Cells["Seleccion"].Value = true;
-                Clic(ciclico, "bGenerar");
-                despues = ajustes.Rows.Select(r => r.Cells["Id_Num_SKU"].Value.ToString()).ToList();
-                ciclico.Close();
+                CrearInventario();
+                Form otro = Ui.Abrir("Inventario.frm_Inventario_Crear");
+                siguiente = Ui.Campo<Control>(otro, "bSiguiente").Enabled;
+                otro.Close();
             });
+            Assert.Equal(new[] { "Se genero el folio de inventario1", "ERROR - Existe el inventario 1 abierto; debe cerrarse antes de crear otro." }, Mensajes());
             Assert.False(siguiente);
-            Assert.Contains(Ui.Mensajes, m => m.StartsWith("ERROR - Existe el inventario 1 abierto"));
-            Assert.Equal(antes.Concat(new[] { "1" }), despues);
-            Assert.Equal("Se genero el inventario cíclico.", Ui.Mensajes.Last());
+        }
+
+        [Fact]
+        public void Un_codigo_de_subensamble_se_agrega_con_sus_componentes_y_se_lista()
+        {
+            List<string> lista = null;
+            Ui.Nuevo(() =>
+            {
+                Form codigos = Ui.Abrir("Ensamble.frm_Codigo_SubEnsamble");
+                AgregarCodigo<frm_Codigo_SubEnsamble_Add, frm_Codigo_SubEnsamble_Add_Componente>(codigos, "Base de despensa");
+                lista = Grid(codigos, "gCatalogo").Rows.Select(r => r.Cells["Desc_Codigo"].Value + ":" + r.Cells["Cant_Componentes"].Value).ToList();
+                codigos.Close();
+            });
+            Assert.Contains("Base de despensa:2", lista);
+            Assert.Equal(new[] { "Componentes guardados." }, Mensajes());
+        }
+
+        [Fact]
+        public void La_lista_de_trabajos_muestra_las_tareas_y_abre_el_emulador()
+        {
+            List<string> tareas = null;
+            bool menu = false;
+            Ui.Nuevo(() =>
+            {
+                Form trabajos = Ui.Abrir("Trabajos.frm_Trabajos");
+                tareas = Grid(trabajos, "gTrabajos").Rows.SelectMany(t => t.ChildBands[0].Rows).SelectMany(e => e.ChildBands[0].Rows)
+                    .Select(r => r.Cells["Id_Tarea"].Value.ToString()).ToList();
+                // No program is set as "Emulador" in the settings: the button opens the emulator form.
+                Cuando<frmEmulador>(d => { menu = Ui.Campo<Control>(d, "gbMenu").Visible; d.Close(); });
+                Clic(trabajos, "btnEmulador");
+                trabajos.Close();
+            });
+            Assert.Contains("101", tareas);
+            Assert.True(menu);
+            Assert.Empty(Mensajes());
         }
 
         [Fact]

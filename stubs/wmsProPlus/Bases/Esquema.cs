@@ -213,13 +213,14 @@ namespace wmsProPlus.Bases
             // Inventory folios (Tipo 1 by location, 2 picked pallets by destination; Estatus A open, C closed) and what they count.
             Tabla(ds, "Inventario_Folio", "Id_Fol_Inv", "Id_Fol_Inv:int", "Tipo:int", "Id_Num_Destino:int", "Estatus", "Id_Usuario:int", "Fec_Alta:DateTime");
             Tabla(ds, "Inventario_Folio_Det", "Id_Fol_Inv,Id_Num_Localidad,Id_Num_Destino", "Id_Fol_Inv:int", "Id_Num_Localidad:int", "Id_Num_Destino:int");
-            // Cyclic inventory: settings, the pallets of each folio and code (Cant_Fisica empty until counted) and its adjustments.
+            // Cyclic inventory: settings, the pallets of each folio and code (Cant_Fisica empty until counted; Bit_Cerrado once the
+            // handheld ends the count, Bit_Ajustado once the desktop adjusts it) and its adjustments.
             Tabla(ds, "InvCiclico_Config", "Id_Config",
                 "Id_Config:int", "Tiempo_Meses:int", "Bit_Lunes:bool", "Bit_Martes:bool", "Bit_Miercoles:bool", "Bit_Jueves:bool", "Bit_Viernes:bool",
                 "Bit_Sabado:bool", "Bit_Domingo:bool");
             Tabla(ds, "InvCiclico", "Id_Num_Folio,Id_Num_SKU,Id_Fol_Tarima",
                 "Id_Num_Folio:int", "Id_Num_SKU:int", "Id_Num_Localidad:int", "Id_Fol_Tarima:int", "Fec_Inventario:DateTime", "Bit_Manual:bool",
-                "Bit_Automatico:bool", "Bit_Cerrado:bool", "Cant_Teorica:int", "Cant_Fisica:int", "Id_Usuario:int");
+                "Bit_Automatico:bool", "Bit_Cerrado:bool", "Cant_Teorica:int", "Cant_Fisica:int", "Id_Usuario:int", "Bit_Ajustado:bool");
             Tabla(ds, "InvCiclico_Ajuste", "Id_Cnsc_Ajuste", "Id_Cnsc_Ajuste:int", "Id_Num_Folio:int", "Id_Num_SKU:int", "Id_Fol_Tarima:int", "Cant_Ajuste:int");
 
             // ---- Ensamble ----
