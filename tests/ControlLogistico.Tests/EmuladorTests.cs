@@ -286,6 +286,42 @@ namespace ControlLogistico.Tests
             Assert.Equal("4|-2", kardex["Id_Num_SKU"] + "|" + kardex["Ajuste"]);
         }
 
+        [Fact]
+        public void Un_ciclico_no_se_ajusta_sin_terminar_su_conteo_y_al_reabrirlo_vuelve_a_contarse()
+        {
+            string[] antes = null, reabierto = null;
+            string fisica = null;
+            Func<Form, UltraGridRow> atun = f => Ui.Campo<UltraGrid>(f, "gAjuste").Rows.First(r => r.Cells["Id_Num_SKU"].Value.ToString() == "3");
+            Ui.Nuevo(() =>
+            {
+                Form ciclico = Ui.Abrir("Inventario.frm_Inventario_Ciclico");
+                EnsambleTests.Boton(Ui.Campo<UltraGrid>(ciclico, "gAjuste"), atun(ciclico), "Ajustar");
+                antes = Avisos();
+                ciclico.Close();
+                Form emu = Emulador("operador", "operador");
+                EnPantalla<frm_InvCiclico>(Ui.Campo<UltraButton>(emu, "bt07"), c =>
+                {
+                    Teclear(Ui.Campo<UltraTextEditor>(c, "txtMenuCiclico"), "2");
+                    Ui.Respuesta = DialogResult.Yes;
+                    Teclear(Ui.Campo<UltraTextEditor>(c, "txt_Fin_Codigo"), "7501000000035");
+                });
+                emu.Close();
+            });
+            Ui.Run(() =>
+            {
+                Form ciclico = Ui.Abrir("Inventario.frm_Inventario_Ciclico");
+                Ui.Respuesta = DialogResult.Yes;
+                EnsambleTests.Boton(Ui.Campo<UltraGrid>(ciclico, "gAjuste"), atun(ciclico), "Abrir");
+                reabierto = Avisos();
+                fisica = atun(ciclico).Cells["Bit_Cerrado"].Value + "|" + atun(ciclico).ChildBands[0].Rows[0].Cells["Cant_Fisica"].Value;
+                ciclico.Close();
+            });
+            Assert.Empty(antes);
+            Assert.Equal(new[] { "Desea re-abrir el folio de inventario cíclico del código Atún en agua 140 g?", "Se reabrio el inventario cíclico para el código." }, reabierto);
+            Assert.Equal("False|", fisica);
+            Assert.Equal("25", Filas("Tarima_Det").Single(d => d["Id_Fol_Tarima"].ToString() == "4" && d["Id_Num_SKU"].ToString() == "3")["Cant_Empaque"].ToString());
+        }
+
         /// <summary>Signs in as the user and opens a desktop screen of the menu (its Forma_Base).</summary>
         static Form Pantalla(string usuario, string forma)
         {
