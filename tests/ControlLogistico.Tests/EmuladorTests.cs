@@ -243,6 +243,7 @@ namespace ControlLogistico.Tests
         public void Ciclico_se_cuenta_en_el_handheld_con_diferencia_y_se_ajusta_en_el_escritorio()
         {
             string[] handheld = null;
+            string kardex = null;
             int pendientes = -1;
             Ui.Nuevo(() =>
             {
@@ -277,13 +278,18 @@ namespace ControlLogistico.Tests
                 EnsambleTests.Boton(ajustes, ajustes.Rows.First(r => r.Cells["Id_Num_SKU"].Value.ToString() == "4"), "Ajustar");
                 pendientes = ajustes.Rows.Count(r => r.Cells["Id_Num_SKU"].Value.ToString() == "4");
                 ciclico.Close();
+                Form movimientos = Ui.Abrir("frm_Kardex");
+                Ui.Campo<UltraCheckEditor>(movimientos, "uceTodo").Checked = true;
+                Ui.Clic(Ui.Campo<Control>(movimientos, "bBuscar"));
+                UltraGridRow ultimo = Ui.Campo<UltraGrid>(movimientos, "gKardex").Rows.Last(r => r.Cells["Id_Num_SKU"].Value.ToString() == "4");
+                kardex = string.Join(":", new[] { "Desc_TipoMovtoKardex", "Folio_Referencia", "Ajuste_UniComp", "Saldo_FinalUniComp" }.Select(c => ultimo.Cells[c].Value));
+                movimientos.Close();
             });
             Assert.Equal(new[] { "Toma registrada.", "¿Desea terminar el inventario cíclico del código?", "Inventario cíclico del código cerrado." }, handheld);
-            Assert.Equal("Se ajusto y cerro el  inventario cíclico para el código.", Ui.Mensajes.Last());
+            Assert.Contains("Se ajusto y cerro el  inventario cíclico para el código.", Ui.Mensajes);
             Assert.Equal(0, pendientes);
             Assert.Equal("58", Filas("Tarima_Det").Single(d => d["Id_Fol_Tarima"].ToString() == "3" && d["Id_Num_SKU"].ToString() == "4")["Cant_Empaque"].ToString());
-            DataRow kardex = Filas("Kardex").Last();
-            Assert.Equal("4|-2", kardex["Id_Num_SKU"] + "|" + kardex["Ajuste"]);
+            Assert.StartsWith("Ajuste:INV-2:-2:", kardex);
         }
 
         [Fact]
