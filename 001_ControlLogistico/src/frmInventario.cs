@@ -59,9 +59,9 @@ namespace Control_Logistico
                 this.gbTomaInv.Text = nombre_opcion;
                 if (!Toma_Inventario_Inicio())
                 {
-                    // Disposing during Load closes the form when the count cannot be started, so
+                    // Closing during Load ends the dialog when the count cannot be started, so
                     // no screen is left without a folio.
-                    this.Dispose();
+                    this.Close();
                 }
             }
             if (num_opcion == 2)

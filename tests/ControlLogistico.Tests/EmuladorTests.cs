@@ -240,6 +240,22 @@ namespace ControlLogistico.Tests
         }
 
         [Fact]
+        public void Sin_folio_de_inventario_abierto_la_toma_lo_avisa_y_el_emulador_sigue_en_su_menu()
+        {
+            bool menu = false;
+            Ui.Nuevo(() =>
+            {
+                Form emu = Emulador("operador", "operador");
+                Teclear(Ui.Campo<UltraTextEditor>(emu, "txtMenu"), "6");
+                Ui.Clic(Ui.Campo<UltraButton>(emu, "btI01"));
+                menu = Ui.Campo<UltraGroupBox>(emu, "gbMenuInv").Visible && !Application.OpenForms.OfType<frmInventario>().Any();
+                emu.Close();
+            });
+            Assert.Equal(new[] { "ERROR - No hay un inventario abierto." }, Avisos());
+            Assert.True(menu);
+        }
+
+        [Fact]
         public void Ciclico_se_cuenta_en_el_handheld_con_diferencia_y_se_ajusta_en_el_escritorio()
         {
             string[] handheld = null;
