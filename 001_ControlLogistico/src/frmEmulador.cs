@@ -90,22 +90,6 @@ namespace Control_Logistico
             InitializeComponent();
         }
 
-        // Under Mono, a handheld screen that disposes itself while shown as a dialog leaves the
-        // emulator disabled: it is enabled again when that screen goes.
-        protected override void OnEnabledChanged(EventArgs e)
-        {
-            base.OnEnabledChanged(e);
-            if (!Enabled && IsHandleCreated)
-                BeginInvoke(new Action(() =>
-                {
-                    Form pantalla = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
-                    if (pantalla == null)
-                        Enabled = true;
-                    else
-                        pantalla.Disposed += (s, a) => Enabled = true;
-                }));
-        }
-
         private void BuscarTrabajosAsignadosPendientes(string pUsuario, string pClave)
         {
             wmsProPlus.dllWMSProPlus mtdos = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);

@@ -48,6 +48,9 @@ namespace ControlLogistico.Tests
                     }
                 };
                 responder.Start();
+                // As Program.Main does: a dialog that disposes itself leaves no window disabled.
+                Application.Idle += (EventHandler)Delegate.CreateDelegate(typeof(EventHandler),
+                    typeof(Control_Logistico.frm_Acceso).Assembly.GetType("Control_Logistico.Program").GetMethod("HabilitaVentanas", BindingFlags.NonPublic | BindingFlags.Static));
                 listo.Set();
                 // "Salir" ends the program with Application.Exit: the loop starts again for the next test.
                 while (true)
