@@ -186,6 +186,45 @@ namespace ControlLogistico.Tests
         }
 
         [Fact]
+        public void Picking_compartido_se_agrega_se_modifica_y_se_elimina()
+        {
+            List<string> inicio = null, fin = null;
+            Ui.Nuevo(() =>
+            {
+                Form compartido = Ui.Abrir("frm_Picking_Compartido");
+                UltraGrid grid = Ui.Campo<UltraGrid>(compartido, "gCodigo");
+                inicio = grid.Rows.Select(r => r.Cells["Desc_Codigo"].Value + " " + r.Cells["Coordenada"].Value).ToList();
+                Cuando<frm_Picking_Compartido_Add>(d =>
+                {
+                    Elegir(d, "cbCodigo", "Desc_Codigo", "Frijol negro 1 kg");
+                    Elegir(d, "cbAlm", "Id_Cnsc_Alm", "1");
+                    Elegir(d, "cbPasillo", "Cve_Pas", "B");
+                    Elegir(d, "cbLado", "Cve_Lado", "B1");
+                    Elegir(d, "cbLocalidad", "Coordenada", "B-B1-01");
+                    Texto(d, "txtMinimo", "2");
+                    Texto(d, "txtMaximo", "30");
+                    Clic(d, "bGuardar");
+                });
+                Clic(compartido, "bAdd");
+                Cuando<frm_Picking_Compartido_Add>(d =>
+                {
+                    Elegir(d, "cbLado", "Cve_Lado", "B1");
+                    Elegir(d, "cbLocalidad", "Coordenada", "B-B1-02");
+                    Clic(d, "bGuardar");
+                });
+                Boton(grid, grid.Rows.First(r => r.Cells["Desc_Codigo"].Value.ToString() == "Atún en agua 140 g"), "Modificar");
+                Ui.Respuesta = DialogResult.Yes;
+                Boton(grid, grid.Rows.First(r => r.Cells["Desc_Codigo"].Value.ToString() == "Leche deslactosada 1 L"), "Eliminar");
+                fin = grid.Rows.Select(r => r.Cells["Desc_Codigo"].Value + " " + r.Cells["Coordenada"].Value + " " + r.Cells["Cant_MaxEmpaque"].Value).ToList();
+                compartido.Close();
+            });
+            Assert.Equal(new[] { "Atún en agua 140 g B-B1-01", "Leche deslactosada 1 L B-B1-01" }, inicio);
+            Assert.Equal(new[] { "Frijol negro 1 kg B-B1-01 30", "Atún en agua 140 g B-B1-02 25" }, fin);
+            Assert.Equal(new[] { "Se agrego el código como picking compartido.", "Se modifico el picking compartido del código." }, Avisos().Take(2));
+            Assert.StartsWith("Se elimino el código", Avisos()[2]);
+        }
+
+        [Fact]
         public void Un_ajuste_de_cantidad_se_ve_en_el_kardex()
         {
             List<string> movimientos = null;

@@ -80,9 +80,9 @@ namespace ControlLogistico.Tests
             Ui.Campo<Control>(form, campo).Text = valor;
         }
 
-        static void Grabar(Form dialogo)
+        static void Grabar(Form dialogo, string boton = "bGrabar")
         {
-            Ui.Clic(Ui.Campo<UltraButton>(dialogo, "bGrabar"));
+            Ui.Clic(Ui.Campo<UltraButton>(dialogo, boton));
         }
 
         [Fact]
@@ -351,6 +351,27 @@ namespace ControlLogistico.Tests
             Assert.Equal(antes + 1, agregado);
             Assert.Equal(1750m, flete);
             Assert.Equal(antes, eliminado);
+        }
+
+        [Fact]
+        public void Cambio_de_ambiente_lleva_al_usuario_a_otro_destino()
+        {
+            string actual = null, ambiente = null;
+            Ui.Nuevo(() =>
+            {
+                Form cambio = Ui.Abrir("frm_Cambio_Ambiente");
+                UltraCombo combo = Ui.Campo<UltraCombo>(cambio, "cbAmbiente");
+                actual = combo.Text;
+                Grabar(cambio, "bGuardar");
+                combo.Value = ((DataSet)combo.DataSource).Tables[0].Rows.Cast<DataRow>().First(r => r["Desc_Destino"].ToString() == "Tienda Norte")["Id_Num_Destino"];
+                Grabar(cambio, "bGuardar");
+                Entrar("admin", "admin");
+                ambiente = (string)Ui.Global("ambiente");
+            });
+            Assert.Equal("CEDIS Centro", actual);
+            Assert.StartsWith("No se le hizo ningun cambio de ambiente", Ui.Mensajes[0]);
+            Assert.Equal("Cambio de ambiente efectuado.", Ui.Mensajes[1]);
+            Assert.Equal("Tienda Norte", ambiente);
         }
 
         [Fact]

@@ -75,6 +75,14 @@ namespace Infragistics.Win.UltraWinEditors
             }
         }
 
+        // Mono's spin box marks its own text change and clears the mark on the next TextChanged; when the
+        // text stays the same no TextChanged comes, and the user's first typed digit was taken as its own.
+        protected override void UpdateEditText()
+        {
+            base.UpdateEditText();
+            ChangingText = false;
+        }
+
         public Infragistics.Win.UltraWinGrid.ButtonDisplayStyle SpinButtonDisplayStyle { get; set; }
     }
 }
