@@ -7,36 +7,38 @@ namespace wmsProPlus
 {
     /// <summary>
     /// Receipt at a destination with the handheld, on the receipts (Recibo_Destino) the desktop
-    /// screens follow: the seals of the arrived unit are confirmed (OK or violated; an unknown
-    /// seal is added) and the capture is closed, which starts the receipt; then each pallet's
+    /// screens follow: the seals of the unit are confirmed as it arrives (OK or violated; an
+    /// unknown seal is added; a receipt in transit becomes arrived) and the capture is closed,
+    /// which starts the receipt; then each pallet's
     /// codes are counted with the pallet's condition (Condicion_Tarima; a damaged pallet's packs
     /// count as damaged), and the receipt is finished.
     /// </summary>
     public partial class dllWMSProPlus
     {
-        /// <summary>The receipt must have arrived (seals not captured yet).</summary>
+        /// <summary>The receipt must be in transit or arrived (seals not captured yet).</summary>
         public string emu_rd_Cap_March_Valida_Folio(int pId_Usuario, int pId_Ambiente, string pUsuario, string pClave, int pAplicacion, string pEquipo, int pSesion, string pForma,
             int pId_Fol_Recibo)
         {
             Sesion(pId_Usuario, pId_Ambiente, pUsuario, pClave, pAplicacion, pEquipo, pSesion, pForma);
             return Consultar(ds =>
             {
-                DataRow r = EmuReciboDestino(ds, pId_Fol_Recibo, RecMciaArribado);
+                DataRow r = EmuReciboDestino(ds, pId_Fol_Recibo, RecMciaTransito, RecMciaArribado);
                 if (r == null)
-                    return Error("El recibo " + pId_Fol_Recibo + " no está arribado.");
+                    return Error("El recibo " + pId_Fol_Recibo + " no está en tránsito ni arribado.");
                 return Json(EmuMarchamos(ds, pId_Fol_Recibo));
             });
         }
 
-        /// <summary>A seal of the unit: pEstado 1 OK, 2 violated. A seal not sent by the origin is added.</summary>
+        /// <summary>A seal of the unit: pEstado 1 OK, 2 violated. A seal not sent by the origin is added; the unit has arrived.</summary>
         public string emu_rd_Cap_March_Grabar_Marchamo(int pId_Usuario, int pId_Ambiente, string pUsuario, string pClave, int pAplicacion, string pEquipo, int pSesion, string pForma,
             int pId_Fol_Recibo, int pEstado, string pMarchamo)
         {
             Sesion(pId_Usuario, pId_Ambiente, pUsuario, pClave, pAplicacion, pEquipo, pSesion, pForma);
             return Cambiar(ds =>
             {
-                if (EmuReciboDestino(ds, pId_Fol_Recibo, RecMciaArribado) == null)
-                    return Error("El recibo " + pId_Fol_Recibo + " no está arribado.");
+                DataRow recibo = EmuReciboDestino(ds, pId_Fol_Recibo, RecMciaTransito, RecMciaArribado);
+                if (recibo == null)
+                    return Error("El recibo " + pId_Fol_Recibo + " no está en tránsito ni arribado.");
                 if (pEstado != 1 && pEstado != 2)
                     return Error("Estado de marchamo no válido.");
                 string sello = Limpio(pMarchamo);
@@ -50,6 +52,11 @@ namespace wmsProPlus
                 r["Cve_MarchamoConfirmado"] = sello;
                 r["Bit_Confirmado"] = true;
                 r["Bit_Violado"] = pEstado == 2;
+                if (Entero(recibo, "Id_RecMciaStat") == RecMciaTransito)
+                {
+                    recibo["Id_RecMciaStat"] = RecMciaArribado;
+                    recibo["Fec_Arribo_Destino"] = DateTime.Now;
+                }
                 return "Marchamo " + sello + " registrado.";
             });
         }
@@ -204,11 +211,11 @@ namespace wmsProPlus
 
         // ---- Helpers ----
 
-        /// <summary>A receipt of the caller's destination (any, for a CEDIS session) in the given state, or null.</summary>
-        private DataRow EmuReciboDestino(DataSet ds, int folio, int estado)
+        /// <summary>A receipt of the caller's destination (any, for a CEDIS session) in one of the given states, or null.</summary>
+        private DataRow EmuReciboDestino(DataSet ds, int folio, params int[] estados)
         {
             DataRow r = ds.Tables["Recibo_Destino"].Rows.Find(folio);
-            if (r == null || Entero(r, "Id_RecMciaStat") != estado)
+            if (r == null || !estados.Contains(Entero(r, "Id_RecMciaStat")))
                 return null;
             int destino = DestinoActual(ds);
             DataRow d = ds.Tables["Destino"].Rows.Find(destino);

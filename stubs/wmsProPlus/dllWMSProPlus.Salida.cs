@@ -87,7 +87,7 @@ namespace wmsProPlus
 
         /// <summary>
         /// A shipment leaves the CEDIS: its pallets are shipped, orders whose pallets all left become
-        /// "Embarcada", and each destination gets its receipt in transit with the pallets by code.
+        /// "Embarcada", and each destination gets its receipt in transit with the pallets by code and the seals.
         /// </summary>
         public string GenerarSalidaEmbarqueCEDIS_pUP(int pId_Usuario, int pId_Ambiente, string pUsuario, string pClave, int pAplicacion, string pEquipo, int pSesion, string pForma,
             int pId_Fol_Emb)
@@ -121,6 +121,9 @@ namespace wmsProPlus
                         r["Id_RecMciaStat"] = 1;
                         r["Fec_Salida_Origen"] = ahora;
                         recibos.Rows.Add(r);
+                        // The store checks the seals the unit left with.
+                        foreach (DataRow m in Filas(ds, "Embarque_Marchamo").Where(m => Entero(m, "Id_Fol_Emb") == pId_Fol_Emb))
+                            ds.Tables["Recibo_Destino_Marchamo"].Rows.Add(r["Id_Fol_Recibo"], Texto(m, "Cve_Marchamo"), string.Empty, false, false, false);
                     }
                     foreach (DataRow t in suyas)
                     {

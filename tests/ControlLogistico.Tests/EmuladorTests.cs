@@ -623,5 +623,80 @@ namespace ControlLogistico.Tests
                 .ToDictionary(d => d["Id_Num_SKU"].ToString(), d => d["Cant_Empaque"].ToString());
             Assert.Equal(new Dictionary<string, string> { { "4", "60" }, { "1", "10" }, { "3", "25" } }, tarima3);
         }
+
+        [Fact]
+        public void Recibo_en_destino_confirma_el_marchamo_recibe_la_tarima_por_codigo_el_avance_lo_muestra_y_se_finaliza()
+        {
+            List<string> marchamos = null, codigos = null;
+            Ui.Nuevo(() =>
+            {
+                Form emu = Emulador("operador", "operador");
+                EnPantalla<frm_Recibo_Destino>(Ui.Campo<UltraButton>(emu, "btRD01"), m =>
+                {
+                    Teclear(Ui.Campo<UltraTextEditor>(m, "txt_Marcha_Folio"), "4");
+                    Teclear(Ui.Campo<UltraTextEditor>(m, "txt_Marcha_Estado"), "1");
+                    Ui.Respuesta = DialogResult.No;
+                    Teclear(Ui.Campo<UltraTextEditor>(m, "txt_Marcha_Confirm"), "M-1005");
+                });
+                EnPantalla<frm_Recibo_Destino>(Ui.Campo<UltraButton>(emu, "btRD02"), r =>
+                {
+                    Teclear(Ui.Campo<UltraTextEditor>(r, "txt_Rec_Folio"), "4");
+                    foreach (string[] codigo in new[] { new[] { "7501000000028", "10" }, new[] { "7501000000042", "5" } })
+                    {
+                        Teclear(Ui.Campo<UltraTextEditor>(r, "txt_Rec_Tarima"), "108");
+                        UltraCombo condicion = Ui.Campo<UltraCombo>(r, "cb_Rec_CondTarima");
+                        condicion.SelectedRow = condicion.Rows[0];
+                        Tecla(condicion, Keys.Enter);
+                        Teclear(Ui.Campo<UltraTextEditor>(r, "txt_Rec_Codigo"), codigo[0]);
+                        Teclear(Ui.Campo<UltraTextEditor>(r, "txt_Rec_Cantidad"), codigo[1]);
+                    }
+                });
+                emu.Close();
+                Form avance = Ui.Abrir("frm_RecDest_Avance");
+                UltraGridRow recibo = Ui.Campo<UltraGrid>(avance, "gInformacion").Rows.First(f => f.Cells["Id_Fol_Recibo"].Value.ToString() == "4");
+                marchamos = recibo.ChildBands[0].Rows.Select(f => f.Cells["Cve_MarchamoConfirmado"].Value + ":" + f.Cells["Bit_Confirmado"].Value).ToList();
+                codigos = recibo.ChildBands[1].Rows.SelectMany(t => t.ChildBands[0].Rows)
+                    .Select(f => f.Cells["Id_Num_SKU"].Value + ":" + f.Cells["Cant_BtosRecib"].Value + ":" + f.Cells["Cant_BtosFaltantes"].Value).ToList();
+                avance.Close();
+                emu = Emulador("operador", "operador");
+                EnPantalla<frm_Recibo_Destino>(Ui.Campo<UltraButton>(emu, "btRF03"), f =>
+                {
+                    Ui.Respuesta = DialogResult.Yes;
+                    Teclear(Ui.Campo<UltraTextEditor>(f, "txt_Fin_Folio"), "4");
+                });
+                emu.Close();
+            });
+            Assert.Equal(new[] { "¿Desea capturar otro marchamo?", "¿Desea finalizar el recibo de la mercancía?" }, Avisos());
+            Assert.Equal(new[] { "M-1005:True" }, marchamos);
+            Assert.Equal(new[] { "2:10:0", "4:5:1" }, codigos);
+            Assert.Equal("4", Fila("Recibo_Destino", 4)["Id_RecMciaStat"].ToString());
+        }
+
+        [Fact]
+        public void Una_tarima_sin_etiqueta_se_genera_en_su_localidad_y_se_cuenta_en_la_toma_de_inventario()
+        {
+            Ui.Nuevo(EnsambleTests.CrearInventario);
+            Ui.Run(() =>
+            {
+                Form emu = Emulador("operador", "operador");
+                EnPantalla<frmInventario>(Ui.Campo<UltraButton>(emu, "btI02"), g =>
+                {
+                    Teclear(Ui.Campo<UltraTextEditor>(g, "txt_GT_Tarima"), "500");
+                    Teclear(Ui.Campo<UltraTextEditor>(g, "txt_GT_Codigo"), "7501000000059");
+                    Teclear(Ui.Campo<UltraTextEditor>(g, "txt_GT_Localidad"), "3");
+                    Teclear(Ui.Campo<UltraTextEditor>(g, "txt_GT_Cantidad"), "12");
+                });
+                EnPantalla<frmInventario>(Ui.Campo<UltraButton>(emu, "btI01"), f =>
+                {
+                    Teclear(Ui.Campo<UltraTextEditor>(f, "txt_TI_Localidad"), "3");
+                    Teclear(Ui.Campo<UltraTextEditor>(f, "txt_TI_Tarima"), "500");
+                });
+                emu.Close();
+            });
+            Assert.Empty(Avisos());
+            Assert.Equal("3|A", Fila("Tarima", 500)["Id_Num_Localidad"] + "|" + Fila("Tarima", 500)["Estatus"]);
+            Assert.Equal("5:12", string.Join(",", Filas("Tarima_Det").Where(d => d["Id_Fol_Tarima"].ToString() == "500").Select(d => d["Id_Num_SKU"] + ":" + d["Cant_Empaque"])));
+            Assert.Contains(Filas("Inventario_Conteo"), r => r["Id_Num_Localidad"].ToString() == "3" && r["Id_Fol_Tarima"].ToString() == "500" && r["Cant_Contada"].ToString() == "12");
+        }
     }
 }
