@@ -386,9 +386,9 @@ namespace Control_Logistico
         /// </summary>
         private bool Recibo_Validar_Tarima(int pFolio, int pTarima)
         {
-            // Reset on every pallet validation and set only in Recibo_Validar_Codigo. It is the
-            // sole signal that the current code is outside the pallet's list and needs the surplus
-            // prompt.
+            // Reset on every pallet validation and set by Recibo_Validar_Codigo for each code. It is
+            // the sole signal that the current code is outside the pallet's list and needs the
+            // surplus prompt.
             this.agregado = false;
             wmsProPlus.dllWMSProPlus ctrl = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
             try
@@ -485,6 +485,7 @@ namespace Control_Logistico
             }
             else
             {
+                this.agregado = false;
                 // As with the service lookup, the last matching row sets the description and SKU.
                 foreach (var row in fila)
                 {

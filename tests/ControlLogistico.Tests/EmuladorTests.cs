@@ -647,6 +647,9 @@ namespace ControlLogistico.Tests
                         UltraCombo condicion = Ui.Campo<UltraCombo>(r, "cb_Rec_CondTarima");
                         condicion.SelectedRow = condicion.Rows[0];
                         Tecla(condicion, Keys.Enter);
+                        // A code the pallet did not bring is offered as surplus: declined.
+                        Ui.Respuesta = DialogResult.No;
+                        Teclear(Ui.Campo<UltraTextEditor>(r, "txt_Rec_Codigo"), "7501000000011");
                         Teclear(Ui.Campo<UltraTextEditor>(r, "txt_Rec_Codigo"), codigo[0]);
                         Teclear(Ui.Campo<UltraTextEditor>(r, "txt_Rec_Cantidad"), codigo[1]);
                     }
@@ -666,7 +669,8 @@ namespace ControlLogistico.Tests
                 });
                 emu.Close();
             });
-            Assert.Equal(new[] { "¿Desea capturar otro marchamo?", "¿Desea finalizar el recibo de la mercancía?" }, Avisos());
+            Assert.Equal(new[] { "¿Desea capturar otro marchamo?", "Desea recibir el código como sobrante?", "Desea recibir el código como sobrante?",
+                "¿Desea finalizar el recibo de la mercancía?" }, Avisos());
             Assert.Equal(new[] { "M-1005:True" }, marchamos);
             Assert.Equal(new[] { "2:10:0", "4:5:1" }, codigos);
             Assert.Equal("4", Fila("Recibo_Destino", 4)["Id_RecMciaStat"].ToString());
