@@ -61,6 +61,8 @@ namespace ControlLogistico.Tests
                 T pantalla = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
                 if (pantalla == null) return;
                 espera.Stop();
+                // The loop's idle work (the start hooks the open dialog) is done before the screen is worked, as it would be before a key.
+                Application.RaiseIdle(EventArgs.Empty);
                 try { trabajar(pantalla); }
                 catch (Exception ex) { falla = ex; }
                 if (!pantalla.IsDisposed) pantalla.Close();
