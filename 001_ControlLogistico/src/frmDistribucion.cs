@@ -976,6 +976,7 @@ namespace Control_Logistico
                             this.txt_d_Loc_Dest.Text = Desc_LocalidadOrigen;
                             this.txt_d_bultos_dejar.Text = Cant_Empaque.ToString();
                             this.txt_d_confirm_loc_dest.Text = null;
+                            this.txt_d_confirm_loc_dest.Enabled = true;
                             this.txt_d_confirm_loc_dest.Focus();
                         }
                     }
@@ -1006,6 +1007,7 @@ namespace Control_Logistico
                                 this.txt_d_Loc_Dest.Text = Desc_LocalidadOrigen;
                                 this.txt_d_bultos_dejar.Text = Cant_Empaque.ToString();
                                 this.txt_d_confirm_loc_dest.Text = null;
+                                this.txt_d_confirm_loc_dest.Enabled = true;
                                 this.txt_d_confirm_loc_dest.Focus();
                             }
                         }

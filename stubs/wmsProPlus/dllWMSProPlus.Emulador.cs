@@ -37,7 +37,7 @@ namespace wmsProPlus
             });
         }
 
-        /// <summary>The task the user left in process, if any: Id_Tarea, Id_TareaStat, Id_Cnsc_TipoTarea.</summary>
+        /// <summary>The task the user left in process, if any: Id_Tarea, Id_TareaStat (3: at its second step), Id_Cnsc_TipoTarea.</summary>
         public string emu_TrabajoAsignado(int pId_Usuario, int pId_Ambiente, string pUsuario, string pClave, int pAplicacion, string pEquipo, int pSesion, string pForma)
         {
             Sesion(pId_Usuario, pId_Ambiente, pUsuario, pClave, pAplicacion, pEquipo, pSesion, pForma);
@@ -48,7 +48,14 @@ namespace wmsProPlus
                 DataRow t = Filas(ds, "Tarea").Where(x => Entero(x, "Id_TareaStat") == 2 && Entero(x, "Id_Usuario") == usuario && EmuDelEmulador(ds, x))
                     .OrderBy(x => (int)x["Id_Tarea"]).FirstOrDefault();
                 if (t != null)
-                    dt.Rows.Add(t["Id_Tarea"], t["Id_TareaStat"], t["Id_Cnsc_TipoTarea"]);
+                {
+                    // The distribution and reverse screens resume their second step on status 3: a distribution with an
+                    // activity confirmed, a master pallet taken to pre-shipment.
+                    int tipo = Entero(t, "Id_Cnsc_TipoTarea");
+                    bool paso2 = tipo == EmuReversePreEmbarque || (tipo == EmuDistribucion
+                        && Filas(ds, "Tarea_Distribucion").Any(a => Entero(a, "Id_Tarea") == (int)t["Id_Tarea"] && EsVerdad(a, "Bit_Confirmada")));
+                    dt.Rows.Add(t["Id_Tarea"], paso2 ? 3 : t["Id_TareaStat"], tipo);
+                }
                 return Json(dt);
             });
         }

@@ -90,6 +90,16 @@ namespace ControlLogistico.Tests
             return Filas(tabla).FirstOrDefault(r => r[0].ToString() == llave.ToString());
         }
 
+        /// <summary>Confirms the location shown for the current activity of a distribution and leaves its packs plus mas.</summary>
+        static bool Dejar(frmDistribucion d, int mas)
+        {
+            UltraTextEditor lugar = Ui.Campo<UltraTextEditor>(d, "txt_d_confirm_loc_dest");
+            bool habilitado = lugar.Enabled;
+            Teclear(lugar, d.Id_LocalidadOrigen.ToString());
+            Teclear(Ui.Campo<UltraTextEditor>(d, "txt_d_confirm_bultos"), (d.Cant_Empaque + mas).ToString());
+            return habilitado;
+        }
+
         [Fact]
         public void El_operador_entra_al_emulador_desde_el_menu_y_ve_su_menu()
         {
@@ -622,6 +632,103 @@ namespace ControlLogistico.Tests
             var tarima3 = Filas("Tarima_Det").Where(d => d["Id_Fol_Tarima"].ToString() == "3")
                 .ToDictionary(d => d["Id_Num_SKU"].ToString(), d => d["Cant_Empaque"].ToString());
             Assert.Equal(new Dictionary<string, string> { { "4", "60" }, { "1", "10" }, { "3", "25" } }, tarima3);
+        }
+
+        [Fact]
+        public void Distribucion_deja_los_bultos_de_la_tarima_en_cada_destino_y_se_retoma_al_volver()
+        {
+            string[] lugares = new string[2];
+            var habilitados = new List<bool>();
+            Ui.Nuevo(() =>
+            {
+                Form emu = Emulador("operador", "operador");
+                EnPantalla<frmDistribucion>(Ui.Campo<UltraButton>(emu, "btT05"), d =>
+                {
+                    Ui.Respuesta = DialogResult.No;
+                    Teclear(Ui.Campo<UltraTextEditor>(d, "txt_d_tarima_cargar"), "102");
+                    Teclear(Ui.Campo<UltraTextEditor>(d, "txt_d_bultos_totales"), "30");
+                    habilitados.Add(Dejar(d, 0));
+                });
+                // The operator left the screen: it comes back at the next activity.
+                EnPantalla<frmDistribucion>(Ui.Campo<UltraButton>(emu, "btT05"), d =>
+                {
+                    lugares[0] = Ui.Campo<UltraTextEditor>(d, "txt_d_destino").Text;
+                    lugares[1] = Ui.Campo<UltraTextEditor>(d, "txt_d_Loc_Dest").Text;
+                    Ui.Respuesta = DialogResult.Yes;
+                    habilitados.Add(Dejar(d, -1));
+                    habilitados.Add(Dejar(d, 1));
+                });
+                emu.Close();
+            });
+            Assert.Equal(new[] { "¿Desea cargar otra tarima?",
+                "¿Esta de acuerdo en declarar faltantes desde esta actividad y hasta el final para el código que esta distribuyendo?" }, Avisos());
+            Assert.Equal(new[] { "Tienda Sur", "Pre-embarque Tienda Sur" }, lugares);
+            Assert.All(habilitados, Assert.True);
+            Assert.Equal("X", Fila("Tarima", 102)["Estatus"].ToString());
+            Assert.Equal("3", Fila("Tarea", 305)["Id_TareaStat"].ToString());
+            var dejados = Filas("Tarea_Distribucion").Where(a => a["Id_Tarea"].ToString() == "305").Select(a => Fila("Tarima", a["Id_Fol_TarimaDestino"]))
+                .Select(t => t["Id_Num_Destino"] + "@" + t["Id_Num_Localidad"] + ":" + Filas("Tarima_Det").Single(x => x["Id_Fol_Tarima"].ToString() == t[0].ToString())["Cant_Empaque"]);
+            Assert.Equal(new[] { "2@202:12", "3@204:10", "4@202:9" }, dejados);
+        }
+
+        [Fact]
+        public void Armado_abre_la_posicion_sube_y_baja_tarimas_y_al_cerrar_genera_el_reverse_a_pre_embarque()
+        {
+            Ui.Nuevo(() =>
+            {
+                Form emu = Emulador("operador", "operador");
+                EnPantalla<frmArmadoTM>(Ui.Campo<UltraButton>(emu, "bt08"), a =>
+                {
+                    Ui.Clic(Ui.Campo<UltraButton>(a, "bt01"));
+                    Teclear(Ui.Campo<UltraTextEditor>(a, "txt_1_loc_dest"), "204");
+                    Teclear(Ui.Campo<UltraTextEditor>(a, "txt_1_posicion"), "1");
+                    Teclear(Ui.Campo<UltraTextEditor>(a, "txt_1_tm"), "3");
+                    Ui.Clic(Ui.Campo<UltraButton>(a, "bt03"));
+                    Teclear(Ui.Campo<UltraTextEditor>(a, "txt_3_tarima"), "202");
+                    Tecla(Ui.Campo<UltraTextEditor>(a, "txt_3_tarima"), Keys.Escape);
+                    Ui.Clic(Ui.Campo<UltraButton>(a, "bt04"));
+                    Teclear(Ui.Campo<UltraTextEditor>(a, "txt_4_tarima"), "202");
+                    Ui.Clic(Ui.Campo<UltraButton>(a, "bt03"));
+                    Teclear(Ui.Campo<UltraTextEditor>(a, "txt_3_tarima"), "202");
+                    Tecla(Ui.Campo<UltraTextEditor>(a, "txt_3_tarima"), Keys.Escape);
+                    Ui.Clic(Ui.Campo<UltraButton>(a, "bt02"));
+                    Teclear(Ui.Campo<UltraTextEditor>(a, "txt_2_tm"), "3");
+                });
+                emu.Close();
+            });
+            Assert.Equal(new[] { "Posición abierta", "Tarima de Distribución se confirme en la tarima maestra", "Tarima de Distribución se regreso a reverse",
+                "Tarima de Distribución se confirme en la tarima maestra", "Tarima Maestra cerrada" }, Avisos());
+            Assert.Equal("3", Fila("Tarima_Maestra", 3)["Id_TarimaMaestraStat"].ToString());
+            Assert.Equal("M", Fila("Tarima", 202)["Estatus"].ToString());
+            DataRow tarea = Filas("Tarea").Last();
+            Assert.Equal(new[] { "9", "1", "3", "204" }, new[] { "Id_Cnsc_TipoTarea", "Id_TareaStat", "Id_Fol_Tarima", "Id_LocalidadDestino" }.Select(c => tarea[c].ToString()));
+        }
+
+        [Fact]
+        public void Reverse_a_pre_embarque_lleva_la_tarima_maestra_cerrada_a_su_localidad_y_se_retoma_al_volver()
+        {
+            string[] vistos = null;
+            Ui.Nuevo(() =>
+            {
+                Form emu = Emulador("operador", "operador");
+                EnPantalla<frmTrabajo_Rev_PreEmb>(Ui.Campo<UltraButton>(emu, "btT06"), r =>
+                {
+                    Ui.Respuesta = DialogResult.Yes;
+                    Teclear(Ui.Campo<UltraTextEditor>(r, "txt_rpe_tm"), "2");
+                });
+                // The operator left the screen with the master pallet taken: it comes back at the location.
+                EnPantalla<frmTrabajo_Rev_PreEmb>(Ui.Campo<UltraButton>(emu, "btT06"), r =>
+                {
+                    vistos = new[] { "txt_rpe_tm", "txt_rpe_destino", "txt_rpe_Loc_Dest" }.Select(c => Ui.Campo<UltraTextEditor>(r, c).Text).ToArray();
+                    Teclear(Ui.Campo<UltraTextEditor>(r, "txt_rpe_confirm_loc_dest"), "204");
+                });
+                emu.Close();
+            });
+            Assert.Equal(new[] { "¿Desea hacer el trabajo de cnfirmar la tarima maestra en pre-embarque?" }, Avisos());
+            Assert.Equal(new[] { "2", "Tienda Sur", "Pre-embarque Tienda Sur" }, vistos);
+            Assert.Equal("4", Fila("Tarima_Maestra", 2)["Id_TarimaMaestraStat"].ToString());
+            Assert.Equal("204", Fila("Tarima", 203)["Id_Num_Localidad"].ToString());
+            Assert.Equal("3", Filas("Tarea").Last()["Id_TareaStat"].ToString());
         }
     }
 }
