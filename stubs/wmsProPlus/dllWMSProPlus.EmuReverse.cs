@@ -312,7 +312,7 @@ namespace wmsProPlus
             });
         }
 
-        /// <summary>Takes the pallet's distribution task (in process for the user).</summary>
+        /// <summary>Takes the pallet's distribution task (in process for the user); several pallets may be taken before their packs are counted.</summary>
         public string emu_dr_ValidarTarima_pUP(int pId_Usuario, int pId_Ambiente, string pUsuario, string pClave, int pAplicacion, string pEquipo, int pSesion, string pForma,
             int pId_Fol_Tarima)
         {
@@ -322,44 +322,38 @@ namespace wmsProPlus
                 DataRow t = EmuTareaDistribucion(ds, pId_Fol_Tarima);
                 if (t == null)
                     return Error("La tarima " + pId_Fol_Tarima + " no tiene distribución pendiente.");
-                int usuario = EmuUsuario(ds);
-                DataRow otra = Filas(ds, "Tarea").FirstOrDefault(x => Entero(x, "Id_Cnsc_TipoTarea") == EmuDistribucion && Entero(x, "Id_TareaStat") == 2
-                    && Entero(x, "Id_Usuario") == usuario && (int)x["Id_Tarea"] != (int)t["Id_Tarea"] && ds.Tables["Tarea_Distribucion"].Select("Id_Tarea = " + x["Id_Tarea"]).Length > 0);
-                if (otra != null)
-                    return Error("Ya tiene en proceso la distribución de la tarima " + otra["Id_Fol_Tarima"] + ".");
                 return EmuPonerEnProceso(ds, (int)t["Id_Tarea"], EmuDistribucion);
             });
         }
 
-        /// <summary>Leaves the user's distribution task pending again.</summary>
+        /// <summary>Leaves the user's distribution tasks pending again.</summary>
         public string emu_dr_DesAsignar_pUP(int pId_Usuario, int pId_Ambiente, string pUsuario, string pClave, int pAplicacion, string pEquipo, int pSesion, string pForma)
         {
             Sesion(pId_Usuario, pId_Ambiente, pUsuario, pClave, pAplicacion, pEquipo, pSesion, pForma);
             return Cambiar(ds =>
             {
-                DataRow t = EmuDistribucionEnProceso(ds);
-                if (t == null)
-                    return "OK";
-                t["Id_TareaStat"] = 1;
-                t["Fec_Movto"] = DateTime.Now;
+                foreach (DataRow t in EmuDistribucionesEnProceso(ds))
+                {
+                    t["Id_TareaStat"] = 1;
+                    t["Fec_Movto"] = DateTime.Now;
+                }
                 return "OK";
             });
         }
 
-        /// <summary>The total packs on the pallet must match; answers the first activity.</summary>
+        /// <summary>The total packs on the pallets taken must match; answers the first activity.</summary>
         public string emu_dr_ValidarBultos_pUP(int pId_Usuario, int pId_Ambiente, string pUsuario, string pClave, int pAplicacion, string pEquipo, int pSesion, string pForma,
             int pBultos)
         {
             Sesion(pId_Usuario, pId_Ambiente, pUsuario, pClave, pAplicacion, pEquipo, pSesion, pForma);
             return Consultar(ds =>
             {
-                DataRow t = EmuDistribucionEnProceso(ds);
-                if (t == null)
+                List<DataRow> tareas = EmuDistribucionesEnProceso(ds);
+                if (tareas.Count == 0)
                     return Error("No tiene una distribución en proceso.");
-                int total = EmuActividades(ds, (int)t["Id_Tarea"]).Where(a => !EsVerdad(a, "Bit_Confirmada")).Sum(a => Entero(a, "Cant_Empaque"));
-                if (pBultos != total)
+                if (pBultos != EmuPendientes(ds, tareas).Sum(a => Entero(a, "Cant_Empaque")))
                     return Error("La cantidad de bultos no coincide.");
-                return Json(EmuTablaActividad(ds, t));
+                return Json(EmuTablaActividad(ds, tareas));
             });
         }
 
@@ -369,10 +363,10 @@ namespace wmsProPlus
             Sesion(pId_Usuario, pId_Ambiente, pUsuario, pClave, pAplicacion, pEquipo, pSesion, pForma);
             return Consultar(ds =>
             {
-                DataRow t = EmuDistribucionEnProceso(ds);
-                if (t == null)
+                List<DataRow> tareas = EmuDistribucionesEnProceso(ds);
+                if (tareas.Count == 0)
                     return Error("No tiene una distribución en proceso.");
-                return Json(EmuTablaActividad(ds, t));
+                return Json(EmuTablaActividad(ds, tareas));
             });
         }
 
@@ -425,11 +419,19 @@ namespace wmsProPlus
                 && Entero(x, "Id_TareaStat") <= 2 && ds.Tables["Tarea_Distribucion"].Select("Id_Tarea = " + x["Id_Tarea"]).Length > 0);
         }
 
-        private DataRow EmuDistribucionEnProceso(DataSet ds)
+        /// <summary>The distribution tasks the user has taken (one per pallet), in order.</summary>
+        private List<DataRow> EmuDistribucionesEnProceso(DataSet ds)
         {
             int usuario = EmuUsuario(ds);
-            return Filas(ds, "Tarea").FirstOrDefault(x => Entero(x, "Id_Cnsc_TipoTarea") == EmuDistribucion && Entero(x, "Id_TareaStat") == 2
-                && Entero(x, "Id_Usuario") == usuario && ds.Tables["Tarea_Distribucion"].Select("Id_Tarea = " + x["Id_Tarea"]).Length > 0);
+            return Filas(ds, "Tarea").Where(x => Entero(x, "Id_Cnsc_TipoTarea") == EmuDistribucion && Entero(x, "Id_TareaStat") == 2
+                && Entero(x, "Id_Usuario") == usuario && ds.Tables["Tarea_Distribucion"].Select("Id_Tarea = " + x["Id_Tarea"]).Length > 0)
+                .OrderBy(x => (int)x["Id_Tarea"]).ToList();
+        }
+
+        /// <summary>The activities not confirmed of the tasks, pallet after pallet.</summary>
+        private static List<DataRow> EmuPendientes(DataSet ds, List<DataRow> tareas)
+        {
+            return tareas.SelectMany(t => EmuActividades(ds, (int)t["Id_Tarea"])).Where(a => !EsVerdad(a, "Bit_Confirmada")).ToList();
         }
 
         private static List<DataRow> EmuActividades(DataSet ds, int idTarea)
@@ -444,16 +446,17 @@ namespace wmsProPlus
             return pe != null ? (int)pe["Id_Num_Localidad"] : EmuZona(ds, "Bit_ZonaProduccion", "Bit_ZonaSurtido");
         }
 
-        /// <summary>The first activity not confirmed of a distribution task (one row, the columns frmDistribucion reads).</summary>
-        private static DataTable EmuTablaActividad(DataSet ds, DataRow t)
+        /// <summary>The first activity not confirmed of the distribution tasks (one row, the columns frmDistribucion reads).</summary>
+        private static DataTable EmuTablaActividad(DataSet ds, List<DataRow> tareas)
         {
             DataTable dt = Nueva("Actividad", "Id_Tarea:int", "Id_Fol_Tarima:int", "Id_Num_Destino_Prop:int", "Id_Tarea_Detalle:int", "Id_Num_Destino:int", "Desc_Destino",
                 "Id_LocalidadOrigen:int", "Id_LocalidadDestino:int", "Desc_LocalidadOrigen", "Desc_LocalidadDestino", "Id_Num_SKU:int", "Cant_Empaque:int",
                 "Num_CodigoBarra:decimal", "Desc_Codigo", "Ultima_Actividad:int", "Ultima_Actividad_Cod:int");
-            var pendientes = EmuActividades(ds, (int)t["Id_Tarea"]).Where(a => !EsVerdad(a, "Bit_Confirmada")).ToList();
+            var pendientes = EmuPendientes(ds, tareas);
             DataRow a0 = pendientes.FirstOrDefault();
             if (a0 == null)
                 return dt;
+            DataRow t = tareas.First(x => (int)x["Id_Tarea"] == Entero(a0, "Id_Tarea"));
             int destino = Entero(a0, "Id_Num_Destino_Prop");
             int sku = Entero(a0, "Id_Num_SKU");
             int lugar = EmuLugarDestino(ds, destino);
@@ -468,7 +471,7 @@ namespace wmsProPlus
         /// <summary>
         /// Confirms the activity sent in pDatos (table "datos": Id_Tarea, Id_Tarea_Detalle): its
         /// packs leave the source pallet onto the destination's picked pallet at its location.
-        /// Answers the next activity (an empty table when it was the last; the task is then done).
+        /// Answers the next activity of the pallets taken (an empty table when it was the last); a pallet's task is done with its last activity.
         /// </summary>
         private string EmuConfirmarActividad(DataSet ds, DataSet pDatos, int sobrante, bool faltante)
         {
@@ -490,7 +493,7 @@ namespace wmsProPlus
             int hay = Entero(det, "Cant_Empaque");
             if (sobrante > 0)
             {
-                if (EmuActividades(ds, idTarea).Count(x => !EsVerdad(x, "Bit_Confirmada") && Entero(x, "Id_Num_SKU") == sku) != 1)
+                if (EmuPendientes(ds, EmuDistribucionesEnProceso(ds)).Count(x => Entero(x, "Id_Num_SKU") == sku) != 1)
                     return Error("Sólo la última actividad del código admite sobrante.");
                 if (det == null)
                     det = ds.Tables["Tarima_Det"].Rows.Add(origen, sku, 0);
@@ -530,7 +533,7 @@ namespace wmsProPlus
                     fuente["Estatus"] = "X";
                 }
             }
-            return Json(EmuTablaActividad(ds, t));
+            return Json(EmuTablaActividad(ds, EmuDistribucionesEnProceso(ds)));
         }
     }
 }

@@ -644,9 +644,11 @@ namespace ControlLogistico.Tests
                 Form emu = Emulador("operador", "operador");
                 EnPantalla<frmDistribucion>(Ui.Campo<UltraButton>(emu, "btT05"), d =>
                 {
-                    Ui.Respuesta = DialogResult.No;
+                    Ui.Respuesta = DialogResult.Yes;
                     Teclear(Ui.Campo<UltraTextEditor>(d, "txt_d_tarima_cargar"), "102");
-                    Teclear(Ui.Campo<UltraTextEditor>(d, "txt_d_bultos_totales"), "30");
+                    Ui.Respuesta = DialogResult.No;
+                    Teclear(Ui.Campo<UltraTextEditor>(d, "txt_d_tarima_cargar"), "107");
+                    Teclear(Ui.Campo<UltraTextEditor>(d, "txt_d_bultos_totales"), "50");
                     habilitados.Add(Dejar(d, 0));
                 });
                 // The operator left the screen: it comes back at the next activity.
@@ -654,21 +656,23 @@ namespace ControlLogistico.Tests
                 {
                     lugares[0] = Ui.Campo<UltraTextEditor>(d, "txt_d_destino").Text;
                     lugares[1] = Ui.Campo<UltraTextEditor>(d, "txt_d_Loc_Dest").Text;
+                    habilitados.Add(Dejar(d, 1));
+                    habilitados.Add(Dejar(d, 0));
                     Ui.Respuesta = DialogResult.Yes;
                     habilitados.Add(Dejar(d, -1));
-                    habilitados.Add(Dejar(d, 1));
+                    habilitados.Add(Dejar(d, 0));
                 });
                 emu.Close();
             });
-            Assert.Equal(new[] { "¿Desea cargar otra tarima?",
+            Assert.Equal(new[] { "¿Desea cargar otra tarima?", "¿Desea cargar otra tarima?",
                 "¿Esta de acuerdo en declarar faltantes desde esta actividad y hasta el final para el código que esta distribuyendo?" }, Avisos());
-            Assert.Equal(new[] { "Tienda Sur", "Pre-embarque Tienda Sur" }, lugares);
+            Assert.Equal(new[] { "Tienda Norte", "Zona de Producción" }, lugares);
             Assert.All(habilitados, Assert.True);
-            Assert.Equal("X", Fila("Tarima", 102)["Estatus"].ToString());
-            Assert.Equal("3", Fila("Tarea", 305)["Id_TareaStat"].ToString());
-            var dejados = Filas("Tarea_Distribucion").Where(a => a["Id_Tarea"].ToString() == "305").Select(a => Fila("Tarima", a["Id_Fol_TarimaDestino"]))
+            Assert.Equal(new[] { "X", "X", "3", "3" }, new[] { Fila("Tarima", 102)["Estatus"], Fila("Tarima", 107)["Estatus"],
+                Fila("Tarea", 305)["Id_TareaStat"], Fila("Tarea", 300)["Id_TareaStat"] }.Select(x => x.ToString()));
+            var dejados = Filas("Tarea_Distribucion").Select(a => Fila("Tarima", a["Id_Fol_TarimaDestino"]))
                 .Select(t => t["Id_Num_Destino"] + "@" + t["Id_Num_Localidad"] + ":" + Filas("Tarima_Det").Single(x => x["Id_Fol_Tarima"].ToString() == t[0].ToString())["Cant_Empaque"]);
-            Assert.Equal(new[] { "2@202:12", "3@204:10", "4@202:9" }, dejados);
+            Assert.Equal(new[] { "2@202:12", "3@204:10", "4@202:8", "3@204:12", "2@202:9" }, dejados);
         }
 
         [Fact]
