@@ -734,5 +734,78 @@ namespace ControlLogistico.Tests
             Assert.Equal("204", Fila("Tarima", 203)["Id_Num_Localidad"].ToString());
             Assert.Equal("3", Filas("Tarea").Last()["Id_TareaStat"].ToString());
         }
+
+        [Fact]
+        public void Distribucion_se_libera_al_salir_y_rechaza_otro_total_otra_localidad_y_un_sobrante_que_no_es_del_ultimo_destino()
+        {
+            string libre = null;
+            Ui.Nuevo(() =>
+            {
+                Form emu = Emulador("operador", "operador");
+                EnPantalla<frmDistribucion>(Ui.Campo<UltraButton>(emu, "btT05"), d =>
+                {
+                    Ui.Respuesta = DialogResult.No;
+                    Teclear(Ui.Campo<UltraTextEditor>(d, "txt_d_tarima_cargar"), "102");
+                    Teclear(Ui.Campo<UltraTextEditor>(d, "txt_d_bultos_totales"), "29");
+                    Tecla(Ui.Campo<UltraTextEditor>(d, "txt_d_bultos_totales"), Keys.Escape);
+                    Tecla(Ui.Campo<UltraTextEditor>(d, "txt_d_tarima_cargar"), Keys.Escape);
+                });
+                libre = Fila("Tarea", 305)["Id_TareaStat"].ToString();
+                EnPantalla<frmDistribucion>(Ui.Campo<UltraButton>(emu, "btT05"), d =>
+                {
+                    Ui.Respuesta = DialogResult.No;
+                    Teclear(Ui.Campo<UltraTextEditor>(d, "txt_d_tarima_cargar"), "102");
+                    Teclear(Ui.Campo<UltraTextEditor>(d, "txt_d_bultos_totales"), "30");
+                    Teclear(Ui.Campo<UltraTextEditor>(d, "txt_d_confirm_loc_dest"), "103");
+                    Dejar(d, 1);
+                });
+                emu.Close();
+            });
+            Assert.Equal(new[] { "¿Desea cargar otra tarima?", "ERROR - La cantidad de bultos no coincide.", "¿Desea cargar otra tarima?",
+                "La localidad destino capturada no corresponde a la indicada por el sistema",
+                "No puede declarar una cantidad mayor a la indicada por el sistema debido a que los sobrantes van en la última actividad de la distribución del código y esta no es la última actividad" },
+                Avisos());
+            Assert.Equal("1", libre);
+            Assert.Equal("30", Filas("Tarima_Det").Single(x => x["Id_Fol_Tarima"].ToString() == "102")["Cant_Empaque"].ToString());
+        }
+
+        [Fact]
+        public void Tarima_maestra_acepta_solo_su_destino_se_cancela_y_solo_cerrada_va_a_su_pre_embarque()
+        {
+            Ui.Nuevo(() =>
+            {
+                Form emu = Emulador("operador", "operador");
+                EnPantalla<frmArmadoTM>(Ui.Campo<UltraButton>(emu, "bt08"), a =>
+                {
+                    foreach (string tm in new[] { "1", "3" })
+                    {
+                        Ui.Clic(Ui.Campo<UltraButton>(a, "bt01"));
+                        Teclear(Ui.Campo<UltraTextEditor>(a, "txt_1_loc_dest"), "204");
+                        Teclear(Ui.Campo<UltraTextEditor>(a, "txt_1_posicion"), "1");
+                        Teclear(Ui.Campo<UltraTextEditor>(a, "txt_1_tm"), tm);
+                    }
+                    Ui.Clic(Ui.Campo<UltraButton>(a, "bt03"));
+                    Teclear(Ui.Campo<UltraTextEditor>(a, "txt_3_tarima"), "5");
+                    Teclear(Ui.Campo<UltraTextEditor>(a, "txt_3_tarima"), "202");
+                    Ui.Clic(Ui.Campo<UltraButton>(a, "bt05"));
+                    Teclear(Ui.Campo<UltraTextEditor>(a, "txt_5_tm"), "3");
+                });
+                EnPantalla<frmTrabajo_Rev_PreEmb>(Ui.Campo<UltraButton>(emu, "btT06"), r =>
+                {
+                    Teclear(Ui.Campo<UltraTextEditor>(r, "txt_rpe_tm"), "3");
+                    Ui.Respuesta = DialogResult.Yes;
+                    Teclear(Ui.Campo<UltraTextEditor>(r, "txt_rpe_tm"), "2");
+                    Teclear(Ui.Campo<UltraTextEditor>(r, "txt_rpe_confirm_loc_dest"), "203");
+                });
+                emu.Close();
+            });
+            Assert.Equal(new[] { "ERROR - La tarima maestra 1 es de otro destino.", "Posición abierta", "ERROR - La tarima 5 es de otro destino.",
+                "Tarima de Distribución se confirme en la tarima maestra", "Tarima Maestra cancelada", "ERROR - La tarima maestra 3 no está cerrada.",
+                "¿Desea hacer el trabajo de cnfirmar la tarima maestra en pre-embarque?", "Localidad de pre-embarque incorrecta." }, Avisos());
+            Assert.Equal("S", Fila("Tarima", 202)["Estatus"].ToString());
+            Assert.Equal("1", Fila("Tarima_Maestra", 3)["Id_TarimaMaestraStat"].ToString());
+            Assert.Empty(Filas("Tarima_Maestra_Posicion"));
+            Assert.Equal("3", Fila("Tarima_Maestra", 2)["Id_TarimaMaestraStat"].ToString());
+        }
     }
 }
