@@ -56,10 +56,14 @@ namespace ControlLogistico.Tests
         {
             Timer espera = new Timer { Interval = 50 };
             Exception falla = null;
+            // The screen is worked once the program has been idle with it open (its start hooks open dialogs then).
+            bool ocioso = false;
+            EventHandler alOcio = (s, e) => ocioso = Application.OpenForms.OfType<T>().Any(f => f.Visible);
+            Application.Idle += alOcio;
             espera.Tick += (s, e) =>
             {
                 T pantalla = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (pantalla == null) return;
+                if (pantalla == null || !ocioso) return;
                 espera.Stop();
                 try { trabajar(pantalla); }
                 catch (Exception ex) { falla = ex; }
@@ -67,6 +71,7 @@ namespace ControlLogistico.Tests
             };
             espera.Start();
             abrir();
+            Application.Idle -= alOcio;
             espera.Dispose();
             if (falla != null) throw new Exception("En " + typeof(T).Name, falla);
         }
