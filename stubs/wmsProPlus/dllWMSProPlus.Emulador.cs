@@ -49,11 +49,12 @@ namespace wmsProPlus
                     .OrderBy(x => (int)x["Id_Tarea"]).FirstOrDefault();
                 if (t != null)
                 {
-                    // The distribution and reverse screens resume their second step on status 3: a distribution with an
-                    // activity confirmed, a master pallet taken to pre-shipment.
+                    // The distribution, reverse and travel pallet screens resume their second step on status 3: a distribution
+                    // with an activity confirmed, a master pallet taken to pre-shipment, a travel pallet with all its sources taken.
                     int tipo = Entero(t, "Id_Cnsc_TipoTarea");
                     bool paso2 = tipo == EmuReversePreEmbarque || (tipo == EmuDistribucion
-                        && Filas(ds, "Tarea_Distribucion").Any(a => Entero(a, "Id_Tarea") == (int)t["Id_Tarea"] && EsVerdad(a, "Bit_Confirmada")));
+                        && Filas(ds, "Tarea_Distribucion").Any(a => Entero(a, "Id_Tarea") == (int)t["Id_Tarea"] && EsVerdad(a, "Bit_Confirmada")))
+                        || (tipo == EmuSurtidoViaje && EmuDetallesViaje(ds, (int)t["Id_Tarea"]).All(d => Entero(d, "Cant_Empaque_Confirmado") > 0));
                     dt.Rows.Add(t["Id_Tarea"], paso2 ? 3 : t["Id_TareaStat"], tipo);
                 }
                 return Json(dt);
@@ -63,7 +64,8 @@ namespace wmsProPlus
         /// <summary>
         /// The task to work of a type: pId_Tarea when given, else the one the user has in process,
         /// else the first pending one. One row per thing to move (a travel pallet: one row per
-        /// source pallet still to confirm, or a row with Id_Tarea_Detalle 0 when all are taken).
+        /// source pallet still to confirm, or a row with Id_Tarea_Detalle 0 and Id_TareaStat 3, its
+        /// second step, when all are taken).
         /// A picking task with no destination yet gets the production zone.
         /// </summary>
         public string emu_BuscarTrabajo_pUP(int pId_Usuario, int pId_Ambiente, string pUsuario, string pClave, int pAplicacion, string pEquipo, int pSesion, string pForma,
@@ -673,6 +675,7 @@ namespace wmsProPlus
                 {
                     DataRow d = det.FirstOrDefault();
                     EmuFila(ds, dt, t, 0, tarima, destino, destino, Entero(d, "Id_Num_SKU"), det.Sum(x => Entero(x, "Cant_Empaque_Confirmado")), false, idDestino);
+                    dt.Rows[dt.Rows.Count - 1]["Id_TareaStat"] = 3;
                 }
                 return;
             }

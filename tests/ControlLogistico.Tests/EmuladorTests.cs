@@ -148,6 +148,7 @@ namespace ControlLogistico.Tests
         public void Surtido_de_tarima_viaje_confirma_cada_codigo_y_deja_la_tarima_en_su_destino()
         {
             string destino = null;
+            bool visible = false;
             Ui.Nuevo(() =>
             {
                 Form emu = Emulador("operador", "operador");
@@ -160,11 +161,17 @@ namespace ControlLogistico.Tests
                         Teclear(Ui.Campo<UltraTextEditor>(s, "txt_Viaje_Loc_Origen_Confirm"), fila["Id_LocalidadOrigen"].ToString());
                         Teclear(Ui.Campo<UltraTextEditor>(s, "txt_Viaje_Cant_Confirm"), fila["Cant_Empaque"].ToString());
                     }
+                    visible = Ui.Campo<UltraTextEditor>(s, "txt_Viaje_LocDest_Confirm").Visible;
+                });
+                // Resumed at its second step, the trip shows its destination and ends there.
+                EnPantalla<frmSurtido>(Ui.Campo<UltraButton>(emu, "btS02"), s =>
+                {
                     destino = Ui.Campo<DataSet>(s, "informacion_trabajo").Tables[0].Rows[0]["Id_LocalidadDestino"].ToString();
-                    Teclear(Ui.Campo<UltraTextEditor>(s, "txt_Viaje_LocDest_Confirm"), destino);
+                    TeclearDestino(s, destino);
                 });
                 emu.Close();
             });
+            Assert.True(visible);
             Assert.Empty(Avisos());
             Assert.Equal("3", Fila("Tarea", 306)["Id_TareaStat"].ToString());
             Assert.Equal(destino, Fila("Tarima", 306)["Id_Num_Localidad"].ToString());
@@ -374,6 +381,14 @@ namespace ControlLogistico.Tests
                     Marcar(hija);
         }
 
+        /// <summary>Types the trip's destination once the screen shows its field, as the worker sees it.</summary>
+        static void TeclearDestino(frmSurtido s, string destino)
+        {
+            UltraTextEditor campo = Ui.Campo<UltraTextEditor>(s, "txt_Viaje_LocDest_Confirm");
+            Assert.True(campo.Visible && campo.Enabled, "El destino del viaje no está a la vista.");
+            Teclear(campo, destino);
+        }
+
         /// <summary>Works the open travel-pallet picking tasks on the handheld: each source, then the destination.</summary>
         static void SurtirViajes(Form emu)
         {
@@ -387,7 +402,7 @@ namespace ControlLogistico.Tests
                         Teclear(Ui.Campo<UltraTextEditor>(s, "txt_Viaje_Loc_Origen_Confirm"), fila["Id_LocalidadOrigen"].ToString());
                         Teclear(Ui.Campo<UltraTextEditor>(s, "txt_Viaje_Cant_Confirm"), fila["Cant_Empaque"].ToString());
                     }
-                    Teclear(Ui.Campo<UltraTextEditor>(s, "txt_Viaje_LocDest_Confirm"), Ui.Campo<DataSet>(s, "informacion_trabajo").Tables[0].Rows[0]["Id_LocalidadDestino"].ToString());
+                    TeclearDestino(s, Ui.Campo<DataSet>(s, "informacion_trabajo").Tables[0].Rows[0]["Id_LocalidadDestino"].ToString());
                 });
         }
 
