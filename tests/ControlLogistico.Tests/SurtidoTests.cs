@@ -133,6 +133,20 @@ namespace ControlLogistico.Tests
         }
 
         [Fact]
+        public void El_boton_de_ayuda_de_surtido_queda_dentro_de_su_panel()
+        {
+            bool dentro = false;
+            Ui.Nuevo(() =>
+            {
+                Form surtido = Ui.Abrir("Surtido.frm_Surtido");
+                Control ayuda = Ui.Campo<Control>(surtido, "bAyuda");
+                dentro = ayuda.Parent.ClientRectangle.Contains(ayuda.Bounds);
+                surtido.Close();
+            });
+            Assert.True(dentro);
+        }
+
+        [Fact]
         public void Surtido_por_cliente_y_por_codigo_generan_sus_folios_y_el_de_codigo_se_finaliza()
         {
             string folioCliente = null, folioCodigo = null;
