@@ -155,6 +155,16 @@ namespace Control_Logistico
                         {
                             gbLogin.Visible = false;
 
+                            if (Menu_Asignado == 1)
+                            {
+                                gbMenu.Visible = false;
+
+                                gbMenuRecDest.Visible = true;
+                                gbMenuRecDest.Location = new System.Drawing.Point(1, 3);
+                                txtMenuRecDest.Focus();
+                                return true;
+                            }
+
                             gbMenu.Visible = true;
                             gbMenu.Location = new System.Drawing.Point(1, 3);
                             txtMenu.Focus();
@@ -264,6 +274,9 @@ namespace Control_Logistico
                     MessageBox.Show("No se pudo obtener el menu asignado al usuario : " + res.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
+
+                DataSet json2 = JsonConvert.DeserializeObject<DataSet>(res);
+                Menu_Asignado = Convert.ToInt32(json2.Tables[0].Rows[0]["Menu_Asignado"]);
                 return true;
             }
             catch (Exception ex)

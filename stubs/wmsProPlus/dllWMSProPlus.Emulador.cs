@@ -20,7 +20,7 @@ namespace wmsProPlus
         internal const int EmuAcomodo = 1, EmuReubicacion = 2, EmuReabastoEmpaque = 3, EmuSurtidoCompleta = 5, EmuSurtidoViaje = 6,
             EmuTarimaAlmacen = 7, EmuDistribucion = 8, EmuReversePreEmbarque = 9, EmuReservaZT = 10, EmuPickingZT = 11;
 
-        /// <summary>The emulator's main menu of the user (the options the handheld shows).</summary>
+        /// <summary>The handheld menu assigned to the user (Menu_Asignado): 0 the CEDIS menu, 1 the store menu (destination receipt).</summary>
         public string emu_BuscarMenu_pUP_v2(int pId_Usuario, int pId_Ambiente, string pUsuario, string pClave, int pAplicacion, string pEquipo, int pSesion, string pForma)
         {
             Sesion(pId_Usuario, pId_Ambiente, pUsuario, pClave, pAplicacion, pEquipo, pSesion, pForma);
@@ -29,10 +29,8 @@ namespace wmsProPlus
                 DataRow u = ds.Tables["Usuario"].Rows.Find(EmuUsuario(ds));
                 if (u == null || !Convert.ToBoolean(u["Bit_Activo"]))
                     return Error("El usuario " + pUsuario + " no existe o no está activo.");
-                DataTable dt = Nueva("Menu", "Num_Opcion:int", "Desc_Opcion");
-                string[] opciones = { "Recibo", "Trabajos", "Surtido", "Embarques", "Remontes", "Inventarios", "Inventario cíclico", "Armado de tarima maestra", "Salir" };
-                for (int i = 0; i < opciones.Length; i++)
-                    dt.Rows.Add(i + 1, opciones[i]);
+                DataTable dt = Nueva("Menu", "Menu_Asignado:int");
+                dt.Rows.Add(Entero(u, "Menu_Asignado"));
                 return Json(dt);
             });
         }

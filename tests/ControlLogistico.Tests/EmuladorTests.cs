@@ -640,17 +640,25 @@ namespace ControlLogistico.Tests
         public void Recibo_en_destino_confirma_el_marchamo_recibe_la_tarima_por_codigo_el_avance_lo_muestra_y_se_finaliza()
         {
             List<string> marchamos = null, codigos = null;
+            List<bool> pulsables = new List<bool>();
             Ui.Nuevo(() =>
             {
-                Form emu = Emulador("operador", "operador");
-                EnPantalla<frm_Recibo_Destino>(Ui.Campo<UltraButton>(emu, "btRD01"), m =>
+                // The store user's handheld shows the store menu: each of its buttons is pressed only as it shows, enabled.
+                Form emu = Emulador("tienda", "tienda");
+                Func<string, Control> boton = nombre =>
+                {
+                    UltraButton b = Ui.Campo<UltraButton>(emu, nombre);
+                    pulsables.Add(b.Visible && b.Enabled);
+                    return b;
+                };
+                EnPantalla<frm_Recibo_Destino>(boton("btRD01"), m =>
                 {
                     Teclear(Ui.Campo<UltraTextEditor>(m, "txt_Marcha_Folio"), "4");
                     Teclear(Ui.Campo<UltraTextEditor>(m, "txt_Marcha_Estado"), "1");
                     Ui.Respuesta = DialogResult.No;
                     Teclear(Ui.Campo<UltraTextEditor>(m, "txt_Marcha_Confirm"), "M-1005");
                 });
-                EnPantalla<frm_Recibo_Destino>(Ui.Campo<UltraButton>(emu, "btRD02"), r =>
+                EnPantalla<frm_Recibo_Destino>(boton("btRD02"), r =>
                 {
                     Teclear(Ui.Campo<UltraTextEditor>(r, "txt_Rec_Folio"), "4");
                     foreach (string[] codigo in new[] { new[] { "7501000000028", "10" }, new[] { "7501000000042", "5" } })
@@ -673,14 +681,15 @@ namespace ControlLogistico.Tests
                 codigos = recibo.ChildBands[1].Rows.SelectMany(t => t.ChildBands[0].Rows)
                     .Select(f => f.Cells["Id_Num_SKU"].Value + ":" + f.Cells["Cant_BtosRecib"].Value + ":" + f.Cells["Cant_BtosFaltantes"].Value).ToList();
                 avance.Close();
-                emu = Emulador("operador", "operador");
-                EnPantalla<frm_Recibo_Destino>(Ui.Campo<UltraButton>(emu, "btRF03"), f =>
+                emu = Emulador("tienda", "tienda");
+                EnPantalla<frm_Recibo_Destino>(boton("btRF03"), f =>
                 {
                     Ui.Respuesta = DialogResult.Yes;
                     Teclear(Ui.Campo<UltraTextEditor>(f, "txt_Fin_Folio"), "4");
                 });
                 emu.Close();
             });
+            Assert.Equal(new[] { true, true, true }, pulsables);
             Assert.Equal(new[] { "¿Desea capturar otro marchamo?", "Desea recibir el código como sobrante?", "Desea recibir el código como sobrante?",
                 "¿Desea finalizar el recibo de la mercancía?" }, Avisos());
             Assert.Equal(new[] { "M-1005:True" }, marchamos);

@@ -34,7 +34,7 @@ namespace wmsProPlus.Bases
             Tabla(ds, "Perfil_Opcion", "Id_Num_Perfil,Id_Num_Opcion", "Id_Num_Perfil:int", "Id_Num_Opcion:int");
             Tabla(ds, "Usuario", "Id_Usuario",
                 "Id_Usuario:int", "Id_Login", "Cve_Usuario", "Clave_Hash", "Nombre", "Apellido_Paterno", "Apellido_Materno",
-                "Numero_Empleado:int", "Id_Cnsc_Puesto:int", "Id_Num_Perfil:int", "Id_Num_Destino:int", "Bit_Activo:bool");
+                "Numero_Empleado:int", "Id_Cnsc_Puesto:int", "Id_Num_Perfil:int", "Id_Num_Destino:int", "Bit_Activo:bool", "Menu_Asignado:int");
 
             // Destinations (CEDIS and stores), clients, suppliers
             Tabla(ds, "Destino", "Id_Num_Destino", "Id_Num_Destino:int", "Desc_Destino", "Abrev_Destino", "Bit_CEDIS:bool");
