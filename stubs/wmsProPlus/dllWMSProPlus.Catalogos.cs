@@ -235,7 +235,8 @@ namespace wmsProPlus
                         {
                             p = perfiles.NewRow();
                             p["Id_Num_Perfil"] = Siguiente(perfiles, "Id_Num_Perfil");
-                            p["Id_Num_Menu"] = 1;
+                            // The menu of the profile of the user who makes it (admin's: the plain menu).
+                            p["Id_Num_Menu"] = perfiles.Rows.Find(Entero(ds.Tables["Usuario"].Rows.Find(pId_Usuario), "Id_Num_Perfil"))["Id_Num_Menu"];
                         }
                         p["Desc_Perfil"] = Limpio(pDesc_Perfil);
                         p["Abrev_Perfil"] = Limpio(pAbrev_Perfil);

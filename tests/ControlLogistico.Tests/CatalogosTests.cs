@@ -9,6 +9,7 @@ using Control_Logistico.Catalogos;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinStatusBar;
 using Newtonsoft.Json;
 using Xunit;
 
@@ -223,12 +224,23 @@ namespace ControlLogistico.Tests
         }
 
         [Fact]
-        public void Usuarios_se_agregan_con_un_puesto_nuevo_cambian_de_clave_y_se_eliminan()
+        public void Usuarios_se_agregan_con_un_puesto_y_un_perfil_nuevos_cambian_de_clave_entran_a_su_menu_y_se_eliminan()
         {
             List<string> puestos = null, inicio = null, agregado = null, eliminado = null;
             string entro = null;
             Ui.Nuevo(() =>
             {
+                Form perfiles = Ui.Abrir("frm_Perfil");
+                Cuando<frm_Perfil_Add>(d =>
+                {
+                    Texto(d, "txtDescripcion", "Checadores");
+                    Texto(d, "txtAbreviacion", "CHE");
+                    Grid(d, "gOpciones").Rows[0].Cells["Bit_Permiso"].Value = true;
+                    Grabar(d);
+                });
+                Ui.Clic(Ui.Campo<UltraButton>(perfiles, "bAdd"));
+                perfiles.Close();
+
                 Form forma = Ui.Abrir("frm_Usuarios");
                 inicio = Columna(forma, "Id_Login");
                 Cuando<frm_Usuario_Add>(d =>
@@ -247,7 +259,7 @@ namespace ControlLogistico.Tests
                     Texto(d, "txtApMaterno", "López");
                     Texto(d, "txtNoEmpl", "120");
                     Ui.Campo<UltraCombo>(d, "cbPuesto").Value = 5;
-                    Ui.Campo<UltraCombo>(d, "cbPerfil").Value = 2;
+                    Ui.Campo<UltraCombo>(d, "cbPerfil").Value = 4;
                     Ui.Campo<UltraCombo>(d, "cbAmbiente").Value = 1;
                     Texto(d, "txtLogin", "jperez");
                     Texto(d, "txtClave", "uno");
@@ -266,7 +278,7 @@ namespace ControlLogistico.Tests
                 });
                 Ui.Clic(Ui.Campo<UltraButton>(forma, "bCveAcceso"));
                 Entrar("jperez", "dos");
-                entro = (string)Ui.Global("Usuario");
+                entro = Ui.Campo<UltraStatusBar>(Application.OpenForms.OfType<frm_Menu>().Last(f => f.Visible), "usbEstatus").Panels["Login"].Text;
                 Entrar("admin", "admin");
 
                 Ui.Respuesta = DialogResult.Yes;

@@ -681,7 +681,7 @@ namespace Control_Logistico.Recibo
             System.Windows.Forms.Application.DoEvents();
 
             Linea tmp;
-            string fc = Globales.ruta_logo + "\\" + Globales.logo;
+            string fc = System.IO.Path.Combine(Globales.ruta_logo, Globales.logo);
             // The logo is read from disk on every page, so a missing or unreadable file throws
             // during printing.
             Bitmap newImage = new Bitmap(fc);

@@ -295,7 +295,7 @@ namespace Control_Logistico.Recibo_Destino
             Application.DoEvents();
 
             // Dibujo de Logo
-            string xLogo = Globales.ruta_logo + "\\" + Globales.logo;
+            string xLogo = System.IO.Path.Combine(Globales.ruta_logo, Globales.logo);
             // The logo is loaded from disk on every page. new Bitmap throws if the file is missing
             // or is not an image.
             Bitmap flag1 = new Bitmap(xLogo);
