@@ -71,8 +71,7 @@ namespace ControlLogistico.Tests
 
         static void Boton(UltraGrid grid, UltraGridRow fila, string boton)
         {
-            grid.ActiveRow = fila;
-            typeof(UltraGrid).GetMethod("RaiseClickCellButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { fila.Cells[boton] });
+            Ui.Clic(grid, fila, boton);
         }
 
         static List<string> Columna(UltraGrid grid, string columna)

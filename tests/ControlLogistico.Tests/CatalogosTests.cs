@@ -64,9 +64,7 @@ namespace ControlLogistico.Tests
 
         static void Boton(UltraGrid grid, UltraGridRow fila, string boton)
         {
-            grid.ActiveRow = fila;
-            typeof(UltraGrid).GetMethod("RaiseClickCellButton", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(grid, new object[] { fila.Cells[boton] });
+            Ui.Clic(grid, fila, boton);
         }
 
         /// <summary>The list with the values added at its end (new rows list last).</summary>

@@ -57,9 +57,7 @@ namespace ControlLogistico.Tests
 
         internal static void Boton(UltraGrid grid, UltraGridRow fila, string boton)
         {
-            grid.ActiveRow = fila;
-            typeof(UltraGrid).GetMethod("RaiseClickCellButton", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(grid, new object[] { fila.Cells[boton] });
+            Ui.Clic(grid, fila, boton);
         }
 
         static void DobleClic(UltraGrid grid, UltraGridRow fila)
@@ -104,8 +102,13 @@ namespace ControlLogistico.Tests
                     Clic(c, "bGuadar");
                 });
                 Clic(d, "bAdd");
-                foreach (UltraGridRow r in Grid(d, "gComponente").Rows)
-                    r.Cells["Cant_Unidades"].Value = 2m;
+                // The sub-assembly's quantities are typed in their cells and left; the assembly's
+                // grid selects whole rows and takes no typing.
+                UltraGrid componentes = Grid(d, "gComponente");
+                foreach (UltraGridRow r in componentes.Rows)
+                    if (d is frm_Codigo_SubEnsamble_Add) { Ui.Clic(componentes, r, "Cant_Unidades"); Ui.Teclear(componentes, "2"); }
+                    else r.Cells["Cant_Unidades"].Value = 2m;
+                Ui.Clic(componentes, componentes.Rows[0], "Desc_Codigo");
                 Clic(d, "bGuardar");
             });
             Clic(codigos, "bAdd");

@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
 
 namespace ControlLogistico.Tests
 {
@@ -117,6 +119,45 @@ namespace ControlLogistico.Tests
         public static void Clic(Control control)
         {
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>Clicks a grid's cell as the user does, once the screen is idle: the DataGridView
+        /// that shows the cell's band is scrolled to the cell (a child row is first shown under its
+        /// parent) and gets the left button down and up in its middle. A disabled cell does nothing.</summary>
+        public static void Clic(UltraGrid grid, UltraGridRow fila, string columna)
+        {
+            Application.DoEvents();
+            object col = fila.Cells[columna].Column;
+            DataGridView vista = Descendientes(grid).OfType<DataGridView>().First(v => v.Columns.Cast<DataGridViewColumn>().Any(c => c.Tag == col));
+            Func<int> indice = () => ((System.Collections.IList)vista.GetType().GetField("shownRows", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(vista)).IndexOf(fila);
+            if (indice() < 0) grid.ActiveRow = fila;
+            int x = vista.Columns.Cast<DataGridViewColumn>().First(c => c.Tag == col).Index, y = indice();
+            if (vista.GetCellDisplayRectangle(x, y, true).Height < 4) vista.FirstDisplayedScrollingRowIndex = y;
+            if (vista.GetCellDisplayRectangle(x, y, true).Width < 4) vista.FirstDisplayedScrollingColumnIndex = x;
+            Rectangle celda = vista.GetCellDisplayRectangle(x, y, true);
+            int punto = (celda.Y + celda.Height / 2) << 16 | (celda.X + celda.Width / 2);
+            Mensaje(vista, 0x201, 1, punto);
+            Mensaje(vista, 0x202, 0, punto);
+        }
+
+        /// <summary>Types the text, a key at a time, into the grid's cell being edited.</summary>
+        public static void Teclear(UltraGrid grid, string texto)
+        {
+            Control editor = Descendientes(grid).OfType<DataGridView>().Single(v => v.IsCurrentCellInEditMode).EditingControl;
+            foreach (char tecla in texto)
+                Mensaje(editor, 0x102, tecla, 1);
+        }
+
+        /// <summary>Hands the control a window message (WM_...) as the system does.</summary>
+        static void Mensaje(Control control, int mensaje, int wParam, int lParam)
+        {
+            typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(control, new object[] { Message.Create(control.Handle, mensaje, (IntPtr)wParam, (IntPtr)lParam) });
+        }
+
+        static IEnumerable<Control> Descendientes(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendientes(c)));
         }
     }
 }

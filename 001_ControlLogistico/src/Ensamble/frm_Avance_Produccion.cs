@@ -327,7 +327,7 @@ namespace Control_Logistico.Ensamble
                     case "Iniciar":
                         columna.Header.Caption = "";
                         columna.Width = 250;
-                        columna.CellActivation = Activation.Disabled;
+                        columna.CellActivation = Activation.NoEdit;
                         columna.CellAppearance.TextHAlign = HAlign.Center;
                         columna.CellAppearance.TextVAlign = VAlign.Middle;
                         columna.Style = ColumnStyle.Button;
@@ -336,7 +336,7 @@ namespace Control_Logistico.Ensamble
                     case "Finalizar":
                         columna.Header.Caption = "";
                         columna.Width = 250;
-                        columna.CellActivation = Activation.Disabled;
+                        columna.CellActivation = Activation.NoEdit;
                         columna.CellAppearance.TextHAlign = HAlign.Center;
                         columna.CellAppearance.TextVAlign = VAlign.Middle;
                         columna.Style = ColumnStyle.Button;
@@ -504,7 +504,7 @@ namespace Control_Logistico.Ensamble
                     case "Tarima":
                         columna.Header.Caption = "";
                         columna.Width = 250;
-                        columna.CellActivation = Activation.Disabled;
+                        columna.CellActivation = Activation.NoEdit;
                         columna.CellAppearance.TextHAlign = HAlign.Center;
                         columna.CellAppearance.TextVAlign = VAlign.Middle;
                         columna.Style = ColumnStyle.Button;
