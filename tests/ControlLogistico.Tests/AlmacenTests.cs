@@ -131,7 +131,7 @@ namespace ControlLogistico.Tests
                 UltraGrid localidades = Ui.Campo<UltraGrid>(imprimir, "gLocalidad");
                 etiquetas = Columna(localidades, "Desc_Localidad");
                 Ui.Campo<UltraCheckEditor>(imprimir, "chTodo").Checked = true;
-                Cuando<PrintPreviewDialog>(d => { vista = d.Document.DocumentName; d.Close(); });
+                Cuando<PrintPreviewDialog>(d => vista = d.Document.DocumentName + ": " + Ui.Paginas(d));
                 Clic(imprimir, "bImprimir");
                 imprimir.Close();
             });
@@ -139,7 +139,7 @@ namespace ControlLogistico.Tests
             Assert.Equal(new[] { "Zona generada.", "Pasillo generado.", "Lado generado." }, Ui.Mensajes);
             Assert.Equal(new[] { "Nivel 1", "Nivel 2", "Nivel 3" }, niveles);
             Assert.Equal(new[] { "A-01-1", "A-01-2", "A-02-1", "A-02-2", "A-03-1", "A-03-2" }, etiquetas);
-            Assert.Equal("Localidad", vista);
+            Assert.Equal("Localidad: 6", vista);
         }
 
         [Fact]
@@ -258,11 +258,11 @@ namespace ControlLogistico.Tests
                 Texto(reimpresion, "txtTarima", "1");
                 Clic(reimpresion, "bBuscar");
                 UltraGrid grid = Ui.Campo<UltraGrid>(reimpresion, "gTarima");
-                Cuando<PrintPreviewDialog>(d => { vista = d.Document.DocumentName; d.Close(); });
+                Cuando<PrintPreviewDialog>(d => vista = d.Document.DocumentName + ": " + Ui.Paginas(d));
                 Boton(grid, grid.Rows[0], "Imprimir");
                 reimpresion.Close();
             });
-            Assert.NotNull(vista);
+            Assert.Equal("Tarima Genérica: 1", vista);
             Assert.Empty(Ui.Mensajes);
         }
 

@@ -164,12 +164,12 @@ namespace ControlLogistico.Tests
                 Form reimpresion = Ui.Abrir("frm_Acuse_ReImpresion");
                 Texto(reimpresion, "txtCita", cita);
                 Clic(reimpresion, "bBuscar");
-                Cuando<PrintPreviewDialog>(d => { vista = d.Document.DocumentName; d.Close(); });
+                Cuando<PrintPreviewDialog>(d => vista = d.Document.DocumentName + ": " + Ui.Paginas(d));
                 Clic(reimpresion, "bImprimir");
                 reimpresion.Close();
             });
             Assert.Equal(new[] { "Se justificaron los faltantes de la cita 5.", "Se genero el acuse de la cita." }, Avisos());
-            Assert.Equal("Acuse de Recibo - Reporte de Impresión", vista);
+            Assert.Equal("Acuse de Recibo - Reporte de Impresión: 1", vista);
         }
 
         [Fact]
@@ -276,13 +276,13 @@ namespace ControlLogistico.Tests
                 Form reimpresion = Ui.Abrir("frm_RecDest_Acuse_ReImpresion");
                 Texto(reimpresion, "txtCita", folio);
                 Clic(reimpresion, "bBuscar");
-                Cuando<PrintPreviewDialog>(d => { vista = d.Document.DocumentName; d.Close(); });
+                Cuando<PrintPreviewDialog>(d => vista = d.Document.DocumentName + ": " + Ui.Paginas(d));
                 Clic(reimpresion, "bImprimir");
                 reimpresion.Close();
             });
             Assert.Equal(new[] { "Se genero el acuse del recibo de mercancía." }, Avisos());
             Assert.DoesNotContain(folio, pendientes);
-            Assert.NotNull(vista);
+            Assert.Equal("Acuse de Recibo - Reporte de Impresión: 1", vista);
         }
 
         [Fact]
@@ -336,12 +336,12 @@ namespace ControlLogistico.Tests
                 Form validacion = Ui.Abrir("frm_Cita_Validacion");
                 UltraGrid grid = Ui.Campo<UltraGrid>(validacion, "gCita");
                 citas = Columna(grid, "Id_Num_Cita");
-                Cuando<PrintPreviewDialog>(d => { vista = d.Document.DocumentName; d.Close(); });
+                Cuando<PrintPreviewDialog>(d => vista = d.Document.DocumentName + ": " + Ui.Paginas(d));
                 Boton(grid, grid.Rows[0].ChildBands[0].Rows[0], "Imprimir");
                 validacion.Close();
             });
             Assert.Equal(new[] { "3", "4" }, citas);
-            Assert.Equal("Código de Barras", vista);
+            Assert.Equal("Código de Barras: 1", vista);
         }
 
         [Fact]

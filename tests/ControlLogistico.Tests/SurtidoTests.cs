@@ -97,8 +97,10 @@ namespace ControlLogistico.Tests
         {
             Ui.Campo<UltraCombo>(form, "cbFolio").Value = int.Parse(folio);
             Assert.Equal(1, Grid(form, "gInformacion").Rows.Count);
-            Cuando<PrintPreviewDialog>(d => d.Close());
+            int paginas = 0;
+            Cuando<PrintPreviewDialog>(d => paginas = Ui.Paginas(d));
             Clic(form, "bImprimir");
+            Assert.True(paginas > 0);
             Clic(form, "bFinalizar");
             Assert.Equal("Se genero el cierre del folio.", Ui.Mensajes.Last());
             return Ui.Campo<Hashtable>(form, "Lineas").Count;
@@ -313,7 +315,7 @@ namespace ControlLogistico.Tests
         [Fact]
         public void Las_transferencias_de_un_embarque_se_generan_se_imprimen_y_el_embarque_sale_del_CEDIS()
         {
-            int guias = 0, lineas = 0, porSalir = 0, salidos = 0;
+            int guias = 0, lineas = 0, porSalir = 0, salidos = 0, paginas = 0;
             string embarque = null;
             Ui.Nuevo(() =>
             {
@@ -329,7 +331,7 @@ namespace ControlLogistico.Tests
                 Ui.Campo<Control>(transferencia, "txtEmbarque").Text = embarque;
                 Clic(transferencia, "bBuscar");
                 guias = ((DataSet)Grid(transferencia, "gTransferencia").DataSource).Tables[1].Rows.Count;
-                Cuando<PrintPreviewDialog>(d => d.Close());
+                Cuando<PrintPreviewDialog>(d => paginas = Ui.Paginas(d));
                 Clic(transferencia, "bImprimir");
                 lineas = Ui.Campo<Hashtable>(transferencia, "Lineas").Count;
                 transferencia.Close();
@@ -343,7 +345,7 @@ namespace ControlLogistico.Tests
                 salidos = porSalir - grid.Rows.Count;
                 salida.Close();
             });
-            Assert.True(guias > 0 && lineas > 0);
+            Assert.True(guias > 0 && lineas > 0 && paginas > 0);
             Assert.Contains("Se genero la salida del almacén.", Ui.Mensajes);
             Assert.Equal(1, salidos);
         }
@@ -377,6 +379,7 @@ namespace ControlLogistico.Tests
         public void Los_documentos_de_un_embarque_se_reimprimen_una_vez_generadas_sus_transferencias()
         {
             List<string> documento = null;
+            int paginas = 0;
             Ui.Nuevo(() =>
             {
                 Form reimpresion = Ui.Abrir("Embarque.frm_Embarque_ReImpresion");
@@ -389,7 +392,7 @@ namespace ControlLogistico.Tests
                 Boton(andenes, andenes.Rows.First(r => r.Cells["Id_Fol_Emb"].Value.ToString() == "4"), "Transferencias");
                 embarques.Close();
 
-                Cuando<PrintPreviewDialog>(d => d.Close());
+                Cuando<PrintPreviewDialog>(d => paginas = Ui.Paginas(d));
                 Clic(reimpresion, "bImprimir");
                 documento = Ui.Campo<Hashtable>(reimpresion, "Lineas").Values.Cast<object>()
                     .Select(l => (string)l.GetType().GetProperty("Text").GetValue(l)).ToList();
@@ -398,6 +401,7 @@ namespace ControlLogistico.Tests
             Assert.Equal("El Embarque no existe o no tiene generadas sus transferencias", Ui.Mensajes[0]);
             Assert.Contains("Número de la cita de entrega: 4", documento);
             Assert.Contains("7501000000042", documento);
+            Assert.True(paginas > 0);
         }
 
         [Fact]

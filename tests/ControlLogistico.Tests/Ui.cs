@@ -121,6 +121,28 @@ namespace ControlLogistico.Tests
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
         }
 
+        /// <summary>Waits (5 s at most) for a print preview to show its pages, closes it and gives
+        /// the number of pages drawn (0 when drawing them failed).</summary>
+        public static int Paginas(PrintPreviewDialog vista)
+        {
+            FieldInfo paginas = typeof(PrintPreviewControl).GetField("page_infos", BindingFlags.NonPublic | BindingFlags.Instance);
+            DateTime limite = DateTime.Now.AddSeconds(5);
+            try
+            {
+                while (paginas.GetValue(vista.PrintPreviewControl) == null && DateTime.Now < limite)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+            }
+            catch (Exception)
+            {
+            }
+            Array hojas = (Array)paginas.GetValue(vista.PrintPreviewControl);
+            vista.Close();
+            return hojas == null ? 0 : hojas.Length;
+        }
+
         /// <summary>Clicks a grid's cell as the user does, once the screen is idle: the DataGridView
         /// that shows the cell's band is scrolled to the cell (a child row is first shown under its
         /// parent) and gets the left button down and up in its middle. A disabled cell does nothing.</summary>

@@ -1158,10 +1158,10 @@ namespace Control_Logistico.Administracion
             Application.DoEvents();
             // The logo and page number are drawn only when Con_Logo is set, and every Imprimir_
             // method shown sets it to false. The path is Globales.ruta_logo and Globales.logo
-            // joined with a backslash. new Bitmap throws if that file cannot be opened.
+            // joined. new Bitmap throws if that file cannot be opened.
             if (Con_Logo)
             {
-                string ruta = Globales.ruta_logo + @"\" + Globales.logo;
+                string ruta = System.IO.Path.Combine(Globales.ruta_logo, Globales.logo);
                 Bitmap imagenBMP = new Bitmap(ruta);
                 ev.Graphics.DrawImage(imagenBMP, ev.PageSettings.Margins.Left, ev.PageBounds.Top + 30);
                 ev.Graphics.DrawString(strPagina, this.Font, Brushes.Black, ev.MarginBounds.Right - 50, ev.MarginBounds.Bottom);

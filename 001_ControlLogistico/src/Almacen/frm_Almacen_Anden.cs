@@ -467,7 +467,7 @@ namespace Control_Logistico.Almacen
             //Impresion de logotipo
             if (Con_Logo == true)
             {
-                String Rutalogo = Globales.ruta_logo + "\\" + Globales.logo;
+                String Rutalogo = System.IO.Path.Combine(Globales.ruta_logo, Globales.logo);
                 Bitmap bmp;
                 bmp = new Bitmap(Rutalogo);
                 ev.Graphics.DrawImage(bmp, ev.PageSettings.Margins.Left, ev.PageBounds.Top + 30);

@@ -346,7 +346,7 @@ namespace Control_Logistico.Almacen
             Application.DoEvents();            
 			if (Con_Logo)
 			{
-				string ruta_ima = Globales.ruta_logo + "\\" + Globales.logo;
+				string ruta_ima = System.IO.Path.Combine(Globales.ruta_logo, Globales.logo);
 				Bitmap imaeee = new Bitmap(ruta_ima);	
                 ev.Graphics.DrawImage(imaeee, ev.PageSettings.Margins.Left, ev.PageBounds.Top + 30);			
 				ev.Graphics.DrawString(footer, 

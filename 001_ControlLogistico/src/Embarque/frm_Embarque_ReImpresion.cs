@@ -425,7 +425,7 @@ namespace Control_Logistico.Embarque
 
             string Pages = "Pag. " + totPages.ToString();
             Application.DoEvents();
-            string RutaL = Globales.ruta_logo + "\\" + Globales.logo;
+            string RutaL = System.IO.Path.Combine(Globales.ruta_logo, Globales.logo);
             Bitmap bmp = new Bitmap(RutaL);
             // The logo is read from disk for every page and drawn at its own size. A missing file
             // throws from inside PrintPage.

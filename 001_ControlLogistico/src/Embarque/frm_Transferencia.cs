@@ -502,7 +502,7 @@ namespace Control_Logistico.Embarque
             // throws if the file is missing. Con_Logo is set by Formato_Transferencia.
             if (Con_Logo == true)
             {
-                string ImagePath = Globales.ruta_logo + "\\" + Globales.logo;
+                string ImagePath = System.IO.Path.Combine(Globales.ruta_logo, Globales.logo);
                 Bitmap bm = new Bitmap(ImagePath);
                 ev.Graphics.DrawImage(bm, ev.PageSettings.Margins.Left, ev.PageBounds.Top + 30);
             }

@@ -184,7 +184,7 @@ namespace Control_Logistico.Recibo
             {
                 // The logo is loaded from disk on every page, but only when Con_Logo is set, and
                 // bImprimirEtiq_Click clears it.
-                string ruta = Globales.ruta_logo + "\\" + Globales.logo;
+                string ruta = System.IO.Path.Combine(Globales.ruta_logo, Globales.logo);
                 System.Drawing.Bitmap image = new System.Drawing.Bitmap(ruta);
                 ev.Graphics.DrawImage(image, ev.PageSettings.Margins.Left, ev.PageBounds.Top + 30);
                 ev.Graphics.DrawString(result, this.Font, Brushes.Black, ev.MarginBounds.Right - 50, ev.MarginBounds.Bottom);

@@ -591,8 +591,8 @@ namespace Control_Logistico.Recibo
             Application.DoEvents();
             if (Con_Logo == true)
             {
-                // The logo path is the folder and the file name joined with a backslash.
-                string Archivo_logo = Globales.ruta_logo + "\\" + Globales.logo;
+                // The logo path is the folder and the file name joined.
+                string Archivo_logo = System.IO.Path.Combine(Globales.ruta_logo, Globales.logo);
                 Bitmap b = new Bitmap(Archivo_logo);
                 ev.Graphics.DrawImage(b, ev.PageSettings.Margins.Left, ev.PageBounds.Top + 30);
                 ev.Graphics.DrawString(pagina, this.Font, Brushes.Black, ev.MarginBounds.Right - 50, ev.MarginBounds.Bottom);

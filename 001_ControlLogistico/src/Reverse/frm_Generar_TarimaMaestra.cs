@@ -572,7 +572,7 @@ namespace Control_Logistico.Reverse
             // Globales.ruta_logo joined with Globales.logo.
             if (this.Con_Logo == true)
             {
-                string direccion_logo = Globales.ruta_logo + "\\" + Globales.logo;
+                string direccion_logo = System.IO.Path.Combine(Globales.ruta_logo, Globales.logo);
                 System.Drawing.Bitmap ImagenEntrada = new System.Drawing.Bitmap(direccion_logo);
 
                 ev.Graphics.DrawImage(ImagenEntrada, ev.PageSettings.Margins.Left, ev.PageBounds.Top + 30);

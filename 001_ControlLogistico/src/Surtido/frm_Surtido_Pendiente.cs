@@ -1279,7 +1279,7 @@ namespace Control_Logistico.Surtido
             // in this form sets it false before previewing.
             if (Con_Logo)
             {
-                string imagefile = Globales.ruta_logo + "\\" + Globales.logo;
+                string imagefile = System.IO.Path.Combine(Globales.ruta_logo, Globales.logo);
                 Bitmap bmp = new Bitmap(imagefile);
                 ev.Graphics.DrawImage(bmp, ev.PageSettings.Margins.Left, ev.PageBounds.Top + 30);
                 ev.Graphics.DrawString(page, this.Font, Brushes.Black, ev.MarginBounds.Right - 50, ev.MarginBounds.Bottom);

@@ -1484,7 +1484,7 @@ namespace Control_Logistico.Surtido
             // page number are skipped there. The Con_Logo inside Formatos is a separate local.
             if (Con_Logo == true)
             {
-                string pathImagen = Globales.ruta_logo + "\\" + Globales.logo;
+                string pathImagen = System.IO.Path.Combine(Globales.ruta_logo, Globales.logo);
                 Bitmap img = new Bitmap(pathImagen);
                 ev.Graphics.DrawImage(img, ev.PageSettings.Margins.Left, ev.PageBounds.Top + 30);
 

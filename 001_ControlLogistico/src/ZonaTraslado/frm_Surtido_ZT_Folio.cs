@@ -1226,7 +1226,7 @@ namespace Control_Logistico.ZonaTraslado
                 string TotalFile;
                 // The logo file is read from disk on every page. A missing file makes the Bitmap
                 // constructor throw during the print run.
-                TotalFile = Globales.ruta_logo + "\\" + Globales.logo;
+                TotalFile = System.IO.Path.Combine(Globales.ruta_logo, Globales.logo);
                 Bitmap bitmap = new Bitmap(TotalFile);
                 ev.Graphics.DrawImage(bitmap, ev.PageSettings.Margins.Left, ev.PageBounds.Top + 30);
                 ev.Graphics.DrawString(printPagina, this.Font, Brushes.Black, ev.MarginBounds.Right - 50, ev.MarginBounds.Bottom);

@@ -717,12 +717,12 @@ namespace Control_Logistico.ZonaTraslado
             // Lets the form process pending window messages while the preview renders each page.
             Application.DoEvents();
 
-            // The logo path is Globales.ruta_logo and Globales.logo joined with a backslash, and
+            // The logo path is Globales.ruta_logo and Globales.logo joined, and
             // the Bitmap constructor throws if that file cannot be loaded. Every caller in this
             // file sets Con_Logo to false.
             if (Con_Logo)
             {
-                string logo_img = Globales.ruta_logo + "\\" + Globales.logo;
+                string logo_img = System.IO.Path.Combine(Globales.ruta_logo, Globales.logo);
                 System.Drawing.Bitmap imagen_png = new System.Drawing.Bitmap(logo_img);
                 ev.Graphics.DrawImage(imagen_png, ev.PageSettings.Margins.Left, ev.PageBounds.Top + 30);
                 ev.Graphics.DrawString(pag, this.Font, Brushes.Black, ev.MarginBounds.Right - 50, ev.MarginBounds.Bottom);
