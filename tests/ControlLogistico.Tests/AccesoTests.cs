@@ -1,7 +1,6 @@
 using System.Linq;
 using Control_Logistico;
 using Infragistics.Win.Misc;
-using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
 
@@ -13,10 +12,10 @@ namespace ControlLogistico.Tests
         {
             frm_Acceso acceso = new frm_Acceso();
             acceso.Show();
-            Ui.Campo<UltraCombo>(acceso, "cbAmbiente").Value = "Local";
-            Ui.Campo<UltraTextEditor>(acceso, "txtUsuario").Text = usuario;
-            Ui.Campo<UltraTextEditor>(acceso, "txtClave").Text = clave;
-            Ui.Clic(Ui.Campo<UltraButton>(acceso, "bAceptar"));
+            Ui.AMano<UltraCombo>(acceso, "cbAmbiente").Value = "Local";
+            Ui.Texto(acceso, "txtUsuario", usuario);
+            Ui.Texto(acceso, "txtClave", clave);
+            Ui.Clic(acceso, "bAceptar");
             return acceso;
         }
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Control_Logistico;
 using Control_Logistico.Administracion;
@@ -46,32 +45,12 @@ namespace ControlLogistico.Tests
             return Ui.Mensajes.Where(m => !m.StartsWith("Desea")).ToList();
         }
 
-        static void Texto(Form form, string campo, string valor)
-        {
-            Ui.Campo<Control>(form, campo).Text = valor;
-        }
-
-        static void Clic(Form form, string boton)
-        {
-            Ui.Clic(Ui.Campo<Control>(form, boton));
-        }
-
         /// <summary>Picks the combo's row whose column holds the text, as the user does.</summary>
         static void Elegir(Form form, string combo, string columna, string texto)
         {
-            UltraCombo cb = Ui.Campo<UltraCombo>(form, combo);
+            UltraCombo cb = Ui.AMano<UltraCombo>(form, combo);
             DataRow fila = ((DataTable)cb.DataSource).Rows.Cast<DataRow>().First(r => r[columna].ToString() == texto);
             cb.Value = fila[cb.ValueMember];
-        }
-
-        static void Doble(UltraGrid grid, UltraGridCell celda)
-        {
-            typeof(UltraGrid).GetMethod("RaiseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { celda, celda.Row });
-        }
-
-        static void Boton(UltraGrid grid, UltraGridRow fila, string boton)
-        {
-            Ui.Clic(grid, fila, boton);
         }
 
         static List<string> Columna(UltraGrid grid, string columna)
@@ -89,20 +68,20 @@ namespace ControlLogistico.Tests
                 Form zona = Ui.Abrir("frm_Almacen_Zona");
                 Cuando<frm_Almacen_Zona_Det>(d =>
                 {
-                    Texto(d, "txtDescZona", "Zona de Calidad Norte");
-                    Texto(d, "txtAbrevZona", "ZCN");
-                    Ui.Campo<UltraOptionSet>(d, "uosTipoZona").CheckedIndex = 2;
-                    Clic(d, "bGrabar");
+                    Ui.Texto(d, "txtDescZona", "Zona de Calidad Norte");
+                    Ui.Texto(d, "txtAbrevZona", "ZCN");
+                    Ui.AMano<UltraOptionSet>(d, "uosTipoZona").CheckedIndex = 2;
+                    Ui.Clic(d, "bGrabar");
                 });
-                Clic(zona, "bAdd");
+                Ui.Clic(zona, "bAdd");
                 zonas = Columna(Ui.Campo<UltraGrid>(zona, "gCatalogo"), "Abrev_ZonaProd");
                 zona.Close();
 
                 // The aisle and side dialogs, opened on warehouse 1 as the layout screen would.
                 frm_Almacen_Pasillo_Det pasillo = new frm_Almacen_Pasillo_Det(1, 0, "", "");
                 pasillo.Show();
-                Texto(pasillo, "txtCvePasillo", "P9");
-                Clic(pasillo, "bGrabar");
+                Ui.Texto(pasillo, "txtCvePasillo", "P9");
+                Ui.Clic(pasillo, "bGrabar");
                 pasillo.Close();
 
                 Form picking = Ui.Abrir("frm_Almacen_Localidad_Picking");
@@ -111,15 +90,15 @@ namespace ControlLogistico.Tests
                 int idPasillo = Convert.ToInt32(Ui.Campo<UltraCombo>(picking, "cbPasillo").Value);
                 frm_Almacen_Lado_Det lado = new frm_Almacen_Lado_Det(idPasillo, 0, "P9", "", 0, 0, 0, 0, 0, 0, 0, 0, 0, false);
                 lado.Show();
-                Texto(lado, "txtCveLado", "A");
+                Ui.Texto(lado, "txtCveLado", "A");
                 foreach (var campo in new[] { "txtCantFondos:2", "txtPesoMax:1000", "txtCantTarimas:1", "txtCantPza:100", "txtCantEmp:10", "txtStipo_Manejo:1", "txtNivPicking:1", "txtNivReserva:2" })
-                    Texto(lado, campo.Split(':')[0], campo.Split(':')[1]);
-                UltraCombo clasificacion = Ui.Campo<UltraCombo>(lado, "cbClasificacion");
+                    Ui.Texto(lado, campo.Split(':')[0], campo.Split(':')[1]);
+                UltraCombo clasificacion = Ui.AMano<UltraCombo>(lado, "cbClasificacion");
                 clasificacion.Value = ((DataTable)clasificacion.DataSource).Rows[0][clasificacion.ValueMember];
-                Clic(lado, "bGrabar");
+                Ui.Clic(lado, "bGrabar");
                 lado.Close();
 
-                Ui.Campo<UltraCombo>(picking, "cbPasillo").Value = null;
+                Ui.AMano<UltraCombo>(picking, "cbPasillo").Value = null;
                 Elegir(picking, "cbPasillo", "Cve_Pas", "P9");
                 Elegir(picking, "cbLado", "Cve_Lado", "A");
                 niveles = Columna(Ui.Campo<UltraGrid>(picking, "gLocalidad"), "No Nivel");
@@ -130,9 +109,9 @@ namespace ControlLogistico.Tests
                 imprimir.Show();
                 UltraGrid localidades = Ui.Campo<UltraGrid>(imprimir, "gLocalidad");
                 etiquetas = Columna(localidades, "Desc_Localidad");
-                Ui.Campo<UltraCheckEditor>(imprimir, "chTodo").Checked = true;
+                Ui.AMano<UltraCheckEditor>(imprimir, "chTodo").Checked = true;
                 Cuando<PrintPreviewDialog>(d => vista = d.Document.DocumentName + ": " + Ui.Paginas(d));
-                Clic(imprimir, "bImprimir");
+                Ui.Clic(imprimir, "bImprimir");
                 imprimir.Close();
             });
             Assert.Contains("ZCN", zonas);
@@ -152,12 +131,12 @@ namespace ControlLogistico.Tests
                 Form picking = Ui.Abrir("frm_Almacen_Localidad_Picking");
                 Elegir(picking, "cbCodigo", "Desc_Codigo", "Arroz 1 kg");
                 Ui.Respuesta = DialogResult.Yes;
-                Clic(picking, "bEliminar");
+                Ui.Clic(picking, "bEliminar");
                 Elegir(picking, "cbCodigo", "Desc_Codigo", "Frijol negro 1 kg");
                 Elegir(picking, "cbAlm", "Id_Cnsc_Alm", "1");
                 UltraGrid grid = Ui.Campo<UltraGrid>(picking, "gLocalidad");
                 UltraGridCell libre = null;
-                UltraCombo pasillos = Ui.Campo<UltraCombo>(picking, "cbPasillo"), lados = Ui.Campo<UltraCombo>(picking, "cbLado");
+                UltraCombo pasillos = Ui.AMano<UltraCombo>(picking, "cbPasillo"), lados = Ui.AMano<UltraCombo>(picking, "cbLado");
                 foreach (DataRow pasillo in ((DataTable)pasillos.DataSource).Rows.Cast<DataRow>().ToList())
                 {
                     pasillos.Value = pasillo["Id_Num_Pasillo"];
@@ -170,11 +149,11 @@ namespace ControlLogistico.Tests
                     }
                     if (libre != null) break;
                 }
-                Doble(grid, libre);
-                Texto(picking, "txtMinimo", "4");
-                Texto(picking, "txtMaximo", "20");
+                Ui.Clic(grid, libre.Row, libre.Column.Key, true);
+                Ui.Texto(picking, "txtMinimo", "4");
+                Ui.Texto(picking, "txtMaximo", "20");
                 Ui.Respuesta = DialogResult.Yes;
-                Clic(picking, "bGuardar");
+                Ui.Clic(picking, "bGuardar");
                 Elegir(picking, "cbCodigo", "Desc_Codigo", "Frijol negro 1 kg");
                 localidad = Ui.Campo<int>(picking, "Id_Num_Localidad");
                 picking.Close();
@@ -200,20 +179,20 @@ namespace ControlLogistico.Tests
                     Elegir(d, "cbPasillo", "Cve_Pas", "B");
                     Elegir(d, "cbLado", "Cve_Lado", "B1");
                     Elegir(d, "cbLocalidad", "Coordenada", "B-B1-01");
-                    Texto(d, "txtMinimo", "2");
-                    Texto(d, "txtMaximo", "30");
-                    Clic(d, "bGuardar");
+                    Ui.Texto(d, "txtMinimo", "2");
+                    Ui.Texto(d, "txtMaximo", "30");
+                    Ui.Clic(d, "bGuardar");
                 });
-                Clic(compartido, "bAdd");
+                Ui.Clic(compartido, "bAdd");
                 Cuando<frm_Picking_Compartido_Add>(d =>
                 {
                     Elegir(d, "cbLado", "Cve_Lado", "B1");
                     Elegir(d, "cbLocalidad", "Coordenada", "B-B1-02");
-                    Clic(d, "bGuardar");
+                    Ui.Clic(d, "bGuardar");
                 });
-                Boton(grid, grid.Rows.First(r => r.Cells["Desc_Codigo"].Value.ToString() == "Atún en agua 140 g"), "Modificar");
+                Ui.Clic(grid, grid.Rows.First(r => r.Cells["Desc_Codigo"].Value.ToString() == "Atún en agua 140 g"), "Modificar");
                 Ui.Respuesta = DialogResult.Yes;
-                Boton(grid, grid.Rows.First(r => r.Cells["Desc_Codigo"].Value.ToString() == "Leche deslactosada 1 L"), "Eliminar");
+                Ui.Clic(grid, grid.Rows.First(r => r.Cells["Desc_Codigo"].Value.ToString() == "Leche deslactosada 1 L"), "Eliminar");
                 fin = grid.Rows.Select(r => r.Cells["Desc_Codigo"].Value + " " + r.Cells["Coordenada"].Value + " " + r.Cells["Cant_MaxEmpaque"].Value).ToList();
                 compartido.Close();
             });
@@ -230,17 +209,17 @@ namespace ControlLogistico.Tests
             Ui.Nuevo(() =>
             {
                 Form ajustes = Ui.Abrir("frm_Ajustes");
-                Texto(ajustes, "txtTarima", "1");
-                Clic(ajustes, "bBuscar");
-                UltraCombo motivo = Ui.Campo<UltraCombo>(ajustes, "cbMotivoCant");
+                Ui.Texto(ajustes, "txtTarima", "1");
+                Ui.Clic(ajustes, "bBuscar");
+                UltraCombo motivo = Ui.AMano<UltraCombo>(ajustes, "cbMotivoCant");
                 motivo.Value = ((DataTable)motivo.DataSource).Rows[0][motivo.ValueMember];
-                Texto(ajustes, "txtCantidad", "3");
-                Clic(ajustes, "bGuardar");
+                Ui.Texto(ajustes, "txtCantidad", "3");
+                Ui.Clic(ajustes, "bGuardar");
                 ajustes.Close();
 
                 Form kardex = Ui.Abrir("frm_Kardex");
-                Ui.Campo<UltraCheckEditor>(kardex, "uceTodo").Checked = true;
-                Clic(kardex, "bBuscar");
+                Ui.AMano<UltraCheckEditor>(kardex, "uceTodo").Checked = true;
+                Ui.Clic(kardex, "bBuscar");
                 movimientos = Ui.Campo<UltraGrid>(kardex, "gKardex").Rows.Select(r => r.Cells["Desc_TipoMovtoKardex"].Value + ":" + r.Cells["Ajuste_UniComp"].Value).ToList();
                 kardex.Close();
             });
@@ -255,11 +234,11 @@ namespace ControlLogistico.Tests
             Ui.Nuevo(() =>
             {
                 Form reimpresion = Ui.Abrir("frm_ReImpresion_Etiquetas");
-                Texto(reimpresion, "txtTarima", "1");
-                Clic(reimpresion, "bBuscar");
+                Ui.Texto(reimpresion, "txtTarima", "1");
+                Ui.Clic(reimpresion, "bBuscar");
                 UltraGrid grid = Ui.Campo<UltraGrid>(reimpresion, "gTarima");
                 Cuando<PrintPreviewDialog>(d => vista = d.Document.DocumentName + ": " + Ui.Paginas(d));
-                Boton(grid, grid.Rows[0], "Imprimir");
+                Ui.Clic(grid, grid.Rows[0], "Imprimir");
                 reimpresion.Close();
             });
             Assert.Equal("Tarima Genérica: 1", vista);
@@ -273,12 +252,12 @@ namespace ControlLogistico.Tests
             Ui.Nuevo(() =>
             {
                 Form reubicacion = Ui.Abrir("frm_Reubicacion");
-                Texto(reubicacion, "txtTarima", "4");
-                Clic(reubicacion, "bBuscar");
+                Ui.Texto(reubicacion, "txtTarima", "4");
+                Ui.Clic(reubicacion, "bBuscar");
                 Elegir(reubicacion, "cbAlm", "Id_Cnsc_Alm", "1");
                 UltraGrid grid = Ui.Campo<UltraGrid>(reubicacion, "gLocalidad");
                 UltraGridCell libre = null;
-                UltraCombo pasillos = Ui.Campo<UltraCombo>(reubicacion, "cbPasillo"), lados = Ui.Campo<UltraCombo>(reubicacion, "cbLado");
+                UltraCombo pasillos = Ui.AMano<UltraCombo>(reubicacion, "cbPasillo"), lados = Ui.AMano<UltraCombo>(reubicacion, "cbLado");
                 foreach (DataRow pasillo in ((DataTable)pasillos.DataSource).Rows.Cast<DataRow>().ToList())
                 {
                     pasillos.Value = pasillo["Id_Num_Pasillo"];
@@ -291,8 +270,8 @@ namespace ControlLogistico.Tests
                     }
                     if (libre != null) break;
                 }
-                Doble(grid, libre);
-                Clic(reubicacion, "bGuardar");
+                Ui.Clic(grid, libre.Row, libre.Column.Key, true);
+                Ui.Clic(reubicacion, "bGuardar");
                 reubicacion.Close();
                 string trabajos = Backend().ConsultaTareas_pUP((int)Ui.Global("id_usuario"), (int)Ui.Global("Id_Ambiente"), (string)Ui.Global("Usuario"), (string)Ui.Global("Clave"),
                     (int)Ui.Global("Aplicacion"), (string)Ui.Global("Equipo"), (int)Ui.Global("Sesion"), "frm_Trabajos");
@@ -310,13 +289,13 @@ namespace ControlLogistico.Tests
             {
                 Form anden = Ui.Abrir("frm_Almacen_Anden");
                 Ui.Respuesta = DialogResult.Yes;
-                Boton(Ui.Campo<UltraGrid>(anden, "gCatalogo"), Ui.Campo<UltraGrid>(anden, "gCatalogo").Rows.First(r => r.Cells["Cve_Anden"].Value.ToString() == "AND-01"), "Eliminar");
+                Ui.Clic(Ui.Campo<UltraGrid>(anden, "gCatalogo"), Ui.Campo<UltraGrid>(anden, "gCatalogo").Rows.First(r => r.Cells["Cve_Anden"].Value.ToString() == "AND-01"), "Eliminar");
                 andenes = Columna(Ui.Campo<UltraGrid>(anden, "gCatalogo"), "Cve_Anden");
                 anden.Close();
 
                 Form zona = Ui.Abrir("frm_Almacen_Zona");
                 Ui.Respuesta = DialogResult.Yes;
-                Boton(Ui.Campo<UltraGrid>(zona, "gCatalogo"), Ui.Campo<UltraGrid>(zona, "gCatalogo").Rows.First(r => r.Cells["Desc_ZonaProd"].Value.ToString() == "Zona de Recibo"), "Eliminar");
+                Ui.Clic(Ui.Campo<UltraGrid>(zona, "gCatalogo"), Ui.Campo<UltraGrid>(zona, "gCatalogo").Rows.First(r => r.Cells["Desc_ZonaProd"].Value.ToString() == "Zona de Recibo"), "Eliminar");
                 zonas = Columna(Ui.Campo<UltraGrid>(zona, "gCatalogo"), "Desc_ZonaProd");
                 zona.Close();
             });
@@ -335,15 +314,15 @@ namespace ControlLogistico.Tests
             Ui.Nuevo(() =>
             {
                 Form ajustes = Ui.Abrir("frm_Ajustes");
-                Texto(ajustes, "txtTarima", "999");
-                Clic(ajustes, "bBuscar");
+                Ui.Texto(ajustes, "txtTarima", "999");
+                Ui.Clic(ajustes, "bBuscar");
                 filas = Ui.Campo<UltraGrid>(ajustes, "gTarima").Rows.Count();
-                Texto(ajustes, "txtTarima", "1");
-                Clic(ajustes, "bBuscar");
-                UltraCombo motivo = Ui.Campo<UltraCombo>(ajustes, "cbMotivoCant");
+                Ui.Texto(ajustes, "txtTarima", "1");
+                Ui.Clic(ajustes, "bBuscar");
+                UltraCombo motivo = Ui.AMano<UltraCombo>(ajustes, "cbMotivoCant");
                 motivo.Value = ((DataTable)motivo.DataSource).Rows[0][motivo.ValueMember];
-                Texto(ajustes, "txtCantidad", "-2");
-                Clic(ajustes, "bGuardar");
+                Ui.Texto(ajustes, "txtCantidad", "-2");
+                Ui.Clic(ajustes, "bGuardar");
                 ajustes.Close();
             });
             Assert.Equal(0, filas);

@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Control_Logistico;
 using Control_Logistico.Catalogos;
-using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinStatusBar;
@@ -21,17 +19,6 @@ namespace ControlLogistico.Tests
     /// </summary>
     public class CatalogosTests
     {
-        static void Entrar(string usuario, string clave)
-        {
-            frm_Acceso acceso = new frm_Acceso();
-            acceso.Show();
-            Ui.Campo<UltraCombo>(acceso, "cbAmbiente").Value = "Local";
-            Ui.Campo<UltraTextEditor>(acceso, "txtUsuario").Text = usuario;
-            Ui.Campo<UltraTextEditor>(acceso, "txtClave").Text = clave;
-            Ui.Clic(Ui.Campo<UltraButton>(acceso, "bAceptar"));
-            acceso.Close();
-        }
-
         /// <summary>Runs the action on the dialog of type T as soon as the screen shows it.</summary>
         static void Cuando<T>(Action<T> accion) where T : Form
         {
@@ -60,12 +47,7 @@ namespace ControlLogistico.Tests
         static void Boton(Form form, string columna, string valor, string boton)
         {
             UltraGrid grid = Grid(form);
-            Boton(grid, grid.Rows.First(r => r.Cells[columna].Value.ToString() == valor), boton);
-        }
-
-        static void Boton(UltraGrid grid, UltraGridRow fila, string boton)
-        {
-            Ui.Clic(grid, fila, boton);
+            Ui.Clic(grid, grid.Rows.First(r => r.Cells[columna].Value.ToString() == valor), boton);
         }
 
         /// <summary>The list with the values added at its end (new rows list last).</summary>
@@ -74,14 +56,9 @@ namespace ControlLogistico.Tests
             return lista.Concat(valores).ToList();
         }
 
-        static void Texto(Form form, string campo, string valor)
-        {
-            Ui.Campo<Control>(form, campo).Text = valor;
-        }
-
         static void Grabar(Form dialogo, string boton = "bGrabar")
         {
-            Ui.Clic(Ui.Campo<UltraButton>(dialogo, boton));
+            Ui.Clic(dialogo, boton);
         }
 
         [Fact]
@@ -95,18 +72,18 @@ namespace ControlLogistico.Tests
 
                 Cuando<frm_Perfil_Add>(d =>
                 {
-                    Texto(d, "txtDescripcion", "Supervisor");
-                    Texto(d, "txtAbreviacion", "SUP");
-                    Grid(d, "gOpciones").Rows.First(r => r.Cells["Forma_Base"].Value.ToString().EndsWith("frm_Impresora")).Cells["Bit_Permiso"].Value = true;
+                    Ui.Texto(d, "txtDescripcion", "Supervisor");
+                    Ui.Texto(d, "txtAbreviacion", "SUP");
+                    Ui.Clic(Grid(d, "gOpciones"), Grid(d, "gOpciones").Rows.First(r => r.Cells["Forma_Base"].Value.ToString().EndsWith("frm_Impresora")), "Bit_Permiso");
                     Grabar(d);
                 });
-                Ui.Clic(Ui.Campo<UltraButton>(perfiles, "bAdd"));
+                Ui.Clic(perfiles, "bAdd");
                 agregado = Columna(perfiles, "Desc_Perfil");
 
                 Cuando<frm_Perfil_Add>(d =>
                 {
                     opciones = Grid(d, "gOpciones").Rows.Where(r => (bool)r.Cells["Bit_Permiso"].Value).Select(r => r.Cells["Desc_Opcion"].Value.ToString()).ToList();
-                    Texto(d, "txtDescripcion", "Supervisor de turno");
+                    Ui.Texto(d, "txtDescripcion", "Supervisor de turno");
                     Grabar(d);
                 });
                 Boton(perfiles, "Desc_Perfil", "Supervisor", "Modificar");
@@ -132,9 +109,9 @@ namespace ControlLogistico.Tests
             {
                 Form forma = Ui.Abrir("frm_Impresora");
                 antesImpresoras = Columna(forma, "Path_Impresora");
-                Cuando<frm_Impresora_Det>(d => { Texto(d, "txtRuta", @"\\servidor\Zebra03"); Grabar(d); });
-                Ui.Clic(Ui.Campo<UltraButton>(forma, "bAdd"));
-                Cuando<frm_Impresora_Det>(d => { Texto(d, "txtRuta", @"\\almacen\Zebra03"); Grabar(d); });
+                Cuando<frm_Impresora_Det>(d => { Ui.Texto(d, "txtRuta", @"\\servidor\Zebra03"); Grabar(d); });
+                Ui.Clic(forma, "bAdd");
+                Cuando<frm_Impresora_Det>(d => { Ui.Texto(d, "txtRuta", @"\\almacen\Zebra03"); Grabar(d); });
                 Boton(forma, "Path_Impresora", @"\\servidor\Zebra03", "Modificar");
                 Ui.Respuesta = DialogResult.Yes;
                 Boton(forma, "Path_Impresora", @"\\servidor\Zebra01", "Eliminar");
@@ -143,9 +120,9 @@ namespace ControlLogistico.Tests
 
                 forma = Ui.Abrir("frm_Justifica_Faltantes");
                 antesJustificaciones = Columna(forma, "Desc_Justificacion");
-                Cuando<frm_Justifica_Faltantes_Add>(d => { Texto(d, "txtDescripcion", "Caja vacía"); Texto(d, "txtAbreviacion", "CV"); Grabar(d); });
-                Ui.Clic(Ui.Campo<UltraButton>(forma, "bAdd"));
-                Cuando<frm_Justifica_Faltantes_Add>(d => { Texto(d, "txtDescripcion", "Mercancía mojada"); Grabar(d); });
+                Cuando<frm_Justifica_Faltantes_Add>(d => { Ui.Texto(d, "txtDescripcion", "Caja vacía"); Ui.Texto(d, "txtAbreviacion", "CV"); Grabar(d); });
+                Ui.Clic(forma, "bAdd");
+                Cuando<frm_Justifica_Faltantes_Add>(d => { Ui.Texto(d, "txtDescripcion", "Mercancía mojada"); Grabar(d); });
                 Boton(forma, "Desc_Justificacion", "Mercancía dañada", "Modificar");
                 Ui.Respuesta = DialogResult.Yes;
                 Boton(forma, "Desc_Justificacion", "Faltante del proveedor", "Eliminar");
@@ -167,19 +144,19 @@ namespace ControlLogistico.Tests
                 antes = Grid(forma).Rows.Count;
                 Cuando<frm_Parametro_Add>(d =>
                 {
-                    Texto(d, "txtDescripcion", "Días de resguardo");
-                    Texto(d, "txtAbreviacion", "DIAS_RESG");
-                    Ui.Campo<UltraOptionSet>(d, "uosTipo").Value = 2;
-                    Ui.Campo<UltraNumericEditor>(d, "neValorEntero").Value = 15;
+                    Ui.Texto(d, "txtDescripcion", "Días de resguardo");
+                    Ui.Texto(d, "txtAbreviacion", "DIAS_RESG");
+                    Ui.AMano<UltraOptionSet>(d, "uosTipo").Value = 2;
+                    Ui.AMano<UltraNumericEditor>(d, "neValorEntero").Value = 15;
                     Grabar(d);
                 });
-                Ui.Clic(Ui.Campo<UltraButton>(forma, "bAdd"));
+                Ui.Clic(forma, "bAdd");
                 nuevo = ((DataTable)Grid(forma).DataSource).Select("Abrev_Param = 'DIAS_RESG'")[0];
 
                 Cuando<frm_Parametro_Add>(d =>
                 {
-                    Ui.Campo<UltraOptionSet>(d, "uosTipo").Value = 3;
-                    Texto(d, "txtValorDecimal", "7.5");
+                    Ui.AMano<UltraOptionSet>(d, "uosTipo").Value = 3;
+                    Ui.Texto(d, "txtValorDecimal", "7.5");
                     Grabar(d);
                 });
                 Boton(forma, "Abrev_Param", "DIAS_RESG", "Modificar");
@@ -203,11 +180,11 @@ namespace ControlLogistico.Tests
             {
                 Form forma = Ui.Abrir("frm_Tpta");
                 inicio = Columna(forma, "Nom_Comercial");
-                Cuando<frm_Tpta_Det>(d => { Ui.Campo<UltraCombo>(d, "cbProv").Value = 5; Grabar(d); });
-                Ui.Clic(Ui.Campo<UltraButton>(forma, "bAdd"));
+                Cuando<frm_Tpta_Det>(d => { Ui.AMano<UltraCombo>(d, "cbProv").Value = 5; Grabar(d); });
+                Ui.Clic(forma, "bAdd");
                 agregado = Columna(forma, "Nom_Comercial");
 
-                Cuando<frm_Tpta_Det>(d => { Ui.Campo<UltraCombo>(d, "cbProv").Value = 3; Grabar(d); });
+                Cuando<frm_Tpta_Det>(d => { Ui.AMano<UltraCombo>(d, "cbProv").Value = 3; Grabar(d); });
                 Boton(forma, "Id_Cve_Tpta", "PRV005", "Modificar");
                 modificado = Columna(forma, "Nom_Comercial");
 
@@ -231,12 +208,12 @@ namespace ControlLogistico.Tests
                 Form perfiles = Ui.Abrir("frm_Perfil");
                 Cuando<frm_Perfil_Add>(d =>
                 {
-                    Texto(d, "txtDescripcion", "Checadores");
-                    Texto(d, "txtAbreviacion", "CHE");
-                    Grid(d, "gOpciones").Rows[0].Cells["Bit_Permiso"].Value = true;
+                    Ui.Texto(d, "txtDescripcion", "Checadores");
+                    Ui.Texto(d, "txtAbreviacion", "CHE");
+                    Ui.Clic(Grid(d, "gOpciones"), Grid(d, "gOpciones").Rows[0], "Bit_Permiso");
                     Grabar(d);
                 });
-                Ui.Clic(Ui.Campo<UltraButton>(perfiles, "bAdd"));
+                Ui.Clic(perfiles, "bAdd");
                 perfiles.Close();
 
                 Form forma = Ui.Abrir("frm_Usuarios");
@@ -246,38 +223,38 @@ namespace ControlLogistico.Tests
                     // The position is added from the user dialog's own catalogue first.
                     Cuando<frm_Puesto>(p =>
                     {
-                        Texto(p, "txtPuesto", "Checador");
+                        Ui.Texto(p, "txtPuesto", "Checador");
                         Grabar(p);
                         puestos = Columna(p, "Nom_Puesto");
-                        Ui.Clic(Ui.Campo<UltraButton>(p, "bSalir"));
+                        Ui.Clic(p, "bSalir");
                     });
-                    Ui.Clic(Ui.Campo<UltraButton>(d, "bAddPuestos"));
-                    Texto(d, "txtNombre", "Juan");
-                    Texto(d, "txtApPaterno", "Pérez");
-                    Texto(d, "txtApMaterno", "López");
-                    Texto(d, "txtNoEmpl", "120");
-                    Ui.Campo<UltraCombo>(d, "cbPuesto").Value = 5;
-                    Ui.Campo<UltraCombo>(d, "cbPerfil").Value = 4;
-                    Ui.Campo<UltraCombo>(d, "cbAmbiente").Value = 1;
-                    Texto(d, "txtLogin", "jperez");
-                    Texto(d, "txtClave", "uno");
+                    Ui.Clic(d, "bAddPuestos");
+                    Ui.Texto(d, "txtNombre", "Juan");
+                    Ui.Texto(d, "txtApPaterno", "Pérez");
+                    Ui.Texto(d, "txtApMaterno", "López");
+                    Ui.Texto(d, "txtNoEmpl", "120");
+                    Ui.AMano<UltraCombo>(d, "cbPuesto").Value = 5;
+                    Ui.AMano<UltraCombo>(d, "cbPerfil").Value = 4;
+                    Ui.AMano<UltraCombo>(d, "cbAmbiente").Value = 1;
+                    Ui.Texto(d, "txtLogin", "jperez");
+                    Ui.Texto(d, "txtClave", "uno");
                     Grabar(d);
                 });
-                Ui.Clic(Ui.Campo<UltraButton>(forma, "bAdd"));
+                Ui.Clic(forma, "bAdd");
                 agregado = Columna(forma, "Id_Login");
 
                 Cuando<frm_Clave_Acceso>(d =>
                 {
-                    Ui.Campo<UltraCombo>(d, "cbUsuario").Value = Grid(forma).Rows.Cast<UltraGridRow>()
+                    Ui.AMano<UltraCombo>(d, "cbUsuario").Value = Grid(forma).Rows.Cast<UltraGridRow>()
                         .Single(r => r.Cells["Id_Login"].Value.ToString() == "jperez").Cells["Id_Usuario"].Value;
-                    Texto(d, "txtClave", "dos");
-                    Texto(d, "txtReClave", "dos");
+                    Ui.Texto(d, "txtClave", "dos");
+                    Ui.Texto(d, "txtReClave", "dos");
                     Grabar(d);
                 });
-                Ui.Clic(Ui.Campo<UltraButton>(forma, "bCveAcceso"));
-                Entrar("jperez", "dos");
+                Ui.Clic(forma, "bCveAcceso");
+                AccesoTests.Acceso("jperez", "dos").Close();
                 entro = Ui.Campo<UltraStatusBar>(Application.OpenForms.OfType<frm_Menu>().Last(f => f.Visible), "usbEstatus").Panels["Login"].Text;
-                Entrar("admin", "admin");
+                AccesoTests.Acceso("admin", "admin").Close();
 
                 Ui.Respuesta = DialogResult.Yes;
                 Boton(forma, "Id_Login", "jperez", "Eliminar");
@@ -300,16 +277,16 @@ namespace ControlLogistico.Tests
                 inicio = Columna(forma, "Placas");
                 Cuando<frm_Unidades_Propias_Add>(d =>
                 {
-                    Ui.Campo<UltraCombo>(d, "cbTipoTransporte").Value = 3;
-                    Texto(d, "txtNumUnidad", "U-02");
-                    Texto(d, "txtPlacas", "XYZ-987-B");
-                    Texto(d, "txtNumCaja", "C-7");
+                    Ui.AMano<UltraCombo>(d, "cbTipoTransporte").Value = 3;
+                    Ui.Texto(d, "txtNumUnidad", "U-02");
+                    Ui.Texto(d, "txtPlacas", "XYZ-987-B");
+                    Ui.Texto(d, "txtNumCaja", "C-7");
                     Grabar(d);
                 });
-                Ui.Clic(Ui.Campo<UltraButton>(forma, "bAdd"));
+                Ui.Clic(forma, "bAdd");
                 agregado = Columna(forma, "Placas");
 
-                Cuando<frm_Unidades_Propias_Add>(d => { Texto(d, "txtPlacas", "XYZ-111-B"); Grabar(d); });
+                Cuando<frm_Unidades_Propias_Add>(d => { Ui.Texto(d, "txtPlacas", "XYZ-111-B"); Grabar(d); });
                 Boton(forma, "Num_Unidad", "U-02", "Modificar");
                 modificado = Columna(forma, "Placas");
 
@@ -331,30 +308,30 @@ namespace ControlLogistico.Tests
             Ui.Nuevo(() =>
             {
                 Form forma = Ui.Abrir("frm_Tarifas");
-                Ui.Campo<UltraCombo>(forma, "cbTpta").Value = "PRV001";
+                Ui.AMano<UltraCombo>(forma, "cbTpta").Value = "PRV001";
                 UltraGrid tarifas = Grid(forma, "gTarifa");
                 antes = tarifas.Rows.Count;
 
                 Cuando<frm_Tarifas_Add>(d =>
                 {
-                    Grid(d, "gTarifa").Rows[0].Cells["Imp_Flete"].Value = 1500m;
-                    Ui.Clic(Ui.Campo<UltraButton>(d, "bGuardar"));
+                    Ui.Teclear(Grid(d, "gTarifa"), Grid(d, "gTarifa").Rows[0], "Imp_Flete", "1500");
+                    Ui.Clic(d, "bGuardar");
                 });
-                Ui.Clic(Ui.Campo<UltraButton>(forma, "bAdd"));
+                Ui.Clic(forma, "bAdd");
                 agregado = tarifas.Rows.Count;
 
                 UltraGridRow futura = tarifas.Rows.First(r => (bool)r.Cells["Bit_Editable"].Value);
                 Cuando<frm_Tarifas_Add>(d =>
                 {
-                    Grid(d, "gTarifa").Rows[0].Cells["Imp_Flete"].Value = 1750m;
-                    Ui.Clic(Ui.Campo<UltraButton>(d, "bGuardar"));
+                    Ui.Teclear(Grid(d, "gTarifa"), Grid(d, "gTarifa").Rows[0], "Imp_Flete", "1750");
+                    Ui.Clic(d, "bGuardar");
                 });
-                Boton(tarifas, futura, "Editar");
+                Ui.Clic(tarifas, futura, "Editar");
                 futura = tarifas.Rows.First(r => (bool)r.Cells["Bit_Editable"].Value);
                 flete = Convert.ToDecimal(futura.ChildBands[0].Rows[0].Cells["Imp_Flete"].Value);
 
                 Ui.Respuesta = DialogResult.Yes;
-                Boton(tarifas, futura, "Eliminar");
+                Ui.Clic(tarifas, futura, "Eliminar");
                 eliminado = tarifas.Rows.Count;
                 forma.Close();
             });
@@ -370,12 +347,12 @@ namespace ControlLogistico.Tests
             Ui.Nuevo(() =>
             {
                 Form cambio = Ui.Abrir("frm_Cambio_Ambiente");
-                UltraCombo combo = Ui.Campo<UltraCombo>(cambio, "cbAmbiente");
+                UltraCombo combo = Ui.AMano<UltraCombo>(cambio, "cbAmbiente");
                 actual = combo.Text;
                 Grabar(cambio, "bGuardar");
                 combo.Value = ((DataSet)combo.DataSource).Tables[0].Rows.Cast<DataRow>().First(r => r["Desc_Destino"].ToString() == "Tienda Norte")["Id_Num_Destino"];
                 Grabar(cambio, "bGuardar");
-                Entrar("admin", "admin");
+                AccesoTests.Acceso("admin", "admin").Close();
                 ambiente = (string)Ui.Global("ambiente");
             });
             Assert.Equal("CEDIS Centro", actual);
@@ -395,37 +372,37 @@ namespace ControlLogistico.Tests
                 Cuando<frm_Perfil_Add>(d =>
                 {
                     Grabar(d);
-                    Texto(d, "txtDescripcion", "Supervisor");
+                    Ui.Texto(d, "txtDescripcion", "Supervisor");
                     Grabar(d);
-                    Texto(d, "txtAbreviacion", "SUP");
+                    Ui.Texto(d, "txtAbreviacion", "SUP");
                     Grabar(d);
-                    Ui.Clic(Ui.Campo<UltraButton>(d, "bSalir"));
+                    Ui.Clic(d, "bSalir");
                 });
-                Ui.Clic(Ui.Campo<UltraButton>(forma, "bAdd"));
+                Ui.Clic(forma, "bAdd");
                 perfiles = Grid(forma).Rows.Count;
                 forma.Close();
 
                 forma = Ui.Abrir("frm_Impresora");
-                Cuando<frm_Impresora_Det>(d => { Grabar(d); Ui.Clic(Ui.Campo<UltraButton>(d, "bSalir")); });
-                Ui.Clic(Ui.Campo<UltraButton>(forma, "bAdd"));
+                Cuando<frm_Impresora_Det>(d => { Grabar(d); Ui.Clic(d, "bSalir"); });
+                Ui.Clic(forma, "bAdd");
                 forma.Close();
 
                 forma = Ui.Abrir("frm_Parametro");
                 Cuando<frm_Parametro_Add>(d =>
                 {
-                    Texto(d, "txtDescripcion", "Ruta");
-                    Texto(d, "txtAbreviacion", "RUTA");
+                    Ui.Texto(d, "txtDescripcion", "Ruta");
+                    Ui.Texto(d, "txtAbreviacion", "RUTA");
                     Grabar(d);
-                    Ui.Campo<UltraOptionSet>(d, "uosTipo").Value = 1;
+                    Ui.AMano<UltraOptionSet>(d, "uosTipo").Value = 1;
                     Grabar(d);
-                    Ui.Clic(Ui.Campo<UltraButton>(d, "bSalir"));
+                    Ui.Clic(d, "bSalir");
                 });
-                Ui.Clic(Ui.Campo<UltraButton>(forma, "bAdd"));
+                Ui.Clic(forma, "bAdd");
                 forma.Close();
 
                 forma = Ui.Abrir("frm_Tpta");
-                Cuando<frm_Tpta_Det>(d => { Grabar(d); Ui.Clic(Ui.Campo<UltraButton>(d, "bSalir")); });
-                Ui.Clic(Ui.Campo<UltraButton>(forma, "bAdd"));
+                Cuando<frm_Tpta_Det>(d => { Grabar(d); Ui.Clic(d, "bSalir"); });
+                Ui.Clic(forma, "bAdd");
                 forma.Close();
             });
             Assert.Equal(antes, perfiles);

@@ -14,11 +14,6 @@ namespace ControlLogistico.Tests
     /// </summary>
     public class ConsultasTests
     {
-        static void Clic(Form form, string boton)
-        {
-            Ui.Clic(Ui.Campo<Control>(form, boton));
-        }
-
         static List<string> Columna(IEnumerable<UltraGridRow> filas, string columna)
         {
             return filas.Select(r => r.Cells[columna].Value.ToString()).ToList();
@@ -32,10 +27,10 @@ namespace ControlLogistico.Tests
         /// <summary>Picks the catalogue by its description, types the text and clicks Buscar; answers the grid's column.</summary>
         static List<string> Buscar(Form busqueda, string catalogo, string texto, string columna)
         {
-            UltraCombo tipo = Ui.Campo<UltraCombo>(busqueda, "cbTipo");
+            UltraCombo tipo = Ui.AMano<UltraCombo>(busqueda, "cbTipo");
             tipo.Value = tipo.Rows.First(r => r.Cells["Descripcion"].Value.ToString() == catalogo).Cells["Id"].Value;
-            Ui.Campo<Control>(busqueda, "txtBuscar").Text = texto;
-            Clic(busqueda, "bBuscar");
+            Ui.Texto(busqueda, "txtBuscar", texto);
+            Ui.Clic(busqueda, "bBuscar");
             return Columna(Ui.Campo<UltraGrid>(busqueda, "gBusqueda").Rows, columna);
         }
 
@@ -46,7 +41,7 @@ namespace ControlLogistico.Tests
             Ui.Nuevo(() =>
             {
                 Form busqueda = Ui.Abrir("frm_Busqueda");
-                Clic(busqueda, "bBuscar");
+                Ui.Clic(busqueda, "bBuscar");
                 porTexto = Buscar(busqueda, "Códigos", "leche", "Id_Cve_Parte");
                 porBarras = Buscar(busqueda, "Códigos", "7501000000011", "Desc_Codigo");
                 Ui.Respuesta = DialogResult.Yes;
@@ -87,8 +82,8 @@ namespace ControlLogistico.Tests
             Ui.Nuevo(() =>
             {
                 Form consulta = Ui.Abrir("frm_Orden_Compra");
-                Ui.Campo<UltraDateTimeEditor>(consulta, "dtFecha").Value = new DateTime(2026, 12, 2);
-                Clic(consulta, "bBuscar");
+                Ui.AMano<UltraDateTimeEditor>(consulta, "dtFecha").Value = new DateTime(2026, 12, 2);
+                Ui.Clic(consulta, "bBuscar");
                 UltraGrid grid = Ui.Campo<UltraGrid>(consulta, "gConsulta");
                 ordenes = Columna(grid.Rows, "Id_Cve_OC");
                 UltraGridRow codigo = Fila(grid, "Id_Cve_OC", "OC-0002").ChildBands[0].Rows.Single();

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Control_Logistico;
 using Infragistics.Win.Misc;
@@ -21,13 +20,7 @@ namespace ControlLogistico.Tests
         /// </summary>
         static Form Emulador(string usuario, string clave)
         {
-            frm_Acceso acceso = new frm_Acceso();
-            acceso.Show();
-            Ui.Campo<UltraCombo>(acceso, "cbAmbiente").Value = "Local";
-            Ui.Campo<UltraTextEditor>(acceso, "txtUsuario").Text = usuario;
-            Ui.Campo<UltraTextEditor>(acceso, "txtClave").Text = clave;
-            Ui.Clic(Ui.Campo<UltraButton>(acceso, "bAceptar"));
-            acceso.Close();
+            AccesoTests.Acceso(usuario, clave).Close();
             Form emulador = (Form)Activator.CreateInstance(typeof(frm_Acceso).Assembly.GetType("Control_Logistico.frmEmulador"), true);
             emulador.Show();
             return emulador;
@@ -36,17 +29,26 @@ namespace ControlLogistico.Tests
         /// <summary>Types the text in a handheld field and presses Enter, as the scanner does.</summary>
         static void Teclear(UltraTextEditor caja, string texto)
         {
-            caja.Text = texto;
-            Tecla(caja, Keys.Enter);
+            Ui.AMano(caja).Text = texto;
+            Ui.Tecla(caja, Keys.Enter);
         }
 
-        static void Tecla(Control caja, Keys tecla)
+        /// <summary>A button of the handheld's menus, reached as the worker does: back ("Regresar") from the
+        /// menu shown to the main menu, then into the button's menu.</summary>
+        static Button Opcion(Form emu, string boton)
         {
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(caja, new object[] { new KeyEventArgs(tecla) });
+            Button b = Ui.Campo<Button>(emu, boton);
+            string[] menus = { "gbMenuRec", "gbMenuTrabajo", "gbMenuSurtido", "gbMenuEmb", "gbMenuRemonte", "gbMenuInv" };
+            Control abierto = emu.Controls.Cast<Control>().FirstOrDefault(g => g.Visible && menus.Contains(g.Name));
+            if (!b.Visible && abierto != null)
+                Ui.Clic(abierto.Controls.OfType<Button>().Single(r => r.Text == "Regresar"));
+            if (!b.Visible && b.Parent.Name != "gbMenu")
+                Ui.Clic(emu, "bt0" + (Array.IndexOf(menus, b.Parent.Name) + 1));
+            return b;
         }
 
         /// <summary>Clicks a button of the emulator that opens a handheld screen as a dialog, and works that screen while it is open.</summary>
-        static void EnPantalla<T>(Control boton, Action<T> trabajar) where T : Form
+        static void EnPantalla<T>(Button boton, Action<T> trabajar) where T : Form
         {
             EnPantalla<T>(() => Ui.Clic(boton), trabajar);
         }
@@ -93,13 +95,10 @@ namespace ControlLogistico.Tests
         }
 
         /// <summary>Confirms the location shown for the current activity of a distribution and leaves its packs plus mas.</summary>
-        static bool Dejar(frmDistribucion d, int mas)
+        static void Dejar(frmDistribucion d, int mas)
         {
-            UltraTextEditor lugar = Ui.Campo<UltraTextEditor>(d, "txt_d_confirm_loc_dest");
-            bool habilitado = lugar.Enabled;
-            Teclear(lugar, d.Id_LocalidadOrigen.ToString());
+            Teclear(Ui.Campo<UltraTextEditor>(d, "txt_d_confirm_loc_dest"), d.Id_LocalidadOrigen.ToString());
             Teclear(Ui.Campo<UltraTextEditor>(d, "txt_d_confirm_bultos"), (d.Cant_Empaque + mas).ToString());
-            return habilitado;
         }
 
         [Fact]
@@ -126,7 +125,7 @@ namespace ControlLogistico.Tests
             Ui.Nuevo(() =>
             {
                 Form emu = Emulador("operador", "operador");
-                EnPantalla<frmTrabajo>(Ui.Campo<UltraButton>(emu, "btT01"), t =>
+                EnPantalla<frmTrabajo>(Opcion(emu, "btT01"), t =>
                 {
                     Teclear(Ui.Campo<UltraTextEditor>(t, "txt_rs_Tarima"), "101");
                     Teclear(Ui.Campo<UltraTextEditor>(t, "txt_rs_Bultos"), "30");
@@ -152,7 +151,7 @@ namespace ControlLogistico.Tests
             Ui.Nuevo(() =>
             {
                 Form emu = Emulador("operador", "operador");
-                EnPantalla<frmSurtido>(Ui.Campo<UltraButton>(emu, "btS02"), s =>
+                EnPantalla<frmSurtido>(Opcion(emu, "btS02"), s =>
                 {
                     for (int i = 0; i < 10 && Ui.Campo<UltraTextEditor>(s, "txt_Viaje_Loc_Origen_Confirm").Enabled; i++)
                     {
@@ -164,10 +163,10 @@ namespace ControlLogistico.Tests
                     visible = Ui.Campo<UltraTextEditor>(s, "txt_Viaje_LocDest_Confirm").Visible;
                 });
                 // Resumed at its second step, the trip shows its destination and ends there.
-                EnPantalla<frmSurtido>(Ui.Campo<UltraButton>(emu, "btS02"), s =>
+                EnPantalla<frmSurtido>(Opcion(emu, "btS02"), s =>
                 {
                     destino = Ui.Campo<DataSet>(s, "informacion_trabajo").Tables[0].Rows[0]["Id_LocalidadDestino"].ToString();
-                    TeclearDestino(s, destino);
+                    Teclear(Ui.Campo<UltraTextEditor>(s, "txt_Viaje_LocDest_Confirm"), destino);
                 });
                 emu.Close();
             });
@@ -183,7 +182,7 @@ namespace ControlLogistico.Tests
             Ui.Nuevo(() =>
             {
                 Form emu = Emulador("operador", "operador");
-                EnPantalla<frmTrabajo>(Ui.Campo<UltraButton>(emu, "btT04"), t =>
+                EnPantalla<frmTrabajo>(Opcion(emu, "btT04"), t =>
                 {
                     Teclear(Ui.Campo<UltraTextEditor>(t, "txt_zes_tarima"), "201");
                     Teclear(Ui.Campo<UltraTextEditor>(t, "txt_zes_Bultos"), "24");
@@ -200,12 +199,12 @@ namespace ControlLogistico.Tests
         static void CerrarEmbarque(Form emu, string marchamo)
         {
             for (int i = 0; i < 2; i++)
-                EnPantalla<frmEmbarque>(Ui.Campo<UltraButton>(emu, "btE03"), e =>
+                EnPantalla<frmEmbarque>(Opcion(emu, "btE03"), e =>
                 {
                     Teclear(Ui.Campo<UltraTextEditor>(e, "txt_Cerrar_Anden"), "203");
                     Teclear(Ui.Campo<UltraTextEditor>(e, "txt_Cerrar_Confirm"), "S");
                 });
-            EnPantalla<frmEmbarque>(Ui.Campo<UltraButton>(emu, "btE05"), e =>
+            EnPantalla<frmEmbarque>(Opcion(emu, "btE05"), e =>
             {
                 Teclear(Ui.Campo<UltraTextEditor>(e, "txt_Emb_Loc_Origen"), "203");
                 Ui.Respuesta = DialogResult.No;
@@ -220,7 +219,7 @@ namespace ControlLogistico.Tests
             {
                 Form emu = Emulador("operador", "operador");
                 foreach (string tarima in new[] { "5", "7", "6", "202" })
-                    EnPantalla<frmEmbarque>(Ui.Campo<UltraButton>(emu, "btE01"), e =>
+                    EnPantalla<frmEmbarque>(Opcion(emu, "btE01"), e =>
                     {
                         Teclear(Ui.Campo<UltraTextEditor>(e, "txt_Subir_Tarima"), tarima);
                         Teclear(Ui.Campo<UltraTextEditor>(e, "txt_Subir_Loc_Dest_Confirm"), "203");
@@ -241,7 +240,7 @@ namespace ControlLogistico.Tests
             Ui.Run(() =>
             {
                 Form emu = Emulador("operador", "operador");
-                EnPantalla<frmInventario>(Ui.Campo<UltraButton>(emu, "btI01"), f =>
+                EnPantalla<frmInventario>(Opcion(emu, "btI01"), f =>
                 {
                     Teclear(Ui.Campo<UltraTextEditor>(f, "txt_TI_Localidad"), "2");
                     Teclear(Ui.Campo<UltraTextEditor>(f, "txt_TI_Tarima"), "2");
@@ -265,8 +264,7 @@ namespace ControlLogistico.Tests
             Ui.Nuevo(() =>
             {
                 Form emu = Emulador("operador", "operador");
-                Teclear(Ui.Campo<UltraTextEditor>(emu, "txtMenu"), "6");
-                Ui.Clic(Ui.Campo<UltraButton>(emu, "btI01"));
+                Ui.Clic(Opcion(emu, "btI01"));
                 menu = Ui.Campo<UltraGroupBox>(emu, "gbMenuInv").Visible && !Application.OpenForms.OfType<frmInventario>().Any();
                 emu.Close();
             });
@@ -283,22 +281,24 @@ namespace ControlLogistico.Tests
             Ui.Nuevo(() =>
             {
                 Form ciclico = Ui.Abrir("Inventario.frm_Inventario_Ciclico");
-                Ui.Campo<UltraOptionSet>(ciclico, "osCiclico").CheckedIndex = 1;
-                Ui.Campo<UltraGrid>(ciclico, "gInventario").Rows.First(r => r.Cells["Id_Num_SKU"].Value.ToString() == "4").Cells["Seleccion"].Value = true;
-                Ui.Clic(Ui.Campo<Control>(ciclico, "bGenerar"));
+                Ui.Pestana(ciclico, "Generar");
+                Ui.AMano<UltraOptionSet>(ciclico, "osCiclico").CheckedIndex = 1;
+                UltraGrid inventario = Ui.Campo<UltraGrid>(ciclico, "gInventario");
+                Ui.Clic(inventario, inventario.Rows.First(r => r.Cells["Id_Num_SKU"].Value.ToString() == "4"), "Seleccion");
+                Ui.Clic(ciclico, "bGenerar");
                 ciclico.Close();
             });
             Ui.Run(() =>
             {
                 Form emu = Emulador("operador", "operador");
-                EnPantalla<frm_InvCiclico>(Ui.Campo<UltraButton>(emu, "bt07"), c =>
+                EnPantalla<frm_InvCiclico>(Opcion(emu, "bt07"), c =>
                 {
-                    Teclear(Ui.Campo<UltraTextEditor>(c, "txtMenuCiclico"), "1");
+                    Ui.Clic(c, "bt01");
                     Teclear(Ui.Campo<UltraTextEditor>(c, "txt_GT_Codigo"), "7501000000042");
                     Teclear(Ui.Campo<UltraTextEditor>(c, "txt_GT_Localidad"), "4");
                     Teclear(Ui.Campo<UltraTextEditor>(c, "txt_TI_Cantidad"), "58");
-                    Tecla(Ui.Campo<UltraTextEditor>(c, "txt_GT_Codigo"), Keys.Escape);
-                    Teclear(Ui.Campo<UltraTextEditor>(c, "txtMenuCiclico"), "2");
+                    Ui.Tecla(Ui.Campo<UltraTextEditor>(c, "txt_GT_Codigo"), Keys.Escape);
+                    Ui.Clic(c, "bt02");
                     Ui.Respuesta = DialogResult.Yes;
                     Teclear(Ui.Campo<UltraTextEditor>(c, "txt_Fin_Codigo"), "7501000000042");
                 });
@@ -309,13 +309,14 @@ namespace ControlLogistico.Tests
             {
                 Form ciclico = Ui.Abrir("Inventario.frm_Inventario_Ciclico");
                 UltraGrid ajustes = Ui.Campo<UltraGrid>(ciclico, "gAjuste");
+                Ui.Pestana(ciclico, "Inventario en Proceso");
                 Ui.Respuesta = DialogResult.Yes;
-                EnsambleTests.Boton(ajustes, ajustes.Rows.First(r => r.Cells["Id_Num_SKU"].Value.ToString() == "4"), "Ajustar");
+                Ui.Clic(ajustes, ajustes.Rows.First(r => r.Cells["Id_Num_SKU"].Value.ToString() == "4"), "Ajustar");
                 pendientes = ajustes.Rows.Count(r => r.Cells["Id_Num_SKU"].Value.ToString() == "4");
                 ciclico.Close();
                 Form movimientos = Ui.Abrir("frm_Kardex");
-                Ui.Campo<UltraCheckEditor>(movimientos, "uceTodo").Checked = true;
-                Ui.Clic(Ui.Campo<Control>(movimientos, "bBuscar"));
+                Ui.AMano<UltraCheckEditor>(movimientos, "uceTodo").Checked = true;
+                Ui.Clic(movimientos, "bBuscar");
                 UltraGridRow ultimo = Ui.Campo<UltraGrid>(movimientos, "gKardex").Rows.Last(r => r.Cells["Id_Num_SKU"].Value.ToString() == "4");
                 kardex = string.Join(":", new[] { "Desc_TipoMovtoKardex", "Folio_Referencia", "Ajuste_UniComp", "Saldo_FinalUniComp" }.Select(c => ultimo.Cells[c].Value));
                 movimientos.Close();
@@ -336,13 +337,14 @@ namespace ControlLogistico.Tests
             Ui.Nuevo(() =>
             {
                 Form ciclico = Ui.Abrir("Inventario.frm_Inventario_Ciclico");
-                EnsambleTests.Boton(Ui.Campo<UltraGrid>(ciclico, "gAjuste"), atun(ciclico), "Ajustar");
+                Ui.Pestana(ciclico, "Inventario en Proceso");
+                Ui.Clic(Ui.Campo<UltraGrid>(ciclico, "gAjuste"), atun(ciclico), "Ajustar");
                 antes = Avisos();
                 ciclico.Close();
                 Form emu = Emulador("operador", "operador");
-                EnPantalla<frm_InvCiclico>(Ui.Campo<UltraButton>(emu, "bt07"), c =>
+                EnPantalla<frm_InvCiclico>(Opcion(emu, "bt07"), c =>
                 {
-                    Teclear(Ui.Campo<UltraTextEditor>(c, "txtMenuCiclico"), "2");
+                    Ui.Clic(c, "bt02");
                     Ui.Respuesta = DialogResult.Yes;
                     Teclear(Ui.Campo<UltraTextEditor>(c, "txt_Fin_Codigo"), "7501000000035");
                 });
@@ -352,7 +354,8 @@ namespace ControlLogistico.Tests
             {
                 Form ciclico = Ui.Abrir("Inventario.frm_Inventario_Ciclico");
                 Ui.Respuesta = DialogResult.Yes;
-                EnsambleTests.Boton(Ui.Campo<UltraGrid>(ciclico, "gAjuste"), atun(ciclico), "Abrir");
+                Ui.Pestana(ciclico, "Inventario en Proceso");
+                Ui.Clic(Ui.Campo<UltraGrid>(ciclico, "gAjuste"), atun(ciclico), "Abrir");
                 reabierto = Avisos();
                 fisica = atun(ciclico).Cells["Bit_Cerrado"].Value + "|" + atun(ciclico).ChildBands[0].Rows[0].Cells["Cant_Fisica"].Value;
                 ciclico.Close();
@@ -373,27 +376,11 @@ namespace ControlLogistico.Tests
             return form;
         }
 
-        static void Marcar(UltraGridRow fila)
-        {
-            fila.Cells["Seleccion"].Value = true;
-            foreach (UltraGridChildBand banda in fila.ChildBands)
-                foreach (UltraGridRow hija in banda.Rows)
-                    Marcar(hija);
-        }
-
-        /// <summary>Types the trip's destination once the screen shows its field, as the worker sees it.</summary>
-        static void TeclearDestino(frmSurtido s, string destino)
-        {
-            UltraTextEditor campo = Ui.Campo<UltraTextEditor>(s, "txt_Viaje_LocDest_Confirm");
-            Assert.True(campo.Visible && campo.Enabled, "El destino del viaje no está a la vista.");
-            Teclear(campo, destino);
-        }
-
         /// <summary>Works the open travel-pallet picking tasks on the handheld: each source, then the destination.</summary>
         static void SurtirViajes(Form emu)
         {
             while (Filas("Tarea").Any(t => t["Id_Cnsc_TipoTarea"].ToString() == "6" && t["Id_TareaStat"].ToString() == "1"))
-                EnPantalla<frmSurtido>(Ui.Campo<UltraButton>(emu, "btS02"), s =>
+                EnPantalla<frmSurtido>(Opcion(emu, "btS02"), s =>
                 {
                     for (int i = 0; i < 10 && Ui.Campo<UltraTextEditor>(s, "txt_Viaje_Loc_Origen_Confirm").Enabled; i++)
                     {
@@ -402,7 +389,7 @@ namespace ControlLogistico.Tests
                         Teclear(Ui.Campo<UltraTextEditor>(s, "txt_Viaje_Loc_Origen_Confirm"), fila["Id_LocalidadOrigen"].ToString());
                         Teclear(Ui.Campo<UltraTextEditor>(s, "txt_Viaje_Cant_Confirm"), fila["Cant_Empaque"].ToString());
                     }
-                    TeclearDestino(s, Ui.Campo<DataSet>(s, "informacion_trabajo").Tables[0].Rows[0]["Id_LocalidadDestino"].ToString());
+                    Teclear(Ui.Campo<UltraTextEditor>(s, "txt_Viaje_LocDest_Confirm"), Ui.Campo<DataSet>(s, "informacion_trabajo").Tables[0].Rows[0]["Id_LocalidadDestino"].ToString());
                 });
         }
 
@@ -415,7 +402,7 @@ namespace ControlLogistico.Tests
             {
                 EnsambleTests.CrearInventario();
                 Form emu = Emulador("operador", "operador");
-                EnPantalla<frmTrabajo>(Ui.Campo<UltraButton>(emu, "btT01"), t =>
+                EnPantalla<frmTrabajo>(Opcion(emu, "btT01"), t =>
                 {
                     Teclear(Ui.Campo<UltraTextEditor>(t, "txt_rs_Tarima"), "103");
                     Teclear(Ui.Campo<UltraTextEditor>(t, "txt_rs_Bultos"), "24");
@@ -427,29 +414,29 @@ namespace ControlLogistico.Tests
                 recibidas.Close();
 
                 Form surtido = Pantalla("admin", "Surtido.frm_Surtido");
-                Ui.Campo<UltraDateTimeEditor>(surtido, "dtInicial").Value = new DateTime(2026, 12, 1);
-                Ui.Campo<UltraDateTimeEditor>(surtido, "dtFinal").Value = new DateTime(2026, 12, 31);
-                Ui.Clic(Ui.Campo<Control>(surtido, "bBuscar"));
+                Ui.AMano<UltraDateTimeEditor>(surtido, "dtInicial").Value = new DateTime(2026, 12, 1);
+                Ui.AMano<UltraDateTimeEditor>(surtido, "dtFinal").Value = new DateTime(2026, 12, 31);
+                Ui.Clic(surtido, "bBuscar");
                 UltraGrid grid = Ui.Campo<UltraGrid>(surtido, "gResultado");
-                Marcar(grid.Rows.First(r => r.Cells["Id_Fol_OS"].Value.ToString() == "2"));
-                Ui.Clic(Ui.Campo<Control>(surtido, "bSurtir"));
+                SurtidoTests.Marcar(grid, grid.Rows.First(r => r.Cells["Id_Fol_OS"].Value.ToString() == "2"));
+                Ui.Clic(surtido, "bSurtir");
                 surtido.Close();
                 viaje = Filas("Tarea").Last()["Id_Fol_Tarima"].ToString();
 
                 emu = Emulador("operador", "operador");
                 SurtirViajes(emu);
-                EnPantalla<frmEmbarque>(Ui.Campo<UltraButton>(emu, "btE01"), e =>
+                EnPantalla<frmEmbarque>(Opcion(emu, "btE01"), e =>
                 {
                     Teclear(Ui.Campo<UltraTextEditor>(e, "txt_Subir_Tarima"), viaje);
                     Teclear(Ui.Campo<UltraTextEditor>(e, "txt_Subir_Loc_Dest_Confirm"), "203");
                 });
                 CerrarEmbarque(emu, "M-1");
-                EnPantalla<frmInventario>(Ui.Campo<UltraButton>(emu, "btI01"), f =>
+                EnPantalla<frmInventario>(Opcion(emu, "btI01"), f =>
                 {
                     Teclear(Ui.Campo<UltraTextEditor>(f, "txt_TI_Localidad"), "2");
                     Teclear(Ui.Campo<UltraTextEditor>(f, "txt_TI_Tarima"), "2");
                 });
-                EnPantalla<frmTrabajo>(Ui.Campo<UltraButton>(emu, "btT04"), t =>
+                EnPantalla<frmTrabajo>(Opcion(emu, "btT04"), t =>
                 {
                     Teclear(Ui.Campo<UltraTextEditor>(t, "txt_zes_tarima"), "201");
                     Teclear(Ui.Campo<UltraTextEditor>(t, "txt_zes_Bultos"), "24");
@@ -472,13 +459,13 @@ namespace ControlLogistico.Tests
             Ui.Nuevo(() =>
             {
                 Form emu = Emulador("operador", "operador");
-                EnPantalla<frmTrabajo>(Ui.Campo<UltraButton>(emu, "btT02"), t =>
+                EnPantalla<frmTrabajo>(Opcion(emu, "btT02"), t =>
                 {
                     Teclear(Ui.Campo<UltraTextEditor>(t, "txt_reu_Tarima_Confirm"), "3");
                     Teclear(Ui.Campo<UltraTextEditor>(t, "txt_reu_LocOri_Confirm"), "4");
                     Teclear(Ui.Campo<UltraTextEditor>(t, "txt_reu_LocDest_Confirm"), "5");
                 });
-                EnPantalla<frmTrabajo>(Ui.Campo<UltraButton>(emu, "btT03"), t =>
+                EnPantalla<frmTrabajo>(Opcion(emu, "btT03"), t =>
                 {
                     Teclear(Ui.Campo<UltraTextEditor>(t, "txt_reape_Tarima_Confirm"), "301");
                     Teclear(Ui.Campo<UltraTextEditor>(t, "txt_reape_LocOri_Confirm"), "6");
@@ -499,14 +486,14 @@ namespace ControlLogistico.Tests
             Ui.Nuevo(() =>
             {
                 Form emu = Emulador("operador", "operador");
-                EnPantalla<frmTrabajo>(Ui.Campo<UltraButton>(emu, "btT01"), t =>
+                EnPantalla<frmTrabajo>(Opcion(emu, "btT01"), t =>
                 {
                     Teclear(Ui.Campo<UltraTextEditor>(t, "txt_rs_Tarima"), "1");
                     Teclear(Ui.Campo<UltraTextEditor>(t, "txt_rs_Tarima"), "101");
                     Teclear(Ui.Campo<UltraTextEditor>(t, "txt_rs_Bultos"), "29");
                     Teclear(Ui.Campo<UltraTextEditor>(t, "txt_rs_Bultos"), "30");
                     Teclear(Ui.Campo<UltraTextEditor>(t, "txt_rs_LocDest_Confirm"), "2");
-                    Tecla(Ui.Campo<UltraTextEditor>(t, "txt_rs_LocDest_Confirm"), Keys.Escape);
+                    Ui.Tecla(Ui.Campo<UltraTextEditor>(t, "txt_rs_LocDest_Confirm"), Keys.Escape);
                 });
                 estado = Fila("Tarea", Filas("Tarea").Last()[0])["Id_TareaStat"].ToString();
                 emu.Close();
@@ -524,7 +511,7 @@ namespace ControlLogistico.Tests
             Ui.Nuevo(() =>
             {
                 Form emu = Emulador("operador", "operador");
-                EnPantalla<frmTrabajo>(Ui.Campo<UltraButton>(emu, "btT01"), t =>
+                EnPantalla<frmTrabajo>(Opcion(emu, "btT01"), t =>
                 {
                     Teclear(Ui.Campo<UltraTextEditor>(t, "txt_rs_Tarima"), "101");
                     Teclear(Ui.Campo<UltraTextEditor>(t, "txt_rs_Bultos"), "30");
@@ -534,8 +521,8 @@ namespace ControlLogistico.Tests
             Ui.Run(() =>
             {
                 Form emu = Emulador("operador", "operador");
-                Ui.Clic(Ui.Campo<UltraButton>(emu, "btT02"));
-                EnPantalla<frmTrabajo>(Ui.Campo<UltraButton>(emu, "btT01"), t =>
+                Ui.Clic(Opcion(emu, "btT02"));
+                EnPantalla<frmTrabajo>(Opcion(emu, "btT01"), t =>
                 {
                     retomada = Ui.Campo<UltraTextEditor>(t, "txt_rs_Tarima").Text;
                     Teclear(Ui.Campo<UltraTextEditor>(t, "txt_rs_Bultos"), "30");
@@ -554,12 +541,12 @@ namespace ControlLogistico.Tests
             Ui.Nuevo(() =>
             {
                 Form emu = Emulador("operador", "operador");
-                EnPantalla<frm_ZonaTraslado>(Ui.Campo<UltraButton>(emu, "btT07"), z =>
+                EnPantalla<frm_ZonaTraslado>(Opcion(emu, "btT07"), z =>
                 {
                     Teclear(Ui.Campo<UltraTextEditor>(z, "txt_rzt_Tarima_Confirm"), "2");
                     Teclear(Ui.Campo<UltraTextEditor>(z, "txt_rzt_LocDest_Confirm"), "201");
                 });
-                EnPantalla<frm_ZonaTraslado>(Ui.Campo<UltraButton>(emu, "btT08"), z =>
+                EnPantalla<frm_ZonaTraslado>(Opcion(emu, "btT08"), z =>
                 {
                     Teclear(Ui.Campo<UltraTextEditor>(z, "txt_pzt_LocOri_Confirm"), "1");
                     Teclear(Ui.Campo<UltraTextEditor>(z, "txt_pzt_Bultos_Confirm"), Ui.Campo<int>(z, "Cant_Empaque").ToString());
@@ -581,13 +568,13 @@ namespace ControlLogistico.Tests
             Ui.Nuevo(() =>
             {
                 Form emu = Emulador("operador", "operador");
-                EnPantalla<frmRecibo>(Ui.Campo<UltraButton>(emu, "btR01"), r =>
+                EnPantalla<frmRecibo>(Opcion(emu, "btR01"), r =>
                 {
                     Teclear(Ui.Campo<UltraTextEditor>(r, "txtCita"), "3");
                     Ui.Respuesta = DialogResult.Yes;
                     Teclear(Ui.Campo<UltraTextEditor>(r, "txtAnden"), "102");
                 });
-                EnPantalla<frmRecibo>(Ui.Campo<UltraButton>(emu, "btR02"), r =>
+                EnPantalla<frmRecibo>(Opcion(emu, "btR02"), r =>
                 {
                     DataRow codigo = Ui.Campo<DataSet>(r, "informacion_recibo").Tables[0].Select("Id_Num_Cita = 3").First();
                     Teclear(Ui.Campo<UltraTextEditor>(r, "txtTarima"), "900");
@@ -598,7 +585,7 @@ namespace ControlLogistico.Tests
                     if (Ui.Campo<UltraTextEditor>(r, "txtFecCad").Enabled)
                         Teclear(Ui.Campo<UltraTextEditor>(r, "txtFecCad"), "20271231");
                 });
-                EnPantalla<frmRecibo>(Ui.Campo<UltraButton>(emu, "btR03"), r =>
+                EnPantalla<frmRecibo>(Opcion(emu, "btR03"), r =>
                 {
                     Teclear(Ui.Campo<UltraTextEditor>(r, "txtCitaFin"), "3");
                     Ui.Respuesta = DialogResult.Yes;
@@ -621,22 +608,20 @@ namespace ControlLogistico.Tests
             {
                 Form emu = Emulador("operador", "operador");
                 // Pallet 3 has a relocation pending: it is done first, so the pallet is free to receive.
-                EnPantalla<frmTrabajo>(Ui.Campo<UltraButton>(emu, "btT02"), t =>
+                EnPantalla<frmTrabajo>(Opcion(emu, "btT02"), t =>
                 {
                     Teclear(Ui.Campo<UltraTextEditor>(t, "txt_reu_Tarima_Confirm"), "3");
                     Teclear(Ui.Campo<UltraTextEditor>(t, "txt_reu_LocOri_Confirm"), "4");
                     Teclear(Ui.Campo<UltraTextEditor>(t, "txt_reu_LocDest_Confirm"), "5");
                 });
-                Teclear(Ui.Campo<UltraTextEditor>(emu, "txtMenu"), "5");
-                UltraTextEditor menuRemonte = Ui.Campo<UltraTextEditor>(emu, "txtMenuRemonte");
-                EnPantalla<frmRemonte>(() => Teclear(menuRemonte, "2"), r =>
+                EnPantalla<frmRemonte>(Opcion(emu, "btRe02"), r =>
                 {
                     Teclear(Ui.Campo<UltraTextEditor>(r, "txt_RP_Tarima_Origen"), "4");
                     Teclear(Ui.Campo<UltraTextEditor>(r, "txt_RP_Codigo"), "7501000000011");
                     Teclear(Ui.Campo<UltraTextEditor>(r, "txt_RP_Cantidad"), "10");
                     Teclear(Ui.Campo<UltraTextEditor>(r, "txt_RP_Tarima_Destino"), "3");
                 });
-                EnPantalla<frmRemonte>(() => Teclear(menuRemonte, "1"), r =>
+                EnPantalla<frmRemonte>(Opcion(emu, "btRe01"), r =>
                 {
                     Teclear(Ui.Campo<UltraTextEditor>(r, "txt_RT_Tarima_Origen"), "4");
                     Teclear(Ui.Campo<UltraTextEditor>(r, "txt_RT_Tarima_Destino"), "3");
@@ -655,33 +640,26 @@ namespace ControlLogistico.Tests
         public void Recibo_en_destino_confirma_el_marchamo_recibe_la_tarima_por_codigo_el_avance_lo_muestra_y_se_finaliza()
         {
             List<string> marchamos = null, codigos = null;
-            List<bool> pulsables = new List<bool>();
             Ui.Nuevo(() =>
             {
-                // The store user's handheld shows the store menu: each of its buttons is pressed only as it shows, enabled.
+                // The store user's handheld shows the store menu.
                 Form emu = Emulador("tienda", "tienda");
-                Func<string, Control> boton = nombre =>
-                {
-                    UltraButton b = Ui.Campo<UltraButton>(emu, nombre);
-                    pulsables.Add(b.Visible && b.Enabled);
-                    return b;
-                };
-                EnPantalla<frm_Recibo_Destino>(boton("btRD01"), m =>
+                EnPantalla<frm_Recibo_Destino>(Opcion(emu, "btRD01"), m =>
                 {
                     Teclear(Ui.Campo<UltraTextEditor>(m, "txt_Marcha_Folio"), "4");
                     Teclear(Ui.Campo<UltraTextEditor>(m, "txt_Marcha_Estado"), "1");
                     Ui.Respuesta = DialogResult.No;
                     Teclear(Ui.Campo<UltraTextEditor>(m, "txt_Marcha_Confirm"), "M-1005");
                 });
-                EnPantalla<frm_Recibo_Destino>(boton("btRD02"), r =>
+                EnPantalla<frm_Recibo_Destino>(Opcion(emu, "btRD02"), r =>
                 {
                     Teclear(Ui.Campo<UltraTextEditor>(r, "txt_Rec_Folio"), "4");
                     foreach (string[] codigo in new[] { new[] { "7501000000028", "10" }, new[] { "7501000000042", "5" } })
                     {
                         Teclear(Ui.Campo<UltraTextEditor>(r, "txt_Rec_Tarima"), "108");
-                        UltraCombo condicion = Ui.Campo<UltraCombo>(r, "cb_Rec_CondTarima");
+                        UltraCombo condicion = Ui.AMano<UltraCombo>(r, "cb_Rec_CondTarima");
                         condicion.SelectedRow = condicion.Rows[0];
-                        Tecla(condicion, Keys.Enter);
+                        Ui.Tecla(condicion, Keys.Enter);
                         // A code the pallet did not bring is offered as surplus: declined.
                         Ui.Respuesta = DialogResult.No;
                         Teclear(Ui.Campo<UltraTextEditor>(r, "txt_Rec_Codigo"), "7501000000011");
@@ -697,14 +675,13 @@ namespace ControlLogistico.Tests
                     .Select(f => f.Cells["Id_Num_SKU"].Value + ":" + f.Cells["Cant_BtosRecib"].Value + ":" + f.Cells["Cant_BtosFaltantes"].Value).ToList();
                 avance.Close();
                 emu = Emulador("tienda", "tienda");
-                EnPantalla<frm_Recibo_Destino>(boton("btRF03"), f =>
+                EnPantalla<frm_Recibo_Destino>(Opcion(emu, "btRF03"), f =>
                 {
                     Ui.Respuesta = DialogResult.Yes;
                     Teclear(Ui.Campo<UltraTextEditor>(f, "txt_Fin_Folio"), "4");
                 });
                 emu.Close();
             });
-            Assert.Equal(new[] { true, true, true }, pulsables);
             Assert.Equal(new[] { "¿Desea capturar otro marchamo?", "Desea recibir el código como sobrante?", "Desea recibir el código como sobrante?",
                 "¿Desea finalizar el recibo de la mercancía?" }, Avisos());
             Assert.Equal(new[] { "M-1005:True" }, marchamos);
@@ -719,14 +696,14 @@ namespace ControlLogistico.Tests
             Ui.Run(() =>
             {
                 Form emu = Emulador("operador", "operador");
-                EnPantalla<frmInventario>(Ui.Campo<UltraButton>(emu, "btI02"), g =>
+                EnPantalla<frmInventario>(Opcion(emu, "btI02"), g =>
                 {
                     Teclear(Ui.Campo<UltraTextEditor>(g, "txt_GT_Tarima"), "500");
                     Teclear(Ui.Campo<UltraTextEditor>(g, "txt_GT_Codigo"), "7501000000059");
                     Teclear(Ui.Campo<UltraTextEditor>(g, "txt_GT_Localidad"), "3");
                     Teclear(Ui.Campo<UltraTextEditor>(g, "txt_GT_Cantidad"), "12");
                 });
-                EnPantalla<frmInventario>(Ui.Campo<UltraButton>(emu, "btI01"), f =>
+                EnPantalla<frmInventario>(Opcion(emu, "btI01"), f =>
                 {
                     Teclear(Ui.Campo<UltraTextEditor>(f, "txt_TI_Localidad"), "3");
                     Teclear(Ui.Campo<UltraTextEditor>(f, "txt_TI_Tarima"), "500");
@@ -743,36 +720,34 @@ namespace ControlLogistico.Tests
         public void Distribucion_deja_los_bultos_de_la_tarima_en_cada_destino_y_se_retoma_al_volver()
         {
             string[] lugares = new string[2];
-            var habilitados = new List<bool>();
             Ui.Nuevo(() =>
             {
                 Form emu = Emulador("operador", "operador");
-                EnPantalla<frmDistribucion>(Ui.Campo<UltraButton>(emu, "btT05"), d =>
+                EnPantalla<frmDistribucion>(Opcion(emu, "btT05"), d =>
                 {
                     Ui.Respuesta = DialogResult.Yes;
                     Teclear(Ui.Campo<UltraTextEditor>(d, "txt_d_tarima_cargar"), "102");
                     Ui.Respuesta = DialogResult.No;
                     Teclear(Ui.Campo<UltraTextEditor>(d, "txt_d_tarima_cargar"), "107");
                     Teclear(Ui.Campo<UltraTextEditor>(d, "txt_d_bultos_totales"), "50");
-                    habilitados.Add(Dejar(d, 0));
+                    Dejar(d, 0);
                 });
                 // The operator left the screen: it comes back at the next activity.
-                EnPantalla<frmDistribucion>(Ui.Campo<UltraButton>(emu, "btT05"), d =>
+                EnPantalla<frmDistribucion>(Opcion(emu, "btT05"), d =>
                 {
                     lugares[0] = Ui.Campo<UltraTextEditor>(d, "txt_d_destino").Text;
                     lugares[1] = Ui.Campo<UltraTextEditor>(d, "txt_d_Loc_Dest").Text;
-                    habilitados.Add(Dejar(d, 1));
-                    habilitados.Add(Dejar(d, 0));
+                    Dejar(d, 1);
+                    Dejar(d, 0);
                     Ui.Respuesta = DialogResult.Yes;
-                    habilitados.Add(Dejar(d, -1));
-                    habilitados.Add(Dejar(d, 0));
+                    Dejar(d, -1);
+                    Dejar(d, 0);
                 });
                 emu.Close();
             });
             Assert.Equal(new[] { "¿Desea cargar otra tarima?", "¿Desea cargar otra tarima?",
                 "¿Esta de acuerdo en declarar faltantes desde esta actividad y hasta el final para el código que esta distribuyendo?" }, Avisos());
             Assert.Equal(new[] { "Tienda Norte", "Zona de Producción" }, lugares);
-            Assert.All(habilitados, Assert.True);
             Assert.Equal(new[] { "X", "X", "3", "3" }, new[] { Fila("Tarima", 102)["Estatus"], Fila("Tarima", 107)["Estatus"],
                 Fila("Tarea", 305)["Id_TareaStat"], Fila("Tarea", 300)["Id_TareaStat"] }.Select(x => x.ToString()));
             var dejados = Filas("Tarea_Distribucion").Select(a => Fila("Tarima", a["Id_Fol_TarimaDestino"]))
@@ -786,21 +761,21 @@ namespace ControlLogistico.Tests
             Ui.Nuevo(() =>
             {
                 Form emu = Emulador("operador", "operador");
-                EnPantalla<frmArmadoTM>(Ui.Campo<UltraButton>(emu, "bt08"), a =>
+                EnPantalla<frmArmadoTM>(Opcion(emu, "bt08"), a =>
                 {
-                    Ui.Clic(Ui.Campo<UltraButton>(a, "bt01"));
+                    Ui.Clic(a, "bt01");
                     Teclear(Ui.Campo<UltraTextEditor>(a, "txt_1_loc_dest"), "204");
                     Teclear(Ui.Campo<UltraTextEditor>(a, "txt_1_posicion"), "1");
                     Teclear(Ui.Campo<UltraTextEditor>(a, "txt_1_tm"), "3");
-                    Ui.Clic(Ui.Campo<UltraButton>(a, "bt03"));
+                    Ui.Clic(a, "bt03");
                     Teclear(Ui.Campo<UltraTextEditor>(a, "txt_3_tarima"), "202");
-                    Tecla(Ui.Campo<UltraTextEditor>(a, "txt_3_tarima"), Keys.Escape);
-                    Ui.Clic(Ui.Campo<UltraButton>(a, "bt04"));
+                    Ui.Tecla(Ui.Campo<UltraTextEditor>(a, "txt_3_tarima"), Keys.Escape);
+                    Ui.Clic(a, "bt04");
                     Teclear(Ui.Campo<UltraTextEditor>(a, "txt_4_tarima"), "202");
-                    Ui.Clic(Ui.Campo<UltraButton>(a, "bt03"));
+                    Ui.Clic(a, "bt03");
                     Teclear(Ui.Campo<UltraTextEditor>(a, "txt_3_tarima"), "202");
-                    Tecla(Ui.Campo<UltraTextEditor>(a, "txt_3_tarima"), Keys.Escape);
-                    Ui.Clic(Ui.Campo<UltraButton>(a, "bt02"));
+                    Ui.Tecla(Ui.Campo<UltraTextEditor>(a, "txt_3_tarima"), Keys.Escape);
+                    Ui.Clic(a, "bt02");
                     Teclear(Ui.Campo<UltraTextEditor>(a, "txt_2_tm"), "3");
                 });
                 emu.Close();
@@ -820,13 +795,13 @@ namespace ControlLogistico.Tests
             Ui.Nuevo(() =>
             {
                 Form emu = Emulador("operador", "operador");
-                EnPantalla<frmTrabajo_Rev_PreEmb>(Ui.Campo<UltraButton>(emu, "btT06"), r =>
+                EnPantalla<frmTrabajo_Rev_PreEmb>(Opcion(emu, "btT06"), r =>
                 {
                     Ui.Respuesta = DialogResult.Yes;
                     Teclear(Ui.Campo<UltraTextEditor>(r, "txt_rpe_tm"), "2");
                 });
                 // The operator left the screen with the master pallet taken: it comes back at the location.
-                EnPantalla<frmTrabajo_Rev_PreEmb>(Ui.Campo<UltraButton>(emu, "btT06"), r =>
+                EnPantalla<frmTrabajo_Rev_PreEmb>(Opcion(emu, "btT06"), r =>
                 {
                     vistos = new[] { "txt_rpe_tm", "txt_rpe_destino", "txt_rpe_Loc_Dest" }.Select(c => Ui.Campo<UltraTextEditor>(r, c).Text).ToArray();
                     Teclear(Ui.Campo<UltraTextEditor>(r, "txt_rpe_confirm_loc_dest"), "204");
@@ -847,16 +822,16 @@ namespace ControlLogistico.Tests
             Ui.Nuevo(() =>
             {
                 Form emu = Emulador("operador", "operador");
-                EnPantalla<frmDistribucion>(Ui.Campo<UltraButton>(emu, "btT05"), d =>
+                EnPantalla<frmDistribucion>(Opcion(emu, "btT05"), d =>
                 {
                     Ui.Respuesta = DialogResult.No;
                     Teclear(Ui.Campo<UltraTextEditor>(d, "txt_d_tarima_cargar"), "102");
                     Teclear(Ui.Campo<UltraTextEditor>(d, "txt_d_bultos_totales"), "29");
-                    Tecla(Ui.Campo<UltraTextEditor>(d, "txt_d_bultos_totales"), Keys.Escape);
-                    Tecla(Ui.Campo<UltraTextEditor>(d, "txt_d_tarima_cargar"), Keys.Escape);
+                    Ui.Tecla(Ui.Campo<UltraTextEditor>(d, "txt_d_bultos_totales"), Keys.Escape);
+                    Ui.Tecla(Ui.Campo<UltraTextEditor>(d, "txt_d_tarima_cargar"), Keys.Escape);
                 });
                 libre = Fila("Tarea", 305)["Id_TareaStat"].ToString();
-                EnPantalla<frmDistribucion>(Ui.Campo<UltraButton>(emu, "btT05"), d =>
+                EnPantalla<frmDistribucion>(Opcion(emu, "btT05"), d =>
                 {
                     Ui.Respuesta = DialogResult.No;
                     Teclear(Ui.Campo<UltraTextEditor>(d, "txt_d_tarima_cargar"), "102");
@@ -880,22 +855,21 @@ namespace ControlLogistico.Tests
             Ui.Nuevo(() =>
             {
                 Form emu = Emulador("operador", "operador");
-                EnPantalla<frmArmadoTM>(Ui.Campo<UltraButton>(emu, "bt08"), a =>
+                EnPantalla<frmArmadoTM>(Opcion(emu, "bt08"), a =>
                 {
-                    foreach (string tm in new[] { "1", "3" })
-                    {
-                        Ui.Clic(Ui.Campo<UltraButton>(a, "bt01"));
-                        Teclear(Ui.Campo<UltraTextEditor>(a, "txt_1_loc_dest"), "204");
-                        Teclear(Ui.Campo<UltraTextEditor>(a, "txt_1_posicion"), "1");
-                        Teclear(Ui.Campo<UltraTextEditor>(a, "txt_1_tm"), tm);
-                    }
-                    Ui.Clic(Ui.Campo<UltraButton>(a, "bt03"));
+                    Ui.Clic(a, "bt01");
+                    Teclear(Ui.Campo<UltraTextEditor>(a, "txt_1_loc_dest"), "204");
+                    Teclear(Ui.Campo<UltraTextEditor>(a, "txt_1_posicion"), "1");
+                    Teclear(Ui.Campo<UltraTextEditor>(a, "txt_1_tm"), "1");
+                    Teclear(Ui.Campo<UltraTextEditor>(a, "txt_1_tm"), "3");
+                    Ui.Clic(a, "bt03");
                     Teclear(Ui.Campo<UltraTextEditor>(a, "txt_3_tarima"), "5");
                     Teclear(Ui.Campo<UltraTextEditor>(a, "txt_3_tarima"), "202");
-                    Ui.Clic(Ui.Campo<UltraButton>(a, "bt05"));
+                    Ui.Tecla(Ui.Campo<UltraTextEditor>(a, "txt_3_tarima"), Keys.Escape);
+                    Ui.Clic(a, "bt05");
                     Teclear(Ui.Campo<UltraTextEditor>(a, "txt_5_tm"), "3");
                 });
-                EnPantalla<frmTrabajo_Rev_PreEmb>(Ui.Campo<UltraButton>(emu, "btT06"), r =>
+                EnPantalla<frmTrabajo_Rev_PreEmb>(Opcion(emu, "btT06"), r =>
                 {
                     Teclear(Ui.Campo<UltraTextEditor>(r, "txt_rpe_tm"), "3");
                     Ui.Respuesta = DialogResult.Yes;

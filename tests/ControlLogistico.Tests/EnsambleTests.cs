@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Control_Logistico;
 using Control_Logistico.Ensamble;
@@ -39,37 +38,10 @@ namespace ControlLogistico.Tests
             return Ui.Campo<UltraGrid>(form, nombre);
         }
 
-        static void Clic(Form form, string boton)
-        {
-            Ui.Clic(Ui.Campo<Control>(form, boton));
-        }
-
         /// <summary>The messages the screens showed (the sign-in's one about the menu, not built yet, left out).</summary>
         static List<string> Mensajes()
         {
             return Ui.Mensajes.Where(m => !m.StartsWith("Could not load type")).ToList();
-        }
-
-        static void Texto(Form form, string campo, string valor)
-        {
-            Ui.Campo<Control>(form, campo).Text = valor;
-        }
-
-        internal static void Boton(UltraGrid grid, UltraGridRow fila, string boton)
-        {
-            Ui.Clic(grid, fila, boton);
-        }
-
-        static void DobleClic(UltraGrid grid, UltraGridRow fila)
-        {
-            typeof(UltraGrid).GetMethod("RaiseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(grid, new object[] { fila.Cells[0], fila });
-        }
-
-        /// <summary>Presses Enter in a text box, as the user does after typing.</summary>
-        static void Enter(Control control)
-        {
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new KeyEventArgs(Keys.Enter) });
         }
 
         /// <summary>The flags of the assembly code named so in the list of codes.</summary>
@@ -90,38 +62,38 @@ namespace ControlLogistico.Tests
         {
             Cuando<A>(d =>
             {
-                Texto(d, "txtDescripcion", descripcion);
+                Ui.Texto(d, "txtDescripcion", descripcion);
                 Cuando<C>(c =>
                 {
-                    Control buscar = Ui.Campo<Control>(c, "txtBuscar");
-                    buscar.Text = "a";
-                    Enter(buscar);
+                    Ui.Texto(c, "txtBuscar", "a");
+                    Ui.Tecla(Ui.Campo<Control>(c, "txtBuscar"), Keys.Enter);
                     UltraGrid encontrados = Grid(c, "gCodigos");
-                    DobleClic(encontrados, encontrados.Rows[0]);
-                    DobleClic(encontrados, encontrados.Rows[0]);
-                    Clic(c, "bGuadar");
+                    Ui.Clic(encontrados, encontrados.Rows[0], "Desc_Codigo", true);
+                    Ui.Clic(encontrados, encontrados.Rows[0], "Desc_Codigo", true);
+                    Ui.Clic(c, "bGuadar");
                 });
-                Clic(d, "bAdd");
+                Ui.Clic(d, "bAdd");
                 // The sub-assembly's quantities are typed in their cells and left; the assembly's
-                // grid selects whole rows and takes no typing.
+                // grid selects whole rows, and Enter opens the cell of the row above: its last row
+                // can't be typed in, so its quantities are set.
                 UltraGrid componentes = Grid(d, "gComponente");
                 foreach (UltraGridRow r in componentes.Rows)
-                    if (d is frm_Codigo_SubEnsamble_Add) { Ui.Clic(componentes, r, "Cant_Unidades"); Ui.Teclear(componentes, "2"); }
+                    if (d is frm_Codigo_SubEnsamble_Add) Ui.Teclear(componentes, r, "Cant_Unidades", "2");
                     else r.Cells["Cant_Unidades"].Value = 2m;
                 Ui.Clic(componentes, componentes.Rows[0], "Desc_Codigo");
-                Clic(d, "bGuardar");
+                Ui.Clic(d, "bGuardar");
             });
-            Clic(codigos, "bAdd");
+            Ui.Clic(codigos, "bAdd");
         }
 
         /// <summary>Creates an inventory folio of every rack location through the wizard: type, sides, locations.</summary>
         internal static void CrearInventario()
         {
             Form crear = Ui.Abrir("Inventario.frm_Inventario_Crear");
-            UltraCombo tipo = Ui.Campo<UltraCombo>(crear, "cbTipo");
+            UltraCombo tipo = Ui.AMano<UltraCombo>(crear, "cbTipo");
             tipo.Value = tipo.Rows[0].Cells["Id_Num_Tipo"].Value;
             foreach (string boton in new[] { "bSiguiente", "bPasarTodos_01", "bSiguiente", "bPasarTodos_02", "bSiguiente" })
-                Clic(crear, boton);
+                Ui.Clic(crear, boton);
             if (!crear.IsDisposed) crear.Close();
         }
 
@@ -134,8 +106,8 @@ namespace ControlLogistico.Tests
             Ui.Nuevo(() =>
             {
                 Form zona = Ui.Abrir("Ensamble.frm_Zona_Ensamble");
-                Cuando<frm_Zona_Ensamble_Add>(d => { Texto(d, "txtDescripcion", "Zona de kits"); Texto(d, "txtAbrev", "KIT"); Clic(d, "bGuardar"); });
-                Clic(zona, "bAdd");
+                Cuando<frm_Zona_Ensamble_Add>(d => { Ui.Texto(d, "txtDescripcion", "Zona de kits"); Ui.Texto(d, "txtAbrev", "KIT"); Ui.Clic(d, "bGuardar"); });
+                Ui.Clic(zona, "bAdd");
                 zonas = Grid(zona, "gCatalogo").Rows.Select(r => r.Cells["Desc_ZonaEnsamble"].Value.ToString()).ToList();
                 zona.Close();
 
@@ -146,33 +118,33 @@ namespace ControlLogistico.Tests
                 capturado = Estado(lista, "Kit de limpieza");
                 componentes = Convert.ToInt32(kit().Cells["Cant_Componentes"].Value);
 
-                Cuando<frm_Codigo_Ensamble_Add>(d => Clic(d, "bFinalizar"));
-                Boton(lista, kit(), "Modificar");
+                Cuando<frm_Codigo_Ensamble_Add>(d => Ui.Clic(d, "bFinalizar"));
+                Ui.Clic(lista, kit(), "Modificar");
                 finalizado = Estado(lista, "Kit de limpieza");
 
                 Cuando<frm_Configuracion_Add>(d =>
                 {
-                    Ui.Campo<UltraNumericEditor>(d, "txtWkSt").Value = 1;
+                    Ui.AMano<UltraNumericEditor>(d, "txtWkSt").Value = 1;
                     Cuando<frm_Configuracion_Add_Estacion>(c =>
                     {
                         UltraGrid partes = Grid(c, "gComponentes");
                         for (int i = 0; i < partes.Rows.Count; i++)
                             while (Convert.ToInt32(partes.Rows[i].Cells["Disponibles"].Value) > 0)
-                                Boton(partes, partes.Rows[i], "Entrada");
-                        Clic(c, "bTerminar");
-                        Clic(c, "bGuardar");
+                                Ui.Clic(partes, partes.Rows[i], "Entrada");
+                        Ui.Clic(c, "bTerminar");
+                        Ui.Clic(c, "bGuardar");
                     });
-                    Clic(d, "bConfig");
+                    Ui.Clic(d, "bConfig");
                     foreach (UltraGridRow r in Grid(d, "gLeadTime").Rows)
-                        r.Cells["Lead_Time"].Value = 30;
-                    Clic(d, "bGuardar");
+                        Ui.Teclear(Grid(d, "gLeadTime"), r, "Lead_Time", "30");
+                    Ui.Clic(d, "bGuardar");
                 });
-                Boton(lista, kit(), "Configurar");
+                Ui.Clic(lista, kit(), "Configurar");
                 configurado = Estado(lista, "Kit de limpieza");
 
-                Cuando<frm_Configuracion_Add>(d => Clic(d, "bFinalizar"));
-                Boton(lista, kit(), "Configurar");
-                Boton(lista, kit(), "Autorizar");
+                Cuando<frm_Configuracion_Add>(d => Ui.Clic(d, "bFinalizar"));
+                Ui.Clic(lista, kit(), "Configurar");
+                Ui.Clic(lista, kit(), "Autorizar");
                 autorizado = Estado(lista, "Kit de limpieza");
                 codigos.Close();
             });
@@ -195,12 +167,12 @@ namespace ControlLogistico.Tests
                 UltraGrid lista = Grid(codigos, "gCatalogo");
                 AgregarCodigo(codigos, "Kit escolar");
                 UltraGridRow kit = lista.Rows.First(r => r.Cells["Desc_Codigo"].Value.ToString() == "Kit escolar");
-                Boton(lista, kit, "Configurar");
-                Boton(lista, kit, "Autorizar");
-                Cuando<frm_Codigo_Ensamble_Add>(d => Clic(d, "bFinalizar"));
-                Boton(lista, kit, "Modificar");
+                Ui.Clic(lista, kit, "Configurar");
+                Ui.Clic(lista, kit, "Autorizar");
+                Cuando<frm_Codigo_Ensamble_Add>(d => Ui.Clic(d, "bFinalizar"));
+                Ui.Clic(lista, kit, "Modificar");
                 kit = lista.Rows.First(r => r.Cells["Desc_Codigo"].Value.ToString() == "Kit escolar");
-                Boton(lista, kit, "Autorizar");
+                Ui.Clic(lista, kit, "Autorizar");
                 codigos.Close();
             });
             Assert.Equal(new[] { "Componentes guardados.", "El código de ensamble no esta finalizado su proceso de captura.",
@@ -215,16 +187,17 @@ namespace ControlLogistico.Tests
             Ui.Nuevo(() =>
             {
                 Form avance = Ui.Abrir("Ensamble.frm_Avance_Produccion");
-                UltraCombo folio = Ui.Campo<UltraCombo>(avance, "cbFolio");
+                UltraCombo folio = Ui.AMano<UltraCombo>(avance, "cbFolio");
                 folio.Value = folio.Rows[0].Cells["Id_Folio"].Value;
                 UltraGrid estaciones = Grid(avance, "gEstaciones");
                 UltraGrid tarima = Grid(avance, "gTarima");
                 Func<string> cantidades = () => string.Join(",", new[] { "Cant_Produccion", "Cant_Producida", "Cant_Generada" }.Select(c => tarima.Rows[0].Cells[c].Value.ToString()));
                 antes = cantidades();
+                Ui.Pestana(avance, "Avance Producción");
                 for (int i = 0; i < estaciones.Rows.Count; i++)
                 {
-                    Boton(estaciones, estaciones.Rows[i], "Iniciar");
-                    Boton(estaciones, estaciones.Rows[i], "Finalizar");
+                    Ui.Clic(estaciones, estaciones.Rows[i], "Iniciar");
+                    Ui.Clic(estaciones, estaciones.Rows[i], "Finalizar");
                 }
                 producido = cantidades();
 
@@ -235,11 +208,12 @@ namespace ControlLogistico.Tests
                     Form caja = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Controls.OfType<TextBox>().Any() && f.GetType() == typeof(Form));
                     if (caja == null) return;
                     respuesta.Dispose();
-                    caja.Controls.OfType<TextBox>().First().Text = "4";
-                    caja.DialogResult = DialogResult.OK;
+                    Ui.AMano(caja.Controls.OfType<TextBox>().First()).Text = "4";
+                    Ui.Clic((Button)caja.AcceptButton);
                 };
                 respuesta.Start();
-                Boton(tarima, tarima.Rows[0], "Tarima");
+                Ui.Pestana(avance, "Enviar a almacén");
+                Ui.Clic(tarima, tarima.Rows[0], "Tarima");
                 generado = cantidades();
                 avance.Close();
             });
@@ -291,7 +265,7 @@ namespace ControlLogistico.Tests
                     .Select(r => r.Cells["Id_Tarea"].Value.ToString()).ToList();
                 // No program is set as "Emulador" in the settings: the button opens the emulator form.
                 Cuando<frmEmulador>(d => { menu = Ui.Campo<Control>(d, "gbMenu").Visible; d.Close(); });
-                Clic(trabajos, "btnEmulador");
+                Ui.Clic(trabajos, "btnEmulador");
                 trabajos.Close();
             });
             Assert.Contains("101", tareas);
@@ -314,7 +288,7 @@ namespace ControlLogistico.Tests
                         documentos.Add(System.IO.Path.GetFileName(documento.FileName) + ":" + documento.PageCount);
                         d.Close();
                     });
-                    Clic(pantalla, "bAyuda");
+                    Ui.Clic(pantalla, "bAyuda");
                     pantalla.Close();
                 }
             });

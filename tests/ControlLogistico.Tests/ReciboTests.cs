@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Control_Logistico;
 using Control_Logistico.Recibo;
@@ -45,29 +44,11 @@ namespace ControlLogistico.Tests
             return Ui.Mensajes.Where(m => !m.StartsWith("Desea")).ToList();
         }
 
-        static void Texto(Form form, string campo, string valor)
-        {
-            Ui.Campo<Control>(form, campo).Text = valor;
-        }
-
-        static void Clic(Form form, string boton)
-        {
-            Ui.Clic(Ui.Campo<Control>(form, boton));
-        }
-
-        /// <summary>Clicks a row's button cell: the click makes it the active cell, ending the edit of another.</summary>
-        static void Boton(UltraGrid grid, UltraGridRow fila, string boton)
-        {
-            grid.ActiveCell = fila.Cells[boton];
-            typeof(UltraGrid).GetMethod("RaiseClickCellButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { fila.Cells[boton] });
-        }
-
         /// <summary>Picks an item of a drop-down cell by its text, as the user does in the cell's list.</summary>
         static void Elegir(UltraGrid grid, UltraGridCell celda, string texto)
         {
-            grid.ActiveCell = celda;
-            grid.PerformAction(UltraGridAction.EnterEditMode, false, false);
-            ComboBox lista = (ComboBox)((DataGridView)grid.Controls[0]).EditingControl;
+            Ui.Clic(grid, celda.Row, celda.Column.Key);
+            ComboBox lista = Ui.AMano((ComboBox)((DataGridView)grid.Controls[0]).EditingControl);
             lista.SelectedIndex = lista.FindStringExact(texto);
         }
 
@@ -80,7 +61,7 @@ namespace ControlLogistico.Tests
         static void Boton(Form form, string grid, string columna, object valor, string boton)
         {
             UltraGrid g = Ui.Campo<UltraGrid>(form, grid);
-            Boton(g, g.Rows.First(r => r.Cells[columna].Value.ToString() == valor.ToString()), boton);
+            Ui.Clic(g, g.Rows.First(r => r.Cells[columna].Value.ToString() == valor.ToString()), boton);
         }
 
         [Fact]
@@ -94,14 +75,14 @@ namespace ControlLogistico.Tests
                 {
                     Cuando<frm_Doc_Agregar>(a =>
                     {
-                        Texto(a, "txt_Cve_Documento", "FAC-1001");
+                        Ui.Texto(a, "txt_Cve_Documento", "FAC-1001");
                         foreach (var campo in new[] { "txtSubtotal:100", "txtIEPS:0", "txtIVA:16", "txtTotal:116" })
-                            Texto(a, campo.Split(':')[0], campo.Split(':')[1]);
-                        Ui.Campo<UltraGrid>(a, "gCaptura").Rows[0].Cells["Cantidad_Capturada"].Value = 10;
-                        Clic(a, "bGrabar");
+                            Ui.Texto(a, campo.Split(':')[0], campo.Split(':')[1]);
+                        Ui.Teclear(Ui.Campo<UltraGrid>(a, "gCaptura"), Ui.Campo<UltraGrid>(a, "gCaptura").Rows[0], "Cantidad_Capturada", "10");
+                        Ui.Clic(a, "bGrabar");
                     });
-                    Clic(d, "bAgregar");
-                    Clic(d, "bSalir");
+                    Ui.Clic(d, "bAgregar");
+                    Ui.Clic(d, "bSalir");
                 });
                 Boton(documentacion, "gCitaArribada", "Id_Num_Cita", 2, "Documentar");
                 Ui.Respuesta = DialogResult.Yes;
@@ -128,7 +109,7 @@ namespace ControlLogistico.Tests
                 UltraDropDownBase andenes = Ui.Campo<UltraDropDownBase>(anden, "cbAnden");
                 Elegir(grid, cita.Cells["Cve_Anden"], ((DataTable)andenes.DataSource).Rows[0][andenes.DisplayMember].ToString());
                 Ui.Respuesta = DialogResult.Yes;
-                Boton(grid, cita, "Asignar");
+                Ui.Clic(grid, cita, "Asignar");
                 porAsignar = Columna(grid, "Id_Num_Cita");
                 anden.Close();
 
@@ -152,9 +133,9 @@ namespace ControlLogistico.Tests
                 // The seed's received appointment lacks goods: they are justified first.
                 Cuando<frm_Justifica_Faltantes>(d =>
                 {
-                    UltraCombo justificacion = Ui.Campo<UltraCombo>(d, "cbJustificacion");
+                    UltraCombo justificacion = Ui.AMano<UltraCombo>(d, "cbJustificacion");
                     justificacion.Value = ((DataTable)justificacion.DataSource).Rows[0]["Id_Num_Justificacion"];
-                    Clic(d, "bGuardar");
+                    Ui.Clic(d, "bGuardar");
                 });
                 Boton(acuse, "gAcuse", "Id_Num_Cita", cita, "Faltantes");
                 Ui.Respuesta = DialogResult.Yes;
@@ -162,10 +143,10 @@ namespace ControlLogistico.Tests
                 acuse.Close();
 
                 Form reimpresion = Ui.Abrir("frm_Acuse_ReImpresion");
-                Texto(reimpresion, "txtCita", cita);
-                Clic(reimpresion, "bBuscar");
+                Ui.Texto(reimpresion, "txtCita", cita);
+                Ui.Clic(reimpresion, "bBuscar");
                 Cuando<PrintPreviewDialog>(d => vista = d.Document.DocumentName + ": " + Ui.Paginas(d));
-                Clic(reimpresion, "bImprimir");
+                Ui.Clic(reimpresion, "bImprimir");
                 reimpresion.Close();
             });
             Assert.Equal(new[] { "Se justificaron los faltantes de la cita 5.", "Se genero el acuse de la cita." }, Avisos());
@@ -210,7 +191,7 @@ namespace ControlLogistico.Tests
                     .First(t => antes.Contains(t.Cells["Id_Fol_TarimaRecibo"].Value.ToString()));
                 cancelada = tarima.Cells["Id_Fol_TarimaRecibo"].Value.ToString();
                 Ui.Respuesta = DialogResult.Yes;
-                Boton(grid, tarima, "Cancelar");
+                Ui.Clic(grid, tarima, "Cancelar");
                 avance.Close();
 
                 consulta = Ui.Abrir("frm_Tarima_ZonaRecibo");
@@ -269,15 +250,15 @@ namespace ControlLogistico.Tests
                 UltraGrid grid = Ui.Campo<UltraGrid>(acuse, "gInformacion");
                 folio = grid.Rows[0].Cells["Id_Fol_Recibo"].Value.ToString();
                 Ui.Respuesta = DialogResult.Yes;
-                Boton(grid, grid.Rows[0], "Acuse");
+                Ui.Clic(grid, grid.Rows[0], "Acuse");
                 pendientes = Columna(grid, "Id_Fol_Recibo");
                 acuse.Close();
 
                 Form reimpresion = Ui.Abrir("frm_RecDest_Acuse_ReImpresion");
-                Texto(reimpresion, "txtCita", folio);
-                Clic(reimpresion, "bBuscar");
+                Ui.Texto(reimpresion, "txtCita", folio);
+                Ui.Clic(reimpresion, "bBuscar");
                 Cuando<PrintPreviewDialog>(d => vista = d.Document.DocumentName + ": " + Ui.Paginas(d));
-                Clic(reimpresion, "bImprimir");
+                Ui.Clic(reimpresion, "bImprimir");
                 reimpresion.Close();
             });
             Assert.Equal(new[] { "Se genero el acuse del recibo de mercancía." }, Avisos());
@@ -318,7 +299,7 @@ namespace ControlLogistico.Tests
                 UltraGrid grid = Ui.Campo<UltraGrid>(recibo, "gRecibo");
                 Func<IEnumerable<UltraGridRow>> filas = () => grid.Rows.SelectMany(c => c.ChildBands[0].Rows).SelectMany(c => c.ChildBands[0].Rows);
                 Ui.Respuesta = DialogResult.Yes;
-                Boton(grid, filas().First(t => t.Cells["Id_Fol_TarimaRecibo"].Value.ToString() == "1"), "Cancelar");
+                Ui.Clic(grid, filas().First(t => t.Cells["Id_Fol_TarimaRecibo"].Value.ToString() == "1"), "Cancelar");
                 tarimas = filas().Select(t => t.Cells["Id_Fol_TarimaRecibo"].Value.ToString()).ToList();
                 recibo.Close();
             });
@@ -337,7 +318,7 @@ namespace ControlLogistico.Tests
                 UltraGrid grid = Ui.Campo<UltraGrid>(validacion, "gCita");
                 citas = Columna(grid, "Id_Num_Cita");
                 Cuando<PrintPreviewDialog>(d => vista = d.Document.DocumentName + ": " + Ui.Paginas(d));
-                Boton(grid, grid.Rows[0].ChildBands[0].Rows[0], "Imprimir");
+                Ui.Clic(grid, grid.Rows[0].ChildBands[0].Rows[0], "Imprimir");
                 validacion.Close();
             });
             Assert.Equal(new[] { "3", "4" }, citas);
@@ -354,7 +335,7 @@ namespace ControlLogistico.Tests
                 UltraGrid grid = Ui.Campo<UltraGrid>(avance, "gInformacion");
                 Func<IEnumerable<UltraGridRow>> codigos = () => grid.Rows.SelectMany(r => r.ChildBands[1].Rows).SelectMany(t => t.ChildBands[0].Rows);
                 Ui.Respuesta = DialogResult.Yes;
-                Boton(grid, codigos().First(c => c.Cells["Id_Fol_Tarima"].Value.ToString() == "104"), "Cancelar");
+                Ui.Clic(grid, codigos().First(c => c.Cells["Id_Fol_Tarima"].Value.ToString() == "104"), "Cancelar");
                 recibidos = codigos().Where(c => (bool)c.Cells["Bit_Recibido"].Value).Select(c => c.Cells["Id_Fol_Tarima"].Value.ToString()).ToList();
                 avance.Close();
             });

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Control_Logistico;
 using Control_Logistico.Embarque;
@@ -41,18 +40,6 @@ namespace ControlLogistico.Tests
             return Ui.Campo<UltraGrid>(form, nombre);
         }
 
-        static void Clic(Form form, string boton)
-        {
-            Ui.Clic(Ui.Campo<Control>(form, boton));
-        }
-
-        static void Boton(UltraGrid grid, UltraGridRow fila, string boton)
-        {
-            grid.ActiveRow = fila;
-            typeof(UltraGrid).GetMethod("RaiseClickCellButton", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(grid, new object[] { fila.Cells[boton] });
-        }
-
         static List<string> Columna(UltraGrid grid, string columna)
         {
             return grid.Rows.Select(r => r.Cells[columna].Value.ToString()).ToList();
@@ -60,33 +47,34 @@ namespace ControlLogistico.Tests
 
         static List<string> Folios(Form form)
         {
-            UltraCombo combo = Ui.Campo<UltraCombo>(form, "cbFolio");
+            UltraCombo combo = Ui.AMano<UltraCombo>(form, "cbFolio");
             return combo.Rows.Select(r => r.Cells["Id_Folio_SOS"].Value.ToString()).ToList();
         }
 
         /// <summary>Searches December's orders (the seed's) on a picking screen.</summary>
         static UltraGrid Buscar(Form form)
         {
-            Ui.Campo<UltraDateTimeEditor>(form, "dtInicial").Value = new DateTime(2026, 12, 1);
-            Ui.Campo<UltraDateTimeEditor>(form, "dtFinal").Value = new DateTime(2026, 12, 31);
-            Clic(form, "bBuscar");
+            Ui.AMano<UltraDateTimeEditor>(form, "dtInicial").Value = new DateTime(2026, 12, 1);
+            Ui.AMano<UltraDateTimeEditor>(form, "dtFinal").Value = new DateTime(2026, 12, 31);
+            Ui.Clic(form, "bBuscar");
             return Grid(form, "gResultado");
         }
 
         /// <summary>Ticks a row and every row below it, as the user does level by level.</summary>
-        static void Marcar(UltraGridRow fila)
+        internal static void Marcar(UltraGrid grid, UltraGridRow fila)
         {
-            fila.Cells["Seleccion"].Value = true;
+            if (!true.Equals(fila.Cells["Seleccion"].Value))
+                Ui.Clic(grid, fila, "Seleccion");
             foreach (UltraGridChildBand banda in fila.ChildBands)
                 foreach (UltraGridRow hija in banda.Rows)
-                    Marcar(hija);
+                    Marcar(grid, hija);
         }
 
         /// <summary>Ticks the first row of the screen's search, clicks Surtir and answers the folio it made.</summary>
         static string Surtir(Form form, UltraGridRow fila)
         {
-            Marcar(fila);
-            Clic(form, "bSurtir");
+            Marcar(Grid(form, "gResultado"), fila);
+            Ui.Clic(form, "bSurtir");
             string mensaje = Ui.Mensajes.Last();
             Assert.StartsWith("Se genero el folio ", mensaje);
             return mensaje.Substring("Se genero el folio ".Length);
@@ -95,13 +83,13 @@ namespace ControlLogistico.Tests
         /// <summary>On a folio screen: picks the folio, reprints its labels and finishes it; answers the label lines.</summary>
         static int ReimprimirYFinalizar(Form form, string folio)
         {
-            Ui.Campo<UltraCombo>(form, "cbFolio").Value = int.Parse(folio);
+            Ui.AMano<UltraCombo>(form, "cbFolio").Value = int.Parse(folio);
             Assert.Equal(1, Grid(form, "gInformacion").Rows.Count);
             int paginas = 0;
             Cuando<PrintPreviewDialog>(d => paginas = Ui.Paginas(d));
-            Clic(form, "bImprimir");
+            Ui.Clic(form, "bImprimir");
             Assert.True(paginas > 0);
-            Clic(form, "bFinalizar");
+            Ui.Clic(form, "bFinalizar");
             Assert.Equal("Se genero el cierre del folio.", Ui.Mensajes.Last());
             return Ui.Campo<Hashtable>(form, "Lineas").Count;
         }
@@ -157,7 +145,7 @@ namespace ControlLogistico.Tests
             Ui.Nuevo(() =>
             {
                 Form cliente = Ui.Abrir("Surtido.frm_Surtido_Cliente");
-                UltraCombo combo = Ui.Campo<UltraCombo>(cliente, "cbCliente");
+                UltraCombo combo = Ui.AMano<UltraCombo>(cliente, "cbCliente");
                 clientes = combo.Rows.Count;
                 combo.Value = combo.Rows[0].Cells["Id_Num_Cliente"].Value;
                 UltraGrid grid = Buscar(cliente);
@@ -212,7 +200,7 @@ namespace ControlLogistico.Tests
             {
                 Form surtido = Ui.Abrir("Surtido.frm_Surtido");
                 Buscar(surtido);
-                Clic(surtido, "bSurtir");
+                Ui.Clic(surtido, "bSurtir");
                 surtido.Close();
                 Form pendiente = Ui.Abrir("Surtido.frm_Surtido_Pendiente");
                 folios = Folios(pendiente);
@@ -242,8 +230,8 @@ namespace ControlLogistico.Tests
             Ui.Nuevo(() =>
             {
                 Form consulta = Ui.Abrir("Surtido.frm_Orden_Salida");
-                Ui.Campo<UltraDateTimeEditor>(consulta, "dtInicial").Value = new DateTime(2026, 12, 3);
-                Clic(consulta, "bBuscar");
+                Ui.AMano<UltraDateTimeEditor>(consulta, "dtInicial").Value = new DateTime(2026, 12, 3);
+                Ui.Clic(consulta, "bBuscar");
                 UltraGrid grid = Grid(consulta, "gResultado");
                 codigos = Columna(grid, "Desc_Codigo");
                 ordenes = grid.Rows.First(r => r.Cells["Desc_Codigo"].Value.ToString() == "Leche entera 1 L").ChildBands[0].Rows
@@ -276,31 +264,31 @@ namespace ControlLogistico.Tests
 
                 Cuando<frm_Embarque_Crear_Cliente>(d =>
                 {
-                    UltraCombo arribo = Ui.Campo<UltraCombo>(d, "cbFolio");
+                    UltraCombo arribo = Ui.AMano<UltraCombo>(d, "cbFolio");
                     arribo.Value = arribo.Rows[0].Cells["Id_Cnsc_Arribo"].Value;
-                    Clic(d, "bSelTodos");
-                    Clic(d, "bGenerar");
+                    Ui.Clic(d, "bSelTodos");
+                    Ui.Clic(d, "bGenerar");
                     if (d.Visible) d.Close();
                 });
-                Boton(andenes, libre(), "Embarque_Cliente");
+                Ui.Clic(andenes, libre(), "Embarque_Cliente");
                 cliente = Andenes(andenes);
 
                 Ui.Respuesta = DialogResult.Yes;
-                Boton(andenes, libre(), "Cancelar");
+                Ui.Clic(andenes, libre(), "Cancelar");
                 cancelado = Andenes(andenes);
 
                 Cuando<frm_Embarque_Crear_Paqueteria>(d =>
                 {
                     foreach (string nombre in new[] { "cbProvPaq", "cbFolio", "cbRuta" })
                     {
-                        UltraCombo combo = Ui.Campo<UltraCombo>(d, nombre);
+                        UltraCombo combo = Ui.AMano<UltraCombo>(d, nombre);
                         combo.Value = combo.Rows[0].Cells[combo.ValueMember].Value;
                     }
-                    Clic(d, "bSelTodos");
-                    Clic(d, "bGenerar");
+                    Ui.Clic(d, "bSelTodos");
+                    Ui.Clic(d, "bGenerar");
                     if (d.Visible) d.Close();
                 });
-                Boton(andenes, libre(), "Embarque_Paq");
+                Ui.Clic(andenes, libre(), "Embarque_Paq");
                 paqueteria = Andenes(andenes);
 
                 embarques.Close();
@@ -324,24 +312,24 @@ namespace ControlLogistico.Tests
                 UltraGridRow conEmbarque = andenes.Rows.First(r => !(r.Cells["Id_Fol_Emb"].Value is DBNull));
                 embarque = conEmbarque.Cells["Id_Fol_Emb"].Value.ToString();
                 Ui.Respuesta = DialogResult.Yes;
-                Boton(andenes, conEmbarque, "Transferencias");
+                Ui.Clic(andenes, conEmbarque, "Transferencias");
                 embarques.Close();
 
                 Form transferencia = Ui.Abrir("Embarque.frm_Transferencia");
-                Ui.Campo<Control>(transferencia, "txtEmbarque").Text = embarque;
-                Clic(transferencia, "bBuscar");
+                Ui.Texto(transferencia, "txtEmbarque", embarque);
+                Ui.Clic(transferencia, "bBuscar");
                 guias = ((DataSet)Grid(transferencia, "gTransferencia").DataSource).Tables[1].Rows.Count;
                 Cuando<PrintPreviewDialog>(d => paginas = Ui.Paginas(d));
-                Clic(transferencia, "bImprimir");
+                Ui.Clic(transferencia, "bImprimir");
                 lineas = Ui.Campo<Hashtable>(transferencia, "Lineas").Count;
                 transferencia.Close();
 
                 Form salida = Ui.Abrir("Salida.frm_Salida");
-                Ui.Campo<UltraOptionSet>(salida, "uoTipoSalida").CheckedIndex = 1;
+                Ui.AMano<UltraOptionSet>(salida, "uoTipoSalida").CheckedIndex = 1;
                 UltraGrid grid = Grid(salida, "gSalida");
                 porSalir = grid.Rows.Count;
                 Ui.Respuesta = DialogResult.Yes;
-                Boton(grid, grid.Rows.First(r => r.Cells["Id_Fol_Emb"].Value.ToString() == embarque), "Salida");
+                Ui.Clic(grid, grid.Rows.First(r => r.Cells["Id_Fol_Emb"].Value.ToString() == embarque), "Salida");
                 salidos = porSalir - grid.Rows.Count;
                 salida.Close();
             });
@@ -361,15 +349,15 @@ namespace ControlLogistico.Tests
                 Func<UltraGridRow> libre = () => andenes.Rows.First(r => r.Cells["Id_Num_Localidad"].Value.ToString() == anden);
                 Cuando<frm_Embarque_Crear_Cliente>(d =>
                 {
-                    UltraCombo arribo = Ui.Campo<UltraCombo>(d, "cbFolio");
+                    UltraCombo arribo = Ui.AMano<UltraCombo>(d, "cbFolio");
                     arribo.Value = arribo.Rows[0].Cells["Id_Cnsc_Arribo"].Value;
-                    Clic(d, "bSelTodos");
-                    Clic(d, "bGenerar");
+                    Ui.Clic(d, "bSelTodos");
+                    Ui.Clic(d, "bGenerar");
                     if (d.Visible) d.Close();
                 });
-                Boton(andenes, libre(), "Embarque_Cliente");
+                Ui.Clic(andenes, libre(), "Embarque_Cliente");
                 Ui.Respuesta = DialogResult.Yes;
-                Boton(andenes, libre(), "Transferencias");
+                Ui.Clic(andenes, libre(), "Transferencias");
                 embarques.Close();
             });
             Assert.Matches("^ERROR - El embarque [0-9]+ no tiene tarimas cargadas.$", Ui.Mensajes.Last());
@@ -383,17 +371,17 @@ namespace ControlLogistico.Tests
             Ui.Nuevo(() =>
             {
                 Form reimpresion = Ui.Abrir("Embarque.frm_Embarque_ReImpresion");
-                Ui.Campo<Control>(reimpresion, "txtEmbarque").Text = "4";
-                Clic(reimpresion, "bImprimir");
+                Ui.Texto(reimpresion, "txtEmbarque", "4");
+                Ui.Clic(reimpresion, "bImprimir");
 
                 Form embarques = Ui.Abrir("Embarque.frm_Embarque");
                 UltraGrid andenes = Grid(embarques, "gAndenes");
                 Ui.Respuesta = DialogResult.Yes;
-                Boton(andenes, andenes.Rows.First(r => r.Cells["Id_Fol_Emb"].Value.ToString() == "4"), "Transferencias");
+                Ui.Clic(andenes, andenes.Rows.First(r => r.Cells["Id_Fol_Emb"].Value.ToString() == "4"), "Transferencias");
                 embarques.Close();
 
                 Cuando<PrintPreviewDialog>(d => paginas = Ui.Paginas(d));
-                Clic(reimpresion, "bImprimir");
+                Ui.Clic(reimpresion, "bImprimir");
                 documento = Ui.Campo<Hashtable>(reimpresion, "Lineas").Values.Cast<object>()
                     .Select(l => (string)l.GetType().GetProperty("Text").GetValue(l)).ToList();
                 reimpresion.Close();
@@ -414,7 +402,7 @@ namespace ControlLogistico.Tests
                 UltraGrid grid = Grid(salida, "gSalida");
                 antes = Columna(grid, "Id_Num_Cita");
                 Ui.Respuesta = DialogResult.Yes;
-                Boton(grid, grid.Rows[0], "Salida");
+                Ui.Clic(grid, grid.Rows[0], "Salida");
                 despues = Columna(grid, "Id_Num_Cita");
                 salida.Close();
             });
@@ -430,14 +418,14 @@ namespace ControlLogistico.Tests
             Ui.Nuevo(() =>
             {
                 Form maestras = Ui.Abrir("Reverse.frm_Generar_TarimaMaestra");
-                Ui.Campo<Control>(maestras, "txtCantidad").Text = "3";
-                Clic(maestras, "bGenerar");
+                Ui.Texto(maestras, "txtCantidad", "3");
+                Ui.Clic(maestras, "bGenerar");
                 generadas = Columna(Grid(maestras, "gTarimas"), "Id_Fol_TarimaMaestra");
                 maestras.Close();
 
                 Form preEmbarque = Ui.Abrir("Reverse.frm_Inv_PreEmbarque");
-                Ui.Campo<UltraCheckEditor>(preEmbarque, "uceTodo").Checked = true;
-                Clic(preEmbarque, "bBuscar");
+                Ui.AMano<UltraCheckEditor>(preEmbarque, "uceTodo").Checked = true;
+                Ui.Clic(preEmbarque, "bBuscar");
                 UltraGrid grid = Grid(preEmbarque, "gInventario");
                 inventario = Columna(grid, "Id_Fol_TarimaMaestra");
                 Ui.Campo<Infragistics.Win.UltraWinGrid.ExcelExport.UltraGridExcelExporter>(preEmbarque, "exportar").Export(grid, exportado);

@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinTabControl;
 
 namespace ControlLogistico.Tests
 {
@@ -115,10 +116,49 @@ namespace ControlLogistico.Tests
             return (T)forma.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(forma);
         }
 
-        /// <summary>Clicks a control as the user does: its Click handlers run.</summary>
-        public static void Clic(Control control)
+        /// <summary>The control, once the user can reach it: it shows (its parents too) and is enabled.</summary>
+        public static T AMano<T>(T control) where T : Control
         {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+            if (!control.Visible || !control.Enabled)
+                throw new InvalidOperationException(control.Name + (control.Visible ? " está deshabilitado." : " no está a la vista."));
+            return control;
+        }
+
+        /// <summary>A field of the form (see Campo), once the user can reach it.</summary>
+        public static T AMano<T>(Form form, string campo) where T : Control
+        {
+            return AMano(Campo<T>(form, campo));
+        }
+
+        /// <summary>Presses a button as the user does.</summary>
+        public static void Clic(Button boton)
+        {
+            AMano(boton).PerformClick();
+        }
+
+        public static void Clic(Form form, string boton)
+        {
+            Clic(Campo<Button>(form, boton));
+        }
+
+        /// <summary>Fills a field of the form with the text.</summary>
+        public static void Texto(Form form, string campo, string texto)
+        {
+            AMano<Control>(form, campo).Text = texto;
+        }
+
+        /// <summary>Presses a key in the field, as the keyboard (or the handheld's scanner) does.</summary>
+        public static void Tecla(Control control, Keys tecla)
+        {
+            Mensaje(AMano(control), 0x100, (int)tecla, 1);
+        }
+
+        /// <summary>Clicks the tab that bears the text, on the form's tab control, to open its page.</summary>
+        public static void Pestana(Form form, string texto)
+        {
+            UltraTabControl pestanas = AMano(Descendientes(form).OfType<UltraTabControl>().Single(t => t.Tabs.Any(p => p.Text == texto)));
+            Rectangle pestana = Campo<List<Rectangle>>(pestanas, "tabBounds")[pestanas.Tabs.Single(p => p.Text == texto).Index];
+            Pulsar(pestanas, new Point(pestana.X + pestana.Width / 2, pestana.Y + pestana.Height / 2));
         }
 
         /// <summary>Waits (5 s at most) for a print preview to show its pages, closes it and gives
@@ -143,31 +183,53 @@ namespace ControlLogistico.Tests
             return hojas == null ? 0 : hojas.Length;
         }
 
-        /// <summary>Clicks a grid's cell as the user does, once the screen is idle: the DataGridView
-        /// that shows the cell's band is scrolled to the cell (a child row is first shown under its
-        /// parent) and gets the left button down and up in its middle. A disabled cell does nothing.</summary>
-        public static void Clic(UltraGrid grid, UltraGridRow fila, string columna)
+        /// <summary>Clicks a grid's cell as the user does, once the screen is idle: a child row is first
+        /// shown by a click on its parent row; the view that shows the cell's band is scrolled to the cell
+        /// with the arrows of its scroll bars, and gets the left button down and up in the cell's middle.
+        /// A disabled cell does nothing; doble clicks it twice, as a double click.</summary>
+        public static void Clic(UltraGrid grid, UltraGridRow fila, string columna, bool doble = false)
         {
             Application.DoEvents();
-            object col = fila.Cells[columna].Column;
-            DataGridView vista = Descendientes(grid).OfType<DataGridView>().First(v => v.Columns.Cast<DataGridViewColumn>().Any(c => c.Tag == col));
+            Func<UltraGridRow, DataGridView> vistaDe = f => Descendientes(AMano(grid)).OfType<DataGridView>().First(v => ((UltraGridColumn)v.Columns[0].Tag).Band == f.Band);
+            DataGridView vista = vistaDe(fila);
             Func<int> indice = () => ((System.Collections.IList)vista.GetType().GetField("shownRows", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(vista)).IndexOf(fila);
-            if (indice() < 0) grid.ActiveRow = fila;
-            int x = vista.Columns.Cast<DataGridViewColumn>().First(c => c.Tag == col).Index, y = indice();
-            if (vista.GetCellDisplayRectangle(x, y, true).Height < 4) vista.FirstDisplayedScrollingRowIndex = y;
-            if (vista.GetCellDisplayRectangle(x, y, true).Width < 4) vista.FirstDisplayedScrollingColumnIndex = x;
-            Rectangle celda = vista.GetCellDisplayRectangle(x, y, true);
-            int punto = (celda.Y + celda.Height / 2) << 16 | (celda.X + celda.Width / 2);
-            Mensaje(vista, 0x201, 1, punto);
-            Mensaje(vista, 0x202, 0, punto);
+            if (indice() < 0)
+                Clic(grid, fila.ParentRow, vistaDe(fila.ParentRow).Columns.OfType<DataGridViewTextBoxColumn>().First().Name);
+            int x = vista.Columns[columna].Index, y = indice();
+            ScrollBar horizontal = vista.Controls.OfType<HScrollBar>().Single(), vertical = vista.Controls.OfType<VScrollBar>().Single();
+            Rectangle area = new Rectangle(0, 0, vista.ClientSize.Width - (vertical.Visible ? vertical.Width : 0), vista.ClientSize.Height - (horizontal.Visible ? horizontal.Height : 0));
+            Rectangle celda = vista.GetCellDisplayRectangle(x, y, false);
+            foreach (ScrollBar barra in new[] { horizontal, vertical })
+            {
+                Func<bool> adelante = () => barra == horizontal ? celda.Right > area.Right : celda.Bottom > area.Bottom;
+                Func<bool> atras = () => barra == horizontal ? celda.Left < area.Left : celda.Top < area.Top;
+                for (int antes = -1; (adelante() || atras()) && barra.Value != antes; celda = vista.GetCellDisplayRectangle(x, y, false))
+                {
+                    int flecha = Math.Min(barra.Width, barra.Height) / 2;
+                    antes = barra.Value;
+                    Pulsar(AMano(barra), adelante() ? new Point(barra.Width - flecha, barra.Height - flecha) : new Point(flecha, flecha));
+                    Application.DoEvents();
+                }
+            }
+            Point centro = new Point(celda.X + celda.Width / 2, celda.Y + celda.Height / 2);
+            Xunit.Assert.True(celda.Width > 0 && area.Contains(centro), "La celda " + columna + " no está a la vista.");
+            Pulsar(vista, centro, doble);
         }
 
-        /// <summary>Types the text, a key at a time, into the grid's cell being edited.</summary>
-        public static void Teclear(UltraGrid grid, string texto)
+        /// <summary>Clicks the grid's cell and types the text in it, a key at a time.</summary>
+        public static void Teclear(UltraGrid grid, UltraGridRow fila, string columna, string texto)
         {
-            Control editor = Descendientes(grid).OfType<DataGridView>().Single(v => v.IsCurrentCellInEditMode).EditingControl;
+            Clic(grid, fila, columna);
+            Control editor = AMano(Descendientes(grid).OfType<DataGridView>().Single(v => v.IsCurrentCellInEditMode).EditingControl);
             foreach (char tecla in texto)
                 Mensaje(editor, 0x102, tecla, 1);
+        }
+
+        /// <summary>The left button goes down and up at the point of the control (twice for a double click).</summary>
+        static void Pulsar(Control control, Point punto, bool doble = false)
+        {
+            foreach (int mensaje in doble ? new[] { 0x201, 0x202, 0x203, 0x202 } : new[] { 0x201, 0x202 })
+                Mensaje(control, mensaje, mensaje == 0x202 ? 0 : 1, punto.Y << 16 | punto.X);
         }
 
         /// <summary>Hands the control a window message (WM_...) as the system does.</summary>
