@@ -1,7 +1,9 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Control_Logistico;
 using Control_Logistico.Catalogos;
@@ -13,6 +15,14 @@ namespace ControlLogistico.Tests
 {
     public class MenuTests
     {
+        /// <summary>Clicks a group's header or an item where the menu bar shows it (an item of a closed group is not shown).</summary>
+        static void Opcion(UltraExplorerBar barra, object opcion)
+        {
+            object caja = ((System.Collections.IEnumerable)Ui.Campo<object>(barra, "boxes")).Cast<object>().First(c => c.GetType().GetField("Target").GetValue(c) == opcion);
+            Rectangle r = (Rectangle)typeof(UltraExplorerBar).GetMethod("BoundsOf", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(barra, new[] { caja });
+            Ui.Pulsar(Ui.AMano(barra), new Point(r.X + r.Width / 2, r.Y + r.Height / 2));
+        }
+
         [Fact]
         public void El_menu_abre_cada_pantalla_una_vez_dentro_de_si_y_Salir_cierra_la_sesion()
         {
@@ -30,12 +40,13 @@ namespace ControlLogistico.Tests
                 UltraExplorerBar barra = Ui.Campo<UltraExplorerBar>(menu, "uebMenu");
                 UltraExplorerBarItem perfiles = barra.Groups.SelectMany(g => g.Items)
                     .First(i => (string)i.Tag == "Control_Logistico.Catalogos.frm_Perfil");
-                barra.PerformItemClick(perfiles);
-                barra.PerformItemClick(perfiles);
+                Opcion(barra, barra.Groups.Cast<UltraExplorerBarGroup>().Single(g => g.Items.Contains(perfiles)));
+                Opcion(barra, perfiles);
+                Opcion(barra, perfiles);
                 hijas = menu.MdiChildren.Count(f => f is frm_Perfil);
                 ventana = menu.MdiChildren.Single().WindowState;
 
-                barra.PerformItemClick(barra.Groups["Sistema"].Items["Salir"]);
+                Opcion(barra, barra.Groups["Sistema"].Items["Salir"]);
                 sigueAbierto = Application.OpenForms.Cast<Form>().Contains(menu);
             });
             Assert.Equal(new[] { "Administrador", "CEDIS Centro", "admin" }, estado);

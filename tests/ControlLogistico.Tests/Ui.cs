@@ -226,7 +226,7 @@ namespace ControlLogistico.Tests
         }
 
         /// <summary>The left button goes down and up at the point of the control (twice for a double click).</summary>
-        static void Pulsar(Control control, Point punto, bool doble = false)
+        public static void Pulsar(Control control, Point punto, bool doble = false)
         {
             foreach (int mensaje in doble ? new[] { 0x201, 0x202, 0x203, 0x202 } : new[] { 0x201, 0x202 })
                 Mensaje(control, mensaje, mensaje == 0x202 ? 0 : 1, punto.Y << 16 | punto.X);
