@@ -47,12 +47,11 @@ namespace wmsProPlus
                     .OrderBy(x => (int)x["Id_Tarea"]).FirstOrDefault();
                 if (t != null)
                 {
-                    // The distribution, reverse and travel pallet screens resume their second step on status 3: a distribution
-                    // with an activity confirmed, a master pallet taken to pre-shipment, a travel pallet with all its sources taken.
+                    // The distribution and reverse screens resume their second step on status 3: a distribution with an
+                    // activity confirmed, a master pallet taken to pre-shipment.
                     int tipo = Entero(t, "Id_Cnsc_TipoTarea");
                     bool paso2 = tipo == EmuReversePreEmbarque || (tipo == EmuDistribucion
-                        && Filas(ds, "Tarea_Distribucion").Any(a => Entero(a, "Id_Tarea") == (int)t["Id_Tarea"] && EsVerdad(a, "Bit_Confirmada")))
-                        || (tipo == EmuSurtidoViaje && EmuDetallesViaje(ds, (int)t["Id_Tarea"]).All(d => Entero(d, "Cant_Empaque_Confirmado") > 0));
+                        && Filas(ds, "Tarea_Distribucion").Any(a => Entero(a, "Id_Tarea") == (int)t["Id_Tarea"] && EsVerdad(a, "Bit_Confirmada")));
                     dt.Rows.Add(t["Id_Tarea"], paso2 ? 3 : t["Id_TareaStat"], tipo);
                 }
                 return Json(dt);

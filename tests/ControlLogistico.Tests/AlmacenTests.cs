@@ -11,6 +11,7 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Newtonsoft.Json;
 using Xunit;
+using static ControlLogistico.Tests.Ui;
 
 namespace ControlLogistico.Tests
 {
@@ -20,42 +21,12 @@ namespace ControlLogistico.Tests
     /// </summary>
     public class AlmacenTests
     {
-        static wmsProPlus.dllWMSProPlus Backend()
-        {
-            return new wmsProPlus.dllWMSProPlus((string)Ui.Global("Configuracion"));
-        }
-
-        /// <summary>Runs the action on the dialog of type T as soon as the screen shows it.</summary>
-        static void Cuando<T>(Action<T> accion) where T : Form
-        {
-            Timer espera = new Timer { Interval = 20 };
-            espera.Tick += (s, e) =>
-            {
-                T dialogo = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (dialogo == null) return;
-                espera.Dispose();
-                accion(dialogo);
-            };
-            espera.Start();
-        }
-
-        /// <summary>The messages the screens showed, without the confirmations they asked ("Desea...?").</summary>
-        static List<string> Avisos()
-        {
-            return Ui.Mensajes.Where(m => !m.StartsWith("Desea")).ToList();
-        }
-
         /// <summary>Picks the combo's row whose column holds the text, as the user does.</summary>
         static void Elegir(Form form, string combo, string columna, string texto)
         {
             UltraCombo cb = Ui.AMano<UltraCombo>(form, combo);
             DataRow fila = ((DataTable)cb.DataSource).Rows.Cast<DataRow>().First(r => r[columna].ToString() == texto);
             cb.Value = fila[cb.ValueMember];
-        }
-
-        static List<string> Columna(UltraGrid grid, string columna)
-        {
-            return grid.Rows.Select(r => r.Cells[columna].Value.ToString()).ToList();
         }
 
         [Fact]

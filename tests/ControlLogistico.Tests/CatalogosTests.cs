@@ -10,6 +10,7 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinStatusBar;
 using Newtonsoft.Json;
 using Xunit;
+using static ControlLogistico.Tests.Ui;
 
 namespace ControlLogistico.Tests
 {
@@ -19,20 +20,6 @@ namespace ControlLogistico.Tests
     /// </summary>
     public class CatalogosTests
     {
-        /// <summary>Runs the action on the dialog of type T as soon as the screen shows it.</summary>
-        static void Cuando<T>(Action<T> accion) where T : Form
-        {
-            Timer espera = new Timer { Interval = 20 };
-            espera.Tick += (s, e) =>
-            {
-                T dialogo = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (dialogo == null) return;
-                espera.Dispose();
-                accion(dialogo);
-            };
-            espera.Start();
-        }
-
         static UltraGrid Grid(Form form, string nombre = "gCatalogo")
         {
             return Ui.Campo<UltraGrid>(form, nombre);

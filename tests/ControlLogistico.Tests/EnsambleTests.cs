@@ -10,6 +10,7 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Newtonsoft.Json;
 using Xunit;
+using static ControlLogistico.Tests.Ui;
 
 namespace ControlLogistico.Tests
 {
@@ -19,25 +20,6 @@ namespace ControlLogistico.Tests
     /// </summary>
     public class EnsambleTests
     {
-        /// <summary>Runs the action on the dialog of type T as soon as the screen shows it.</summary>
-        static void Cuando<T>(Action<T> accion) where T : Form
-        {
-            Timer espera = new Timer { Interval = 20 };
-            espera.Tick += (s, e) =>
-            {
-                T dialogo = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (dialogo == null) return;
-                espera.Dispose();
-                accion(dialogo);
-            };
-            espera.Start();
-        }
-
-        static UltraGrid Grid(Form form, string nombre)
-        {
-            return Ui.Campo<UltraGrid>(form, nombre);
-        }
-
         /// <summary>The messages the screens showed (the sign-in's one about the menu, not built yet, left out).</summary>
         static List<string> Mensajes()
         {

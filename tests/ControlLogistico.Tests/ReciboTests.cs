@@ -10,6 +10,7 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Newtonsoft.Json;
 using Xunit;
+using static ControlLogistico.Tests.Ui;
 
 namespace ControlLogistico.Tests
 {
@@ -19,42 +20,12 @@ namespace ControlLogistico.Tests
     /// </summary>
     public class ReciboTests
     {
-        static wmsProPlus.dllWMSProPlus Backend()
-        {
-            return new wmsProPlus.dllWMSProPlus((string)Ui.Global("Configuracion"));
-        }
-
-        /// <summary>Runs the action on the dialog of type T as soon as the screen shows it.</summary>
-        static void Cuando<T>(Action<T> accion) where T : Form
-        {
-            Timer espera = new Timer { Interval = 20 };
-            espera.Tick += (s, e) =>
-            {
-                T dialogo = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (dialogo == null) return;
-                espera.Dispose();
-                accion(dialogo);
-            };
-            espera.Start();
-        }
-
-        /// <summary>The messages the screens showed, without the confirmations they asked ("Desea...?").</summary>
-        static List<string> Avisos()
-        {
-            return Ui.Mensajes.Where(m => !m.StartsWith("Desea")).ToList();
-        }
-
         /// <summary>Picks an item of a drop-down cell by its text, as the user does in the cell's list.</summary>
         static void Elegir(UltraGrid grid, UltraGridCell celda, string texto)
         {
             Ui.Clic(grid, celda.Row, celda.Column.Key);
             ComboBox lista = Ui.AMano((ComboBox)((DataGridView)grid.Controls[0]).EditingControl);
             lista.SelectedIndex = lista.FindStringExact(texto);
-        }
-
-        static List<string> Columna(UltraGrid grid, string columna)
-        {
-            return grid.Rows.Select(r => r.Cells[columna].Value.ToString()).ToList();
         }
 
         /// <summary>Clicks the button cell of the row whose column holds the value, as the user does.</summary>

@@ -11,6 +11,7 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Newtonsoft.Json;
 using Xunit;
+using static ControlLogistico.Tests.Ui;
 
 namespace ControlLogistico.Tests
 {
@@ -21,30 +22,6 @@ namespace ControlLogistico.Tests
     /// </summary>
     public class SurtidoTests
     {
-        /// <summary>Runs the action on the dialog of type T as soon as the screen shows it.</summary>
-        static void Cuando<T>(Action<T> accion) where T : Form
-        {
-            Timer espera = new Timer { Interval = 20 };
-            espera.Tick += (s, e) =>
-            {
-                T dialogo = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (dialogo == null) return;
-                espera.Dispose();
-                accion(dialogo);
-            };
-            espera.Start();
-        }
-
-        static UltraGrid Grid(Form form, string nombre)
-        {
-            return Ui.Campo<UltraGrid>(form, nombre);
-        }
-
-        static List<string> Columna(UltraGrid grid, string columna)
-        {
-            return grid.Rows.Select(r => r.Cells[columna].Value.ToString()).ToList();
-        }
-
         static List<string> Folios(Form form)
         {
             UltraCombo combo = Ui.AMano<UltraCombo>(form, "cbFolio");

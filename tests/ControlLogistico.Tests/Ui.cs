@@ -100,7 +100,7 @@ namespace ControlLogistico.Tests
         public static Form Abrir(string forma)
         {
             ControlLogistico.Tests.AccesoTests.Acceso("admin", "admin").Close();
-            string menu = new wmsProPlus.dllWMSProPlus((string)Global("Configuracion")).ConsultaMenuAplicacion_pUP_v2(
+            string menu = Backend().ConsultaMenuAplicacion_pUP_v2(
                 (int)Global("id_usuario"), (int)Global("Id_Ambiente"), (string)Global("Usuario"), (string)Global("Clave"),
                 (int)Global("Aplicacion"), (string)Global("Equipo"), (int)Global("Sesion"), "frm_Menu");
             string tipo = Newtonsoft.Json.JsonConvert.DeserializeObject<System.Data.DataSet>(menu).Tables[1].Rows.Cast<System.Data.DataRow>()
@@ -108,6 +108,44 @@ namespace ControlLogistico.Tests
             Form form = (Form)Activator.CreateInstance(typeof(Control_Logistico.frm_Acceso).Assembly.GetType(tipo, true), true);
             form.Show();
             return form;
+        }
+
+        /// <summary>The backend, as the screens make it, with the session's configuration.</summary>
+        public static wmsProPlus.dllWMSProPlus Backend()
+        {
+            return new wmsProPlus.dllWMSProPlus((string)Global("Configuracion"));
+        }
+
+        /// <summary>Runs the action on the dialog of type T as soon as the screen shows it.</summary>
+        public static void Cuando<T>(Action<T> accion) where T : Form
+        {
+            System.Windows.Forms.Timer espera = new System.Windows.Forms.Timer { Interval = 20 };
+            espera.Tick += (s, e) =>
+            {
+                T dialogo = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialogo == null) return;
+                espera.Dispose();
+                accion(dialogo);
+            };
+            espera.Start();
+        }
+
+        /// <summary>The messages the screens showed, without the confirmations they asked ("Desea...?").</summary>
+        public static List<string> Avisos()
+        {
+            return Mensajes.Where(m => !m.StartsWith("Desea")).ToList();
+        }
+
+        /// <summary>A grid of the form.</summary>
+        public static UltraGrid Grid(Form form, string nombre)
+        {
+            return Campo<UltraGrid>(form, nombre);
+        }
+
+        /// <summary>The grid's values of the column, row by row.</summary>
+        public static List<string> Columna(UltraGrid grid, string columna)
+        {
+            return grid.Rows.Select(r => r.Cells[columna].Value.ToString()).ToList();
         }
 
         /// <summary>A private field of a form, such as a control its designer made.</summary>
