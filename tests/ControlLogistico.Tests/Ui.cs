@@ -116,13 +116,14 @@ namespace ControlLogistico.Tests
             return new wmsProPlus.dllWMSProPlus((string)Global("Configuracion"));
         }
 
-        /// <summary>Runs the action on the dialog of type T as soon as the screen shows it.</summary>
+        /// <summary>Runs the action on the dialog of type T as soon as the screen shows it on top (a print
+        /// preview first draws its pages under a status window).</summary>
         public static void Cuando<T>(Action<T> accion) where T : Form
         {
             System.Windows.Forms.Timer espera = new System.Windows.Forms.Timer { Interval = 20 };
             espera.Tick += (s, e) =>
             {
-                T dialogo = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                T dialogo = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible) as T;
                 if (dialogo == null) return;
                 espera.Dispose();
                 accion(dialogo);
