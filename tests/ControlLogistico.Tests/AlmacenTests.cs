@@ -161,9 +161,9 @@ namespace ControlLogistico.Tests
                     Elegir(d, "cbLocalidad", "Coordenada", "B-B1-02");
                     Ui.Clic(d, "bGuardar");
                 });
-                Ui.Clic(grid, grid.Rows.First(r => r.Cells["Desc_Codigo"].Value.ToString() == "Atún en agua 140 g"), "Modificar");
+                Ui.Clic(grid, Ui.Fila(grid, "Desc_Codigo", "Atún en agua 140 g"), "Modificar");
                 Ui.Respuesta = DialogResult.Yes;
-                Ui.Clic(grid, grid.Rows.First(r => r.Cells["Desc_Codigo"].Value.ToString() == "Leche deslactosada 1 L"), "Eliminar");
+                Ui.Clic(grid, Ui.Fila(grid, "Desc_Codigo", "Leche deslactosada 1 L"), "Eliminar");
                 fin = grid.Rows.Select(r => r.Cells["Desc_Codigo"].Value + " " + r.Cells["Coordenada"].Value + " " + r.Cells["Cant_MaxEmpaque"].Value).ToList();
                 compartido.Close();
             });
@@ -260,13 +260,13 @@ namespace ControlLogistico.Tests
             {
                 Form anden = Ui.Abrir("frm_Almacen_Anden");
                 Ui.Respuesta = DialogResult.Yes;
-                Ui.Clic(Ui.Campo<UltraGrid>(anden, "gCatalogo"), Ui.Campo<UltraGrid>(anden, "gCatalogo").Rows.First(r => r.Cells["Cve_Anden"].Value.ToString() == "AND-01"), "Eliminar");
+                Ui.Boton(anden, "gCatalogo", "Cve_Anden", "AND-01", "Eliminar");
                 andenes = Columna(Ui.Campo<UltraGrid>(anden, "gCatalogo"), "Cve_Anden");
                 anden.Close();
 
                 Form zona = Ui.Abrir("frm_Almacen_Zona");
                 Ui.Respuesta = DialogResult.Yes;
-                Ui.Clic(Ui.Campo<UltraGrid>(zona, "gCatalogo"), Ui.Campo<UltraGrid>(zona, "gCatalogo").Rows.First(r => r.Cells["Desc_ZonaProd"].Value.ToString() == "Zona de Recibo"), "Eliminar");
+                Ui.Boton(zona, "gCatalogo", "Desc_ZonaProd", "Zona de Recibo", "Eliminar");
                 zonas = Columna(Ui.Campo<UltraGrid>(zona, "gCatalogo"), "Desc_ZonaProd");
                 zona.Close();
             });

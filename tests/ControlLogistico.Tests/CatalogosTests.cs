@@ -22,19 +22,18 @@ namespace ControlLogistico.Tests
     {
         static UltraGrid Grid(Form form, string nombre = "gCatalogo")
         {
-            return Ui.Campo<UltraGrid>(form, nombre);
+            return Ui.Grid(form, nombre);
         }
 
         static List<string> Columna(Form form, string columna)
         {
-            return Grid(form).Rows.Select(r => r.Cells[columna].Value.ToString()).ToList();
+            return Ui.Columna(Grid(form), columna);
         }
 
-        /// <summary>Clicks the button cell of the row whose column holds the value, as the user does.</summary>
+        /// <summary>Clicks the button cell of the catalogue's row whose column holds the value.</summary>
         static void Boton(Form form, string columna, string valor, string boton)
         {
-            UltraGrid grid = Grid(form);
-            Ui.Clic(grid, grid.Rows.First(r => r.Cells[columna].Value.ToString() == valor), boton);
+            Ui.Boton(form, "gCatalogo", columna, valor, boton);
         }
 
         /// <summary>The list with the values added at its end (new rows list last).</summary>

@@ -14,16 +14,6 @@ namespace ControlLogistico.Tests
     /// </summary>
     public class ConsultasTests
     {
-        static List<string> Columna(IEnumerable<UltraGridRow> filas, string columna)
-        {
-            return filas.Select(r => r.Cells[columna].Value.ToString()).ToList();
-        }
-
-        static UltraGridRow Fila(UltraGrid grid, string columna, string valor)
-        {
-            return grid.Rows.First(r => r.Cells[columna].Value.ToString() == valor);
-        }
-
         /// <summary>Picks the catalogue by its description, types the text and clicks Buscar; answers the grid's column.</summary>
         static List<string> Buscar(Form busqueda, string catalogo, string texto, string columna)
         {
@@ -31,7 +21,7 @@ namespace ControlLogistico.Tests
             tipo.Value = tipo.Rows.First(r => r.Cells["Descripcion"].Value.ToString() == catalogo).Cells["Id"].Value;
             Ui.Texto(busqueda, "txtBuscar", texto);
             Ui.Clic(busqueda, "bBuscar");
-            return Columna(Ui.Campo<UltraGrid>(busqueda, "gBusqueda").Rows, columna);
+            return Ui.Columna(Ui.Grid(busqueda, "gBusqueda"), columna);
         }
 
         [Fact]
@@ -62,11 +52,11 @@ namespace ControlLogistico.Tests
             {
                 Form consulta = Ui.Abrir("frm_Codigos_OC_OS");
                 UltraGrid grid = Ui.Campo<UltraGrid>(consulta, "gConsulta");
-                codigos = Columna(grid.Rows, "Id_Cve_Parte");
+                codigos = Ui.Columna(grid, "Id_Cve_Parte");
                 // Frijol has a cancelled purchase order (5) and a shipped outbound order (4).
-                UltraGridRow frijol = Fila(grid, "Id_Cve_Parte", "FRN-1K");
-                compras = Columna(frijol.ChildBands[0].Rows, "Id_Cve_OC");
-                salidas = Columna(frijol.ChildBands[1].Rows, "Id_Fol_OS");
+                UltraGridRow frijol = Ui.Fila(grid, "Id_Cve_Parte", "FRN-1K");
+                compras = Ui.Columna(frijol.ChildBands[0].Rows, "Id_Cve_OC");
+                salidas = Ui.Columna(frijol.ChildBands[1].Rows, "Id_Fol_OS");
                 consulta.Close();
             });
             Assert.Empty(Ui.Mensajes);
@@ -85,10 +75,10 @@ namespace ControlLogistico.Tests
                 Ui.AMano<UltraDateTimeEditor>(consulta, "dtFecha").Value = new DateTime(2026, 12, 2);
                 Ui.Clic(consulta, "bBuscar");
                 UltraGrid grid = Ui.Campo<UltraGrid>(consulta, "gConsulta");
-                ordenes = Columna(grid.Rows, "Id_Cve_OC");
-                UltraGridRow codigo = Fila(grid, "Id_Cve_OC", "OC-0002").ChildBands[0].Rows.Single();
-                recibido = Columna(new[] { codigo }, "Cantidad_Recibida");
-                destinos = Columna(codigo.ChildBands[0].Rows, "Desc_Destino");
+                ordenes = Ui.Columna(grid, "Id_Cve_OC");
+                UltraGridRow codigo = Ui.Fila(grid, "Id_Cve_OC", "OC-0002").ChildBands[0].Rows.Single();
+                recibido = Ui.Columna(new[] { codigo }, "Cantidad_Recibida");
+                destinos = Ui.Columna(codigo.ChildBands[0].Rows, "Desc_Destino");
                 consulta.Close();
             });
             Assert.Empty(Ui.Mensajes);

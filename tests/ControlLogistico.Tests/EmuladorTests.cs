@@ -75,23 +75,9 @@ namespace ControlLogistico.Tests
             if (falla != null) throw new Exception("En " + typeof(T).Name, falla);
         }
 
-        /// <summary>The message boxes the handheld showed (the sign-in's note that the menu is not built yet left out).</summary>
-        static string[] Avisos()
-        {
-            return Ui.Mensajes.Where(m => !m.Contains("frm_Menu")).ToArray();
-        }
-
-        /// <summary>The rows of a table of the backend's store as it was saved.</summary>
-        static DataRow[] Filas(string tabla)
-        {
-            DataSet ds = new DataSet();
-            ds.ReadXml(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "wmsProPlus.xml"));
-            return ds.Tables.Contains(tabla) ? ds.Tables[tabla].Select() : new DataRow[0];
-        }
-
         static DataRow Fila(string tabla, object llave)
         {
-            return Filas(tabla).FirstOrDefault(r => r[0].ToString() == llave.ToString());
+            return Ui.Filas(tabla).FirstOrDefault(r => r[0].ToString() == llave.ToString());
         }
 
         /// <summary>Confirms the location shown for the current activity of a distribution and leaves its packs plus mas.</summary>
@@ -136,7 +122,7 @@ namespace ControlLogistico.Tests
                 habilitado = emu.Enabled && Ui.Campo<UltraGroupBox>(emu, "gbMenuTrabajo").Enabled;
                 emu.Close();
             });
-            Assert.Empty(Avisos());
+            Assert.Empty(Ui.Mensajes);
             DataRow tarima = Fila("Tarima", 101);
             Assert.Equal(destino, tarima["Id_Num_Localidad"].ToString());
             Assert.Equal("A", tarima["Estatus"].ToString());
@@ -171,7 +157,7 @@ namespace ControlLogistico.Tests
                 emu.Close();
             });
             Assert.True(visible);
-            Assert.Empty(Avisos());
+            Assert.Empty(Ui.Mensajes);
             Assert.Equal("3", Fila("Tarea", 306)["Id_TareaStat"].ToString());
             Assert.Equal(destino, Fila("Tarima", 306)["Id_Num_Localidad"].ToString());
         }
@@ -190,7 +176,7 @@ namespace ControlLogistico.Tests
                 });
                 emu.Close();
             });
-            Assert.Empty(Avisos());
+            Assert.Empty(Ui.Mensajes);
             Assert.Equal("3", Fila("Tarea", 302)["Id_TareaStat"].ToString());
             Assert.Equal("8", Fila("Tarima", 201)["Id_Num_Localidad"].ToString());
         }
@@ -227,10 +213,10 @@ namespace ControlLogistico.Tests
                 CerrarEmbarque(emu, "M-100");
                 emu.Close();
             });
-            Assert.Equal(new[] { "¿Desea capturar otro marchamo?" }, Avisos());
+            Assert.Equal(new[] { "¿Desea capturar otro marchamo?" }, Ui.Mensajes);
             Assert.Equal("T", Fila("Embarque", 4)["Estatus"].ToString());
-            Assert.Equal(4, Filas("Embarque_Tarima").Count(r => r["Id_Fol_Emb"].ToString() == "4"));
-            Assert.Equal(2, Filas("Transferencia").Count(r => r["Id_Fol_Emb"].ToString() == "4"));
+            Assert.Equal(4, Ui.Filas("Embarque_Tarima").Count(r => r["Id_Fol_Emb"].ToString() == "4"));
+            Assert.Equal(2, Ui.Filas("Transferencia").Count(r => r["Id_Fol_Emb"].ToString() == "4"));
         }
 
         [Fact]
@@ -251,8 +237,8 @@ namespace ControlLogistico.Tests
                 });
                 emu.Close();
             });
-            Assert.Empty(Avisos());
-            DataRow[] conteo = Filas("Inventario_Conteo");
+            Assert.Empty(Ui.Mensajes);
+            DataRow[] conteo = Ui.Filas("Inventario_Conteo");
             Assert.Contains(conteo, r => r["Id_Num_Localidad"].ToString() == "2" && r["Id_Fol_Tarima"].ToString() == "2" && r["Cant_Contada"].ToString() == "30");
             Assert.Contains(conteo, r => r["Id_Num_Localidad"].ToString() == "1" && r["Id_Num_SKU"].ToString() == "1" && r["Cant_Contada"].ToString() == "38");
         }
@@ -268,7 +254,7 @@ namespace ControlLogistico.Tests
                 menu = Ui.Campo<UltraGroupBox>(emu, "gbMenuInv").Visible && !Application.OpenForms.OfType<frmInventario>().Any();
                 emu.Close();
             });
-            Assert.Equal(new[] { "ERROR - No hay un inventario abierto." }, Avisos());
+            Assert.Equal(new[] { "ERROR - No hay un inventario abierto." }, Ui.Mensajes);
             Assert.True(menu);
         }
 
@@ -284,7 +270,7 @@ namespace ControlLogistico.Tests
                 Ui.Pestana(ciclico, "Generar");
                 Ui.AMano<UltraOptionSet>(ciclico, "osCiclico").CheckedIndex = 1;
                 UltraGrid inventario = Ui.Campo<UltraGrid>(ciclico, "gInventario");
-                Ui.Clic(inventario, inventario.Rows.First(r => r.Cells["Id_Num_SKU"].Value.ToString() == "4"), "Seleccion");
+                Ui.Clic(inventario, Ui.Fila(inventario, "Id_Num_SKU", "4"), "Seleccion");
                 Ui.Clic(ciclico, "bGenerar");
                 ciclico.Close();
             });
@@ -303,7 +289,7 @@ namespace ControlLogistico.Tests
                     Teclear(Ui.Campo<UltraTextEditor>(c, "txt_Fin_Codigo"), "7501000000042");
                 });
                 emu.Close();
-                handheld = Avisos();
+                handheld = Ui.Mensajes.ToArray();
             });
             Ui.Run(() =>
             {
@@ -311,7 +297,7 @@ namespace ControlLogistico.Tests
                 UltraGrid ajustes = Ui.Campo<UltraGrid>(ciclico, "gAjuste");
                 Ui.Pestana(ciclico, "Inventario en Proceso");
                 Ui.Respuesta = DialogResult.Yes;
-                Ui.Clic(ajustes, ajustes.Rows.First(r => r.Cells["Id_Num_SKU"].Value.ToString() == "4"), "Ajustar");
+                Ui.Clic(ajustes, Ui.Fila(ajustes, "Id_Num_SKU", "4"), "Ajustar");
                 pendientes = ajustes.Rows.Count(r => r.Cells["Id_Num_SKU"].Value.ToString() == "4");
                 ciclico.Close();
                 Form movimientos = Ui.Abrir("frm_Kardex");
@@ -324,7 +310,7 @@ namespace ControlLogistico.Tests
             Assert.Equal(new[] { "Toma registrada.", "¿Desea terminar el inventario cíclico del código?", "Inventario cíclico del código cerrado." }, handheld);
             Assert.Contains("Se ajusto y cerro el  inventario cíclico para el código.", Ui.Mensajes);
             Assert.Equal(0, pendientes);
-            Assert.Equal("58", Filas("Tarima_Det").Single(d => d["Id_Fol_Tarima"].ToString() == "3" && d["Id_Num_SKU"].ToString() == "4")["Cant_Empaque"].ToString());
+            Assert.Equal("58", Ui.Filas("Tarima_Det").Single(d => d["Id_Fol_Tarima"].ToString() == "3" && d["Id_Num_SKU"].ToString() == "4")["Cant_Empaque"].ToString());
             Assert.StartsWith("Ajuste:INV-2:-2:", kardex);
         }
 
@@ -333,13 +319,13 @@ namespace ControlLogistico.Tests
         {
             string[] antes = null, reabierto = null;
             string fisica = null;
-            Func<Form, UltraGridRow> atun = f => Ui.Campo<UltraGrid>(f, "gAjuste").Rows.First(r => r.Cells["Id_Num_SKU"].Value.ToString() == "3");
+            Func<Form, UltraGridRow> atun = f => Ui.Fila(Ui.Grid(f, "gAjuste"), "Id_Num_SKU", 3);
             Ui.Nuevo(() =>
             {
                 Form ciclico = Ui.Abrir("Inventario.frm_Inventario_Ciclico");
                 Ui.Pestana(ciclico, "Inventario en Proceso");
                 Ui.Clic(Ui.Campo<UltraGrid>(ciclico, "gAjuste"), atun(ciclico), "Ajustar");
-                antes = Avisos();
+                antes = Ui.Mensajes.ToArray();
                 ciclico.Close();
                 Form emu = Emulador("operador", "operador");
                 EnPantalla<frm_InvCiclico>(Opcion(emu, "bt07"), c =>
@@ -356,14 +342,14 @@ namespace ControlLogistico.Tests
                 Ui.Respuesta = DialogResult.Yes;
                 Ui.Pestana(ciclico, "Inventario en Proceso");
                 Ui.Clic(Ui.Campo<UltraGrid>(ciclico, "gAjuste"), atun(ciclico), "Abrir");
-                reabierto = Avisos();
+                reabierto = Ui.Mensajes.ToArray();
                 fisica = atun(ciclico).Cells["Bit_Cerrado"].Value + "|" + atun(ciclico).ChildBands[0].Rows[0].Cells["Cant_Fisica"].Value;
                 ciclico.Close();
             });
             Assert.Empty(antes);
             Assert.Equal(new[] { "Desea re-abrir el folio de inventario cíclico del código Atún en agua 140 g?", "Se reabrio el inventario cíclico para el código." }, reabierto);
             Assert.Equal("False|", fisica);
-            Assert.Equal("25", Filas("Tarima_Det").Single(d => d["Id_Fol_Tarima"].ToString() == "4" && d["Id_Num_SKU"].ToString() == "3")["Cant_Empaque"].ToString());
+            Assert.Equal("25", Ui.Filas("Tarima_Det").Single(d => d["Id_Fol_Tarima"].ToString() == "4" && d["Id_Num_SKU"].ToString() == "3")["Cant_Empaque"].ToString());
         }
 
         /// <summary>Signs in as the user and opens a desktop screen of the menu (its Forma_Base).</summary>
@@ -379,7 +365,7 @@ namespace ControlLogistico.Tests
         /// <summary>Works the open travel-pallet picking tasks on the handheld: each source, then the destination.</summary>
         static void SurtirViajes(Form emu)
         {
-            while (Filas("Tarea").Any(t => t["Id_Cnsc_TipoTarea"].ToString() == "6" && t["Id_TareaStat"].ToString() == "1"))
+            while (Ui.Filas("Tarea").Any(t => t["Id_Cnsc_TipoTarea"].ToString() == "6" && t["Id_TareaStat"].ToString() == "1"))
                 EnPantalla<frmSurtido>(Opcion(emu, "btS02"), s =>
                 {
                     for (int i = 0; i < 10 && Ui.Campo<UltraTextEditor>(s, "txt_Viaje_Loc_Origen_Confirm").Enabled; i++)
@@ -418,10 +404,10 @@ namespace ControlLogistico.Tests
                 Ui.AMano<UltraDateTimeEditor>(surtido, "dtFinal").Value = new DateTime(2026, 12, 31);
                 Ui.Clic(surtido, "bBuscar");
                 UltraGrid grid = Ui.Campo<UltraGrid>(surtido, "gResultado");
-                SurtidoTests.Marcar(grid, grid.Rows.First(r => r.Cells["Id_Fol_OS"].Value.ToString() == "2"));
+                SurtidoTests.Marcar(grid, Ui.Fila(grid, "Id_Fol_OS", "2"));
                 Ui.Clic(surtido, "bSurtir");
                 surtido.Close();
-                viaje = Filas("Tarea").Last()["Id_Fol_Tarima"].ToString();
+                viaje = Ui.Filas("Tarea").Last()["Id_Fol_Tarima"].ToString();
 
                 emu = Emulador("operador", "operador");
                 SurtirViajes(emu);
@@ -444,12 +430,12 @@ namespace ControlLogistico.Tests
                 });
                 emu.Close();
             });
-            Assert.Empty(Avisos().Where(m => !m.StartsWith("Se genero el folio") && m != "¿Desea capturar otro marchamo?"));
+            Assert.Empty(Ui.Mensajes.Where(m => !m.StartsWith("Se genero el folio") && m != "¿Desea capturar otro marchamo?"));
             Assert.Equal("3", Fila("Tarea", 307)["Id_TareaStat"].ToString());
             Assert.Equal("T", Fila("Embarque", 4)["Estatus"].ToString());
-            Assert.Contains(Filas("Embarque_Tarima"), r => r["Id_Fol_Emb"].ToString() == "4" && r["Id_Fol_Tarima"].ToString() == viaje);
+            Assert.Contains(Ui.Filas("Embarque_Tarima"), r => r["Id_Fol_Emb"].ToString() == "4" && r["Id_Fol_Tarima"].ToString() == viaje);
             Assert.Equal(new[] { "1", "2", "5" }, enRecibo);
-            Assert.Contains(Filas("Inventario_Conteo"), r => r["Id_Fol_Tarima"].ToString() == "2");
+            Assert.Contains(Ui.Filas("Inventario_Conteo"), r => r["Id_Fol_Tarima"].ToString() == "2");
             Assert.Equal("8", Fila("Tarima", 201)["Id_Num_Localidad"].ToString());
         }
 
@@ -473,7 +459,7 @@ namespace ControlLogistico.Tests
                 });
                 emu.Close();
             });
-            Assert.Empty(Avisos());
+            Assert.Empty(Ui.Mensajes);
             Assert.Equal("5", Fila("Tarima", 3)["Id_Num_Localidad"].ToString());
             Assert.Equal("3", Fila("Tarea", 101)["Id_TareaStat"].ToString());
             Assert.Equal("3", Fila("Tarea", 301)["Id_TareaStat"].ToString());
@@ -495,11 +481,11 @@ namespace ControlLogistico.Tests
                     Teclear(Ui.Campo<UltraTextEditor>(t, "txt_rs_LocDest_Confirm"), "2");
                     Ui.Tecla(Ui.Campo<UltraTextEditor>(t, "txt_rs_LocDest_Confirm"), Keys.Escape);
                 });
-                estado = Fila("Tarea", Filas("Tarea").Last()[0])["Id_TareaStat"].ToString();
+                estado = Fila("Tarea", Ui.Filas("Tarea").Last()[0])["Id_TareaStat"].ToString();
                 emu.Close();
             });
             Assert.Equal(new[] { "ERROR - La tarima 1 no está en la zona de recibo.", "La cantidad no es la correcta para la tarima capturada",
-                "La localidad destino es incorrecta.", "Tiene el trabajo en proceso, favor de terminarlo" }, Avisos());
+                "La localidad destino es incorrecta.", "Tiene el trabajo en proceso, favor de terminarlo" }, Ui.Mensajes);
             Assert.Equal("2", estado);
             Assert.Equal("R", Fila("Tarima", 101)["Estatus"].ToString());
         }
@@ -530,7 +516,7 @@ namespace ControlLogistico.Tests
                 });
                 emu.Close();
             });
-            Assert.Equal(new[] { "El usuario tiene una tarea en proceso y no es del tipo Reubicación de Tarima" }, Avisos());
+            Assert.Equal(new[] { "El usuario tiene una tarea en proceso y no es del tipo Reubicación de Tarima" }, Ui.Mensajes);
             Assert.Equal("101", retomada);
             Assert.Equal("A", Fila("Tarima", 101)["Estatus"].ToString());
         }
@@ -555,7 +541,7 @@ namespace ControlLogistico.Tests
                 });
                 emu.Close();
             });
-            Assert.Empty(Avisos());
+            Assert.Empty(Ui.Mensajes);
             Assert.Equal("201", Fila("Tarima", 2)["Id_Num_Localidad"].ToString());
             Assert.Equal("3", Fila("Tarea", 303)["Id_TareaStat"].ToString());
             Assert.Equal("3", Fila("Tarea", 304)["Id_TareaStat"].ToString());
@@ -591,7 +577,7 @@ namespace ControlLogistico.Tests
                     Ui.Respuesta = DialogResult.Yes;
                     Teclear(Ui.Campo<UltraTextEditor>(r, "txtAndenFin"), "102");
                 });
-                preguntas = Avisos();
+                preguntas = Ui.Mensajes.ToArray();
                 emu.Close();
             });
             Assert.Equal(3, preguntas.Length);
@@ -628,10 +614,10 @@ namespace ControlLogistico.Tests
                 });
                 emu.Close();
             });
-            Assert.Empty(Avisos());
+            Assert.Empty(Ui.Mensajes);
             Assert.Equal("X", Fila("Tarima", 4)["Estatus"].ToString());
-            Assert.DoesNotContain(Filas("Tarima_Det"), d => d["Id_Fol_Tarima"].ToString() == "4");
-            var tarima3 = Filas("Tarima_Det").Where(d => d["Id_Fol_Tarima"].ToString() == "3")
+            Assert.DoesNotContain(Ui.Filas("Tarima_Det"), d => d["Id_Fol_Tarima"].ToString() == "4");
+            var tarima3 = Ui.Filas("Tarima_Det").Where(d => d["Id_Fol_Tarima"].ToString() == "3")
                 .ToDictionary(d => d["Id_Num_SKU"].ToString(), d => d["Cant_Empaque"].ToString());
             Assert.Equal(new Dictionary<string, string> { { "4", "60" }, { "1", "10" }, { "3", "25" } }, tarima3);
         }
@@ -683,7 +669,7 @@ namespace ControlLogistico.Tests
                 emu.Close();
             });
             Assert.Equal(new[] { "¿Desea capturar otro marchamo?", "Desea recibir el código como sobrante?", "Desea recibir el código como sobrante?",
-                "¿Desea finalizar el recibo de la mercancía?" }, Avisos());
+                "¿Desea finalizar el recibo de la mercancía?" }, Ui.Mensajes);
             Assert.Equal(new[] { "M-1005:True" }, marchamos);
             Assert.Equal(new[] { "2:10:0", "4:5:1" }, codigos);
             Assert.Equal("4", Fila("Recibo_Destino", 4)["Id_RecMciaStat"].ToString());
@@ -710,10 +696,10 @@ namespace ControlLogistico.Tests
                 });
                 emu.Close();
             });
-            Assert.Empty(Avisos());
+            Assert.Empty(Ui.Mensajes);
             Assert.Equal("3|A", Fila("Tarima", 500)["Id_Num_Localidad"] + "|" + Fila("Tarima", 500)["Estatus"]);
-            Assert.Equal("5:12", string.Join(",", Filas("Tarima_Det").Where(d => d["Id_Fol_Tarima"].ToString() == "500").Select(d => d["Id_Num_SKU"] + ":" + d["Cant_Empaque"])));
-            Assert.Contains(Filas("Inventario_Conteo"), r => r["Id_Num_Localidad"].ToString() == "3" && r["Id_Fol_Tarima"].ToString() == "500" && r["Cant_Contada"].ToString() == "12");
+            Assert.Equal("5:12", string.Join(",", Ui.Filas("Tarima_Det").Where(d => d["Id_Fol_Tarima"].ToString() == "500").Select(d => d["Id_Num_SKU"] + ":" + d["Cant_Empaque"])));
+            Assert.Contains(Ui.Filas("Inventario_Conteo"), r => r["Id_Num_Localidad"].ToString() == "3" && r["Id_Fol_Tarima"].ToString() == "500" && r["Cant_Contada"].ToString() == "12");
         }
 
         [Fact]
@@ -746,12 +732,12 @@ namespace ControlLogistico.Tests
                 emu.Close();
             });
             Assert.Equal(new[] { "¿Desea cargar otra tarima?", "¿Desea cargar otra tarima?",
-                "¿Esta de acuerdo en declarar faltantes desde esta actividad y hasta el final para el código que esta distribuyendo?" }, Avisos());
+                "¿Esta de acuerdo en declarar faltantes desde esta actividad y hasta el final para el código que esta distribuyendo?" }, Ui.Mensajes);
             Assert.Equal(new[] { "Tienda Norte", "Zona de Producción" }, lugares);
             Assert.Equal(new[] { "X", "X", "3", "3" }, new[] { Fila("Tarima", 102)["Estatus"], Fila("Tarima", 107)["Estatus"],
                 Fila("Tarea", 305)["Id_TareaStat"], Fila("Tarea", 300)["Id_TareaStat"] }.Select(x => x.ToString()));
-            var dejados = Filas("Tarea_Distribucion").Select(a => Fila("Tarima", a["Id_Fol_TarimaDestino"]))
-                .Select(t => t["Id_Num_Destino"] + "@" + t["Id_Num_Localidad"] + ":" + Filas("Tarima_Det").Single(x => x["Id_Fol_Tarima"].ToString() == t[0].ToString())["Cant_Empaque"]);
+            var dejados = Ui.Filas("Tarea_Distribucion").Select(a => Fila("Tarima", a["Id_Fol_TarimaDestino"]))
+                .Select(t => t["Id_Num_Destino"] + "@" + t["Id_Num_Localidad"] + ":" + Ui.Filas("Tarima_Det").Single(x => x["Id_Fol_Tarima"].ToString() == t[0].ToString())["Cant_Empaque"]);
             Assert.Equal(new[] { "2@202:12", "3@204:10", "4@202:8", "3@204:12", "2@202:9" }, dejados);
         }
 
@@ -781,10 +767,10 @@ namespace ControlLogistico.Tests
                 emu.Close();
             });
             Assert.Equal(new[] { "Posición abierta", "Tarima de Distribución se confirme en la tarima maestra", "Tarima de Distribución se regreso a reverse",
-                "Tarima de Distribución se confirme en la tarima maestra", "Tarima Maestra cerrada" }, Avisos());
+                "Tarima de Distribución se confirme en la tarima maestra", "Tarima Maestra cerrada" }, Ui.Mensajes);
             Assert.Equal("3", Fila("Tarima_Maestra", 3)["Id_TarimaMaestraStat"].ToString());
             Assert.Equal("M", Fila("Tarima", 202)["Estatus"].ToString());
-            DataRow tarea = Filas("Tarea").Last();
+            DataRow tarea = Ui.Filas("Tarea").Last();
             Assert.Equal(new[] { "9", "1", "3", "204" }, new[] { "Id_Cnsc_TipoTarea", "Id_TareaStat", "Id_Fol_Tarima", "Id_LocalidadDestino" }.Select(c => tarea[c].ToString()));
         }
 
@@ -808,11 +794,11 @@ namespace ControlLogistico.Tests
                 });
                 emu.Close();
             });
-            Assert.Equal(new[] { "¿Desea hacer el trabajo de cnfirmar la tarima maestra en pre-embarque?" }, Avisos());
+            Assert.Equal(new[] { "¿Desea hacer el trabajo de cnfirmar la tarima maestra en pre-embarque?" }, Ui.Mensajes);
             Assert.Equal(new[] { "2", "Tienda Sur", "Pre-embarque Tienda Sur" }, vistos);
             Assert.Equal("4", Fila("Tarima_Maestra", 2)["Id_TarimaMaestraStat"].ToString());
             Assert.Equal("204", Fila("Tarima", 203)["Id_Num_Localidad"].ToString());
-            Assert.Equal("3", Filas("Tarea").Last()["Id_TareaStat"].ToString());
+            Assert.Equal("3", Ui.Filas("Tarea").Last()["Id_TareaStat"].ToString());
         }
 
         [Fact]
@@ -844,9 +830,9 @@ namespace ControlLogistico.Tests
             Assert.Equal(new[] { "¿Desea cargar otra tarima?", "ERROR - La cantidad de bultos no coincide.", "¿Desea cargar otra tarima?",
                 "La localidad destino capturada no corresponde a la indicada por el sistema",
                 "No puede declarar una cantidad mayor a la indicada por el sistema debido a que los sobrantes van en la última actividad de la distribución del código y esta no es la última actividad" },
-                Avisos());
+                Ui.Mensajes);
             Assert.Equal("1", libre);
-            Assert.Equal("30", Filas("Tarima_Det").Single(x => x["Id_Fol_Tarima"].ToString() == "102")["Cant_Empaque"].ToString());
+            Assert.Equal("30", Ui.Filas("Tarima_Det").Single(x => x["Id_Fol_Tarima"].ToString() == "102")["Cant_Empaque"].ToString());
         }
 
         [Fact]
@@ -880,10 +866,10 @@ namespace ControlLogistico.Tests
             });
             Assert.Equal(new[] { "ERROR - La tarima maestra 1 es de otro destino.", "Posición abierta", "ERROR - La tarima 5 es de otro destino.",
                 "Tarima de Distribución se confirme en la tarima maestra", "Tarima Maestra cancelada", "ERROR - La tarima maestra 3 no está cerrada.",
-                "¿Desea hacer el trabajo de cnfirmar la tarima maestra en pre-embarque?", "Localidad de pre-embarque incorrecta." }, Avisos());
+                "¿Desea hacer el trabajo de cnfirmar la tarima maestra en pre-embarque?", "Localidad de pre-embarque incorrecta." }, Ui.Mensajes);
             Assert.Equal("S", Fila("Tarima", 202)["Estatus"].ToString());
             Assert.Equal("1", Fila("Tarima_Maestra", 3)["Id_TarimaMaestraStat"].ToString());
-            Assert.Empty(Filas("Tarima_Maestra_Posicion"));
+            Assert.Empty(Ui.Filas("Tarima_Maestra_Posicion"));
             Assert.Equal("3", Fila("Tarima_Maestra", 2)["Id_TarimaMaestraStat"].ToString());
         }
     }

@@ -20,16 +20,10 @@ namespace ControlLogistico.Tests
     /// </summary>
     public class EnsambleTests
     {
-        /// <summary>The messages the screens showed (the sign-in's one about the menu, not built yet, left out).</summary>
-        static List<string> Mensajes()
-        {
-            return Ui.Mensajes.Where(m => !m.StartsWith("Could not load type")).ToList();
-        }
-
         /// <summary>The flags of the assembly code named so in the list of codes.</summary>
         static string Estado(UltraGrid codigos, string descripcion)
         {
-            UltraGridRow fila = codigos.Rows.First(r => r.Cells["Desc_Codigo"].Value.ToString() == descripcion);
+            UltraGridRow fila = Ui.Fila(codigos, "Desc_Codigo", descripcion);
             return string.Join(",", new[] { "Bit_FinCaptura", "Bit_Configurado", "Bit_FinConfig", "Bit_Autorizado" }.Select(c => fila.Cells[c].Value.ToString()));
         }
 
@@ -95,7 +89,7 @@ namespace ControlLogistico.Tests
 
                 Form codigos = Ui.Abrir("Ensamble.frm_Codigo_Ensamble");
                 UltraGrid lista = Grid(codigos, "gCatalogo");
-                Func<UltraGridRow> kit = () => lista.Rows.First(r => r.Cells["Desc_Codigo"].Value.ToString() == "Kit de limpieza");
+                Func<UltraGridRow> kit = () => Ui.Fila(lista, "Desc_Codigo", "Kit de limpieza");
                 AgregarCodigo(codigos, "Kit de limpieza");
                 capturado = Estado(lista, "Kit de limpieza");
                 componentes = Convert.ToInt32(kit().Cells["Cant_Componentes"].Value);
@@ -137,7 +131,7 @@ namespace ControlLogistico.Tests
             Assert.Equal("True,True,False,False", configurado);
             Assert.Equal("True,True,True,True", autorizado);
             Assert.Equal(new[] { "Zona de Ensamble generada.", "Componentes guardados.", "Captura finalizada.", "Configuración guardada.", "Configuración guardada.",
-                "Código de ensamble finalizada su configuración.", "Código de ensamble autorizado." }, Mensajes());
+                "Código de ensamble finalizada su configuración.", "Código de ensamble autorizado." }, Mensajes);
         }
 
         [Fact]
@@ -148,18 +142,18 @@ namespace ControlLogistico.Tests
                 Form codigos = Ui.Abrir("Ensamble.frm_Codigo_Ensamble");
                 UltraGrid lista = Grid(codigos, "gCatalogo");
                 AgregarCodigo(codigos, "Kit escolar");
-                UltraGridRow kit = lista.Rows.First(r => r.Cells["Desc_Codigo"].Value.ToString() == "Kit escolar");
+                UltraGridRow kit = Ui.Fila(lista, "Desc_Codigo", "Kit escolar");
                 Ui.Clic(lista, kit, "Configurar");
                 Ui.Clic(lista, kit, "Autorizar");
                 Cuando<frm_Codigo_Ensamble_Add>(d => Ui.Clic(d, "bFinalizar"));
                 Ui.Clic(lista, kit, "Modificar");
-                kit = lista.Rows.First(r => r.Cells["Desc_Codigo"].Value.ToString() == "Kit escolar");
+                kit = Ui.Fila(lista, "Desc_Codigo", "Kit escolar");
                 Ui.Clic(lista, kit, "Autorizar");
                 codigos.Close();
             });
             Assert.Equal(new[] { "Componentes guardados.", "El código de ensamble no esta finalizado su proceso de captura.",
                 "El código de ensamble no esta finalizado su proceso de captura.", "Captura finalizada.",
-                "El código de ensamble no se ha realizado su proceso de configuración." }, Mensajes());
+                "El código de ensamble no se ha realizado su proceso de configuración." }, Mensajes);
         }
 
         [Fact]
@@ -216,7 +210,7 @@ namespace ControlLogistico.Tests
                 siguiente = Ui.Campo<Control>(otro, "bSiguiente").Enabled;
                 otro.Close();
             });
-            Assert.Equal(new[] { "Se genero el folio de inventario1", "ERROR - Existe el inventario 1 abierto; debe cerrarse antes de crear otro." }, Mensajes());
+            Assert.Equal(new[] { "Se genero el folio de inventario1", "ERROR - Existe el inventario 1 abierto; debe cerrarse antes de crear otro." }, Mensajes);
             Assert.False(siguiente);
         }
 
@@ -232,7 +226,7 @@ namespace ControlLogistico.Tests
                 codigos.Close();
             });
             Assert.Contains("Base de despensa:2", lista);
-            Assert.Equal(new[] { "Componentes guardados." }, Mensajes());
+            Assert.Equal(new[] { "Componentes guardados." }, Mensajes);
         }
 
         [Fact]
@@ -252,7 +246,7 @@ namespace ControlLogistico.Tests
             });
             Assert.Contains("101", tareas);
             Assert.True(menu);
-            Assert.Empty(Mensajes());
+            Assert.Empty(Mensajes);
         }
 
         [Fact]
@@ -275,7 +269,7 @@ namespace ControlLogistico.Tests
                 }
             });
             Assert.Equal(new[] { "frm_Surtido.pdf:1", "frm_Surtido_x_Codigo.pdf:1" }, documentos);
-            Assert.Empty(Mensajes());
+            Assert.Empty(Mensajes);
         }
     }
 }

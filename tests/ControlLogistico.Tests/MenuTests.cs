@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -54,9 +53,7 @@ namespace ControlLogistico.Tests
             Assert.Equal(FormWindowState.Maximized, ventana);
             Assert.False(sigueAbierto);
 
-            DataSet datos = new DataSet();
-            datos.ReadXml(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "wmsProPlus.xml"));
-            DataRow sesion = datos.Tables["Sesion"].Rows.Cast<DataRow>().Single(r => r["Id_Sesion"].ToString() == Ui.Global("Sesion").ToString());
+            DataRow sesion = Ui.Filas("Sesion").Single(r => r["Id_Sesion"].ToString() == Ui.Global("Sesion").ToString());
             Assert.Equal("F", sesion["Estatus"]);
         }
 

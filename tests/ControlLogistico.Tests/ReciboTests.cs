@@ -28,13 +28,6 @@ namespace ControlLogistico.Tests
             lista.SelectedIndex = lista.FindStringExact(texto);
         }
 
-        /// <summary>Clicks the button cell of the row whose column holds the value, as the user does.</summary>
-        static void Boton(Form form, string grid, string columna, object valor, string boton)
-        {
-            UltraGrid g = Ui.Campo<UltraGrid>(form, grid);
-            Ui.Clic(g, g.Rows.First(r => r.Cells[columna].Value.ToString() == valor.ToString()), boton);
-        }
-
         [Fact]
         public void Una_cita_arribada_se_documenta_y_se_finaliza_para_asignarle_anden()
         {
@@ -55,9 +48,9 @@ namespace ControlLogistico.Tests
                     Ui.Clic(d, "bAgregar");
                     Ui.Clic(d, "bSalir");
                 });
-                Boton(documentacion, "gCitaArribada", "Id_Num_Cita", 2, "Documentar");
+                Ui.Boton(documentacion, "gCitaArribada", "Id_Num_Cita", 2, "Documentar");
                 Ui.Respuesta = DialogResult.Yes;
-                Boton(documentacion, "gCitaArribada", "Id_Num_Cita", 2, "Finalizar");
+                Ui.Boton(documentacion, "gCitaArribada", "Id_Num_Cita", 2, "Finalizar");
                 documentacion.Close();
 
                 Form anden = Ui.Abrir("frm_Asignar_Anden");
@@ -76,7 +69,7 @@ namespace ControlLogistico.Tests
             {
                 Form anden = Ui.Abrir("frm_Asignar_Anden");
                 UltraGrid grid = Ui.Campo<UltraGrid>(anden, "gCitaAnden");
-                UltraGridRow cita = grid.Rows.First(r => r.Cells["Id_Num_Cita"].Value.ToString() == "3");
+                UltraGridRow cita = Ui.Fila(grid, "Id_Num_Cita", "3");
                 UltraDropDownBase andenes = Ui.Campo<UltraDropDownBase>(anden, "cbAnden");
                 Elegir(grid, cita.Cells["Cve_Anden"], ((DataTable)andenes.DataSource).Rows[0][andenes.DisplayMember].ToString());
                 Ui.Respuesta = DialogResult.Yes;
@@ -108,9 +101,9 @@ namespace ControlLogistico.Tests
                     justificacion.Value = ((DataTable)justificacion.DataSource).Rows[0]["Id_Num_Justificacion"];
                     Ui.Clic(d, "bGuardar");
                 });
-                Boton(acuse, "gAcuse", "Id_Num_Cita", cita, "Faltantes");
+                Ui.Boton(acuse, "gAcuse", "Id_Num_Cita", cita, "Faltantes");
                 Ui.Respuesta = DialogResult.Yes;
-                Boton(acuse, "gAcuse", "Id_Num_Cita", cita, "Acuse");
+                Ui.Boton(acuse, "gAcuse", "Id_Num_Cita", cita, "Acuse");
                 acuse.Close();
 
                 Form reimpresion = Ui.Abrir("frm_Acuse_ReImpresion");
@@ -132,7 +125,7 @@ namespace ControlLogistico.Tests
             {
                 Form acuse = Ui.Abrir("frm_Acuse_Recibo");
                 Ui.Respuesta = DialogResult.Yes;
-                Boton(acuse, "gAcuse", "Id_Num_Cita", 5, "Recibo");
+                Ui.Boton(acuse, "gAcuse", "Id_Num_Cita", 5, "Recibo");
                 finalizadas = Columna(Ui.Campo<UltraGrid>(acuse, "gAcuse"), "Id_Num_Cita");
                 acuse.Close();
 
@@ -181,7 +174,7 @@ namespace ControlLogistico.Tests
             {
                 Form documentacion = Ui.Abrir("frm_Documentacion");
                 Ui.Respuesta = DialogResult.Yes;
-                Boton(documentacion, "gCitaArribada", "Id_Num_Cita", 2, "Cancelar");
+                Ui.Boton(documentacion, "gCitaArribada", "Id_Num_Cita", 2, "Cancelar");
                 citas = Columna(Ui.Campo<UltraGrid>(documentacion, "gCitaArribada"), "Id_Num_Cita");
                 documentacion.Close();
             });
@@ -197,7 +190,7 @@ namespace ControlLogistico.Tests
             {
                 Form patio = Ui.Abrir("frm_Arribo_Patio");
                 Ui.Respuesta = DialogResult.Yes;
-                Boton(patio, "gArribos", "Id_Num_Cita", 2, "Eliminar");
+                Ui.Boton(patio, "gArribos", "Id_Num_Cita", 2, "Eliminar");
                 arribos = Columna(Ui.Campo<UltraGrid>(patio, "gArribos"), "Id_Num_Cita");
                 patio.Close();
 
@@ -244,13 +237,13 @@ namespace ControlLogistico.Tests
             Ui.Nuevo(() =>
             {
                 Form documentacion = Ui.Abrir("frm_Documentacion");
-                Boton(documentacion, "gCitaArribada", "Id_Num_Cita", 2, "Finalizar");
+                Ui.Boton(documentacion, "gCitaArribada", "Id_Num_Cita", 2, "Finalizar");
                 citas = Columna(Ui.Campo<UltraGrid>(documentacion, "gCitaArribada"), "Id_Num_Cita");
                 documentacion.Close();
 
                 Form patio = Ui.Abrir("frm_Arribo_Patio");
                 Ui.Respuesta = DialogResult.Yes;
-                Boton(patio, "gArribos", "Id_Num_Cita", 8, "Eliminar");
+                Ui.Boton(patio, "gArribos", "Id_Num_Cita", 8, "Eliminar");
                 arribos = Columna(Ui.Campo<UltraGrid>(patio, "gArribos"), "Id_Num_Cita");
                 patio.Close();
             });

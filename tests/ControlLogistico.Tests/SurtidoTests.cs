@@ -82,7 +82,7 @@ namespace ControlLogistico.Tests
                 Form surtido = Ui.Abrir("Surtido.frm_Surtido");
                 UltraGrid grid = Buscar(surtido);
                 antes = Columna(grid, "Id_Fol_OS");
-                folio = Surtir(surtido, grid.Rows.First(r => r.Cells["Id_Fol_OS"].Value.ToString() == "1"));
+                folio = Surtir(surtido, Ui.Fila(grid, "Id_Fol_OS", "1"));
                 despues = Columna(grid, "Id_Fol_OS");
                 surtido.Close();
 
@@ -211,7 +211,7 @@ namespace ControlLogistico.Tests
                 Ui.Clic(consulta, "bBuscar");
                 UltraGrid grid = Grid(consulta, "gResultado");
                 codigos = Columna(grid, "Desc_Codigo");
-                ordenes = grid.Rows.First(r => r.Cells["Desc_Codigo"].Value.ToString() == "Leche entera 1 L").ChildBands[0].Rows
+                ordenes = Ui.Fila(grid, "Desc_Codigo", "Leche entera 1 L").ChildBands[0].Rows
                     .SelectMany(o => o.ChildBands[0].Rows).Select(d => d.Cells["Id_Fol_OS"].Value + ":" + d.Cells["Desc_Destino"].Value + ":" + d.Cells["Saldo"].Value).ToList();
                 consulta.Close();
             });
@@ -237,7 +237,7 @@ namespace ControlLogistico.Tests
                 UltraGrid andenes = Grid(embarques, "gAndenes");
                 inicio = Andenes(andenes);
                 string anden = andenes.Rows.First(r => r.Cells["Id_Fol_Emb"].Value is DBNull).Cells["Id_Num_Localidad"].Value.ToString();
-                Func<UltraGridRow> libre = () => andenes.Rows.First(r => r.Cells["Id_Num_Localidad"].Value.ToString() == anden);
+                Func<UltraGridRow> libre = () => Ui.Fila(andenes, "Id_Num_Localidad", anden);
 
                 Cuando<frm_Embarque_Crear_Cliente>(d =>
                 {
@@ -306,7 +306,7 @@ namespace ControlLogistico.Tests
                 UltraGrid grid = Grid(salida, "gSalida");
                 porSalir = grid.Rows.Count;
                 Ui.Respuesta = DialogResult.Yes;
-                Ui.Clic(grid, grid.Rows.First(r => r.Cells["Id_Fol_Emb"].Value.ToString() == embarque), "Salida");
+                Ui.Clic(grid, Ui.Fila(grid, "Id_Fol_Emb", embarque), "Salida");
                 salidos = porSalir - grid.Rows.Count;
                 salida.Close();
             });
@@ -323,7 +323,7 @@ namespace ControlLogistico.Tests
                 Form embarques = Ui.Abrir("Embarque.frm_Embarque");
                 UltraGrid andenes = Grid(embarques, "gAndenes");
                 string anden = andenes.Rows.First(r => r.Cells["Id_Fol_Emb"].Value is DBNull).Cells["Id_Num_Localidad"].Value.ToString();
-                Func<UltraGridRow> libre = () => andenes.Rows.First(r => r.Cells["Id_Num_Localidad"].Value.ToString() == anden);
+                Func<UltraGridRow> libre = () => Ui.Fila(andenes, "Id_Num_Localidad", anden);
                 Cuando<frm_Embarque_Crear_Cliente>(d =>
                 {
                     UltraCombo arribo = Ui.AMano<UltraCombo>(d, "cbFolio");
@@ -354,7 +354,7 @@ namespace ControlLogistico.Tests
                 Form embarques = Ui.Abrir("Embarque.frm_Embarque");
                 UltraGrid andenes = Grid(embarques, "gAndenes");
                 Ui.Respuesta = DialogResult.Yes;
-                Ui.Clic(andenes, andenes.Rows.First(r => r.Cells["Id_Fol_Emb"].Value.ToString() == "4"), "Transferencias");
+                Ui.Clic(andenes, Ui.Fila(andenes, "Id_Fol_Emb", "4"), "Transferencias");
                 embarques.Close();
 
                 Cuando<PrintPreviewDialog>(d => paginas = Ui.Paginas(d));

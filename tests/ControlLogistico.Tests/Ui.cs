@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -110,6 +111,14 @@ namespace ControlLogistico.Tests
             return form;
         }
 
+        /// <summary>The rows of a table of the backend's store as it was saved.</summary>
+        public static DataRow[] Filas(string tabla)
+        {
+            DataSet ds = new DataSet();
+            ds.ReadXml(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "wmsProPlus.xml"));
+            return ds.Tables.Contains(tabla) ? ds.Tables[tabla].Select() : new DataRow[0];
+        }
+
         /// <summary>The backend, as the screens make it, with the session's configuration.</summary>
         public static wmsProPlus.dllWMSProPlus Backend()
         {
@@ -146,7 +155,26 @@ namespace ControlLogistico.Tests
         /// <summary>The grid's values of the column, row by row.</summary>
         public static List<string> Columna(UltraGrid grid, string columna)
         {
-            return grid.Rows.Select(r => r.Cells[columna].Value.ToString()).ToList();
+            return Columna(grid.Rows, columna);
+        }
+
+        /// <summary>The rows' values of the column.</summary>
+        public static List<string> Columna(IEnumerable<UltraGridRow> filas, string columna)
+        {
+            return filas.Select(r => r.Cells[columna].Value.ToString()).ToList();
+        }
+
+        /// <summary>The grid's first row whose column holds the value.</summary>
+        public static UltraGridRow Fila(UltraGrid grid, string columna, object valor)
+        {
+            return grid.Rows.First(r => r.Cells[columna].Value.ToString() == valor.ToString());
+        }
+
+        /// <summary>Clicks the button cell of the row whose column holds the value, as the user does.</summary>
+        public static void Boton(Form form, string grid, string columna, object valor, string boton)
+        {
+            UltraGrid g = Grid(form, grid);
+            Clic(g, Fila(g, columna, valor), boton);
         }
 
         /// <summary>A private field of a form, such as a control its designer made.</summary>
