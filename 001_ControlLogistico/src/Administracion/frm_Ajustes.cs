@@ -638,7 +638,13 @@ namespace Control_Logistico.Administracion
 
             int lId_Motivo = Convert.ToInt32(cbMotivoCant.Value);
             // Zero passes; only negative amounts are rejected.
-            int lCantidad = Convert.ToInt32(txtCantidad.Text);
+            int lCantidad;
+            if (!int.TryParse(txtCantidad.Text, out lCantidad))
+            {
+                MessageBox.Show("Debe de capturar una cantidad nueva para la tarima", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                txtCantidad.Focus();
+                return;
+            }
             if (lCantidad < 0)
             {
                 MessageBox.Show("La cantidad no puede ser negativa", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -781,7 +787,13 @@ namespace Control_Logistico.Administracion
             }
 
             int lId_Motivo = Convert.ToInt32(cbMotivoDV.Value);
-            int lDias_Vida = Convert.ToInt32(txtDV.Text);
+            int lDias_Vida;
+            if (!int.TryParse(txtDV.Text, out lDias_Vida))
+            {
+                MessageBox.Show("Debe de capturar una cantidad nueva de días de vida para la tarima", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                txtDV.Focus();
+                return;
+            }
             if (lDias_Vida<0)
             {
                 MessageBox.Show("Los días de vida no puede ser negativos", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
