@@ -265,8 +265,13 @@ namespace Control_Logistico.Administracion
             int pLinea = 0;
             int pSku = 0;
          
-            // Both date editors must hold a value here. These casts run before the try block, so a
-            // failure here does not reach its message box.
+            // Both date editors must hold a value here; if either is empty the search stops with a
+            // message.
+            if (!(dtInicio.Value is DateTime) || !(dtFinal.Value is DateTime))
+            {
+                MessageBox.Show("Debe de seleccionar las fechas a buscar", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             DateTime dInicio = (DateTime)(dtInicio.Value);
             DateTime dFinal = (DateTime)dtFinal.Value;
             // Only the day is sent, as eight digits (year, month, day). The time is dropped, so a
