@@ -1180,8 +1180,8 @@ namespace Control_Logistico.Administracion
             }
             // count counts rows, not entries, because only CR entries advance it. A label of 24
             // entries of which 12 are blank CR lines uses 12 rows. With 20 rows per page the loop
-            // stops once count reaches 20, after rows 0 to 19.
-            for (; count < linesPerPage && count2 < totLineas; count2++)
+            // stops at the first CR entry after count reaches 20, so row 19 is drawn whole.
+            for (; count2 < totLineas && (count < linesPerPage || !((Linea)Lineas[count2]).CR); count2++)
             {
                 Linea Lin = (Linea)Lineas[count2];
                 strLinea = Lin.Text;
