@@ -365,7 +365,13 @@ namespace Control_Logistico.Administracion
                 return;
             }
 
-            int Tarima = Convert.ToInt32(txtTarima.Text);
+            int Tarima;
+            if (!int.TryParse(txtTarima.Text, out Tarima))
+            {
+                MessageBox.Show("Debe de capturar un número válido de tarima", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                txtTarima.Focus();
+                return;
+            }
 
             wmsProPlus.dllWMSProPlus oWMS = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
             try
@@ -655,6 +661,7 @@ namespace Control_Logistico.Administracion
                 //Limpiar Grid
                 gLocalidad.DataSource = null;
                 
+                coordenada_seleccionada = "";
                 CargaCombos(1, Almacen, 0);
             }
         }
@@ -672,6 +679,7 @@ namespace Control_Logistico.Administracion
                 //Limpiar Grid
                 gLocalidad.DataSource = null;
 
+                coordenada_seleccionada = "";
                 CargaCombos(2, 0, Pasillo);
             }
         }
@@ -685,6 +693,7 @@ namespace Control_Logistico.Administracion
                 //Limpiar Grid
                 gLocalidad.DataSource = null;
 
+                coordenada_seleccionada = "";
                 CargaGrid(Lado);
             }
         }
