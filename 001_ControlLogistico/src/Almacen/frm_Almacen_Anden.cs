@@ -598,11 +598,13 @@ namespace Control_Logistico.Almacen
             if (count2 < totLineas)
                 ev.HasMorePages = true;
             else
+            {
                 ev.HasMorePages = false;
-            // Resetting count2 lets the next rendering of the document, such as printing from the
-            // preview, start again at the first line. A page break returns before this point, so
-            // the next page resumes after the break line.
-            count2 = 0;
+                // Resetting count2 after the last page lets the next rendering of the document, such
+                // as printing from the preview, start again at the first line. A page break returns
+                // before this point, so the next page resumes after the break line.
+                count2 = 0;
+            }
         }
     }
 }
