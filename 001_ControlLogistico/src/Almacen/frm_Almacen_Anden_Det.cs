@@ -9,6 +9,7 @@ namespace Control_Logistico.Almacen
         public string Cve_Anden;
         public int Ind_AndenRec;
         public int Ind_AndenEmb;
+        private bool bGuardado;
 
         public frm_Almacen_Anden_Det(int pId_Num_Localidad, string pCve_Anden, int pInd_AndenRec, int pInd_AndenEmb)
         {
@@ -65,6 +66,7 @@ namespace Control_Logistico.Almacen
                 else
                 {
                     MessageBox.Show("Anden generado.", "Catálogo de Andenes", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    bGuardado = true;
                 }
             }
             catch (Exception ex)
@@ -97,6 +99,7 @@ namespace Control_Logistico.Almacen
                 else
                 {
                     MessageBox.Show("Almacén modificado.", "Catálogo de Almacenes", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    bGuardado = true;
                 }
             }
             catch (Exception ex)
@@ -111,6 +114,7 @@ namespace Control_Logistico.Almacen
             {
                 // An Id_Num_Localidad of 0 means a new dock; any other value edits the existing
                 // record with that id.
+                bGuardado = false;
                 if(Id_Num_Localidad == 0)
                 {
                     Agregar();
@@ -119,7 +123,8 @@ namespace Control_Logistico.Almacen
                     Modificar();
                 }
                 
-                DialogResult = DialogResult.OK;
+                if (bGuardado)
+                    DialogResult = DialogResult.OK;
             }
         }
 
