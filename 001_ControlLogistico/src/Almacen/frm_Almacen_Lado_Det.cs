@@ -42,6 +42,7 @@ namespace Control_Logistico.Almacen
         /// solo_numeros_KeyDown, so any value added here is allowed by both filters.
         /// </summary>
         public List<int> valores_permitidos = new List<int>() { 8, 13, 37, 38, 39, 40, 48, 49, 50, 51, 52, 53, 54, 55, 56, 57, 46 };
+        private bool grabacionExitosa;
 
         #region CONTROLES
 
@@ -314,6 +315,7 @@ namespace Control_Logistico.Almacen
                 }
 
                 MessageBox.Show("Lado generado.", "Catálogo de Lados", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                grabacionExitosa = true;
 
             }
             catch (Exception ex)
@@ -356,6 +358,7 @@ namespace Control_Logistico.Almacen
                 }
 
                 MessageBox.Show("Lado modificado.", "Catálogo de Lados", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                grabacionExitosa = true;
 
             }
             catch (Exception ex)
@@ -372,6 +375,7 @@ namespace Control_Logistico.Almacen
             {
                 // A consecutive of 0 marks a new side, matching the 0 the caller passes to the
                 // constructor for an insert.
+                grabacionExitosa = false;
                 if (Id_Cnsc_Lado == 0)
                 {
                     Agregar();
@@ -382,8 +386,9 @@ namespace Control_Logistico.Almacen
                 }
 
                 // Agregar and Modificar show their own result and return nothing, so OK is set
-                // whenever validation passes.
-                this.DialogResult = DialogResult.OK;
+                // only when they mark the save as successful.
+                if (grabacionExitosa)
+                    this.DialogResult = DialogResult.OK;
             }
         }
 
