@@ -447,11 +447,13 @@ namespace Control_Logistico.Almacen
 			if (count2 < totLineas)
 				ev.HasMorePages = true;
 			else
+			{
 				ev.HasMorePages = false;
-			// count2 carries over between pages only through the early return on a page-break
-			// line. Any page that ends here resets it, so a later render of the same document,
-			// such as printing from the preview, starts again from the first line.
-			count2 = 0;
+				// count2 carries over between pages and goes back to 0 only after the last page,
+				// so a later render of the same document, such as printing from the preview,
+				// starts again from the first line.
+				count2 = 0;
+			}
 		}
 
 		private void chTodo_CheckedChanged(object sender, EventArgs e)
