@@ -204,6 +204,7 @@ namespace Control_Logistico.Almacen
 			catch (Exception ex)
 			{
 				Exception ex2 = ex;
+				gLocalidad.Visible = true;
 				MessageBox.Show(ex2.Message, "Error de Disponibilidad", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
@@ -366,7 +367,7 @@ namespace Control_Logistico.Almacen
 			string[] array = coordenada_seleccionada.Split('|');
 			string text = array[0];
 			string text2 = array[1];
-			int num = Convert.ToInt32(text) - 1;
+			int num = gLocalidad.Rows.GetRowWithListIndex(Convert.ToInt32(text) - 1).Index;
 			gLocalidad.Rows[num].Cells[text2].Selected = false;
 			gLocalidad.Rows[num].Cells[text2].Appearance.BackColor = Control.DefaultBackColor;
 			gLocalidad.Rows[num].Cells[text2].Appearance.ForeColor = Control.DefaultForeColor;
@@ -692,7 +693,7 @@ namespace Control_Logistico.Almacen
 				MessageBox.Show("Favor de seleccionar un código válido.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
-			string text = (e.Cell.Row.Index + 1).ToString();
+			string text = (e.Cell.Row.ListIndex + 1).ToString();
 			string text2 = e.Cell.Column.ToString();
 			if (!text2.Contains("Fondo"))
 			{
@@ -717,8 +718,8 @@ namespace Control_Logistico.Almacen
 				}
 				DespintaCoordenada();
 			}
-			// The format is "1-based row|column". For example, a double-click on grid row index 0
-			// gives "1|<column>". DespintaCoordenada subtracts 1 to get back the row index. An
+			// The format is "1-based row|column". For example, a double-click on data row index 0
+			// gives "1|<column>". DespintaCoordenada subtracts 1 to get back the data row index. An
 			// empty string means nothing is chosen.
 			coordenada_seleccionada = text + "|" + text2;
 			e.Cell.Selected = true;

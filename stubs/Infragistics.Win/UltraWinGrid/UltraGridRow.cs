@@ -42,6 +42,12 @@ namespace Infragistics.Win.UltraWinGrid
             return Items.GetEnumerator();
         }
 
+        // The row that shows the list object at listIndex, wherever sorting put it.
+        public UltraGridRow GetRowWithListIndex(int listIndex)
+        {
+            return Items.Find(row => row.ListIndex == listIndex);
+        }
+
         IEnumerator IEnumerable.GetEnumerator()
         {
             return Items.GetEnumerator();
@@ -212,6 +218,12 @@ namespace Infragistics.Win.UltraWinGrid
         public int Index
         {
             get { return index; }
+        }
+
+        // The position of the row's object in the bound list.
+        public int ListIndex
+        {
+            get { return parentCollection.List == null ? -1 : parentCollection.List.IndexOf(ListObject); }
         }
 
         internal void SetIndex(int value)
