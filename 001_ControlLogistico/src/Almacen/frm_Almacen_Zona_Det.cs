@@ -23,6 +23,7 @@ namespace Control_Logistico.Almacen
         public int Ind_ZonaProduccion;
         public int Ind_ZonaTraslado;
         public int Ind_ZonaReverseVirtual;
+        private bool Grabado;
 
         /// <summary>
         /// Only stores the values. The controls are filled in the Load handler, after
@@ -146,6 +147,7 @@ namespace Control_Logistico.Almacen
                 }
 
                 MessageBox.Show("Zona generada.", "Catálogo de Zonas", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                this.Grabado = true;
             }
             catch (Exception Ex)
             {
@@ -203,6 +205,7 @@ namespace Control_Logistico.Almacen
                 }
 
                 MessageBox.Show("Zona modificada.", "Catálogo de Zonas", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                this.Grabado = true;
 
             }
             catch (Exception Ex)
@@ -214,6 +217,7 @@ namespace Control_Logistico.Almacen
         {
             if (this.Validar())
             {
+                this.Grabado = false;
                 // A zero id selects insert. Any other value selects update of that zone.
                 if (this.Id_Num_Localidad == 0)
                     Agregar();
@@ -222,7 +226,8 @@ namespace Control_Logistico.Almacen
 
                 // Setting DialogResult on a modal form closes it and returns this value from
                 // ShowDialog.
-                this.DialogResult = System.Windows.Forms.DialogResult.OK;
+                if (this.Grabado)
+                    this.DialogResult = System.Windows.Forms.DialogResult.OK;
             }
         }
 
