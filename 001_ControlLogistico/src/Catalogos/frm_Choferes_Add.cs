@@ -142,9 +142,14 @@ namespace Control_Logistico.Catalogos
             string pNomb = txtNombre.Text;
             string pPater = txtApPaterno.Text;
             string pMat = txtApMaterno.Text;
-            // Convert.ToInt32 throws FormatException on text such as "12.5" and OverflowException
-            // above int.MaxValue.
-            int pNoEmpl = Convert.ToInt32(txtNoEmpl.Text);
+            // Text such as "12.5" or a value above int.MaxValue is rejected with a message.
+            int pNoEmpl;
+            if (!int.TryParse(txtNoEmpl.Text, out pNoEmpl))
+            {
+                MessageBox.Show("Debe de capturar un número de empleado válido.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                txtNoEmpl.Focus();
+                return false;
+            }
             // "I" with id 0 inserts. Any reply containing "ERROR" counts as failure, and every
             // other reply counts as success.
             string valor = mydll.cat_Chofer_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, "I", pPater, pMat, pNomb, pNoEmpl, 0);
@@ -166,7 +171,13 @@ namespace Control_Logistico.Catalogos
             string pNomb = txtNombre.Text;
             string pPater = txtApPaterno.Text;
             string pMat = txtApMaterno.Text;
-            int pNoEmpl = Convert.ToInt32(txtNoEmpl.Text);
+            int pNoEmpl;
+            if (!int.TryParse(txtNoEmpl.Text, out pNoEmpl))
+            {
+                MessageBox.Show("Debe de capturar un número de empleado válido.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                txtNoEmpl.Focus();
+                return false;
+            }
             // "U" updates the driver identified by Id_Chofer.
             string valor = mydll.cat_Chofer_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, "U", pPater, pMat, pNomb, pNoEmpl, Id_Chofer);
             if (valor.Contains("ERROR"))
