@@ -7,13 +7,14 @@ namespace Control_Logistico.Catalogos
     public partial class frm_Codigo_Det : Form
     {
         /// <summary>
-        /// Compared against KeyValue in solo_numeros_KeyDown and against KeyChar in solo_numeros,
-        /// so any entry changed here affects both filters.
+        /// Compared against KeyValue in solo_numeros_KeyDown, so entries here are key codes.
         /// </summary>
         public List<int> valores_permitidos = new List<int>() { 8, 13, 37, 38, 39, 40, 48, 49, 50, 51, 52, 53, 54, 55, 56, 57, 46 };
 
         public int Id_Num_Linea;
         public string Desc_Linea;
+
+        private bool grabado;
 
         public int Id_Num_SKU;
         public string Desc_Codigo;
@@ -39,13 +40,13 @@ namespace Control_Logistico.Catalogos
         }
 
         /// <summary>
-        /// Characters in the allowed list pass through. The separator is handled separately, and
+        /// Digits, Escape and Backspace pass through. The separator is handled separately, and
         /// Return moves focus as Tab does. Everything else is discarded.
         /// </summary>
         public void solo_numeros(ref Infragistics.Win.UltraWinEditors.UltraTextEditor textbox, KeyPressEventArgs e)
         {
             char comma = '.';
-            if (Char.IsNumber(e.KeyChar) | valores_permitidos.Contains(e.KeyChar) | e.KeyChar == 27 | e.KeyChar == 8)
+            if (Char.IsNumber(e.KeyChar) | e.KeyChar == 27 | e.KeyChar == 8)
             {
                 e.Handled = false;
             }
@@ -158,6 +159,7 @@ namespace Control_Logistico.Catalogos
                     return;
                 }
 
+                grabado = true;
                 MessageBox.Show("Código generado.", "Catálogo de Códigos", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ex)
@@ -185,6 +187,7 @@ namespace Control_Logistico.Catalogos
                     return;
                 }
 
+                grabado = true;
                 MessageBox.Show("Código modificado.", "Catálogo de Códigos", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ex)
@@ -197,6 +200,7 @@ namespace Control_Logistico.Catalogos
         {
             if (Validar())
             {
+                grabado = false;
                 // A SKU of 0 marks a new record.
                 if (Id_Num_SKU == 0)
                 {
@@ -207,9 +211,9 @@ namespace Control_Logistico.Catalogos
                     Modificar();
                 }
 
-                // Set whenever validation passes, whatever the save reported, so the caller gets
-                // OK even after an error message.
-                this.DialogResult = DialogResult.OK;
+                // Set only when the save succeeded, so the caller gets OK only for a saved record.
+                if (grabado)
+                    this.DialogResult = DialogResult.OK;
             }
         }
 
