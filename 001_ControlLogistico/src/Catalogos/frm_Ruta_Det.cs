@@ -35,6 +35,7 @@ namespace Control_Logistico.Catalogos
         private System.Windows.Forms.GroupBox groupBox1;
         private Infragistics.Win.UltraWinEditors.UltraPictureBox ultraPictureBox1;
         private Infragistics.Win.Misc.UltraLabel lblTitulo;
+        private bool grabado;
 
         private System.ComponentModel.IContainer components = null;
 
@@ -269,10 +270,10 @@ namespace Control_Logistico.Catalogos
                 DataSet ds = Newtonsoft.Json.JsonConvert.DeserializeObject<System.Data.DataSet>(strResultado);
                 DataTable dt = ds.Tables[0];
 
-                // This local hides the field of the same name, so the form's Id_Num_Ruta stays 0
-                // after a create. Only this method sees the new route's id, read from the first
-                // row the service returns.
-                int Id_Num_Ruta = Convert.ToInt32(dt.Rows[0]["Id_Num_Ruta"]);
+                // The new route's id, read from the first row the service returns, is kept in the
+                // form's Id_Num_Ruta, so when a destination fails and the dialog stays open, the
+                // next save updates this route instead of creating it again.
+                Id_Num_Ruta = Convert.ToInt32(dt.Rows[0]["Id_Num_Ruta"]);
 
                 // The "E" call with destination 0 runs before the inserts, so the route ends up
                 // with exactly the listed destinations rather than adding to old ones. On a new
@@ -304,6 +305,7 @@ namespace Control_Logistico.Catalogos
                     }
                 }
 
+                grabado = true;
                 System.Windows.Forms.MessageBox.Show("Ruta generada.", "Catálogo de Rutas", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
             }
             catch (Exception ex)
@@ -356,6 +358,7 @@ namespace Control_Logistico.Catalogos
                     }
                 }
 
+                grabado = true;
                 System.Windows.Forms.MessageBox.Show("Ruta modificada.", "Catálogo de Rutas", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
             }
             catch (Exception ex)
@@ -365,14 +368,14 @@ namespace Control_Logistico.Catalogos
         }
 
         /// <summary>
-        /// The form reports OK whenever validation passes. Agregar and Modificar show their own
-        /// errors and return nothing, so the caller cannot tell from DialogResult whether the save
-        /// reached the service.
+        /// The form reports OK only when validation passes and the save completes. Agregar and
+        /// Modificar show their own errors, and on failure the dialog stays open.
         /// </summary>
         private void bGrabar_Click(object sender, EventArgs e)
         {
             if (Validar())
             {
+                grabado = false;
                 if (Id_Num_Ruta == 0)
                 {
                     Agregar();
@@ -382,7 +385,8 @@ namespace Control_Logistico.Catalogos
                     Modificar();
                 }
 
-                this.DialogResult = System.Windows.Forms.DialogResult.OK;
+                if (grabado)
+                    this.DialogResult = System.Windows.Forms.DialogResult.OK;
             }
         }
 
