@@ -57,11 +57,13 @@ namespace Control_Logistico.Catalogos
                     return;
                 }
 
-                // An empty reply clears only the grid. The flags and dsTarifa keep what the last
-                // load set.
+                // An empty reply clears the grid, the flags and dsTarifa.
                 if (msgError.Length == 0)
                 {
                     gTarifa.DataSource = null;
+                    Bit_Tarifa_Actual = false;
+                    Bit_Tarifa_Futura = false;
+                    dsTarifa.Tables.Clear();
                     return;
                 }
 
