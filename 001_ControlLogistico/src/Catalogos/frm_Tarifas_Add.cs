@@ -97,7 +97,8 @@ namespace Control_Logistico.Catalogos
                     this.gTarifa.PerformAction(UltraGridAction.BelowCell, false, false);
                     // BelowCell can land on a different column, so the column that was active on
                     // the row above is restored.
-                    this.gTarifa.ActiveCell = this.gTarifa.ActiveRow.Cells[oCelda.Column];
+                    if (oCelda != null && this.gTarifa.ActiveRow != null)
+                        this.gTarifa.ActiveCell = this.gTarifa.ActiveRow.Cells[oCelda.Column];
                     e.Handled = true;
                     this.gTarifa.PerformAction(UltraGridAction.EnterEditMode, false, false);
 
@@ -129,6 +130,11 @@ namespace Control_Logistico.Catalogos
 
             foreach (UltraGridRow row in this.gTarifa.Rows)
             {
+                if (row.Cells["Imp_Flete"].Value is DBNull || row.Cells["Imp_Maniobras"].Value is DBNull || row.Cells["Imp_OtrosCgs"].Value is DBNull)
+                {
+                    MessageBox.Show("Existen importes sin capturar.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
                 int Id_Cnsc_TipoTpte = Convert.ToInt32(row.Cells["Id_Cnsc_TipoTpte"].Value);
                 int Id_Num_Destino = Convert.ToInt32(row.Cells["Id_Num_Destino"].Value);
                 float Imp_Flete = Convert.ToSingle(row.Cells["Imp_Flete"].Value);
