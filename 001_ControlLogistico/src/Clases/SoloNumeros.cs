@@ -25,7 +25,7 @@ namespace Control_Logistico.Clases
         public SoloNumeros(ref UltraTextEditor textbox, KeyPressEventArgs e)
         {
             char separadorDecimal = '.';
-            if (Char.IsNumber(e.KeyChar) | valores_permitidos.Contains(e.KeyChar) | e.KeyChar == 27 | e.KeyChar == 8 | valores_numpad.Contains(e.KeyChar))
+            if ((Char.IsNumber(e.KeyChar) | valores_permitidos.Contains(e.KeyChar) | e.KeyChar == 27 | e.KeyChar == 8) & e.KeyChar != separadorDecimal)
             {
                 e.Handled = false;
             }
@@ -56,10 +56,12 @@ namespace Control_Logistico.Clases
             }
         }
 
-        public SoloNumeros(ref UltraTextEditor textbox, KeyEventArgs e)
+        public SoloNumeros(ref UltraTextEditor textbox, KeyEventArgs e, bool conDecimales = false)
         {
-            // Ctrl+C, Ctrl+V and Ctrl+X are let through for copy, cut and paste.
+            // Ctrl+C, Ctrl+V and Ctrl+X are let through for copy, cut and paste. The period, main
+            // keyboard or numpad, only in a box for decimals, after a digit and only once.
             if (valores_permitidos.Contains(e.KeyValue)
+                | conDecimales & (e.KeyCode == Keys.OemPeriod | e.KeyCode == Keys.Decimal) & !e.Shift & textbox.Text.Length > 0 & textbox.Text.IndexOf('.') < 0
                 | e.KeyCode == Keys.C & e.Control
                 | e.KeyCode == Keys.V & e.Control
                 | e.KeyCode == Keys.X & e.Control
