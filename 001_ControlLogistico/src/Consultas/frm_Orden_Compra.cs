@@ -238,7 +238,7 @@ namespace Control_Logistico.Consultas
                 archivoSalida = dialogo.FileName.ToString();
                 try
                 {
-                    exportar.Export(this.gConsulta, archivoSalida);
+                    exportar.Export(this.gConsulta, archivoSalida, archivoSalida.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase) ? WorkbookFormat.Excel2007 : WorkbookFormat.Excel97To2003);
                 }
                 catch (Exception ex)
                 {

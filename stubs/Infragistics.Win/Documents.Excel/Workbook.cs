@@ -9,8 +9,17 @@ using System.Xml;
 
 namespace Infragistics.Documents.Excel
 {
+    public enum WorkbookFormat
+    {
+        Excel97To2003,
+        Excel2007
+    }
+
     public class Workbook
     {
+        // The format Save writes; without one, the file name's extension decides.
+        internal WorkbookFormat? Format { get; set; }
+
         private readonly WorksheetCollection worksheets = new WorksheetCollection();
 
         public WorksheetCollection Worksheets
@@ -22,7 +31,7 @@ namespace Infragistics.Documents.Excel
         {
             using (FileStream stream = new FileStream(fileName, FileMode.Create, FileAccess.Write))
             {
-                if (string.Equals(Path.GetExtension(fileName), ".xlsx", StringComparison.OrdinalIgnoreCase))
+                if (Format.HasValue ? Format == WorkbookFormat.Excel2007 : string.Equals(Path.GetExtension(fileName), ".xlsx", StringComparison.OrdinalIgnoreCase))
                 {
                     OpenXmlWriter.Write(this, stream);
                 }

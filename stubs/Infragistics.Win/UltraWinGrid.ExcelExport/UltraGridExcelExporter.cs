@@ -25,6 +25,12 @@ namespace Infragistics.Win.UltraWinGrid.ExcelExport
         // and returns the workbook written.
         public Workbook Export(UltraGrid grid, string fileName)
         {
+            return Export(grid, fileName, null);
+        }
+
+        // Writes the grid to fileName in the given format.
+        public Workbook Export(UltraGrid grid, string fileName, WorkbookFormat? format)
+        {
             if (grid == null)
             {
                 throw new ArgumentNullException("grid");
@@ -35,6 +41,7 @@ namespace Infragistics.Win.UltraWinGrid.ExcelExport
             }
             grid.UpdateData();
             Workbook workbook = new Workbook();
+            workbook.Format = format;
             string name = Path.GetFileNameWithoutExtension(fileName);
             Worksheet sheet = workbook.Worksheets.Add(string.IsNullOrEmpty(name) ? "Sheet1" : name);
             int rowIndex = 0;
