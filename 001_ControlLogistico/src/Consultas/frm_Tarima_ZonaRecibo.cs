@@ -103,6 +103,7 @@ namespace Control_Logistico.Consultas
                 {
                     // If the relation cannot be added, the same data is still shown, without
                     // nesting.
+                    Con_Detalle = false;
                     gTarimas.DataSource = dataSet;
                 }
 
