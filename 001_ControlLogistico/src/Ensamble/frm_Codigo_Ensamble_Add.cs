@@ -385,6 +385,7 @@ namespace Control_Logistico.Ensamble
 
                     // NOTE: Set the reference to the current cell
                     orgCell = gComponente.ActiveCell;
+                    if (orgCell == null || gComponente.ActiveRow == null) break;
 
                     // NOTE: Move to the next cell on the same row so that
                     //       the current cell commits its data to its data source
@@ -393,7 +394,7 @@ namespace Control_Logistico.Ensamble
 
                     // NOTE: Set back the current cell (this will always set the cell back to the 
                     //       cell you were first on).
-                    gComponente.ActiveCell = gComponente.ActiveRow.Cells[orgCell.Column];
+                    if (gComponente.ActiveRow != null) gComponente.ActiveCell = gComponente.ActiveRow.Cells[orgCell.Column];
 
                     // NOTE: Cancel the automatic functionality of the Enter key so that
                     //       the GotFocus of the cell doesn't override the ActiveCell property
