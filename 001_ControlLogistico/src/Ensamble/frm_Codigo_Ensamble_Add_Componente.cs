@@ -55,8 +55,9 @@ namespace Control_Logistico.Ensamble
                 foreach (DataRow row in (InternalDataCollectionBase)this.oDS.Tables[0].Rows)
                 {
                     int num1 = Convert.ToInt32(row["Id_Num_SKU"]);
-                    foreach (UltraGridRow row1 in this.gCodigos.Rows)
+                    for (int i = this.gCodigos.Rows.Count - 1; i >= 0; i--)
                     {
+                        UltraGridRow row1 = this.gCodigos.Rows[i];
                         int num2 = Convert.ToInt32(row1.Cells["Id_Num_SKU"].Value);
                         if (num1 == num2)
                         {
