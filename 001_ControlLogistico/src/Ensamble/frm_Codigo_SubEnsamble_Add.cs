@@ -248,7 +248,7 @@ namespace Control_Logistico.Ensamble
             foreach (UltraGridRow row in gComponente.Rows)
             {
                 int Id_Num_SKU = Convert.ToInt32(row.Cells["Id_Num_SKU"].Value);
-                decimal Cant_Unidades = Convert.ToDecimal(row.Cells["Cant_Unidades"].Value);
+                decimal Cant_Unidades = row.Cells["Cant_Unidades"].Value == DBNull.Value ? 0 : Convert.ToDecimal(row.Cells["Cant_Unidades"].Value);
 
                 // A single zero quantity aborts the whole save before anything is sent. Only zero
                 // is checked here.
@@ -374,7 +374,8 @@ namespace Control_Logistico.Ensamble
                     this.gComponente.PerformAction(UltraGridAction.ExitEditMode, false, false);
                     // Restores the cell that was active before the edit-mode round trip, so the
                     // tab below moves on from it.
-                    this.gComponente.ActiveCell = this.gComponente.ActiveRow.Cells[cell.Column];
+                    if (cell != null)
+                        this.gComponente.ActiveCell = this.gComponente.ActiveRow.Cells[cell.Column];
                     // Stops the grid's own Enter handling so only the commit-and-tab sequence
                     // applies.
                     e.Handled = true;
