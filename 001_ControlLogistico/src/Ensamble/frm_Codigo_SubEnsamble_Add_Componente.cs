@@ -112,6 +112,17 @@ namespace Control_Logistico.Ensamble
                 // This must run after the new table is bound, because it matches and deletes rows
                 // through gCodigos.Rows.
                 QuitarCapturaPrevia();
+
+                // Codes already in gSeleccion are hidden from the new results as well.
+                gSeleccion.UpdateData();
+                List<int> lstEnSeleccion = gSeleccion.Rows.Cast<UltraGridRow>()
+                    .Select(f => Convert.ToInt32(f.Cells["Id_Num_SKU"].Value)).ToList();
+                foreach (UltraGridRow oFilaGrid in gCodigos.Rows.Cast<UltraGridRow>().ToList())
+                {
+                    if (lstEnSeleccion.Contains(Convert.ToInt32(oFilaGrid.Cells["Id_Num_SKU"].Value)))
+                        oFilaGrid.Delete(false);
+                }
+                gCodigos.UpdateData();
             }
             catch (Exception ex)
             {
