@@ -133,6 +133,7 @@ namespace Control_Logistico.Ensamble
                             lead_time.Tables[0].Rows.Clear();
                             CopiaDatos_Originales(dttLead_Time, lead_time.Tables[0]);
                         }
+                        gLeadTime.DataSource = lead_time;
 
                         if (dttEntradas.Rows.Count != 0)
                             gEntrada.DataSource = dttEntradas;
@@ -239,7 +240,7 @@ namespace Control_Logistico.Ensamble
             foreach (UltraGridRow row in gLeadTime.Rows)
             {
                 int No_Estacion = Convert.ToInt32(row.Cells["No_Estacion"].Value);
-                int Lead_Time = Convert.ToInt32(row.Cells["Lead_Time"].Value);
+                int Lead_Time = row.Cells["Lead_Time"].Value is DBNull ? 0 : Convert.ToInt32(row.Cells["Lead_Time"].Value);
                 // The first zero time aborts the whole save, so nothing is sent to the service.
                 // The "nnnn" mask keeps values between 0 and 9999.
                 if (Lead_Time == 0)
@@ -346,6 +347,8 @@ namespace Control_Logistico.Ensamble
                     // down one row. On the last row the move has no effect and editing resumes in
                     // the same cell.
                     cell = gLeadTime.ActiveCell;
+                    if (cell == null)
+                        break;
                     gLeadTime.PerformAction(UltraGridAction.ExitEditMode, false, false);
                     gLeadTime.PerformAction(UltraGridAction.BelowCell, false, false);
                     gLeadTime.ActiveCell = gLeadTime.ActiveRow.Cells[cell.Column];
