@@ -42,7 +42,8 @@ namespace Control_Logistico.Ensamble
         /// </summary>
         public int wkst_config_actual;
         /// <summary>
-        /// Only true after the last station is closed. It gates bGuardar.
+        /// Only true after the last station is closed, or once a saved setup is loaded. It gates
+        /// bGuardar.
         /// </summary>
         public bool Finalizacion_Configuracion;
         /// <summary>
@@ -123,10 +124,13 @@ namespace Control_Logistico.Ensamble
                 DataTable dt_entrada = ds.Tables[0];
                 DataTable dt_salida = ds.Tables[1];
 
-                // Saved rows only fill the completed tables. The current-station tables and the
-                // running totals are not changed, and the station number stays at 1.
+                // Saved rows fill the completed tables. The running totals from CFGL already count
+                // them as assigned, so the form starts as if every station had been closed.
                 CopiaDatos_Originales(dt_entrada, entrada.Tables[0]);
                 CopiaDatos_Originales(dt_salida, salida.Tables[0]);
+                wkst_config_actual = Cant_Estaciones;
+                cbEstacion.Value = wkst_config_actual;
+                Finalizacion_Configuracion = true;
                     
 
             }
@@ -1195,6 +1199,15 @@ namespace Control_Logistico.Ensamble
             // anything else runs.
             wkst_config_actual = pno_estacion;
             cbEstacion.Value = wkst_config_actual;
+            // The open station's rows are returned to the running totals before they are
+            // discarded. Carried sub-assemblies in its input were never subtracted.
+            foreach (DataRow row in entrada_wks.Tables[0].Rows)
+            {
+                if (!Convert.ToBoolean(row["Bit_SubEnsamble"]))
+                    Poner_Global(Convert.ToInt32(row["Id_Num_SKU"]), Convert.ToInt32(row["Cant_Asignadas"]));
+            }
+            foreach (DataRow row in salida_wks.Tables[0].Rows)
+                Poner_Global(Convert.ToInt32(row["Id_Num_SKU"]), Convert.ToInt32(row["Cant_Asignadas"]));
             // New current-station tables are created here, so the grids still point at the old
             // ones until they are rebound below.
             DefinirDS_Estaciones(wkst_config_actual);
@@ -1280,7 +1293,10 @@ namespace Control_Logistico.Ensamble
 
                     if (No_Estacion == i)
                     {
-                        Poner_Global(Id_Num_SKU, Cant_Asignadas);
+                        // Sub-assemblies carried into a later station's input were never
+                        // subtracted, so only the reopened station's copies are returned.
+                        if (i == pno_estacion || !Convert.ToBoolean(row["Bit_SubEnsamble"]))
+                            Poner_Global(Id_Num_SKU, Cant_Asignadas);
                         registros_eliminados.Add(row);
                     }
                 }
