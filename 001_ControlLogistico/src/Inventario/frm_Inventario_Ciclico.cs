@@ -534,6 +534,7 @@ namespace Control_Logistico.Inventario
                 }
                 catch
                 {
+                    tiene_detalle_ajuste = false;
                     gAjuste.DataSource = ds;
                 }
 
@@ -548,6 +549,7 @@ namespace Control_Logistico.Inventario
         private void bConsulta_Click(object sender, EventArgs e)
         {
             // The editor value is cast directly, so it must hold a date when Consultar is clicked.
+            if (dtFecha.Value == null) return;
             DateTime fecha = (DateTime)dtFecha.Value;
 
             // The server receives the date as yyyyMMdd text, for example 20240131.
@@ -1057,9 +1059,9 @@ namespace Control_Logistico.Inventario
                 }
             }
 
-            // Bands[2] exists only when both relations were added, so it uses the same flag as the
-            // detail band.
-            if (tiene_detalle_historico)
+            // Bands[2] exists only when both relations were added, so it also checks the band
+            // count.
+            if (tiene_detalle_historico && this.gHistorico.DisplayLayout.Bands.Count > 2)
             {
                 foreach (UltraGridColumn c in this.gHistorico.DisplayLayout.Bands[2].Columns)
                 {
