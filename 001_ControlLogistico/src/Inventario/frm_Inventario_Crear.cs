@@ -192,6 +192,7 @@ namespace Control_Logistico.Inventario
                 // This only runs after P3 succeeds, so step 3 is never shown with a list left over
                 // from an earlier reply.
                 lbOrigen_02.Items.Clear();
+                lbDestino_02.Items.Clear();
                 foreach (DataRow Fila in _Tabla.Rows)
                 {
                     String _Item = String.Empty;
@@ -338,6 +339,7 @@ namespace Control_Logistico.Inventario
                 else
                 {
                     int _Tipo = Convert.ToInt32(cbTipo.Value);
+                    lbDestino_01.Items.Clear();
                     Lista_Origen_Paso_02(_Tipo);
                     gb01.Visible = false;
                     gb02.Visible = true;
