@@ -333,6 +333,7 @@ namespace Control_Logistico.Recibo
                 if (j == 45)
                 {
                     this.AgregaPagina();
+                    LineaDer("<E>", 0);
                     this.LineaAvanza();
                     LineaCen("Datos de los Códigos", 0, true);
                     this.LineaAvanza();
@@ -515,14 +516,14 @@ namespace Control_Logistico.Recibo
             }
             else
             {
-                // This is outside the try, so text that is not a whole number within Int32 range
-                // throws here instead of reaching the message box below.
-                int cita = Convert.ToInt32(txtCita.Text);
                 //Obtener los datos de las citas
                 //credenciales de la conexion Sql
                 dllWMSProPlus wmsProPlus = new dllWMSProPlus(Globales.Configuracion);
                 try
                 {
+                    // Text that is not a whole number within Int32 range throws here and reaches
+                    // the message box below.
+                    int cita = Convert.ToInt32(txtCita.Text);
                     string consultarAcuse = wmsProPlus.ConsultarAcuseRecibo_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario,
                                 Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, cita);
                     //deserealizar datos de la respuesta
