@@ -220,9 +220,9 @@ namespace Control_Logistico.Recibo
                 {
                     // Only entries with CR set open a new row; an entry without CR is drawn on the
                     // row opened by the last CR entry. That is why the builders add an empty CR
-                    // entry before each piece of text. Row spacing always uses printFont's height,
-                    // whatever font the entry itself is drawn with.
-                    yCr = topMargin + (float)(count * printFont.GetHeight(ev.Graphics));
+                    // entry before each piece of text. Row spacing uses the first font of the CR
+                    // entry, which is the printFont in effect when that label was built.
+                    yCr = topMargin + (float)(count * la.Tipo_Tamaño_Letra.GetHeight(ev.Graphics));
                     count++;
                 }
                 if (la.PB)
@@ -361,9 +361,9 @@ namespace Control_Logistico.Recibo
         {
             Font fuente = printFont = new Font("Arial", 14);
             // Both chained assignments go to printFont, so it ends up as the bold font.
-            // pd_PrintPage reads printFont only after building has finished, so the row spacing on
-            // every page follows the bold font of the last row processed (Arial 14 or Arial 10
-            // bold in the per-row branch).
+            // The empty CR entries keep the printFont in effect when added, so the row spacing of
+            // each label follows that label's bold font (Arial 14 or Arial 10 bold in the per-row
+            // branch).
             Font fuenteB = printFont = new Font("Arial", 14, FontStyle.Bold);
             Font fuenteC = new Font("3 of 9 Barcode", 20);
             this.lineas_por_impresion = 13;
@@ -619,6 +619,7 @@ namespace Control_Logistico.Recibo
             // and Globales.alto.
             pd.DefaultPageSettings.PaperSize = new System.Drawing.Printing.PaperSize("Tamaño", Width, Height);
             pd.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.pd_PrintPage);
+            pd.BeginPrint += (s, a) => { count2 = 0; totPages = 0; };
             #endregion
 
             #region Configura Forma Tarima Recibo
