@@ -35,9 +35,13 @@ namespace Control_Logistico.Recibo
                 DataSet ds = JsonConvert.DeserializeObject<DataSet>(JSON);
                 // Only the first table of the response is used.
                 DataTable dt = ds.Tables[0];
-                // An empty result returns early, so the dropdown's data source and
-                // AndenesDisponibles keep whatever the previous load left there.
-                if (dt.Rows.Count == 0) return;
+                // An empty result empties the table already bound to the dropdown and held in
+                // AndenesDisponibles, then returns early.
+                if (dt.Rows.Count == 0)
+                {
+                    if (AndenesDisponibles != null) AndenesDisponibles.Tables[0].Rows.Clear();
+                    return;
+                }
 
                 cbAnden.DataSource = dt;
                 // Kept so the cell button handler can check the chosen dock against this same
@@ -255,7 +259,9 @@ namespace Control_Logistico.Recibo
                 // are doubled so a quote in the dock key stays inside the filter literal, e.g. A'1
                 // becomes 'A''1'.
                 AndenesDisponibles.Tables[0].DefaultView.RowFilter = "Cve_Anden = '" + Anden.Replace("'", "''") + "'";
-                if (AndenesDisponibles.Tables[0].DefaultView.Count == 0)
+                int coincidencias = AndenesDisponibles.Tables[0].DefaultView.Count;
+                AndenesDisponibles.Tables[0].DefaultView.RowFilter = "";
+                if (coincidencias == 0)
                 {
                     // The text matched no free dock, so the list is reloaded before the user picks
                     // again.
