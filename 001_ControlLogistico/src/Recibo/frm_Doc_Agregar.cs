@@ -542,6 +542,8 @@ namespace Control_Logistico.Recibo
                 case Keys.Enter:
                     // Kept before moving, because BelowCell changes the active cell.
                     oActiveCell = this.gCaptura.ActiveCell;
+                    if (oActiveCell == null)
+                        break;
 
                     this.gCaptura.PerformAction(UltraGridAction.BelowCell, false, false);
                     this.gCaptura.PerformAction(UltraGridAction.FirstCellInRow, false, false);
