@@ -927,6 +927,7 @@ namespace Control_Logistico.Recibo_Destino
                 if (j == 45)
                 {
                     AgregaPagina();
+                    LineaDer("<E04>", 0);
                     LineaAvanza();
                     LineaCen("Datos de los Códigos", 0, true);
                     LineaAvanza();
@@ -967,6 +968,7 @@ namespace Control_Logistico.Recibo_Destino
             LineaAvanza();
             LineaAvanza();
             LineaAvanza();
+            LineaDer("<E04>", 0);
             LineaIzq("Detalle de los marchamos", 0, true);
             LineaAvanza();
             LineaAvanza();
@@ -988,6 +990,7 @@ namespace Control_Logistico.Recibo_Destino
                 if (j == 75)
                 {
                     AgregaPagina();
+                    LineaDer("<E04>", 0);
                     LineaIzq("Detalle de los marchamos", 0, true);
                     LineaAvanza();
                     LineaAvanza();
@@ -1016,8 +1019,9 @@ namespace Control_Logistico.Recibo_Destino
             }
 
             //Footer
+            // No marker here: the seal heading's "<E>" already ended recording, and one more marker
+            // would record the footer as a heading.
             LineaAvanza();
-            LineaDer("<E04>", 0);
             LineaAvanza();
             LineaAvanza();
 
@@ -1070,9 +1074,15 @@ namespace Control_Logistico.Recibo_Destino
             }
             else
             {
-                // The text must parse as an Int32. This conversion runs before the try below, so
-                // its exceptions are not caught by that handler.
-                int Id_Fol_Recibo = Convert.ToInt32(txtCita.Text);
+                // The text must parse as an Int32; otherwise the user is told and nothing is
+                // looked up.
+                int Id_Fol_Recibo;
+                if (!int.TryParse(txtCita.Text, out Id_Fol_Recibo))
+                {
+                    MessageBox.Show("Debe de capturar un folio de recibo válido", "Reimprimir el acuse", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    txtCita.Focus();
+                    return;
+                }
 
                 wmsProPlus.dllWMSProPlus wmspp = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
 
@@ -1176,8 +1186,14 @@ namespace Control_Logistico.Recibo_Destino
             }
             else
             {
-                // The text must parse as an Int32, and this conversion also sits outside the try.
-                int Id_Fol_Recibo = Convert.ToInt32(txtCita.Text);
+                // The text must parse as an Int32, as in the lookup.
+                int Id_Fol_Recibo;
+                if (!int.TryParse(txtCita.Text, out Id_Fol_Recibo))
+                {
+                    MessageBox.Show("Debe de capturar una cita válida", "Reimprimir el acuse", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    txtCita.Focus();
+                    return;
+                }
 
                 wmsProPlus.dllWMSProPlus wmspp = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
 
