@@ -112,6 +112,7 @@ namespace Control_Logistico.Reverse
                 else
                 {
                     MessageBox.Show("Localidad de pre-embarque generada.", "Catálogo de Pre-Embarque", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    this.DialogResult = DialogResult.OK;
                 }
             }
             catch (Exception ex)
@@ -144,6 +145,7 @@ namespace Control_Logistico.Reverse
                 else
                 {
                     MessageBox.Show("Localidad de pre-embarque modificada.", "Catálogo de Pre-Embarque", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    this.DialogResult = DialogResult.OK;
                 }
             }
             catch (Exception ex)
@@ -182,7 +184,6 @@ namespace Control_Logistico.Reverse
                 {
                     Modificar();
                 }
-                this.DialogResult = DialogResult.OK;
             }
         }
 
