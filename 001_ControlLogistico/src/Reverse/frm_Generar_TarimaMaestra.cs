@@ -34,15 +34,14 @@ namespace Control_Logistico.Reverse
         /// </summary>
         private void bGenerar_Click(object sender, EventArgs e)
         {
-            // Only empty text is refused here. Convert.ToInt32 runs before the try, so non-numeric
-            // or out-of-range text raises outside the handler.
-            if (txtCantidad.Text.Length == 0)
+            // Empty, non-numeric or out-of-range text is refused here, before the try.
+            int Cantidad;
+            if (txtCantidad.Text.Length == 0 || !int.TryParse(txtCantidad.Text, out Cantidad))
             {
                 MessageBox.Show("Debe de capturar un número válido de tarimas a generar", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 txtCantidad.Focus();
                 return;
             }
-            int Cantidad = Convert.ToInt32(txtCantidad.Text);
             wmsProPlus.dllWMSProPlus ProPlus = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
             try
             {
@@ -83,13 +82,13 @@ namespace Control_Logistico.Reverse
         /// </summary>
         private void bConsultar_Click(object sender, EventArgs e)
         {
-            if (txtVerTarimas.Text.Length == 0)
+            int Cantidad;
+            if (txtVerTarimas.Text.Length == 0 || !int.TryParse(txtVerTarimas.Text, out Cantidad))
             {
                 MessageBox.Show("Debe de capturar un número válido de tarimas a generar", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 txtVerTarimas.Focus();
                 return;
             }
-            int Cantidad = Convert.ToInt32(txtVerTarimas.Text);
             wmsProPlus.dllWMSProPlus ProPlus = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
             try
             {
