@@ -321,6 +321,7 @@ namespace Control_Logistico.Reverse
                 }
             }
 
+            if (gInventario.DisplayLayout.Bands.Count > 1)
             foreach (UltraGridColumn oCol in gInventario.DisplayLayout.Bands[1].Columns)
             {
                 switch (oCol.Key)
