@@ -778,11 +778,11 @@ namespace Control_Logistico.Surtido
         }
 
         /// <summary>
-        /// Only checks that the combo has text before sending the close request.
+        /// Checks that the combo holds a folio from the list before sending the close request.
         /// </summary>
         private void bFinalizar_Click(object sender, EventArgs e)
         {
-            if (cbFolio.Text.Length == 0)
+            if (cbFolio.Text.Length == 0 || cbFolio.SelectedRow == null)
             {
                 MessageBox.Show("Debe de seleccionar un folio de surtido válido.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -1054,6 +1054,7 @@ namespace Control_Logistico.Surtido
             pd.DefaultPageSettings.PaperSize = new PaperSize("Tamaño", Papel_Ancho, Papel_Alto);
 
             pd.PrintPage += new PrintPageEventHandler(pd_PrintPage);
+            pd.BeginPrint += (s, a) => count2 = 0;
 
             // Con_Formato false, so the pallet and location print as stored.
             Lineas = Formato_Tarima_Completa(pTarima, pCod, pDesc, pBultos, pLocalidad, pFolio, pDestino, false);
@@ -1103,6 +1104,7 @@ namespace Control_Logistico.Surtido
             pd.DefaultPageSettings.PaperSize = new PaperSize("Tamaño", Papel_Ancho, Papel_Alto);
 
             pd.PrintPage += new PrintPageEventHandler(pd_PrintPage);
+            pd.BeginPrint += (s, a) => count2 = 0;
 
             Lineas = Formato_Tarima_Viaje(pTarima, pLocalidad, pFolio, pDestino, false);
             totLineas = Lineas.Count;
@@ -1719,6 +1721,7 @@ namespace Control_Logistico.Surtido
                 pd.DefaultPageSettings.PaperSize = new PaperSize("Tamaño", Papel_Ancho, Papel_Alto);
 
                 pd.PrintPage += new PrintPageEventHandler(pd_PrintPage);
+                pd.BeginPrint += (s, a) => count2 = 0;
 
                 // With no rows, Lineas is empty and the preview shows one blank page.
                 Lineas = Formatos(dsLocal, false);
