@@ -800,7 +800,7 @@ namespace Control_Logistico.Surtido
         /// </summary>
         private void bFinalizar_Click(object sender, EventArgs e)
         {
-            if (cbFolio.Text.Length == 0)
+            if (cbFolio.Text.Length == 0 || cbFolio.SelectedRow == null)
             {
                 MessageBox.Show("Debe de seleccionar un folio de surtido válido.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -1626,7 +1626,10 @@ namespace Control_Logistico.Surtido
             if (count2 < totLineas)
                 ev.HasMorePages = true;
             else
+            {
                 ev.HasMorePages = false;
+                count2 = 0;
+            }
         }
 
         /// <summary>
@@ -1935,9 +1938,9 @@ namespace Control_Logistico.Surtido
             totLineas = 0;
             count2 = 0;
 
-            // Only an empty text is rejected. The conversion below expects the combo's value to be
-            // a batch id.
-            if (cbFolio.Text.Length == 0)
+            // An empty text or one matching no batch in the list is rejected, so the conversion
+            // below receives a batch id.
+            if (cbFolio.Text.Length == 0 || cbFolio.SelectedRow == null)
             {
                 MessageBox.Show("Debe de seleccionar un folio de surtido válido.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
