@@ -488,6 +488,7 @@ namespace Control_Logistico.ZonaTraslado
 
             //Limpia los datos 
             Lineas = Formato_Tarima_Completa(pTarima, pCod, pDesc, pBultos, pLocalidad, pFolio, pDestino,false);
+            pd.BeginPrint += (s, a) => { count2 = 0; };
             // Keeps totLineas equal to the entry count that pd_PrintPage compares count2 against.
             totLineas = Lineas.Count;
 
@@ -543,6 +544,7 @@ namespace Control_Logistico.ZonaTraslado
 
             //Limpia los datos 
             Lineas = Formato_Tarima_Viaje(pTarima, pLocalidad, pFolio, pDestino, false);
+            pd.BeginPrint += (s, a) => { count2 = 0; };
             // Keeps totLineas equal to the entry count that pd_PrintPage compares count2 against.
             totLineas = Lineas.Count;
 
@@ -1862,6 +1864,7 @@ namespace Control_Logistico.ZonaTraslado
 
                 //Limpia los datos 
                 Lineas = Formatos(etiqu, false);
+                pd.BeginPrint += (s, a) => { count2 = 0; };
                 // Keeps totLineas equal to the entry count that pd_PrintPage compares count2
                 // against.
                 totLineas = Lineas.Count;
