@@ -712,6 +712,13 @@ namespace Control_Logistico
                     this.gbTomaInv.Text = nombre_opcion;
                     this.txt_TI_Localidad.Text = "";
                     this.txt_TI_Localidad.Value = null;
+                    this.txt_TI_Codigo.Text = "";
+                    this.txt_TI_Codigo.Value = null;
+                    this.txt_TI_Descripcion.Text = "";
+                    this.txt_TI_Descripcion.Value = null;
+                    this.txt_TI_Cantidad.Text = "";
+                    this.txt_TI_Cantidad.Value = null;
+                    this.txt_TI_Cantidad.Enabled = false;
                     this.txt_TI_Localidad.Focus();
                 }
             }
