@@ -151,7 +151,7 @@ namespace Control_Logistico
                     if (wfrm == DialogResult.Yes)
                     {
                         Result = WMSProPlusSL.emu_InicioRecibo_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, "A", pCita, pAnden);
-                        if (Result.Contains("Error"))
+                        if (Result.Contains("ERROR"))
                         {
                             MessageBox.Show(Result.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;
@@ -590,7 +590,7 @@ namespace Control_Logistico
                     {
                         // Runs only after the user confirms. On success the form is disposed.
                         Result = WMSProPlusSL.emu_FinalizarRecibo_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, "A", pCita, pAnden);
-                        if (Result.Contains("Error"))
+                        if (Result.Contains("ERROR"))
                         {
                             MessageBox.Show(Result.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;
