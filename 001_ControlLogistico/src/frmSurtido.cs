@@ -92,7 +92,7 @@ namespace Control_Logistico
         /// <summary>
         /// Loads the task rows for a resumed task into informacion_trabajo. It also refreshes
         /// Id_Tarea, the status, the detail id and the trip-finished flag from the service. Errors
-        /// are shown here, and the caller gets no result.
+        /// are shown here and leave informacion_trabajo null.
         /// </summary>
         private void BuscarTrabajoXIdTarea(int pTipoTarea, int pId_Tarea)
         {
@@ -100,6 +100,7 @@ namespace Control_Logistico
 
             try
             {
+                informacion_trabajo = null;
                 string str = control.emu_BuscarTrabajo_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTipoTarea, pId_Tarea);
                 // The service reports failure in the returned text rather than by throwing. Any
                 // response containing "ERROR" is shown to the worker as is.
@@ -147,6 +148,7 @@ namespace Control_Logistico
             }
             catch (Exception ex)
             {
+                informacion_trabajo = null;
                 MessageBox.Show(ex.Message, "Error de Disponibilidad", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
@@ -172,6 +174,8 @@ namespace Control_Logistico
                 tipoTarea = 6;
 
             BuscarTrabajoXIdTarea(tipoTarea, pend_id_tarea);
+            if (informacion_trabajo == null)
+                return;
 
             DataRow[] drs;
             drs = informacion_trabajo.Tables[0].Select("Id_Tarea = " + pend_id_tarea.ToString());
@@ -777,6 +781,7 @@ namespace Control_Logistico
                         txt_Viaje_Cant.Text = "";
                         txt_Viaje_LocDest_Confirm.Text = "";
                         txt_Viaje_Cant_Confirm.Text = "";
+                        txt_Viaje_Loc_Origen_Confirm.Text = "";
                         txt_Viaje_Cod.Value = null;
                         txt_Viaje_Desc.Value = null;
                         txt_Viaje_Loc_Origen.Value = null;
@@ -789,6 +794,11 @@ namespace Control_Logistico
                         // whether the destination fields become visible.
                         pend_id_tarea = Id_Tarea;
                         TrabajoAsignadoPendiente();
+                        if (informacion_trabajo == null)
+                        {
+                            this.Dispose();
+                            return;
+                        }
                         // Another item is pending, so the cycle goes back to the origin and the
                         // quantity stays locked until that origin is confirmed.
                         if (es_viaje_terminado == false)
@@ -881,6 +891,11 @@ namespace Control_Logistico
                     // Resume path. The rows are reloaded first, so MostrarDatos reads the task
                     // named by the service.
                     TrabajoAsignadoPendiente();
+                    if (informacion_trabajo == null)
+                    {
+                        this.Dispose();
+                        return;
+                    }
                     MostrarDatos(5);
                     if (pend_id_tareastat >= 2)
                     {
@@ -918,6 +933,11 @@ namespace Control_Logistico
                 else
                 {
                     TrabajoAsignadoPendiente();
+                    if (informacion_trabajo == null)
+                    {
+                        this.Dispose();
+                        return;
+                    }
                     MostrarDatos(6);
                     // A resumed trip goes to the origin while items remain, and to the destination
                     // once the trip is finished. Both statuses 2 and 3 follow this rule.
