@@ -49,8 +49,8 @@ namespace Control_Logistico
         }
 
         /// <summary>
-        /// Restores the screen for a task that was already assigned when the form opened. Only
-        /// options 1, 2 and 4 have branches here.
+        /// Restores the screen for a task that was already assigned when the form opened. Each of
+        /// options 1 to 4 has a branch here.
         /// </summary>
         private void TrabajoAsignadoPendiente()
         {
@@ -62,6 +62,7 @@ namespace Control_Logistico
             string v_Bultos = string.Empty;
 
             BuscarTrabajoXIdTarea(num_opcion, pend_id_tarea);
+            if (informacion_trabajo == null) return;
             // If no row carries pend_id_tarea, every v_ value stays an empty string and the fields
             // below are blanked. With several rows, the last one wins.
             DataRow[] dr = informacion_trabajo.Tables[0].Select("Id_Tarea = " + pend_id_tarea.ToString());
@@ -121,6 +122,26 @@ namespace Control_Logistico
 
                     txt_reu_LocOri_Confirm.Enabled = true;
                     this.txt_reu_LocOri_Confirm.Focus();
+                }
+            }
+            if (num_opcion == 3)
+            {
+                if (pend_id_tareastat >= 2)
+                {
+                    // 2 = en proceso
+                    this.txt_reape_Tarima.Text = v_Tarima;
+                    this.txt_reape_Cod.Text = v_Cod;
+                    this.txt_reape_Desc.Text = v_Desc;
+                    this.txt_reape_LocOri.Text = v_LocOrigen;
+                    this.txt_reape_LocDest.Text = v_LocDestino;
+                }
+                if (pend_id_tareastat == 3)
+                {
+                    //3 = terminado
+                    this.txt_reape_Tarima_Confirm.Text = v_Tarima;
+
+                    txt_reape_LocOri_Confirm.Enabled = true;
+                    this.txt_reape_LocOri_Confirm.Focus();
                 }
             }
             if (num_opcion == 4)
@@ -690,7 +711,7 @@ namespace Control_Logistico
         private bool TReu_Validar_Tarima(int pTarima)
         {
             // Verificar Información
-            DataRow[] dr = informacion_trabajo.Tables[0].Select("Id_Fol_Tarima = " + pTarima.ToString());
+            DataRow[] dr = informacion_trabajo.Tables[0].Select("Id_Fol_Tarima = " + pTarima.ToString() + " AND Id_Tarea = " + Id_Tarea.ToString());
             if (dr.Length == 0)
             {
                 MessageBox.Show("La tarima no es la que se esta solicitando.", "Validando Tarima", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -1102,6 +1123,13 @@ namespace Control_Logistico
                 else
                 {
                     TrabajoAsignadoPendiente();
+                    // A failed lookup leaves no rows for the pallet check, so the form is disposed
+                    // as on a fresh start.
+                    if (informacion_trabajo == null)
+                    {
+                        this.Dispose();
+                        return;
+                    }
                     if (pend_id_tareastat >= 2)
                         // 2 = en proceso
                         this.txt_reu_Tarima_Confirm.Select();
@@ -1138,6 +1166,18 @@ namespace Control_Logistico
                 else
                 {
                     TrabajoAsignadoPendiente();
+                    if (informacion_trabajo == null)
+                    {
+                        this.Dispose();
+                        return;
+                    }
+                    if (pend_id_tareastat >= 2)
+                        // 2 = en proceso
+                        this.txt_reape_Tarima_Confirm.Select();
+
+                    if (pend_id_tareastat == 3)
+                        //3 = terminado
+                        this.txt_reape_LocOri_Confirm.Select();
                 }
             }
 
