@@ -199,6 +199,7 @@ namespace Control_Logistico
                     int _tarimaMaestra = Convert.ToInt32(txt_rpe_tm.Text);
                     if (Validar_Tarima_Maestra(_tarimaMaestra))
                     {
+                        this.txt_rpe_confirm_loc_dest.Enabled = false;
                         var dr = MessageBox.Show("¿Desea hacer el trabajo de cnfirmar la tarima maestra en pre-embarque?", "Reverse a Pre-Embarque", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                         if(dr == DialogResult.Yes)
                         {
@@ -231,10 +232,11 @@ namespace Control_Logistico
                 }
                 else
                 {
-                    int LocalidadDestino = Convert.ToInt32(txt_rpe_confirm_loc_dest.Text);
+                    int LocalidadDestino;
+                    bool LocalidadValida = int.TryParse(txt_rpe_confirm_loc_dest.Text, out LocalidadDestino);
                     // The scan is compared with the numeric id from the server, not with the
                     // description shown in txt_rpe_Loc_Dest.
-                    if (Id_LocalidadDestino == LocalidadDestino)
+                    if (LocalidadValida && Id_LocalidadDestino == LocalidadDestino)
                     {
                         // The form closes only when the server finishes the task. On failure it
                         // stays open so the scan can be retried.
