@@ -135,8 +135,16 @@ namespace Control_Logistico
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                try
+                {
+                    File.Delete(Ruta_Local);
+                }
+                catch
+                {
+                }
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         private void CargarPDF(string ruta)
@@ -171,7 +179,7 @@ namespace Control_Logistico
             {
                 CopiarFTP();
 
-                // CopiarFTP reports no failure, so the file being present afterwards is the only
+                // CopiarFTP returns no result, so the file being present afterwards is the only
                 // sign that the download worked.
                 if (File.Exists(Ruta_Local))
                 {
