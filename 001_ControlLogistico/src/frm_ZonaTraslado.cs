@@ -246,6 +246,13 @@ namespace Control_Logistico
             if (num_opcion == 1)
             {
                 BuscarTrabajoXIdTarea(10, pend_id_tarea);
+                // A failed lookup leaves no task rows to show or check against, so the form is
+                // disposed.
+                if (informacion_trabajo == null)
+                {
+                    this.Dispose();
+                    return;
+                }
                 MostrarDatos(10);
                 gb_ReservaZT.Visible = true;
                 // The designer places the picking box at x 437, outside the 384-pixel client
@@ -274,6 +281,11 @@ namespace Control_Logistico
             if (num_opcion == 2)
             {
                 BuscarTrabajoXIdTarea(11, pend_id_tarea);
+                if (informacion_trabajo == null)
+                {
+                    this.Dispose();
+                    return;
+                }
                 MostrarDatos(11);
                 gb_PickingZT.Visible = true;
                 gb_PickingZT.Location = new Point(1, 3);
