@@ -190,6 +190,8 @@ namespace Infragistics.Win.DataVisualization
 	private static void DrawStringBitmapHelper(Graphics gr, string text, DrawCache drawCache, Color color, float x, float y, 
         SizeF boundingSize)
 	{
+		if (boundingSize.Width == 0 || boundingSize.Height == 0) return;
+
 		// Create an image to draw on.
 		using (Bitmap image = new Bitmap((int)(Math.Ceiling(boundingSize.Width)),
 			(int)(Math.Ceiling(boundingSize.Height)), PixelFormat.Format32bppArgb))
@@ -201,9 +203,8 @@ namespace Infragistics.Win.DataVisualization
 			{
 				RectangleF rectF = new RectangleF(PointF.Empty, boundingSize);
 
-				// A zero width or height would make nothing to draw. The check comes after new
-				// Bitmap, which throws on a zero dimension, so an empty measured size raises an
-				// exception rather than returning here.
+				// A zero width or height would make nothing to draw. An empty measured size has
+				// already returned before new Bitmap, which throws on a zero dimension.
 				if (rectF.Width == 0 || rectF.Height == 0) return;
 
 				// Antialiasing is set on the offscreen Graphics only, so the caller's rendering
@@ -303,7 +304,7 @@ namespace Infragistics.Win.DataVisualization
 				// Tab widths are added from where the previous segment stopped, tabIndex carries
 				// over between segments, and currTab always starts again from 0. A segment can use
 				// up several stops. With stops {20, 20} and a segment 30 wide, currTab becomes 40.
-				while (currTab < sizeST.Width)
+				while (currTab == 0 || currTab < sizeST.Width)
 				{
 					if (tabIndex == tabStopsInt.Length)
 						break;
@@ -343,9 +344,9 @@ namespace Infragistics.Win.DataVisualization
 
 				// Let the renderer expand the remaining tab characters.
 				textFormatFlags |= TextFormatFlags.ExpandTabs;
-				// The remainder is drawn at bounds.Location, the start of the line, and not at
-				// origin. This happens after any segments drawn from the custom stops.
-				TextRendererWrapper.DrawText(gr, stringBuilder.ToString(), drawCache, color, bounds.Location, textFormatFlags);
+				// The remainder is drawn at origin, after any segments drawn from the custom
+				// stops.
+				TextRendererWrapper.DrawText(gr, stringBuilder.ToString(), drawCache, color, origin, textFormatFlags);
 				break;
 			}
 		}
