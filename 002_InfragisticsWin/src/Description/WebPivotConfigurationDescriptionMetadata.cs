@@ -8,8 +8,8 @@ namespace Infragistics.Win.Description
     public class WebPivotConfigurationDescriptionMetadata
     {
 		/// <summary>
-		/// Only the strategy and keys types are registered from here. The dimension and value types
-		/// named in the collections are not registered by this class.
+		/// The strategy, keys, dimension and value types are registered from here, including the
+		/// dimension and value types named in the collections.
 		/// </summary>
 		private static Dictionary<string, string> _metadata;
 
@@ -31,6 +31,8 @@ namespace Infragistics.Win.Description
 			// configuration ends early.
 			Infragistics.Win.Description.WebPivotDimensionStrategyDescriptionMetadata.Register(context);
 			Infragistics.Win.Description.WebPivotKeysDescriptionMetadata.Register(context);
+			Infragistics.Win.Description.WebPivotDimensionDescriptionMetadata.Register(context);
+			Infragistics.Win.Description.WebPivotValueDescriptionMetadata.Register(context);
 		}
 
         internal static void FillMetadata(Dictionary<string, string> metadata)
