@@ -313,9 +313,8 @@ namespace Infragistics.Portable
 
         /// <summary>
         /// The setter pattern is shared by all built-in events. A non-null value is attached
-        /// without detaching the previous one, so swapping one non-null handler for another leaves
-        /// both attached. Only assigning null detaches, and it detaches only the last handler
-        /// assigned.
+        /// after detaching the previous one, so swapping one non-null handler for another leaves
+        /// only the new one attached. Assigning null detaches the last handler assigned.
         /// </summary>
         public NativeUIMouseEnterEventHandler MouseEnter
         {
@@ -324,6 +323,8 @@ namespace Infragistics.Portable
             {
                 var old = _mouseEnter;
                 _mouseEnter = value;
+                if (old != null && this._mouseEnter != null)
+                    this.RemoveBuiltInEventHandler(NativeUIBuiltInEvents.MouseEnter, old);
 
                 // On null, the old handler is passed because the field has already been cleared.
                 if (this._mouseEnter != null)
@@ -340,6 +341,8 @@ namespace Infragistics.Portable
             {
                 var old = _mouseLeave;
                 _mouseLeave = value;
+                if (old != null && this._mouseLeave != null)
+                    this.RemoveBuiltInEventHandler(NativeUIBuiltInEvents.MouseLeave, old);
                 if (this._mouseLeave != null)
                     this.AddBuiltInEventHandler(NativeUIBuiltInEvents.MouseLeave, _mouseLeave);
                 else
@@ -354,6 +357,8 @@ namespace Infragistics.Portable
             {
                 var old = _gotFocus;
                 _gotFocus = value;
+                if (old != null && this._gotFocus != null)
+                    this.RemoveBuiltInEventHandler(NativeUIBuiltInEvents.GotFocus, old);
 
                 if (this._gotFocus != null)
                     this.AddBuiltInEventHandler(NativeUIBuiltInEvents.GotFocus, _gotFocus);
@@ -370,6 +375,8 @@ namespace Infragistics.Portable
             {
                 var old = _lostFocus;
                 _lostFocus = value;
+                if (old != null && this._lostFocus != null)
+                    this.RemoveBuiltInEventHandler(NativeUIBuiltInEvents.LostFocus, old);
 
                 if (this._lostFocus != null)
                     this.AddBuiltInEventHandler(NativeUIBuiltInEvents.LostFocus, _lostFocus);
