@@ -129,8 +129,8 @@ namespace Infragistics.Controls.Charts
 
             Rect effectiveViewport1 = target.GetEffectiveViewportForUnitViewport(target.View);
 
-            ScalerParams sParamsX = new ScalerParams(actualViewport, actualViewport, xAxis.IsInverted, effectiveViewport1);
-            ScalerParams sParamsY = new ScalerParams(actualViewport, actualViewport, yAxis.IsInverted, effectiveViewport1);
+            ScalerParams sParamsX = new ScalerParams(actualViewport, actualViewport, xAxis != null && xAxis.IsInverted, effectiveViewport1);
+            ScalerParams sParamsY = new ScalerParams(actualViewport, actualViewport, yAxis != null && yAxis.IsInverted, effectiveViewport1);
 
             // don't normalize the reference value
             sParamsY.ReferenceValue = target.GetReferenceValue();
