@@ -356,7 +356,10 @@ public Ring Ring
             if (this.LabelColumn == null || this.LabelColumn.Count == 0 ||
                 (this.Ring != null && this.Ring.RingSeries != null && this.Ring.Owner != null && !this.Ring.Owner.Series.Contains(this.Ring.RingSeries)))
             {
-                itemLegend.ClearLegendItemsForSeries(this.Ring.RingSeries);
+                if (this.Ring != null && this.Ring.RingSeries != null)
+                {
+                    itemLegend.ClearLegendItemsForSeries(this.Ring.RingSeries);
+                }
                 return;
             }
 
