@@ -149,6 +149,11 @@ namespace Infragistics.Controls.Charts
             Frame.Interpolate(YAxisAnnotationPaddingsBottom, p, minState.YAxisAnnotationPaddingsBottom, maxState.YAxisAnnotationPaddingsBottom);
             Frame.Interpolate(YAxisAnnotationStrokeThicknesses, p, minState.YAxisAnnotationStrokeThicknesses, maxState.YAxisAnnotationStrokeThicknesses);
 
+            Frame.Interpolate(XAxisValues, p, minState.XAxisValues, maxState.XAxisValues);
+            Frame.Interpolate(XAxisValuePositions, p, minState.XAxisValuePositions, maxState.XAxisValuePositions);
+            Frame.Interpolate(YAxisValues, p, minState.YAxisValues, maxState.YAxisValues);
+            Frame.Interpolate(YAxisValuePositions, p, minState.YAxisValuePositions, maxState.YAxisValuePositions);
+
             // Axes are assigned after the styling, and they switch to the max frame's axes for any
             // p above 0.
             InterpolateAxes(XAxes, p, minState.XAxes, maxState.XAxes);
