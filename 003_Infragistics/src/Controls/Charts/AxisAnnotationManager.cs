@@ -65,8 +65,11 @@ namespace Infragistics.Controls.Charts
 		private int AddAnnotation(Axis axis, IAxisAnnotation axisAnnotation, [SwiftMutableParameter] int textBlockCount)
 		{
 			double doubleValue = Double.NaN;
-			// The cast throws if Value is null or not a boxed double.
-			doubleValue = (double)axisAnnotation.Value;
+			// Dates map to their ticks; other numeric values are converted to double.
+			if (axisAnnotation.Value is DateTime)
+				doubleValue = ((DateTime)axisAnnotation.Value).Ticks;
+			else
+				doubleValue = Convert.ToDouble(axisAnnotation.Value);
 
 			// Find the value.
 			LabelPosition labelPosition = new LabelPosition(axis.ScaleValue(doubleValue));
