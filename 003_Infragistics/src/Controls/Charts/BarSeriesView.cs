@@ -121,7 +121,7 @@ namespace Infragistics.Controls.Charts
             var excludedColor = this.GetHitBrush(index);
             rect.Fill = excludedColor;
             rect.Stroke = excludedColor;
-            rect.StrokeThickness = Model.ActualThickness;
+            rect.StrokeThickness = Model.ActualThickness + 3.0;
         }
 
         protected override object GetItem(int index)
