@@ -61,13 +61,13 @@ namespace Infragistics.Controls.Charts.CalculationStrategies
             {
                 shiftClose[i] = 0;
             }
-            // Warm-up sets rows 1..shiftN to zero and fills the buffer. Row 0 is never written.
+            // Warm-up sets rows 0..shiftN-1 to zero and fills the buffer.
             // Min keeps short columns in range.
-            for (var i = 1; i < System.Math.Min(shiftN + 1, indicatorColumn.Count); i++)
+            for (var i = 0; i < System.Math.Min(shiftN, indicatorColumn.Count); i++)
             {
                 var sIndex = i % shiftN;
                 indicatorColumn[i] = 0;
-                // From row 1 on, exactly one SMA value is consumed per row.
+                // From row 0 on, exactly one SMA value is consumed per row.
                 smaClose.MoveNext();
                 shiftClose[sIndex] = smaClose.Current;
 
@@ -75,7 +75,7 @@ namespace Infragistics.Controls.Charts.CalculationStrategies
 
             // At row i, slot i % shiftN still holds the SMA stored at row i − shiftN. With shiftN
             // 11, row 12 uses the value stored at row 1.
-            for (var i = shiftN + 1; i < indicatorColumn.Count; i++)
+            for (var i = shiftN; i < indicatorColumn.Count; i++)
             {
                 var sInIndex = i % shiftN;
                 // The slot must be read before line 415 overwrites it. Swapping the two would
