@@ -59,9 +59,9 @@ namespace Infragistics.Controls.Charts.CalculationStrategies
                 positiveSum -= positives[index];
                 negativeSum -= negatives[index];
 
-                // previousPrice holds the previous item's money flow, so this compares flow
-                // against flow. An equal flow counts on neither side.
-                switch (Math.Sign(moneyFlow - previousPrice))
+                // previousPrice holds the previous item's typical price, so this compares price
+                // against price. An equal price counts on neither side.
+                switch (Math.Sign(prices.Current - previousPrice))
                 {
                     case -1:
                         {
@@ -94,7 +94,7 @@ namespace Infragistics.Controls.Charts.CalculationStrategies
 
                 dataSource.IndicatorColumn[i] = moneyFlowIndex;
 
-                previousPrice = moneyFlow;
+                previousPrice = prices.Current;
                 i++;
             }
 
