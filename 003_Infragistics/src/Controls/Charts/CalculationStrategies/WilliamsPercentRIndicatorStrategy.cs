@@ -22,8 +22,8 @@ namespace Infragistics.Controls.Charts.CalculationStrategies
             for (int i = 0; i < dataSource.Count; i++)
             {
                 // Looks back over at most Period items ending at i, including the current one. At
-                // i = 0 nothing is scanned. NaN highs and lows are skipped.
-                int iterations = Math.Min(period, i);
+                // i = 0 only the current item is scanned. NaN highs and lows are skipped.
+                int iterations = Math.Min(period, i + 1);
                 double maximum = double.MinValue;
                 double minimum = double.MaxValue;
 
