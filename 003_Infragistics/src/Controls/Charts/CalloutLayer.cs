@@ -1597,10 +1597,10 @@ namespace Infragistics.Controls.Charts
             }
 
             // A shrinking window (zoom in) gives a negative delta, so _zoomPixelChange is negative
-            // here too and the greater-than-5 test does not pass for it.
+            // here too and _zoomedIn is set when the pixel change is below -5.
             if (delta < 0)
             {
-                if (this._zoomPixelChange > 5.0)
+                if (this._zoomPixelChange < -5.0)
                 {
                     this._zoomedIn = true;
                 }
