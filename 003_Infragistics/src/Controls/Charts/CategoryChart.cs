@@ -346,6 +346,8 @@ namespace Infragistics.Controls.Charts
             categoryAxisSeries.IsTransitionInEnabled = this.IsTransitionInEnabled;
             categoryAxisSeries.TransitionInMode = this.TransitionInMode;
             categoryAxisSeries.TransitionInSpeedType = this.TransitionInSpeedType;
+            if (categoryAxisSeries.IsSpline)
+                categoryAxisSeries.SetSplinePartOfRange(this.IsSplineShapePartOfRange);
             // GetModulus wraps the index, so the brush palettes repeat. For example, with 3 trend
             // brushes, series index 4 gets brush 1.
             categoryAxisSeries.TrendLineBrush = Infragistics.Portable.ArrayUtil.GetModulus(this.TrendLineBrushes, index);
