@@ -21,7 +21,7 @@ namespace Infragistics.Controls.Charts
 
 		internal const string TargetAxisPropertyName = "TargetAxis";
 		internal const string UseInterpolationPropertyName = "UseInterpolation";
-		internal const string BandHighlightWidthPropertyName = "BAndHighlightWidth";
+		internal const string BandHighlightWidthPropertyName = "BandHighlightWidth";
 
         internal override Infragistics.Win.DataVisualization.Series CreateExternalObject()
         {
