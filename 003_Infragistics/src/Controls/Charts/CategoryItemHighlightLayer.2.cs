@@ -143,16 +143,16 @@ namespace Infragistics.Controls.Charts
             // side's value is used.
             if (min == null || min.MarkerTemplate == null)
                 interpolated.MarkerTemplate = max != null ? max.MarkerTemplate : null;
-            else if (max == null || max.Outline == null)
+            else if (max == null || max.MarkerTemplate == null)
                 interpolated.MarkerTemplate = null;
             else
                 interpolated.MarkerTemplate = max.MarkerTemplate;
 
-            // This branch tests max.Outline, not max.DataItem, so the choice between null and
-            // max's DataItem depends on the max rect's Outline.
+            // This branch tests max.DataItem, so the choice between null and max's DataItem
+            // depends on the max rect's DataItem.
             if (min == null || min.DataItem == null)
                 interpolated.DataItem = max != null ? max.DataItem : null;
-            else if (max == null || max.Outline == null)
+            else if (max == null || max.DataItem == null)
                 interpolated.DataItem = null;
             else
                 interpolated.DataItem = max.DataItem;
