@@ -201,7 +201,7 @@ namespace Infragistics.Controls.Charts
                     }
                     // Stops at the first pair bracketing the pointer and returns the closer of the
                     // two; a tie goes to the neighbour.
-                    if ((o[0] <= unscaledValue && n == null) || n[0] >= unscaledValue) 
+                    if ((o[0] <= unscaledValue && n == null) || (n != null && n[0] >= unscaledValue)) 
                     {
                         if (n != null) 
                         {
@@ -229,7 +229,7 @@ namespace Infragistics.Controls.Charts
                 }
                 // The first bucket where the next position reaches the pointer picks the closer of
                 // p and c; the final bucket is used when the pointer lies beyond it.
-                if ((p[0] <= unscaledValue && c == null) || c[0] >= unscaledValue) 
+                if ((p[0] <= unscaledValue && c == null) || (c != null && c[0] >= unscaledValue)) 
                 {
                     if (c != null) 
                     {
