@@ -69,9 +69,9 @@ namespace Infragistics.Controls.Charts
                 _tooltips = this.Model.SeriesViewer.View.ViewManager.CreateCompositeToolTipContent();
 
                 // The container stays collapsed while its content is attached and is made visible
-                // only afterwards.
+                // only when MoveTooltip positions it.
                 _container.Content = _tooltips;
-                _container.Visibility = Portable.Components.UI.Visibility.Visible;
+                _container.Visibility = Portable.Components.UI.Visibility.Collapsed;
             }
             return _container;
         }
