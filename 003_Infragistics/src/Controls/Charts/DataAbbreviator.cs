@@ -74,11 +74,14 @@ namespace Infragistics.Controls.Charts
         static Dictionary<int, BindingFormatter> _fractionExtractionFormatters = new Dictionary<int, BindingFormatter>();
 
         /// <summary>
-        /// Floor rounds toward negative infinity, so -2.5 gives "-3".
+        /// Truncate rounds toward zero, so -2.5 gives "-2". A negative value above -1 gives "-0",
+        /// because a zero whole part would print without its sign.
         /// </summary>
         internal static string GetWholeNumber(double number)
         {
-            var whole = Math.Floor(number);
+            var whole = Math.Truncate(number);
+            if (whole == 0 && number < 0)
+                return "-0";
             return $"{whole}";
         }
 
@@ -264,8 +267,7 @@ namespace Infragistics.Controls.Charts
             return AbbreviateMultiple(new double[] { value }, mode, minDigits, maxDigits)[0];
         }
         /// <summary>
-        /// An empty values array gives an empty list, and the Shared path then throws because
-        /// GetSharedAbbreviationMode indexes the first element.
+        /// An empty values array gives an empty list.
         /// </summary>
         internal static List<DataAbbreviation> AbbreviateMultiple(double[] values, DataAbbreviationMode mode, int minDigits = -1, int maxDigits = -1)
         {
@@ -444,6 +446,8 @@ namespace Infragistics.Controls.Charts
                 else if (x.Multiplier > y.Multiplier) return 1; else return 0;
             });
             // For an even count this takes the upper of the two middle entries.
+            if (abbrevs.Count == 0)
+                return DataAbbreviationMode.None;
             var middle_index = (int)Math.Floor((abbrevs.Count / 2.0));
             return abbrevs[middle_index].Mode;
         }
