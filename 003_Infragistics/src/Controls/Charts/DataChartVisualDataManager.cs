@@ -49,9 +49,9 @@ namespace Infragistics.Controls.Charts
 			cvd.Width = view.ContainerWidth;
 			cvd.Height = view.ContainerHeight;
 			cvd.ContentArea = RectData.FromRect(view.GetContentArea());
-			// The top edge is always 0. The top and bottom margins only shrink the height.
+			// The top edge is the top margin. The top and bottom margins also shrink the height.
 			// Example: width 500 with left 40 and right 20 gives left 40 and width 440.
-			cvd.CentralArea = new RectData(view.ActualLeftMargin, 0,
+			cvd.CentralArea = new RectData(view.ActualLeftMargin, view.ActualTopMargin,
 											view.ContainerWidth - (view.ActualLeftMargin + view.ActualRightMargin),
 											view.ContainerHeight - (view.ActualTopMargin + view.ActualBottomMargin));
 			cvd.PlotArea = RectData.FromRect(xamDataChart.ViewportRect);
