@@ -15,11 +15,12 @@ namespace Infragistics.Controls.Charts
 		#region Member Variables
 
 		/// <summary>
-		/// Font heights are cached per FontInfo and stored with the FontInfo they were measured
-		/// from, so a later change to that font's VersionNumber forces a fresh measurement instead
+		/// Font heights are cached per FontInfo together with the VersionNumber they were measured
+		/// at, so a later change to that font's VersionNumber forces a fresh measurement instead
 		/// of returning a stale height.
 		/// </summary>
 		private Dictionary<FontInfo, Tuple<double, FontInfo>> _heightCache = new Dictionary<FontInfo, Tuple<double, FontInfo>>();
+		private Dictionary<FontInfo, object> _heightVersions = new Dictionary<FontInfo, object>();
 		private double _currentPixelRatio = 1;
 		private	int _canvasWidth = -1;
 		private	int _canvasHeight = -1;
@@ -545,7 +546,7 @@ namespace Infragistics.Controls.Charts
 		}
 
 		/// <summary>
-		/// Returns the cached height only when the stored FontInfo's VersionNumber still equals the
+		/// Returns the cached height only when the stored VersionNumber still equals the font's current
 		/// given one; otherwise it measures again through FontUtil and overwrites the entry, so
 		/// each font keeps at most one entry.
 		/// </summary>
@@ -555,7 +556,7 @@ namespace Infragistics.Controls.Charts
 			if (_heightCache.ContainsKey(TitleTextFont))
 			{
 				var currentTuple = _heightCache[TitleTextFont];
-				if (currentTuple.Item2.VersionNumber == TitleTextFont.VersionNumber)
+				if (_heightVersions.ContainsKey(TitleTextFont) && object.Equals(_heightVersions[TitleTextFont], TitleTextFont.VersionNumber))
 				{
 					return currentTuple.Item1;
 				}
@@ -566,6 +567,7 @@ namespace Infragistics.Controls.Charts
 			var value = FontUtil.GetCurrentFontHeight(TitleTextFont);
 			tuple = new Tuple<double, FontInfo>(value, TitleTextFont);
 			_heightCache[TitleTextFont] = tuple;
+			_heightVersions[TitleTextFont] = TitleTextFont.VersionNumber;
 			return value;
 		}
 
