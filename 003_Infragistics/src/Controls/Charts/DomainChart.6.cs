@@ -132,11 +132,16 @@ namespace Infragistics.Controls.Charts
 			{
 				this.QueuedActions.Add(action);
 				bool pending = false;
-				// The action is removed from QueuedActions only after it runs, so a repeat request
-				// for the same delegate while it is still queued is dropped. Delegate equality
+				// The action is removed from QueuedActions after it runs, or at once when nothing
+				// could be scheduled, so a repeat request for the same delegate while it is still
+				// queued is dropped. Delegate equality
 				// decides duplicates, so two separately created lambdas with the same body are
 				// both queued.
 				this.QueueWork(() => { action.Invoke(); this.QueuedActions.Remove(action); }, ref pending);
+				if (!pending)
+				{
+					this.QueuedActions.Remove(action);
+				}
 			}
 		}
 
