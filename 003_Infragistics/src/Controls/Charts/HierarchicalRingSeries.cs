@@ -338,9 +338,9 @@ namespace Infragistics.Controls.Charts
                 {
                     // Each child of the root takes one brush from the root palette by position.
                     // For example, with 4 brushes, Index 5 gets brush 1. A null parent palette
-                    // leaves the collection empty.
+                    // or an empty one leaves the collection empty.
                     arcItem.Brushes = new BrushCollection();
-                    if (arcItem.Parent.Brushes != null)
+                    if (arcItem.Parent.Brushes != null && arcItem.Parent.Brushes.Count > 0)
                         arcItem.Brushes.Add(arcItem.Parent.Brushes[arcItem.Index % arcItem.Parent.Brushes.Count]);
                 }
                 else
