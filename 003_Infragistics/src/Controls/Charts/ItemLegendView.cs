@@ -49,7 +49,7 @@ namespace Infragistics.Controls.Charts
         /// </summary>
         internal override LegendVisualData ExportVisualData()
         {
-            var item = new LegendVisualData();
+            var item = base.ExportVisualData();
             var count = this.Model.Children.Count;
             if (count == item.Items.Count)
             {
