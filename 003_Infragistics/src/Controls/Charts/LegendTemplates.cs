@@ -623,7 +623,10 @@ namespace Infragistics.Controls.Charts
                     if (series.CurrentLegendBadge != null)
                         series.CurrentLegendBadgeRenderingContext = series.CurrentLegendBadge.GetRenderingContext();
                 }
-                series.CurrentLegendBadge.EnsureRenderContextReady();
+                if (series.CurrentLegendBadge != null)
+                    series.CurrentLegendBadge.EnsureRenderContextReady();
+                else
+                    showBadge = false;
             }
 
             object externalObject = null;
