@@ -15,9 +15,9 @@ namespace Infragistics.Controls.Charts
 
 		object IWidgetInternalObject.ExternalObject
 		{
-			// With no stored wrapper, a fresh one is built from this collection and returned, and
-			// the field itself is left unchanged.
-			get	{ return ExternalObject ?? CreateExternalObject(); }
+			// With no stored wrapper, a fresh one is built from this collection, stored in
+			// the field and returned.
+			get	{ return ExternalObject ?? (ExternalObject = CreateExternalObject()); }
 		}
 
 	}
