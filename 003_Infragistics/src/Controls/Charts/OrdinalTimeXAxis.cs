@@ -954,7 +954,7 @@ namespace Infragistics.Controls.Charts
 
 		internal override bool UpdateRangeOverride()
 		{
-			// When either bound is at its sentinel value, the base range logic is used instead.
+			// Unset bounds are handled below; only bounds that can hold no item use the base range logic.
 			if (this.MinimumValue == DateTime.MaxValue || this.MaximumValue == DateTime.MinValue)
 				return base.UpdateRangeOverride();
 
@@ -966,7 +966,7 @@ namespace Infragistics.Controls.Charts
 			if (this.FastItemsSource == null || this.DateTimeColumn == null)
 				return false;
 
-			int newMin = this.ActualMinimum;
+			int newMin = 0;
 			if (this.MinimumValue != DateTime.MinValue)
 			{
 				// advance until the value meets or first exceeds the range
