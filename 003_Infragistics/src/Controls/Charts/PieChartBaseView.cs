@@ -259,10 +259,9 @@ namespace Infragistics.Controls.Charts
 
 
             RenderOverride();
-            // Restore is skipped when nothing was rendered before, yet Save and Scale above run
-            // whenever the ratio is not 1, so the save and restore counts only match once a first
-            // frame has set the rendered rectangle.
-            if (!_renderedRect.IsEmpty && Model.ActualPixelScalingRatio != 1)
+            // Restore runs under the same conditions as Save and Scale above, so the save and
+            // restore counts always match.
+            if (Model.ActualPixelScalingRatio != 1)
             {
                 if (OverlayContext != null && OverlayContext.ShouldRender && !contextsAreEqual)
                 {
@@ -502,9 +501,8 @@ namespace Infragistics.Controls.Charts
                 {
                     Position = p
                 };
-                // ActiveSlice is null here, so the leave event carries null rather than the slice
-                // that was left.
-                this.Model.ItemMouseLeft(ActiveSlice, pizz);
+                // The leave event carries the slice that was left.
+                this.Model.ItemMouseLeft(oldActive, pizz);
 
             }
             else if (ActiveSlice != null)
