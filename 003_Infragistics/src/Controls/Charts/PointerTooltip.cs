@@ -692,8 +692,8 @@ namespace Infragistics.Controls.Charts {
 		/// <param name="newValue">The new value of the property.</param>
 		protected virtual void PropertyUpdatedOverride(object sender, string propertyName, object oldValue, object newValue) {
 			// A scaling ratio change also re-initialises the view's scaling before the measure is
-			// flagged. The other geometry inputs only flag the measure. PointerInset, PointerWidth
-			// and PointerLocation changes do not flag it here.
+			// flagged. The other geometry inputs only flag the measure. PointerInset and
+			// PointerWidth changes also force the full geometry pass.
 			if (string.CompareOrdinal(PixelScalingRatioPropertyName, propertyName) == 0)
             {
                 this.View.InitializeScalingRatio();
@@ -707,6 +707,18 @@ namespace Infragistics.Controls.Charts {
 			}
             else if (string.CompareOrdinal(PointerVisibilityPropertyName, propertyName) == 0)
             {
+				this.MeasureInvalid();
+				return;
+			}
+            else if (string.CompareOrdinal(PointerLocationPropertyName, propertyName) == 0)
+            {
+				this.MeasureInvalid();
+				return;
+			}
+            else if (string.CompareOrdinal(PointerInsetPropertyName, propertyName) == 0 ||
+				string.CompareOrdinal(PointerWidthPropertyName, propertyName) == 0)
+            {
+				_lastPosition = new Point(double.NaN, double.NaN);
 				this.MeasureInvalid();
 				return;
 			}
@@ -833,12 +845,11 @@ namespace Infragistics.Controls.Charts {
 			contentWidth = desiredSize.Width;
 			contentHeight = desiredSize.Height;
 
-			// Fast path: when neither the pointer location setting nor the pointer position has
-			// moved past the 0.00001 tolerance since the last full pass, only the box size is
-			// refreshed from the new content size. The arrow geometry and the width and height
-			// deltas from that pass are reused. A change in content size alone therefore does not
-			// recompute the arrow points.
-			if (_lastLocation == this.PointerLocation && CloseEnough(_lastPosition.X, this.PointerPosition.X) && CloseEnough(_lastPosition.Y, this.PointerPosition.Y)) {
+			// Fast path: when neither the pointer location setting, the pointer position nor the
+			// content size has moved past the 0.00001 tolerance since the last pass, the arrow
+			// geometry and the width and height deltas from the last full pass are reused.
+			if (_lastLocation == this.PointerLocation && CloseEnough(_lastPosition.X, this.PointerPosition.X) && CloseEnough(_lastPosition.Y, this.PointerPosition.Y) &&
+				CloseEnough(contentWidth, this.ActualBoxWidth) && CloseEnough(contentHeight, this.ActualBoxHeight)) {
 				this.ActualBoxWidth = contentWidth;
 				this.ActualBoxHeight = contentHeight;
 
