@@ -49,7 +49,7 @@ namespace Infragistics.Controls.Charts
 				polygon01.Points.Add(new Point(x, y));
 			}
 
-			for (int i = 0; i < indexCount1; i++)
+			for (int i = indexCount1 - 1; i >= 0; i--)
 			{
 				index = indices1[i];
 				pointValue = buckets[index];
