@@ -37,9 +37,11 @@ namespace Infragistics.Controls.Charts
             Ring serie = this[index];
             if (serie.ClearContent)
             {
-                // The arc is picked by the ring's position in this collection, not by its arc
-                // index. All remaining arcs are then dropped through Count.
-                serie.RingControl.Arcs.Destroy(serie.RingControl.Arcs[index]);
+                // Each arc of the ring is destroyed, then the pool is emptied through Count.
+                for (int i = 0, count = serie.RingControl.Arcs.Count; i < count; i++)
+                {
+                    serie.RingControl.Arcs.Destroy(serie.RingControl.Arcs[i]);
+                }
                 serie.RingControl.Arcs.Count = 0;
                 serie.RingControl = null;
             }
