@@ -146,6 +146,7 @@ namespace Infragistics.Controls.Charts
 				}
 				this._allArcs.Clear();
 				this._visibleArcs.Clear();
+				this.Container = null;
 			}
 			else
 			{
