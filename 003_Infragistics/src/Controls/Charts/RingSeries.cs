@@ -133,8 +133,8 @@ namespace Infragistics.Controls.Charts
 			{
 				for (int i = 0; i < this.Ring.RingControl.Arcs.Count; i++)
 				{
-					// The new handler is subscribed on each arc with +=, so it is added to any
-					// handlers already attached there.
+					// The previous handler is removed from each arc before the new one is subscribed.
+					this.Ring.RingControl.Arcs[i].FormatLabel -= (PieChartFormatLabelEventHandler)oldValue;
 					this.Ring.RingControl.Arcs[i].FormatLabel += (PieChartFormatLabelEventHandler)newValue;
 				}
 			}
@@ -142,6 +142,7 @@ namespace Infragistics.Controls.Charts
 			{
 				for (int i = 0; i < this.Ring.RingControl.Arcs.Count; i++)
 				{
+					this.Ring.RingControl.Arcs[i].FormatLegendLabel -= (PieChartFormatLabelEventHandler)oldValue;
 					this.Ring.RingControl.Arcs[i].FormatLegendLabel += (PieChartFormatLabelEventHandler)newValue;
 				}
 			}
