@@ -74,6 +74,10 @@ namespace Infragistics.Controls.Charts
         {
             if (clear)
             {
+                if (Offscreen != null)
+                {
+                    Offscreen.Dispose();
+                }
                 Offscreen = null;
             }
             this.EnsureOffscreenContext();
@@ -224,14 +228,13 @@ namespace Infragistics.Controls.Charts
             }
             else
             {
-                // Each output value is packed from four consecutive input elements as alpha, then
-                // red, green and blue. Example: inputs [b0,b1,b2,b3] give
-                // (b3<<24)|(b0<<16)|(b1<<8)|b2.
-                int[] intpixels = new int[pixels.Length / 4];
-                for (int i = 0; i < pixels.Length / 4; i++)
+                // Each input value is already one whole pixel packed as (A<<24)|(R<<16)|(G<<8)|B:
+                // the bitmap is 32 bpp ARGB, the packing ColorUtil.ColorToInt gives the rasterizer.
+                // So each value is exported as it is.
+                int[] intpixels = new int[pixels.Length];
+                for (int i = 0; i < pixels.Length; i++)
                 {
-                    int j = i * 4;
-                    intpixels[i] = (pixels[j + 3] << 24) | (pixels[j + 0] << 16) | (pixels[j + 1] << 8) | pixels[j + 2];
+                    intpixels[i] = pixels[i];
 
                 }
                 this.Model.SeriesVisualDataManager.ExportSeriesPixelsData(svd, intpixels, width, height);
