@@ -244,6 +244,9 @@ namespace Infragistics.Controls.Charts
             for (int i = 0; i < this.VisiblePaths.Count; i++)
             {
                 Path path = this.VisiblePaths[i];
+                if (path.Visibility == Visibility.Collapsed)
+                    continue;
+
                 PathGeometry geometry = path.Data as PathGeometry;
 
                 if (geometry != null)
