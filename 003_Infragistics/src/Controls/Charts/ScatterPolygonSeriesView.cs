@@ -319,9 +319,9 @@ namespace Infragistics.Controls.Charts
 
                     content.ActualItemBrush = brush;
 
-                    // The outline choice depends on whether a marker brush is set, not on the
-                    // marker outline itself.
-                    if (this.ShapeSeriesModel.ActualMarkerBrush != null)
+                    // An explicit marker outline takes precedence. Otherwise the outline falls
+                    // back to the series outline.
+                    if (this.ShapeSeriesModel.ActualMarkerOutline != null)
                     {
                         brush = (Infragistics.Portable.Graphics.Media.Brush)this.ShapeSeriesModel.ActualMarkerOutline;
                     }
@@ -354,11 +354,14 @@ namespace Infragistics.Controls.Charts
             
             Infragistics.Portable.Graphics.Media.Brush brush = GetHitBrush(index);
             DataContext hitMarkerContent = (DataContext)this._hitMarker.Content;
-            // In lightweight mode a marker's content is null, and this line would throw.
+            // In lightweight mode a marker's content is null, so nothing is copied from it.
             DataContext markerContent = (DataContext)marker.Content;
-            hitMarkerContent.Item = markerContent.Item;
-            hitMarkerContent.Series = markerContent.Series;
-            hitMarkerContent.Thickness = markerContent.Thickness;
+            if (markerContent != null)
+            {
+                hitMarkerContent.Item = markerContent.Item;
+                hitMarkerContent.Series = markerContent.Series;
+                hitMarkerContent.Thickness = markerContent.Thickness;
+            }
             if (hitMarkerContent != null)
             {
                 hitMarkerContent.ActualItemBrush = brush;
@@ -556,10 +559,10 @@ namespace Infragistics.Controls.Charts
                         break;
                     }                
 
-                // Tetragram reads the viewer's pentagon template.
+                // Tetragram reads the viewer's tetragram template.
                 case "TetragramMarkerTemplate":
                     {
-                        ((this as ScatterPolygonSeriesView).ShapeSeriesModel as ScatterPolygonSeries).ActualMarkerTemplate = ((this as ScatterPolygonSeriesView).ShapeSeriesModel as ScatterPolygonSeries).SeriesViewer.PentagonMarkerTemplate;
+                        ((this as ScatterPolygonSeriesView).ShapeSeriesModel as ScatterPolygonSeries).ActualMarkerTemplate = ((this as ScatterPolygonSeriesView).ShapeSeriesModel as ScatterPolygonSeries).SeriesViewer.TetragramMarkerTemplate;
                         break;
                     }
                 case "PentagramMarkerTemplate":
