@@ -561,6 +561,8 @@ namespace Infragistics.Controls.Charts
                             // Clearing FastTrianglesSource deregisters the user vertex columns in
                             // its own change handler. RenderSeriesOverride can then start
                             // automatic triangulation again on the next render.
+                            this.Triangulation = null;
+                            this.AutoTriangulated = false;
                             this.FastTrianglesSource = null;
                         }
 
@@ -793,8 +795,8 @@ namespace Infragistics.Controls.Charts
             {
                 this.StartTriangulation();
                 // This flag is set as soon as the run is queued, not when it completes. It stays
-                // set until RefreshAutoTriangulation clears it, so renders that happen during the
-                // run see it and skip this block.
+                // set until RefreshAutoTriangulation (or clearing TrianglesSource) clears it, so
+                // renders that happen during the run see it and skip this block.
                 this.AutoTriangulated = true;
             }
         }
@@ -815,6 +817,7 @@ namespace Infragistics.Controls.Charts
             // The triangulator is given the item count from FastItemsSource together with the X
             // and Y columns. It runs asynchronously, and its result arrives through
             // TriangulationStatusChanged.
+            this.CancelTriangulation();
             this._triangulator = new Triangulator(this.FastItemsSource.Count, this.XColumn, this.YColumn);
             this._triangulator.TriangulationStatusChanged += this.triangulator_TriangulationStatusChanged;
             this._triangulator.TriangulateAsync();
