@@ -977,7 +977,7 @@ using System.Runtime.Versioning;
             // These two behaviours fix the closeness flag no matter what the caller passed.
             if (behavior == SeriesHighlightingBehavior.NearestItems)
             {
-                isClosest = false;
+                isClosest = true;
             }
 
             if (behavior == SeriesHighlightingBehavior.NearestItemsRetainMainShapes)
