@@ -1390,10 +1390,10 @@ namespace Infragistics.Controls.Charts
                 || target.ViewportRect.Top > pt.Y || target.ViewportRect.Bottom < pt.Y )
                 return false;
 
-            // Converts the pointer into window coordinates. The formula does not subtract the
-            // viewport left or top, so it treats pt as relative to the viewport origin.
-            double x = win.Left + win.Width * pt.X / target.ViewportRect.Width;
-            double y = win.Top + win.Height * pt.Y / target.ViewportRect.Height;
+            // Converts the pointer into window coordinates, measuring pt from the viewport left
+            // and top.
+            double x = win.Left + win.Width * (pt.X - target.ViewportRect.Left) / target.ViewportRect.Width;
+            double y = win.Top + win.Height * (pt.Y - target.ViewportRect.Top) / target.ViewportRect.Height;
 
             // The wheel delta is clamped to [-0.5, 0.5], so one step scales the window by a factor
             // between 0.5 and 1.5 around the pointer. The edges are then clamped to the unit
