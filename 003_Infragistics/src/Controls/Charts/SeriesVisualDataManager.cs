@@ -41,10 +41,10 @@ namespace Infragistics.Controls.Charts
                 t.MarkerShapes.Add(item);
             }
 
-            // The pixel array reference is shared rather than copied. PixelHeight is not copied
-            // and keeps the target's value.
+            // The pixel array reference is shared rather than copied.
             t.Pixels = s.Pixels;
             t.PixelWidth = s.PixelWidth;
+            t.PixelHeight = s.PixelHeight;
         }
 
         public object CreateFragmentVisualData(Series series, Rect viewport, string name1, string name2)
