@@ -1901,10 +1901,13 @@ namespace Infragistics.Controls.Charts
 					}
 				}
 
-				// left, top, right and bottom are not reset before this pass, so they keep the
-				// extents of the unshifted points. The result is the union of both positions. For
-				// example, if the original x range is 10 to 20 and wrapOffset is 100, left stays
-				// 10 and right becomes 120.
+				// left, top, right and bottom are reset before this pass, so they hold only the
+				// extents of the shifted points. For example, if the original x range is 10 to 20
+				// and wrapOffset is 100, left becomes 110 and right becomes 120.
+				left = double.MaxValue;
+				top = double.MaxValue;
+				right = double.MinValue;
+				bottom = double.MinValue;
 				for (int i = 0; i < numPoints; i++)
 				{
 					pX = reducedXs[i];
