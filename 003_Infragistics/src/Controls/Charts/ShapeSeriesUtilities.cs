@@ -362,11 +362,14 @@ namespace Infragistics.Controls.Charts
 
             }
 
+            if (middleY > height - 1 || bottomY < 0)
+                return;
+
             // The lower half runs at least once because it is a do-while. The first row starts
-            // exactly at p1, where beta is 0.
+            // at p1, where beta is 0, unless p1 lies above the image.
             y0 = Math.Min(height - 1, Math.Max(0, middleY));
             end = Math.Min(height - 1, bottomY);
-            double beta = 0;
+            double beta = y0 > middleY ? (y0 - middleY) / (double)(bottomY - middleY) : 0;
             double x00 = p1.X + beta * (p2.X - p1.X);
             double v00 = value1 + beta * (value2 - value1);
             int y = y0;
