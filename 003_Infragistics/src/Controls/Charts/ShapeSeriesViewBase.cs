@@ -121,7 +121,7 @@ namespace Infragistics.Controls.Charts
                     {
                         // ShapeCount is the next free pool slot; it is incremented only after the
                         // element is filled, so skipped shapes leave no gaps.
-                        var element = GetShapeElement(ShapeCount, item);
+                        var element = GetShapeElement(i, item);
                         // One hit region per part, all pointing at the same element and data index
                         // i, so a hit on any part finds the whole shape.
                         for (int p = 0; p < points.Count; p++)
