@@ -75,8 +75,8 @@ namespace Infragistics.Controls.Charts
             this.hitPolyline1.StrokeThickness = this.Model.ActualThickness + 3.0;
 
             this.hitPolygon01.Fill = hitBrush;
-            // Opacity 0.75 here, whereas the line fragment fills its hit band at 1.0.
-            this.hitPolygon01.Opacity = 0.75;
+            // Opacity 1.0 here, as the line fragment fills its hit band.
+            this.hitPolygon01.Opacity = 1.0;
         }
 
         /// <summary>
