@@ -59,6 +59,10 @@ namespace Infragistics.Controls.Charts
                 {
                     value = series.ValueColumn[j];
                     total = Math.Abs(stackedSeriesBase.Lows[j]) + stackedSeriesBase.Highs[j];
+                    if (total == 0)
+                    {
+                        continue;
+                    }
                     // Negative values hang below the low base and positive values sit above the
                     // high base, each as a percentage of |low| + high.
                     if (value < baseOffset)
