@@ -370,11 +370,11 @@ namespace Infragistics.Controls.Charts
             Infragistics.Portable.Rect effWind = this.GetEffectiveWindow();
 
             double fullWidth = 1 / effWind.Width;
-            double fullHeight = effWind.Height;
+            double fullHeight = 1 / effWind.Height;
 
             if (effWind.Width > effWind.Height)
             {
-                fullWidth = effWind.Width;
+                fullWidth = 1 / effWind.Width;
                 fullHeight = 1 / effWind.Height;
             }
 
