@@ -255,7 +255,7 @@ namespace Infragistics.Controls.Charts
 					{
 						return b.Key.Start.Ticks;
 					}
-					else if (b.Value < unscaledValue && b.Value > lastBreak.Value)
+					else if (b.Value < unscaledValue && (lastBreak.Key == null || b.Value > lastBreak.Value))
 					{
 						lastBreak = b;
 					}
@@ -401,6 +401,7 @@ namespace Infragistics.Controls.Charts
         {
             bool minOrMaxChanged = base.UpdateRangeOverride();
 
+			this.CalculateOmission();
 			this.CalculateBreakPositions();
 
 			return minOrMaxChanged;
