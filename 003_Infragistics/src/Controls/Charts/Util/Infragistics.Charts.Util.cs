@@ -185,7 +185,7 @@ namespace Infragistics.Controls.Charts.Util
 
 		public IEnumerator<double> GetEnumerator()
 		{
-			return new SafeEnumerable(_target).GetEnumerator();
+			return _target.Select(v => MakeSafe(v)).GetEnumerator();
 		}
 
 		#endregion
