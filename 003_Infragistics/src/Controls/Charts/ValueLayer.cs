@@ -868,7 +868,7 @@ namespace Infragistics.Controls.Charts
                                     // A NaN result from a series does not replace a real running
                                     // value. If the running value is still NaN, it takes sM, which
                                     // may itself be NaN.
-                                    aoM = (!double.IsNaN(aoM)) ? Math.Max(sM, aoM) : sM;
+                                    aoM = (!double.IsNaN(aoM)) ? (double.IsNaN(sM) ? aoM : Math.Max(sM, aoM)) : sM;
                                 }
                                 else if (mode == ValueLayerValueMode.GlobalMinimum)
                                 {
@@ -879,7 +879,7 @@ namespace Infragistics.Controls.Charts
                                     {
                                         sN = s;
                                     }
-                                    aoM = (!double.IsNaN(aoM)) ? Math.Min(sm, aoM) : sm;
+                                    aoM = (!double.IsNaN(aoM)) ? (double.IsNaN(sm) ? aoM : Math.Min(sm, aoM)) : sm;
                                 }
                                 else if (mode == ValueLayerValueMode.GlobalAverage)
                                 {
@@ -1442,6 +1442,10 @@ namespace Infragistics.Controls.Charts
                 case YAxisAnnotationTextColorPropertyName:
                 case IsAxisAnnotationEnabledPropertyName:
                 case UseInterpolationPropertyName:
+                case ValueModePropertyName:
+                case TargetAxisPropertyName:
+                case TargetAxisNamePropertyName:
+                case SkipUnknownValuesPropertyName:
                     // These properties change the lines or labels, so the layer re-renders
                     // animated.
                     RenderSeries(true);
