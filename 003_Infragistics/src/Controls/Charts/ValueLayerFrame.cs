@@ -32,10 +32,10 @@ namespace Infragistics.Controls.Charts
 		{
 			base.Interpolate(p, min, max);
 
-			// The casts need min and max to be CrosshairLayerFrame instances; any other frame type
+			// The casts need min and max to be ValueLayerFrame instances; any other frame type
 			// throws.
-			var minCast = (CrosshairLayerFrame)min;
-			var maxCast = (CrosshairLayerFrame)max;
+			var minCast = (ValueLayerFrame)min;
+			var maxCast = (ValueLayerFrame)max;
 
 
 
