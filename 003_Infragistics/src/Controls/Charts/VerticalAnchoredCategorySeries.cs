@@ -194,7 +194,7 @@ namespace Infragistics.Controls.Charts
                 forWindow = this.SeriesViewer.ActualWindowRect;
             }
 
-            if (this.ValueColumn == null)
+            if (this.ValueColumn == null || this.SeriesViewer == null)
             {
                 return null;
             }
