@@ -3072,7 +3072,7 @@ namespace Infragistics.Controls.Charts
         {
             AxisLabelsLocation location = this.Resolve(this.XAxisLabelLocation);
             if (location == AxisLabelsLocation.OutsideBottom ||
-                location == AxisLabelsLocation.InsideBottom)
+                location == AxisLabelsLocation.InsideTop)
             {
                 // Goes through the property setter so the change is announced and reaches the
                 // x-axis label settings.
