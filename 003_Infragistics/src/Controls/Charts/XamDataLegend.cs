@@ -167,9 +167,9 @@ namespace Infragistics.Controls.Charts
                     break;
 
                 case PixelScalingRatioPropertyName:
-                    // While no actual ratio exists the view sets it up; afterwards the user value
+                    // While no user ratio is set the view sets it up; otherwise the user value
                     // is copied over directly.
-                    if (double.IsNaN(this.ActualPixelScalingRatio))
+                    if (double.IsNaN(this.PixelScalingRatio))
                     {
                         this.View.InitializeScalingRatio();
                         break;
@@ -2444,7 +2444,7 @@ namespace Infragistics.Controls.Charts
 
 					// Dictionary.Add throws on a duplicate key, so every kept series needs its own
 					// key here.
-					seriesInclusionList.Add(filteredIndex, newSeries[i]);
+					seriesInclusionList.Add(filteredIndex * newSeries.Length + i, newSeries[i]);
 				}
 			}
 
@@ -2675,10 +2675,16 @@ namespace Infragistics.Controls.Charts
 			{
 				var data = newSeries[i];
 				var index = i;
-				// A series that gives no context at this position adds no entry to
-				// _currentSeriesDetails. AddSeriesContent reads that list by the same position, so
-				// the two lists are expected to line up one to one.
+				// A series that gives no context at this position is removed from the list, so
+				// _currentSeriesDetails and the list line up one to one when AddSeriesContent
+				// reads both by the same position.
 				var seriesDetails = data.GetDataLegendSeriesContextAt(this.ActualCursorPositionX, this.ActualCursorPositionY) as DataLegendSeriesContext;
+				if (seriesDetails == null)
+				{
+					newSeries.RemoveAt(i);
+					i--;
+					continue;
+				}
 				if (seriesDetails != null)
 				{
 					var justIncluded = new List<DataLegendSeriesValueInfo>();
