@@ -303,7 +303,7 @@ namespace Infragistics.Controls.Charts
 
                        sliceData.BackgroundPath = new PathVisualData("slicePath", slice.View.GetSlicePath());
                        
-                       doughnutChart.Series[i].Rings[j].Arcs[k].Slices[n] = sliceData;
+                       doughnutChart.Series[i].Rings[j].Arcs[k].Slices[doughnutChart.Series[i].Rings[j].Arcs[k].Slices.Count - 1] = sliceData;
 
                        var label = slice.Label;
 
@@ -321,7 +321,7 @@ namespace Infragistics.Controls.Charts
                           {
                              labelVisualData.LabelPosition = new PointData(label.CanvasLeft, label.CanvasTop);
                           }
-                          doughnutChart.Series[i].Rings[j].Arcs[k].Slices[n].LabelVisualData = labelVisualData;
+                          sliceData.LabelVisualData = labelVisualData;
                        }
                     }
                   }
