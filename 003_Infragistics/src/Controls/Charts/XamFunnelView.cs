@@ -471,9 +471,12 @@ namespace Infragistics.Controls.Charts
 
 				case "TextStyle":
 
-					// Only _font is replaced here. FontSlice and the cached heights keep their
-					// earlier values.
+					// _font is replaced here; FontSlice and the cached heights are reset so they
+					// are derived again from the new font.
 					this._font = FontUtil.ToFontInfo(message.NewValue.ToString());
+					this.FontSlice = null;
+					this.FontHeight = -1;
+					this.FontSliceHeight = -1;
 
 					break;
 
@@ -583,7 +586,7 @@ namespace Infragistics.Controls.Charts
 		internal double GetFontHeight(bool inner)
 		{
 			double res = inner ? FontSliceHeight : FontHeight;
-			// A height is measured at most once per font kind, even if the font changes later.
+			// A height is measured at most once per font kind, until a TextStyle change resets it.
 			if (res < 0)
 			{
 				res = FontUtil.GetCurrentFontHeight(GetFont(inner));
