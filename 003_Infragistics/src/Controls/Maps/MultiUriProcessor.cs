@@ -44,8 +44,8 @@ namespace Infragistics.Controls.Maps
 					 // The reader is stored before the monitor is told, so the dictionary already
 					 // holds it when Completed fires.
 					 readers.Add(processor.Uri, e.Result);
-					 // A failed download marks its part false, which keeps Completed from firing.
-					 monitor.RegisterComplete(processor.Uri, e.Error == null);
+					 // A failed download still marks its part done, so Completed fires once every part has reported.
+					 monitor.RegisterComplete(processor.Uri, true);
 				 };
 				processor.GetBinaryReaderAsync();
 			}
