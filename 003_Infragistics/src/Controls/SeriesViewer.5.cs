@@ -912,11 +912,11 @@ namespace Infragistics.Controls
 			var x = (pt.X - this.ActualWindowRect.Left) * contentViewport.Width / this.ActualWindowRect.Width + contentViewport.Left;
 			var y = (pt.Y - this.ActualWindowRect.Top) * contentViewport.Height / this.ActualWindowRect.Height + contentViewport.Top;
 			
-			// The reassigned point is not part of the result; only x and y computed above are
-			// returned.
-			pt = new Portable.Point(pt.X - ViewportRect.Left, pt.Y - ViewportRect.Top);
+			// The viewport offset is subtracted from x and y computed above, so the result is
+			// relative to the viewport's top-left, as ToWorld expects.
+			pt = new Portable.Point(x - ViewportRect.Left, y - ViewportRect.Top);
 
-			return new Portable.Point(x, y);
+			return pt;
 		}
 
 		internal Portable.Rect ToWorld([SwiftMutableParameterAttribute]Portable.Rect rect)
