@@ -292,6 +292,11 @@ namespace Infragistics.Controls
 				case HorizontalViewScrollbarShouldAddAutoTrackInsetsPropertyName:
 				case HorizontalViewScrollbarTrackStartInsetPropertyName:
 				case HorizontalViewScrollbarTrackEndInsetPropertyName:
+				case VerticalViewScrollbarWidthPropertyName:
+				case VerticalViewScrollbarInsetPropertyName:
+				case VerticalViewScrollbarShouldAddAutoTrackInsetsPropertyName:
+				case VerticalViewScrollbarTrackStartInsetPropertyName:
+				case VerticalViewScrollbarTrackEndInsetPropertyName:
 					if(this.IsInteractivityLoaded)
 					{
 						this.ScrollbarManager.UpdateBarDimensions(this,
