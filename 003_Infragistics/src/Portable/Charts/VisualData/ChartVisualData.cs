@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using Infragistics.Collections;
@@ -86,8 +87,8 @@ namespace Infragistics.Portable.Charts.VisualData
 				sb.AppendLine("name: '" + this.Name + "',");
 			}
 
-			sb.AppendLine("width: " + this.Width + ",");
-			sb.AppendLine("height: " + this.Height + ",");
+			sb.AppendLine("width: " + this.Width.ToString(CultureInfo.InvariantCulture) + ",");
+			sb.AppendLine("height: " + this.Height.ToString(CultureInfo.InvariantCulture) + ",");
 			sb.AppendLine("plotArea: { left: " + this.PlotArea.Left +
 					", top: " + this.PlotArea.Top +
 					", width: " + this.PlotArea.Width +
@@ -173,6 +174,10 @@ namespace Infragistics.Portable.Charts.VisualData
 			for (int s = 0; s < points.Count; s++)
 			{
 				var pts = points[s];
+				if (s != 0)
+				{
+					sb.Append(", ");
+				}
 				sb.AppendLine("[");
 
 				for (int i = 0; i < pts.Count; i++)
@@ -184,8 +189,7 @@ namespace Infragistics.Portable.Charts.VisualData
 					sb.Append("{ x: " + pts[i].X + ", y: " + pts[i].Y + "}");
 				}
 
-				// The inner point arrays are not separated by commas, so the output is not strict
-				// JSON.
+				// The inner point arrays are separated by commas.
 				sb.AppendLine("]");
 			}
 
