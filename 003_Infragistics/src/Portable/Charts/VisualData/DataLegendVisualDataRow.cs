@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using Infragistics.Collections;
@@ -27,12 +28,12 @@ namespace Infragistics.Portable.Charts.VisualData
             var sb = new StringBuilder();
             sb.AppendLine("{");
 
-            // Badge and row margins are concatenated as raw doubles with the default number
+            // Badge and row margins are concatenated as raw doubles with invariant-culture number
             // formatting. They do not go through DataLegendVisualData.Serialize.
-            sb.AppendLine(indentChunk + Prop("badgeMarginLeft") + this.BadgeMarginLeft + innerDelim);
-            sb.AppendLine(indentChunk + Prop("badgeMarginTop") + this.BadgeMarginTop + innerDelim);
-            sb.AppendLine(indentChunk + Prop("badgeMarginRight") + this.BadgeMarginRight + innerDelim);
-            sb.AppendLine(indentChunk + Prop("badgeMarginBottom") + this.BadgeMarginBottom + innerDelim);
+            sb.AppendLine(indentChunk + Prop("badgeMarginLeft") + this.BadgeMarginLeft.ToString(CultureInfo.InvariantCulture) + innerDelim);
+            sb.AppendLine(indentChunk + Prop("badgeMarginTop") + this.BadgeMarginTop.ToString(CultureInfo.InvariantCulture) + innerDelim);
+            sb.AppendLine(indentChunk + Prop("badgeMarginRight") + this.BadgeMarginRight.ToString(CultureInfo.InvariantCulture) + innerDelim);
+            sb.AppendLine(indentChunk + Prop("badgeMarginBottom") + this.BadgeMarginBottom.ToString(CultureInfo.InvariantCulture) + innerDelim);
 
             // A null BadgeBounds is written as an empty object "{}" so the property is always
             // present.
@@ -46,10 +47,10 @@ namespace Infragistics.Portable.Charts.VisualData
             }
             sb.AppendLine(indentChunk + Prop("badgeShape") + DataLegendVisualData.Serialize(this.BadgeShape) + innerDelim);
             sb.AppendLine(indentChunk + Prop("rowBounds") + DataLegendVisualData.Serialize(this.RowBounds) + innerDelim);
-            sb.AppendLine(indentChunk + Prop("rowMarginLeft") + this.RowMarginLeft + innerDelim);
-            sb.AppendLine(indentChunk + Prop("rowMarginTop") + this.RowMarginTop + innerDelim); 
-            sb.AppendLine(indentChunk + Prop("rowMarginRight") + this.RowMarginRight + innerDelim);
-            sb.AppendLine(indentChunk + Prop("rowMarginBottom") + this.RowMarginBottom + innerDelim);
+            sb.AppendLine(indentChunk + Prop("rowMarginLeft") + this.RowMarginLeft.ToString(CultureInfo.InvariantCulture) + innerDelim);
+            sb.AppendLine(indentChunk + Prop("rowMarginTop") + this.RowMarginTop.ToString(CultureInfo.InvariantCulture) + innerDelim); 
+            sb.AppendLine(indentChunk + Prop("rowMarginRight") + this.RowMarginRight.ToString(CultureInfo.InvariantCulture) + innerDelim);
+            sb.AppendLine(indentChunk + Prop("rowMarginBottom") + this.RowMarginBottom.ToString(CultureInfo.InvariantCulture) + innerDelim);
 
             var columns = new List<string>();
 
