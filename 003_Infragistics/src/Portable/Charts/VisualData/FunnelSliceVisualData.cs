@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections;
 using System.Text;
+using System.Globalization;
 using Infragistics.Portable.Runtime;
 using Infragistics.Portable.VisualData;
 
@@ -256,7 +257,7 @@ namespace Infragistics.Portable.Charts.VisualData
 				{
 					// The comma for each point but the last is appended after that point's line
 					// break.
-					sb.AppendLine("{ x: " + this.SlicePoints[i].X.ToString() + ", y: " + this.SlicePoints[i].Y.ToString() + " }");
+					sb.AppendLine("{ x: " + this.SlicePoints[i].X.ToString(CultureInfo.InvariantCulture) + ", y: " + this.SlicePoints[i].Y.ToString(CultureInfo.InvariantCulture) + " }");
 					if (i < this.SlicePoints.Length - 1)
 						sb.Append(",");
 				}
