@@ -148,7 +148,7 @@ namespace Infragistics.Win.DataVisualization
             {
                 // The engine scale is converted to its wrapper object through ToExternalObject on
                 // every read, and the result is cast to the wrapper BrushScale type.
-                return (Infragistics.Win.DataVisualization.BrushScale)this.Implementation.FillScale.ToExternalObject();
+                return (Infragistics.Win.DataVisualization.BrushScale)this.Implementation.FillScale?.ToExternalObject();
             }
             set
             {
@@ -480,7 +480,7 @@ namespace Infragistics.Win.DataVisualization
             {
                 // The scale is converted from the engine object to the wrapper type on each read,
                 // in the same way as FillScale.
-                return (Infragistics.Win.DataVisualization.SizeScale)this.Implementation.RadiusScale.ToExternalObject();
+                return (Infragistics.Win.DataVisualization.SizeScale)this.Implementation.RadiusScale?.ToExternalObject();
             }
             set
             {
