@@ -466,7 +466,8 @@ namespace Infragistics.Win.DataVisualization
             get
             {
                 // Each read maps the engine series back to its wrapper object.
-                return (Win.DataVisualization.Series)this.Implementation.Series.ToExternalObject();
+                var series = this.Implementation.Series;
+                return series == null ? null : (Win.DataVisualization.Series)series.ToExternalObject();
             }
             set
             {
