@@ -223,7 +223,7 @@ namespace Infragistics.Win.DataVisualization
                 // non-null, though, the TargetSeriesId getter returns result.Id anyway, so the
                 // flag only matters for what is kept in the backing field.
                 if (setId)
-                    this.TargetSeriesId = result.Id;
+                    this.TargetSeriesId = result != null ? result.Id : System.Guid.Empty;
             }
         }
 
