@@ -92,6 +92,7 @@ namespace Infragistics.Win.DataVisualization
 		public void ResetTargetSeries()
 		{
 			this.TargetSeries = null;
+			this._targetSeriesId = Guid.Empty;
 		}
 		#endregion //TargetSeries	
 	
@@ -534,7 +535,7 @@ namespace Infragistics.Win.DataVisualization
 			this.ResetTargetSeriesName();
 			this.ResetUseInterpolation();
 			// The series link is cleared last, after the appearance defaults. The stored series ID
-			// field is not cleared.
+			// field is cleared with it.
 			this.ResetInternal();
 
 			base.Reset();
