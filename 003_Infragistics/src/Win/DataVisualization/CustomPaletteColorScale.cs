@@ -358,9 +358,8 @@ namespace Infragistics.Win.DataVisualization
         [EditorBrowsable( EditorBrowsableState.Advanced )]
         public void ResetPalette()
         {
-            // Only drops the local reference; the handler stays attached to the old collection and
-            // the engine palette is left unchanged.
-            this.palette = null;
+            // Detaches from the old collection and clears the engine palette as well.
+            this.Palette = null;
         }
         #endregion //Public - Palette
     }
