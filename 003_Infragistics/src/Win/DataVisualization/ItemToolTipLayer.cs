@@ -71,6 +71,7 @@ namespace Infragistics.Win.DataVisualization
         public void ResetTargetSeries()
         {
             this.TargetSeries = null;
+            this._targetSeriesId = Guid.Empty;
         }
 
         /// <summary>
