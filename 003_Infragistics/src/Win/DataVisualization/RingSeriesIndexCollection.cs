@@ -104,9 +104,10 @@ namespace Infragistics.Win.DataVisualization
 			else
 			{
 				// Item was not already in collection, so call base.
+				int oldItem = this[index];
 				base.SetItem(index, item);
-                // The value being replaced is not switched off here, so its slice keeps its
-                // previous state.
+                // The value being replaced is switched off, then the new value is switched on.
+                PerformAction(oldItem, false);
                 PerformAction(item, true);
             }
 		}
