@@ -7,9 +7,8 @@ using Infragistics.Win.DataVisualization.Design;
 namespace Infragistics.Win.DataVisualization
 {
 	/// <summary>
-	/// Two construction paths: the internal and Rectangle constructors fill _implementation, while
-	/// the RectangleF constructor fills only Inner. The rectangle properties go through Inner and
-	/// the others through Implementation, so each instance supports only one of the two sets.
+	/// All constructors fill both _implementation and Inner with the same object. The rectangle
+	/// properties go through Inner and the others through Implementation.
 	/// </summary>
 	public class ScalerParams : IWidgetExternalObject
 	{
@@ -17,6 +16,7 @@ namespace Infragistics.Win.DataVisualization
 		internal ScalerParams(Infragistics.Controls.Charts.ScalerParams impl)
 		{
 			this._implementation = impl;
+			this.Inner = impl;
 			// Back link so the implementation can hand out this wrapper as its external object.
 			this._implementation.ExternalObject = this;
 		}
@@ -24,8 +24,8 @@ namespace Infragistics.Win.DataVisualization
 		internal Infragistics.Controls.Charts.ScalerParams Inner { get; set; }
 
 		public ScalerParams(RectangleF window, RectangleF viewport, bool inverted)
+			: this(new Infragistics.Controls.Charts.ScalerParams(window, viewport, inverted))
 		{
-			this.Inner = new Infragistics.Controls.Charts.ScalerParams(window, viewport, inverted);
 		}
 
 
@@ -76,7 +76,7 @@ namespace Infragistics.Win.DataVisualization
 		#endregion
 		/// <summary>
 		/// Rectangle arguments are converted and routed to the internal constructor, so these
-		/// instances set _implementation and leave Inner null.
+		/// instances set both _implementation and Inner.
 		/// </summary>
 		public ScalerParams(Rectangle window, Rectangle viewport, bool inverted)
 			: this(new Infragistics.Controls.Charts.ScalerParams(DVAPIConverters.ConvertRect(window), DVAPIConverters.ConvertRect(viewport), inverted))
