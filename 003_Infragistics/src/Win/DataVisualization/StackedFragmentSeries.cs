@@ -2502,8 +2502,9 @@ namespace Infragistics.Win.DataVisualization
 		public virtual void Reset()
 		{
 			// Each property is returned to the default its ShouldSerialize method checks against.
-			// DashArray is not in this list, so its contents survive Reset.
+			// DashArray is emptied in place, so its contents do not survive Reset.
 			this.ResetAreaFillOpacity();
+			this.ResetDashArray();
 			this.ResetBrush();
 			this.ResetDashCap();
 			this.ResetHighlightingFadeOpacity();
