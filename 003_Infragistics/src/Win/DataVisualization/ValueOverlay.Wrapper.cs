@@ -95,6 +95,7 @@ namespace Infragistics.Win.DataVisualization
 		public void ResetAxis()
 		{
 			this.Axis = null;
+			_axisId = Guid.Empty;
 		}
 		#endregion // Axis
 
@@ -798,8 +799,7 @@ namespace Infragistics.Win.DataVisualization
 			this.ResetAxisAnnotationTextColor();
 			this.ResetIsAxisAnnotationEnabled();
 			this.ResetValue();
-			// Clearing Axis sets the implementation axis to null; the stored AxisId is left
-			// unchanged.
+			// Clearing Axis sets the implementation axis to null and clears the stored AxisId.
 			this.ResetInternal();
 			base.Reset();
 		}
