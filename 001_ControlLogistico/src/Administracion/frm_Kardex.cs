@@ -514,7 +514,7 @@ namespace Control_Logistico.Administracion
                     try
                     {
                         // Export errors are shown to the user and do not close the form.
-                        exportar.Export(this.gKardex, saveFileName);
+                        exportar.Export(this.gKardex, saveFileName, saveFileName.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase) ? Infragistics.Documents.Excel.WorkbookFormat.Excel2007 : Infragistics.Documents.Excel.WorkbookFormat.Excel97To2003);
                     }
                     catch (Exception ex)
                     {
