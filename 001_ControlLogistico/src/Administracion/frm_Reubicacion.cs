@@ -197,14 +197,14 @@ namespace Control_Logistico.Administracion
         private void DespintaCoordenada()
         {
             // coordenada_seleccionada must hold "row|column" as built in
-            // gLocalidad_DoubleClickCell, with a 1-based row. The row is turned back into a grid
-            // index here, so this only clears the right cell while the grid still holds the rows
-            // the selection was made on.
+            // gLocalidad_DoubleClickCell, with a 1-based data row. The data row is turned back into
+            // the grid row that shows it, wherever sorting put it, so this only clears the right
+            // cell while the grid still holds the rows the selection was made on.
             string[] coordenada = this.coordenada_seleccionada.Split('|');
             string nombre_fila = coordenada[0];
             string nombre_columna = coordenada[1];
 
-            int Renglon = Convert.ToInt32(nombre_fila) - 1;
+            int Renglon = gLocalidad.Rows.GetRowWithListIndex(Convert.ToInt32(nombre_fila) - 1).Index;
 
             gLocalidad.Rows[Renglon].Cells[nombre_columna].Selected = false;
             // Restores the look and the Disabled activation that gLocalidad_InitializeLayout gives
@@ -715,8 +715,9 @@ namespace Control_Logistico.Administracion
             }
             
             // Row numbers are 1-based here to match the numbering in BuscaLocalidadXCoordenada and
-            // DespintaCoordenada.
-            string Renglon = (e.Cell.Row.Index + 1).ToString();
+            // DespintaCoordenada. The data row is used, not the shown position, which sorting
+            // changes.
+            string Renglon = (e.Cell.Row.ListIndex + 1).ToString();
             // This text is later compared with the column names of dLocalidades. It must equal the
             // column name for the save to find the location.
             string Columna = e.Cell.Column.ToString();
