@@ -446,7 +446,8 @@ namespace Control_Logistico.Almacen
         private void txtPesoMax_KeyDown(object sender, KeyEventArgs e)
         {
             UltraTextEditor campo = (UltraTextEditor)sender;
-            Control_Logistico.Clases.SoloNumeros NUMERO = new Control_Logistico.Clases.SoloNumeros(ref campo, e);
+            // The weight is read with Convert.ToDecimal, so the period is let through.
+            Control_Logistico.Clases.SoloNumeros NUMERO = new Control_Logistico.Clases.SoloNumeros(ref campo, e, true);
 
             if (e.KeyCode.Equals(Keys.Enter))
             {
