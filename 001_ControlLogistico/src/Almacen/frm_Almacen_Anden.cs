@@ -502,7 +502,9 @@ namespace Control_Logistico.Almacen
             // Only CR lines advance the row counter, so a line without CR shares the row of the
             // last CR line. For the label from Formato_Localidad, the name lands on row 1 and the
             // three barcodes on rows 4, 5 and 6. Row n sits at the top margin plus n line heights.
-            for (; (count <= lpp) && (count2 < totLineas); count2++)
+            // The page ends at the first CR line past the row limit, so the last row's texts are
+            // drawn with it.
+            for (; (count2 < totLineas) && (count <= lpp || !((Linea)Lineas[count2]).CR); count2++)
             {
                 Det = (Linea)Lineas[count2];
                 strTmp = Det.Text;
