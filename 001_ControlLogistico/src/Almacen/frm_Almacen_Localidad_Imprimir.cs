@@ -379,8 +379,9 @@ namespace Control_Logistico.Almacen
 				totPages++;
 			}
 			// Only lines with CR move down a row; a line with CR false is drawn on the row set by
-			// the CR line before it. The <= lets one row past linesPerPage through.
-			for (linCount = 0; linCount <= linesPerPage && count2 < totLineas; count2++)
+			// the CR line before it. The <= lets one row past linesPerPage through, and the page
+			// ends at the first CR line past it, so the last row's texts are drawn with it.
+			for (linCount = 0; count2 < totLineas && (linCount <= linesPerPage || !((Linea)Lineas[count2]).CR); count2++)
 			{
 				Linea L = ((Linea)(Lineas[count2]));
 				line = L.Text;				
