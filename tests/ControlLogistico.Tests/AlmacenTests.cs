@@ -135,6 +135,51 @@ namespace ControlLogistico.Tests
         }
 
         [Fact]
+        public void Picking_se_asigna_en_la_localidad_elegida_de_la_rejilla_ordenada()
+        {
+            int esperada = 0, localidad = -1;
+            Ui.Nuevo(() =>
+            {
+                Form picking = Ui.Abrir("frm_Almacen_Localidad_Picking");
+                Elegir(picking, "cbCodigo", "Desc_Codigo", "Arroz 1 kg");
+                Ui.Respuesta = DialogResult.Yes;
+                Ui.Clic(picking, "bEliminar");
+                Elegir(picking, "cbCodigo", "Desc_Codigo", "Frijol negro 1 kg");
+                Elegir(picking, "cbAlm", "Id_Cnsc_Alm", "1");
+                UltraGrid grid = Ui.Campo<UltraGrid>(picking, "gLocalidad");
+                UltraGridCell libre = null;
+                UltraCombo pasillos = Ui.AMano<UltraCombo>(picking, "cbPasillo"), lados = Ui.AMano<UltraCombo>(picking, "cbLado");
+                Func<UltraGridRow, int> filaDeDatos = r => ((DataRowView)r.ListObject).Row.Table.Rows.IndexOf(((DataRowView)r.ListObject).Row);
+                foreach (DataRow pasillo in ((DataTable)pasillos.DataSource).Rows.Cast<DataRow>().ToList())
+                {
+                    pasillos.Value = pasillo["Id_Num_Pasillo"];
+                    foreach (DataRow lado in ((DataTable)lados.DataSource).Rows.Cast<DataRow>().ToList())
+                    {
+                        lados.Value = lado["Id_Cnsc_Lado"];
+                        if (grid.Rows.Count < 2) continue;
+                        Ordenar(grid, "No Nivel");
+                        Ordenar(grid, "No Nivel");
+                        libre = grid.Rows.Where(r => (bool)r.Cells["Bit_Picking"].Value && r.Index != filaDeDatos(r)).SelectMany(r => r.Cells.Cast<UltraGridCell>())
+                            .FirstOrDefault(c => c.Column.Key.StartsWith("Fondo") && c.Appearance.BackColor != System.Drawing.Color.Red);
+                        if (libre != null) break;
+                    }
+                    if (libre != null) break;
+                }
+                esperada = Convert.ToInt32(Ui.Campo<DataTable>(picking, "dLocalidades").Rows[filaDeDatos(libre.Row)][libre.Column.Key]);
+                Ui.Clic(grid, libre.Row, libre.Column.Key, true);
+                Ui.Texto(picking, "txtMinimo", "4");
+                Ui.Texto(picking, "txtMaximo", "20");
+                Ui.Respuesta = DialogResult.Yes;
+                Ui.Clic(picking, "bGuardar");
+                Elegir(picking, "cbCodigo", "Desc_Codigo", "Frijol negro 1 kg");
+                localidad = Ui.Campo<int>(picking, "Id_Num_Localidad");
+                picking.Close();
+            });
+            Assert.Contains("Se genero el picking", Ui.Mensajes);
+            Assert.Equal(esperada, localidad);
+        }
+
+        [Fact]
         public void Picking_compartido_se_agrega_se_modifica_y_se_elimina()
         {
             List<string> inicio = null, fin = null;
@@ -250,6 +295,57 @@ namespace ControlLogistico.Tests
             });
             Assert.Equal(new[] { "Se genero el trabajo de reubicación" }, Ui.Mensajes);
             Assert.Contains(4, tarimas);
+        }
+
+        /// <summary>Clicks the grid's column header as the user does (a click sorts by the column).</summary>
+        static void Ordenar(UltraGrid grid, string columna)
+        {
+            Func<Control, IEnumerable<Control>> todos = null;
+            todos = c => c.Controls.Cast<Control>().SelectMany(h => new[] { h }.Concat(todos(h)));
+            DataGridView vista = todos(grid).OfType<DataGridView>().First();
+            System.Drawing.Rectangle cabecera = vista.GetCellDisplayRectangle(vista.Columns[columna].Index, -1, false);
+            Ui.Pulsar(vista, new System.Drawing.Point(cabecera.X + cabecera.Width / 2, cabecera.Y + cabecera.Height / 2));
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void Una_tarima_se_reubica_en_la_localidad_elegida_de_la_rejilla_ordenada()
+        {
+            int esperada = 0, destino = -1;
+            Ui.Nuevo(() =>
+            {
+                Form reubicacion = Ui.Abrir("frm_Reubicacion");
+                Ui.Texto(reubicacion, "txtTarima", "4");
+                Ui.Clic(reubicacion, "bBuscar");
+                Elegir(reubicacion, "cbAlm", "Id_Cnsc_Alm", "1");
+                UltraGrid grid = Ui.Campo<UltraGrid>(reubicacion, "gLocalidad");
+                UltraGridCell libre = null;
+                UltraCombo pasillos = Ui.AMano<UltraCombo>(reubicacion, "cbPasillo"), lados = Ui.AMano<UltraCombo>(reubicacion, "cbLado");
+                foreach (DataRow pasillo in ((DataTable)pasillos.DataSource).Rows.Cast<DataRow>().ToList())
+                {
+                    pasillos.Value = pasillo["Id_Num_Pasillo"];
+                    foreach (DataRow lado in ((DataTable)lados.DataSource).Rows.Cast<DataRow>().ToList())
+                    {
+                        lados.Value = lado["Id_Cnsc_Lado"];
+                        if (grid.Rows.Count < 2) continue;
+                        // Twice: the levels from the highest down.
+                        Ordenar(grid, "No Nivel");
+                        Ordenar(grid, "No Nivel");
+                        libre = grid.Rows.First().Cells.Cast<UltraGridCell>().FirstOrDefault(c => c.Column.Key.StartsWith("Fondo")
+                            && c.Appearance.BackColor != System.Drawing.Color.Red && c.Appearance.BackColor != System.Drawing.Color.Green);
+                        if (libre != null) break;
+                    }
+                    if (libre != null) break;
+                }
+                DataRow fila = ((DataRowView)libre.Row.ListObject).Row;
+                esperada = Convert.ToInt32(Ui.Campo<DataTable>(reubicacion, "dLocalidades").Rows[fila.Table.Rows.IndexOf(fila)][libre.Column.Key]);
+                Ui.Clic(grid, libre.Row, libre.Column.Key, true);
+                Ui.Clic(reubicacion, "bGuardar");
+                reubicacion.Close();
+            });
+            destino = Filas("Tarea").Where(t => Convert.ToInt32(t["Id_Fol_Tarima"]) == 4).Select(t => Convert.ToInt32(t["Id_LocalidadDestino"])).LastOrDefault();
+            Assert.Equal(new[] { "Se genero el trabajo de reubicación" }, Ui.Mensajes);
+            Assert.Equal(esperada, destino);
         }
 
         [Fact]
