@@ -96,9 +96,14 @@ namespace Control_Logistico.Administracion
                 return;
             }
 
-            // Convert.ToInt32 throws for non-digit text or values above 2147483647. This call is
-            // outside the try, so the catch below does not receive it.
-            int ptarima = Convert.ToInt32(txtTarima.Text);
+            // Non-digit text or values above 2147483647 are refused with the same message.
+            int ptarima;
+            if (!int.TryParse(txtTarima.Text, out ptarima))
+            {
+                MessageBox.Show("Debe de capturar un número válido de tarima", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                txtTarima.Focus();
+                return;
+            }
             dllWMSProPlus obj = new dllWMSProPlus(Globales.Configuracion);
             try
             {
