@@ -113,7 +113,8 @@ namespace Control_Logistico.Catalogos
                 txtApMaterno.Focus();
                 return false;
             }
-            if (txtNoEmpl.Text.Length == 0)
+            int lcNoEmplValido;
+            if (!int.TryParse(txtNoEmpl.Text, out lcNoEmplValido))
             {
                 System.Windows.Forms.MessageBox.Show("Debe de capturar un número de empleado válido.", "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                 txtNoEmpl.Focus();
