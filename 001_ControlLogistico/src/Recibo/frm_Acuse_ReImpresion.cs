@@ -359,6 +359,8 @@ namespace Control_Logistico.Recibo
                 j = j + 1;
             }
 
+            // Opens the pallet heading, so the "<E>" below ends it before the pallet rows.
+            LineaDer("<E04>", 0);
             LineaIzq("Detalle de Tarimas Recibidas",0,true);
             this.LineaAvanza();
             this.LineaAvanza();
@@ -384,6 +386,7 @@ namespace Control_Logistico.Recibo
                 if (j == 75)
                 {
                     this.AgregaPagina();
+                    LineaDer("<E04>", 0);
                     LineaIzq("Detalle de Tarimas Recibidas", 0, true);
                     this.LineaAvanza();
                     this.LineaAvanza();
@@ -434,6 +437,7 @@ namespace Control_Logistico.Recibo
                 if (j == 75)
                 {
                     this.AgregaPagina();
+                    LineaDer("<E04>", 0);
                     LineaIzq("Códigos no recibidos", 0, true);
                     this.LineaAvanza();
                     this.LineaAvanza();
@@ -457,8 +461,8 @@ namespace Control_Logistico.Recibo
                 this.LineaAvanza();
                 j = j + 1;
             }
+            // No marker here: the "<E>" of the missing codes heading already ended recording.
             this.LineaAvanza();
-            LineaDer("<E04>", 0);
             this.LineaAvanza();
             this.LineaAvanza();
             LineaCen("_".PadRight(130, '_'), 0);
