@@ -263,7 +263,7 @@ namespace Control_Logistico.Ensamble
             foreach (UltraGridRow row in gComponente.Rows)
             {
                 int Id_Num_SKU = Convert.ToInt32(row.Cells["Id_Num_SKU"].Value);
-                decimal Cant_Unidades = Convert.ToDecimal(row.Cells["Cant_Unidades"].Value);
+                decimal Cant_Unidades = row.Cells["Cant_Unidades"].Value == DBNull.Value ? 0 : Convert.ToDecimal(row.Cells["Cant_Unidades"].Value);
 
 
                 if (Cant_Unidades == 0)
