@@ -97,6 +97,18 @@ namespace Control_Logistico.Ensamble
                     // Must run after binding, because it walks the rows of the grid that was just
                     // bound.
                     this.QuitarCapturaPrevia();
+                    // Codes already in gSeleccion are hidden from the new results as well.
+                    this.gSeleccion.UpdateData();
+                    foreach (UltraGridRow row in this.gSeleccion.Rows)
+                    {
+                        int num1 = Convert.ToInt32(row.Cells["Id_Num_SKU"].Value);
+                        for (int i = this.gCodigos.Rows.Count - 1; i >= 0; i--)
+                        {
+                            if (Convert.ToInt32(this.gCodigos.Rows[i].Cells["Id_Num_SKU"].Value) == num1)
+                                this.gCodigos.Rows[i].Delete(false);
+                        }
+                    }
+                    this.gCodigos.UpdateData();
                 }
             }
             catch (Exception ex)
