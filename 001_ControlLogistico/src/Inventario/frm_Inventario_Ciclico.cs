@@ -1017,7 +1017,9 @@ namespace Control_Logistico.Inventario
                 }
             }
 
-            if (tiene_detalle_historico)
+            // Bands[1] exists only when the Toma relation was added, so it also checks the band
+            // count.
+            if (tiene_detalle_historico && this.gHistorico.DisplayLayout.Bands.Count > 1)
             {
                 foreach (UltraGridColumn c in this.gHistorico.DisplayLayout.Bands[1].Columns)
                 {
