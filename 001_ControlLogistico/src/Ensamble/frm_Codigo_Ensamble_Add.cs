@@ -163,7 +163,7 @@ namespace Control_Logistico.Ensamble
                         int Intid_Num_SKU = Convert.ToInt32(row.Cells["Id_Num_SKU"].Value);
                         decimal decNum_CodigoBarra = Convert.ToDecimal(row.Cells["Num_CodigoBarra"].Value);
                         string strDesc_Codigo = row.Cells["Desc_Codigo"].Value.ToString();
-                        decimal intCant_Unidades = Convert.ToDecimal(row.Cells["Cant_Unidades"].Value);
+                        decimal intCant_Unidades = row.Cells["Cant_Unidades"].Value == DBNull.Value ? 0 : Convert.ToDecimal(row.Cells["Cant_Unidades"].Value);
 
                         DataRow dr = pDsDatos.Tables["Codigo"].NewRow();
                         dr["Id_Num_SKU"] = Intid_Num_SKU;
