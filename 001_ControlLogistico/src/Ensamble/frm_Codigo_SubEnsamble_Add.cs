@@ -149,7 +149,7 @@ namespace Control_Logistico.Ensamble
                         int Id_Num_SKU = Convert.ToInt32(row.Cells["Id_Num_SKU"].Value);
                         decimal Num_CodigoBarra = Convert.ToDecimal(row.Cells["Num_CodigoBarra"].Value);
                         string Desc_Codigo = row.Cells["Desc_Codigo"].Value.ToString();
-                        decimal Cant_Unidades = Convert.ToDecimal(row.Cells["Cant_Unidades"].Value);
+                        decimal Cant_Unidades = row.Cells["Cant_Unidades"].Value == DBNull.Value ? 0 : Convert.ToDecimal(row.Cells["Cant_Unidades"].Value);
 
                         DataRow dr = lDataSet.Tables["Codigo"].NewRow();
                         dr["Id_Num_SKU"] = Id_Num_SKU;
