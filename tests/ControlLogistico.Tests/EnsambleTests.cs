@@ -215,6 +215,31 @@ namespace ControlLogistico.Tests
         }
 
         [Fact]
+        public void Un_inventario_se_crea_por_localidad_tras_volver_del_tipo_por_destino()
+        {
+            int destinos = 0;
+            Ui.Nuevo(() =>
+            {
+                Form crear = Ui.Abrir("Inventario.frm_Inventario_Crear");
+                UltraCombo tipo = Ui.AMano<UltraCombo>(crear, "cbTipo");
+                // The destinations of type 2 are passed to the list of step 2, then the user goes
+                // back and picks type 1.
+                tipo.Value = tipo.Rows[1].Cells["Id_Num_Tipo"].Value;
+                Ui.Clic(crear, "bSiguiente");
+                Ui.Clic(crear, "bPasarTodos_01");
+                destinos = Ui.Campo<ListBox>(crear, "lbDestino_01").Items.Count;
+                Ui.Clic(crear, "bAnterior");
+                tipo.Value = tipo.Rows[0].Cells["Id_Num_Tipo"].Value;
+                foreach (string boton in new[] { "bSiguiente", "bPasarTodos_01", "bSiguiente", "bPasarTodos_02", "bSiguiente" })
+                    Ui.Clic(crear, boton);
+                if (!crear.IsDisposed) crear.Close();
+            });
+            Assert.True(destinos > 0);
+            Assert.Equal(new[] { "Se genero el folio de inventario1" }, Mensajes);
+            Assert.All(Ui.Filas("Inventario_Folio_Det"), d => Assert.NotEqual(0, Convert.ToInt32(d["Id_Num_Localidad"])));
+        }
+
+        [Fact]
         public void Un_codigo_de_subensamble_se_agrega_con_sus_componentes_y_se_lista()
         {
             List<string> lista = null;
