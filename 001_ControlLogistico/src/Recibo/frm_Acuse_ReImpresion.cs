@@ -1112,13 +1112,14 @@ namespace Control_Logistico.Recibo
             }
             else
             {
-                int cita = Convert.ToInt32(txtCita.Text);
-
                 //Obtener los datos de las citas
                 //credenciales de la conexion Sql
                 dllWMSProPlus wmsProPlus = new dllWMSProPlus(Globales.Configuracion);
                 try
                 {
+                    // Inside the try, as in bImprimir_Click, so text that is not a whole number
+                    // reaches the message box below.
+                    int cita = Convert.ToInt32(txtCita.Text);
                     string consultarAcuse = wmsProPlus.ConsultarAcuseRecibo_Previo_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario,
                                 Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, cita);
                     //almacenamos el contenido de la respuesta
@@ -1357,11 +1358,11 @@ namespace Control_Logistico.Recibo
             }
             else
             {
-                int cita = Convert.ToInt32(txtCita.Text);
                 //credenciales de la conexion Sql
                 dllWMSProPlus wmsProPlus = new dllWMSProPlus(Globales.Configuracion);
                 try
                 {                    
+                    int cita = Convert.ToInt32(txtCita.Text);
                     string reImpresionEtiquetaTarimaRecibo_x_Cita = wmsProPlus.ReImpresionEtiquetaTarimaRecibo_x_Cita_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario,
                                 Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, cita);
                     // A response containing "ERROR" anywhere is shown as an error, and the dialog
