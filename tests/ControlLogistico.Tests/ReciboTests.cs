@@ -118,6 +118,21 @@ namespace ControlLogistico.Tests
         }
 
         [Fact]
+        public void La_reimpresion_del_acuse_avisa_una_cita_con_punto_decimal()
+        {
+            Ui.Nuevo(() =>
+            {
+                // The key filter lets a decimal point through.
+                Form reimpresion = Ui.Abrir("frm_Acuse_ReImpresion");
+                Ui.Texto(reimpresion, "txtCita", "5.5");
+                Ui.Clic(reimpresion, "bBuscar");
+                Ui.Clic(reimpresion, "bImprimir");
+                reimpresion.Close();
+            });
+            Assert.Equal(2, Mensajes.Count);
+        }
+
+        [Fact]
         public void Un_recibo_finalizado_se_reabre_y_vuelve_al_avance()
         {
             List<string> enRecibo = null, finalizadas = null;
