@@ -5,6 +5,7 @@ namespace Control_Logistico.Reverse
     using System;
     using System.Data;
     using System.Windows.Forms;
+    using Infragistics.Documents.Excel;
     using Infragistics.Win.Misc;
     using Infragistics.Win.UltraWinGrid;
     using Infragistics.Win.UltraWinGrid.ExcelExport;
@@ -212,7 +213,7 @@ namespace Control_Logistico.Reverse
                     path = dialogo1.FileName.ToString();
                     try
                     {
-                        exportar.Export(gInventario, path);
+                        exportar.Export(gInventario, path, path.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase) ? WorkbookFormat.Excel2007 : WorkbookFormat.Excel97To2003);
                     }
                     catch (Exception ex)
                     {
