@@ -718,9 +718,10 @@ namespace Control_Logistico.Surtido
         /// </summary>
         private void bSurtir_Click(object sender, EventArgs e)
         {
-            // This also covers the case with no folio loaded, since an unbound grid has no rows.
-            // Past this point, the DataSource is the DataSet bound by CargaGridInformacion.
-            if (gInformacion.Rows.Count == 0) return;
+            // This also covers the case with no folio loaded, since an unbound grid has no rows,
+            // and a combo text matching no folio of the list. Past this point, the DataSource is
+            // the DataSet bound by CargaGridInformacion.
+            if (gInformacion.Rows.Count == 0 || cbFolio.SelectedRow == null) return;
             // Every column is untyped, so the values go across as strings; a saldo of 3 is sent as
             // "3".
             DataSet ds = new DataSet();
@@ -1641,7 +1642,7 @@ namespace Control_Logistico.Surtido
             totLineas = 0;
             count2 = 0;
 
-            if (cbFolio.Text.Length == 0)
+            if (cbFolio.Text.Length == 0 || cbFolio.SelectedRow == null)
             {
                 MessageBox.Show("Debe de seleccionar un folio de surtido válido.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
