@@ -1445,8 +1445,8 @@ namespace Control_Logistico.ZonaTraslado
 
         private void bFinalizar_Click(object sender, EventArgs e)
         {
-            // Checks the combo text, not the selected value.
-            if(cbFolio.Text.Length == 0)
+            // Checks the combo text and that it names a folio of the list.
+            if(cbFolio.Text.Length == 0 || cbFolio.SelectedRow == null)
             {
                 MessageBox.Show("Debe de seleccionar un folio de surtido válido.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -1765,7 +1765,7 @@ namespace Control_Logistico.ZonaTraslado
             totLineas = 0;
             count2 = 0;
 
-            if (cbFolio.Text.Length == 0)
+            if (cbFolio.Text.Length == 0 || cbFolio.SelectedRow == null)
             {
                 MessageBox.Show("Debe de seleccionar un folio de surtido válido.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
