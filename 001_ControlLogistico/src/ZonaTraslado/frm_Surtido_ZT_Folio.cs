@@ -736,7 +736,7 @@ namespace Control_Logistico.ZonaTraslado
         /// </summary>
         private void bFinalizar_Click(object sender, EventArgs e)
         {
-            if (cbFolio.Text.Length == 0)
+            if (cbFolio.Text.Length == 0 || cbFolio.SelectedRow == null)
             {
                 MessageBox.Show("Debe de seleccionar un folio de surtido válido.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -1607,7 +1607,7 @@ namespace Control_Logistico.ZonaTraslado
             count2 = 0;
 
             // An empty combo text means no folio is chosen.
-            if (cbFolio.Text.Length == 0)
+            if (cbFolio.Text.Length == 0 || cbFolio.SelectedRow == null)
             {
                 MessageBox.Show("Debe de seleccionar un folio de surtido válido.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
