@@ -929,7 +929,7 @@ namespace Control_Logistico
         private bool TReab_Validar_Tarima(int pTarima)
         {
             // Verificar Información
-            DataRow[] dr = informacion_trabajo.Tables[0].Select("Id_Fol_Tarima = " + pTarima.ToString());
+            DataRow[] dr = informacion_trabajo.Tables[0].Select("Id_Fol_Tarima = " + pTarima.ToString() + " AND Id_Tarea = " + Id_Tarea.ToString());
             if (dr.Length == 0)
             {
                 MessageBox.Show("La tarima no es la que se esta solicitando.", "Validando Tarima", MessageBoxButtons.OK, MessageBoxIcon.Error);
