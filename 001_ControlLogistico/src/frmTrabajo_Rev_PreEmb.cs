@@ -187,16 +187,15 @@ namespace Control_Logistico
 
             if (e.KeyCode.Equals(Keys.Enter))
             {
-                if (txt_rpe_tm.Text.Length == 0)
+                // Text beyond the int range is refused like an empty one.
+                int _tarimaMaestra;
+                if (txt_rpe_tm.Text.Length == 0 || !int.TryParse(txt_rpe_tm.Text, out _tarimaMaestra))
                 {
                     MessageBox.Show("Favor de capturar una tarima maestra válida", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     txt_rpe_tm.Focus();
                 }
                 else
                 {
-                    // The text must be digits within int range. Convert.ToInt32 throws otherwise,
-                    // and this call sits outside any try.
-                    int _tarimaMaestra = Convert.ToInt32(txt_rpe_tm.Text);
                     if (Validar_Tarima_Maestra(_tarimaMaestra))
                     {
                         this.txt_rpe_confirm_loc_dest.Enabled = false;
