@@ -872,5 +872,73 @@ namespace ControlLogistico.Tests
             Assert.Empty(Ui.Filas("Tarima_Maestra_Posicion"));
             Assert.Equal("3", Fila("Tarima_Maestra", 2)["Id_TarimaMaestraStat"].ToString());
         }
+
+        [Fact]
+        public void Reverse_a_pre_embarque_con_otra_tarima_maestra_rechazada_termina_solo_la_cargada()
+        {
+            Ui.Nuevo(() =>
+            {
+                Form emu = Emulador("operador", "operador");
+                // Master pallet 3 is closed as well, so it has its own reverse task to the same location.
+                EnPantalla<frmArmadoTM>(Opcion(emu, "bt08"), a =>
+                {
+                    Ui.Clic(a, "bt01");
+                    Teclear(Ui.Campo<UltraTextEditor>(a, "txt_1_loc_dest"), "204");
+                    Teclear(Ui.Campo<UltraTextEditor>(a, "txt_1_posicion"), "1");
+                    Teclear(Ui.Campo<UltraTextEditor>(a, "txt_1_tm"), "3");
+                    Ui.Clic(a, "bt03");
+                    Teclear(Ui.Campo<UltraTextEditor>(a, "txt_3_tarima"), "202");
+                    Ui.Tecla(Ui.Campo<UltraTextEditor>(a, "txt_3_tarima"), Keys.Escape);
+                    Ui.Clic(a, "bt02");
+                    Teclear(Ui.Campo<UltraTextEditor>(a, "txt_2_tm"), "3");
+                });
+                EnPantalla<frmTrabajo_Rev_PreEmb>(Opcion(emu, "btT06"), r =>
+                {
+                    UltraTextEditor confirmar = Ui.Campo<UltraTextEditor>(r, "txt_rpe_confirm_loc_dest");
+                    Ui.Respuesta = DialogResult.Yes;
+                    Teclear(Ui.Campo<UltraTextEditor>(r, "txt_rpe_tm"), "2");
+                    // Master pallet 3 is scanned by mistake and not taken.
+                    Ui.Respuesta = DialogResult.No;
+                    Teclear(Ui.Campo<UltraTextEditor>(r, "txt_rpe_tm"), "3");
+                    // The operator takes pallet 2 again if the screen asks for it, and leaves it at its location.
+                    if (!confirmar.Enabled)
+                    {
+                        Ui.Respuesta = DialogResult.Yes;
+                        Teclear(Ui.Campo<UltraTextEditor>(r, "txt_rpe_tm"), "2");
+                    }
+                    Teclear(confirmar, "204");
+                });
+                emu.Close();
+            });
+            Assert.Equal("4", Fila("Tarima_Maestra", 2)["Id_TarimaMaestraStat"].ToString());
+            Assert.Equal("3", Fila("Tarima_Maestra", 3)["Id_TarimaMaestraStat"].ToString());
+        }
+
+        [Fact]
+        public void Toma_de_inventario_de_otro_picking_no_cuenta_el_codigo_del_anterior()
+        {
+            string codigoVisto = null;
+            Ui.Nuevo(EnsambleTests.CrearInventario);
+            Ui.Run(() =>
+            {
+                Form emu = Emulador("operador", "operador");
+                EnPantalla<frmInventario>(Opcion(emu, "btI01"), f =>
+                {
+                    UltraTextEditor cantidad = Ui.Campo<UltraTextEditor>(f, "txt_TI_Cantidad");
+                    Teclear(Ui.Campo<UltraTextEditor>(f, "txt_TI_Localidad"), "1");
+                    string codigo = Ui.Campo<DataSet>(f, "informacion_localidad").Tables[0].Rows[0]["Num_CodigoBarra"].ToString();
+                    Teclear(Ui.Campo<UltraTextEditor>(f, "txt_TI_Codigo"), codigo);
+                    Teclear(cantidad, "38");
+                    // The next picking location: its count goes where the screen leaves the quantity open.
+                    Teclear(Ui.Campo<UltraTextEditor>(f, "txt_TI_Localidad"), "4");
+                    codigoVisto = Ui.Campo<UltraTextEditor>(f, "txt_TI_Codigo").Text;
+                    if (cantidad.Enabled)
+                        Teclear(cantidad, "58");
+                });
+                emu.Close();
+            });
+            Assert.DoesNotContain(Ui.Filas("Inventario_Conteo"), r => r["Id_Num_Localidad"].ToString() == "4" && r["Id_Num_SKU"].ToString() == "1");
+            Assert.Equal("", codigoVisto);
+        }
     }
 }

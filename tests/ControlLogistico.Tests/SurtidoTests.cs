@@ -413,5 +413,23 @@ namespace ControlLogistico.Tests
             Assert.True(new System.IO.FileInfo(exportado).Length > 0);
             System.IO.File.Delete(exportado);
         }
+
+        [Fact]
+        public void Tarimas_maestras_con_una_cantidad_en_letras_se_piden_de_nuevo()
+        {
+            int filas = -1;
+            Ui.Nuevo(() =>
+            {
+                Form maestras = Ui.Abrir("Reverse.frm_Generar_TarimaMaestra");
+                Ui.Texto(maestras, "txtCantidad", "tres");
+                Ui.Clic(maestras, "bGenerar");
+                Ui.Texto(maestras, "txtVerTarimas", "tres");
+                Ui.Clic(maestras, "bConsultar");
+                filas = Grid(maestras, "gTarimas").Rows.Count;
+                maestras.Close();
+            });
+            Assert.Equal(new[] { "Debe de capturar un número válido de tarimas a generar", "Debe de capturar un número válido de tarimas a generar" }, Ui.Mensajes);
+            Assert.Equal(0, filas);
+        }
     }
 }
