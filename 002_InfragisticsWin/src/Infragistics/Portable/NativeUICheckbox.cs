@@ -45,6 +45,8 @@ namespace Infragistics.Portable
             {
                 var old = _change;
                 _change = value;
+                if (old != null && this._change != null)
+                    this.RemoveBuiltInEventHandler(NativeUIBuiltInEvents.Change, old);
 
                 if (this._change != null)
                     this.AddBuiltInEventHandler(NativeUIBuiltInEvents.Change, _change);
