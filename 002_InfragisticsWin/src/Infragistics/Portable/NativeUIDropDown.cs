@@ -37,6 +37,8 @@ namespace Infragistics.Portable
             {
                 var old = _selectedValueChanged;
                 _selectedValueChanged = value;
+                if (old != null && this._selectedValueChanged != null)
+                    this.RemoveBuiltInEventHandler(NativeUIBuiltInEvents.SelectedValueChanged, old);
 
                 if (this._selectedValueChanged != null)
                     this.AddBuiltInEventHandler(NativeUIBuiltInEvents.SelectedValueChanged, _selectedValueChanged);
