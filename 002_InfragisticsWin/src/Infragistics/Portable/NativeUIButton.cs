@@ -127,6 +127,8 @@ namespace Infragistics.Portable
             {
                 var old = _clicked;
                 _clicked = value;
+                if (old != null && this._clicked != null)
+                    this.RemoveBuiltInEventHandler(NativeUIBuiltInEvents.Clicked, old);
 
                 if (this._clicked != null)
                     this.AddBuiltInEventHandler(NativeUIBuiltInEvents.Clicked, _clicked);
