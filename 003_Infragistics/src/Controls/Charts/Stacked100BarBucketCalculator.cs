@@ -61,12 +61,14 @@ namespace Infragistics.Controls.Charts
                 {
                     value = series.ValueColumn[j];
                     total = Math.Abs(stacked100BarSeriesBase.Lows[j]) + stacked100BarSeriesBase.Highs[j];
+                    if (total == 0)
+                    {
+                        continue;
+                    }
                     // Negative values span from the low base down to base plus value, and positive
                     // values from the high base up to base plus value, both as percentages.
                     if (value < baseOffset)
                     {
-                        // A total of 0 would divide by zero here; no guard is taken in this
-                        // branch.
                         min = Math.Min(min, (barFragment.LogicalSeriesLink.LowValues[j] + value) / total * 100);
                         max = Math.Max(max, barFragment.LogicalSeriesLink.LowValues[j] / total * 100);
                     }
