@@ -71,7 +71,7 @@ namespace Infragistics.Controls.Charts
 		{
 			// Any existing Data is cast to LineGeometry, so Data must only be set through this
 			// method.
-			if (line.Data == null || ((Infragistics.Portable.Graphics.Media.LineGeometry)line.Data).EndPoint.X != right || ((Infragistics.Portable.Graphics.Media.LineGeometry)line.Data).StartPoint.X != left)
+			if (line.Data == null || ((Infragistics.Portable.Graphics.Media.LineGeometry)line.Data).EndPoint.X != right || ((Infragistics.Portable.Graphics.Media.LineGeometry)line.Data).StartPoint.X != left || ((Infragistics.Portable.Graphics.Media.LineGeometry)line.Data).StartPoint.Y != y || ((Infragistics.Portable.Graphics.Media.LineGeometry)line.Data).EndPoint.Y != y)
 			{
 				Infragistics.Portable.Graphics.Media.LineGeometry line2 = new Infragistics.Portable.Graphics.Media.LineGeometry()
 				{
