@@ -105,7 +105,7 @@ namespace Infragistics.Controls.Charts
             }
             CategoryAxisBase categoryAxis = GetCategoryAxis();
             // Both the Lows and Highs arrays are needed, and a missing array yields no range.
-            if (categoryAxis == null || Highs == null || Lows == null || Lows.Length == 0)
+            if (categoryAxis == null || this.SeriesViewer == null || Highs == null || Lows == null || Lows.Length == 0)
             {
                 return null;
             }
