@@ -194,13 +194,17 @@ namespace Infragistics.Controls.Charts
                 forWindow = this.SeriesViewer.ActualWindowRect;
             }
 
-            if (this.ValueColumn == null || this.SeriesViewer == null)
+            if (this.ValueColumn == null || this.ValueColumn.Count == 0 || this.SeriesViewer == null)
             {
                 return null;
             }
 
             Rect contentViewport = GetContentViewport(View);
             CategoryAxisBase categoryAxis = GetCategoryAxis();
+            if (categoryAxis == null)
+            {
+                return null;
+            }
             ScalerParams p = new ScalerParams(forWindow, this.SeriesViewer.ViewportRect, categoryAxis.IsInverted, GetEffectiveViewport());
 
             // Map the top and bottom pixel edges of the content viewport back to unscaled category
@@ -244,8 +248,7 @@ namespace Infragistics.Controls.Charts
                 return null;
             }
 
-            // Clamp to valid indices. With an empty column both clamp to 0, and indexing then
-            // depends on what the column returns at 0.
+            // Clamp to valid indices. An empty column has already returned null above.
             threshold1 = Math.Max(0, Math.Min((double)this.ValueColumn.Count - 1, threshold1));
             threshold2 = Math.Max(0, Math.Min((double)this.ValueColumn.Count - 1, threshold2));
             double minimum = double.MaxValue;
