@@ -89,20 +89,20 @@ namespace Infragistics.Portable.Charts.VisualData
 
 			sb.AppendLine("width: " + this.Width.ToString(CultureInfo.InvariantCulture) + ",");
 			sb.AppendLine("height: " + this.Height.ToString(CultureInfo.InvariantCulture) + ",");
-			sb.AppendLine("plotArea: { left: " + this.PlotArea.Left +
-					", top: " + this.PlotArea.Top +
-					", width: " + this.PlotArea.Width +
-					", height: " + this.PlotArea.Height + "}, ");
+			sb.AppendLine("plotArea: { left: " + this.PlotArea.Left.ToString(CultureInfo.InvariantCulture) +
+					", top: " + this.PlotArea.Top.ToString(CultureInfo.InvariantCulture) +
+					", width: " + this.PlotArea.Width.ToString(CultureInfo.InvariantCulture) +
+					", height: " + this.PlotArea.Height.ToString(CultureInfo.InvariantCulture) + "}, ");
 
-			sb.AppendLine("contentArea: { left: " + this.ContentArea.Left +
-					", top: " + this.ContentArea.Top +
-					", width: " + this.ContentArea.Width +
-					", height: " + this.ContentArea.Height + "}, ");
+			sb.AppendLine("contentArea: { left: " + this.ContentArea.Left.ToString(CultureInfo.InvariantCulture) +
+					", top: " + this.ContentArea.Top.ToString(CultureInfo.InvariantCulture) +
+					", width: " + this.ContentArea.Width.ToString(CultureInfo.InvariantCulture) +
+					", height: " + this.ContentArea.Height.ToString(CultureInfo.InvariantCulture) + "}, ");
 
-			sb.AppendLine("centralArea: { left: " + this.CentralArea.Left +
-					", top: " + this.CentralArea.Top +
-					", width: " + this.CentralArea.Width +
-					", height: " + this.CentralArea.Height + "}, ");
+			sb.AppendLine("centralArea: { left: " + this.CentralArea.Left.ToString(CultureInfo.InvariantCulture) +
+					", top: " + this.CentralArea.Top.ToString(CultureInfo.InvariantCulture) +
+					", width: " + this.CentralArea.Width.ToString(CultureInfo.InvariantCulture) +
+					", height: " + this.CentralArea.Height.ToString(CultureInfo.InvariantCulture) + "}, ");
 
 			sb.AppendLine("isViewportScaled: " + (this.IsViewportScaled ? "true" : "false") + ", ");
 			sb.AppendLine("axes: [");
@@ -141,7 +141,7 @@ namespace Infragistics.Portable.Charts.VisualData
 			{
 				sb.AppendLine(", subtitle: " + this.Subtitle.Serialize());
 			}
-            sb.Append(", dipScalingRatio: " + this.DipScalingRatio);
+            sb.Append(", dipScalingRatio: " + this.DipScalingRatio.ToString(CultureInfo.InvariantCulture));
 			sb.AppendLine("}");
 
 			return sb.ToString();
@@ -186,7 +186,7 @@ namespace Infragistics.Portable.Charts.VisualData
 					{
 						sb.Append(", ");
 					}
-					sb.Append("{ x: " + pts[i].X + ", y: " + pts[i].Y + "}");
+					sb.Append("{ x: " + pts[i].X.ToString(CultureInfo.InvariantCulture) + ", y: " + pts[i].Y.ToString(CultureInfo.InvariantCulture) + "}");
 				}
 
 				// The inner point arrays are separated by commas.
@@ -373,11 +373,11 @@ namespace Infragistics.Portable.Charts.VisualData
 			}
 
 			sb.AppendLine("type: \"" + this.Type + "\", ");
-			sb.AppendLine("opacity: " + this.Opacity + ", ");
-			sb.AppendLine("viewport: { left: " + this.Viewport.Left +
-					", top: " + this.Viewport.Top +
-					", width: " + this.Viewport.Width +
-					", height: " + this.Viewport.Height + "}, ");
+			sb.AppendLine("opacity: " + this.Opacity.ToString(CultureInfo.InvariantCulture) + ", ");
+			sb.AppendLine("viewport: { left: " + this.Viewport.Left.ToString(CultureInfo.InvariantCulture) +
+					", top: " + this.Viewport.Top.ToString(CultureInfo.InvariantCulture) +
+					", width: " + this.Viewport.Width.ToString(CultureInfo.InvariantCulture) +
+					", height: " + this.Viewport.Height.ToString(CultureInfo.InvariantCulture) + "}, ");
 			sb.AppendLine("shapes: [");
 
 			for (int i = 0; i < this.Shapes.Count; i++)
