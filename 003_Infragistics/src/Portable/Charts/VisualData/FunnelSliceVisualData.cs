@@ -265,19 +265,19 @@ namespace Infragistics.Portable.Charts.VisualData
 			}
 			if (this.InnerLabelBounds != null)
 			{
-				sb.AppendLine("innerLabelBounds: { left: " + this.InnerLabelBounds.Left.ToString() + ", top: " + this.InnerLabelBounds.Top.ToString() + ", width: " + this.InnerLabelBounds.Width.ToString() + ", height: " + this.InnerLabelBounds.Height.ToString() + "}, ");
+				sb.AppendLine("innerLabelBounds: { left: " + this.InnerLabelBounds.Left.ToString(CultureInfo.InvariantCulture) + ", top: " + this.InnerLabelBounds.Top.ToString(CultureInfo.InvariantCulture) + ", width: " + this.InnerLabelBounds.Width.ToString(CultureInfo.InvariantCulture) + ", height: " + this.InnerLabelBounds.Height.ToString(CultureInfo.InvariantCulture) + "}, ");
 			}
 			if (this.OuterLabelBounds != null)
 			{
-				sb.AppendLine("outerLabelBounds: { left: " + this.OuterLabelBounds.Left.ToString() + ", top: " + this.OuterLabelBounds.Top.ToString() + ", width: " + this.OuterLabelBounds.Width.ToString() + ", height: " + this.OuterLabelBounds.Height.ToString() + "}, ");
+				sb.AppendLine("outerLabelBounds: { left: " + this.OuterLabelBounds.Left.ToString(CultureInfo.InvariantCulture) + ", top: " + this.OuterLabelBounds.Top.ToString(CultureInfo.InvariantCulture) + ", width: " + this.OuterLabelBounds.Width.ToString(CultureInfo.InvariantCulture) + ", height: " + this.OuterLabelBounds.Height.ToString(CultureInfo.InvariantCulture) + "}, ");
 			}
 			if (this.InnerLabelPosition != null)
 			{
-				sb.AppendLine("innerLabelPosition: { x: " + this.InnerLabelPosition.X.ToString() + ", y: " + this.InnerLabelPosition.Y.ToString() + "}, ");
+				sb.AppendLine("innerLabelPosition: { x: " + this.InnerLabelPosition.X.ToString(CultureInfo.InvariantCulture) + ", y: " + this.InnerLabelPosition.Y.ToString(CultureInfo.InvariantCulture) + "}, ");
 			}
 			if (this.OuterLabelPosition != null)
 			{
-				sb.AppendLine("outerLabelPosition: { x: " + this.OuterLabelPosition.X.ToString() + ", y: " + this.OuterLabelPosition.Y.ToString() + "}, ");
+				sb.AppendLine("outerLabelPosition: { x: " + this.OuterLabelPosition.X.ToString(CultureInfo.InvariantCulture) + ", y: " + this.OuterLabelPosition.Y.ToString(CultureInfo.InvariantCulture) + "}, ");
 			}
 			// IsVisibile and slice geometry such as Top, Bottom and the corner points are not
 			// written out.
@@ -361,10 +361,10 @@ namespace Infragistics.Portable.Charts.VisualData
 				sb.AppendLine("],");
 			}
 			sb.AppendLine("viewport: {");
-			sb.Append("left: " + this.Viewport.Left.ToString() + ", top: " + this.Viewport.Top.ToString() + ", width: " + this.Viewport.Width.ToString() + ", height: " + this.Viewport.Height.ToString());
+			sb.Append("left: " + this.Viewport.Left.ToString(CultureInfo.InvariantCulture) + ", top: " + this.Viewport.Top.ToString(CultureInfo.InvariantCulture) + ", width: " + this.Viewport.Width.ToString(CultureInfo.InvariantCulture) + ", height: " + this.Viewport.Height.ToString(CultureInfo.InvariantCulture));
             sb.AppendLine("},");
             // No comma separates dipScalingRatio from the closing brace, as it is the last key.
-            sb.Append("dipScalingRatio: " + this.DipScalingRatio.ToString());
+            sb.Append("dipScalingRatio: " + this.DipScalingRatio.ToString(CultureInfo.InvariantCulture));
 			sb.AppendLine("}");
 			return sb.ToString();
 		}
