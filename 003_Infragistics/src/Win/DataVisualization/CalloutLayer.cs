@@ -127,8 +127,9 @@ namespace Infragistics.Win.DataVisualization
         public void ResetTargetSeries()
         {
             // Clearing through the property setter also clears the implementation's TargetSeries.
-            // The stored _targetSeriesId is not touched here.
+            // The stored _targetSeriesId is cleared with it.
             this.TargetSeries = null;
+            this._targetSeriesId = System.Guid.Empty;
         }
         #endregion //TargetSeries
 
