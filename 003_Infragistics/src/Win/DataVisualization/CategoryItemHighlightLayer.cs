@@ -153,8 +153,7 @@ namespace Infragistics.Win.DataVisualization
 		}
 
 		/// <summary>
-		/// Only "TargetSeries" is handled. With setId true, a null result throws when its Id is
-		/// read.
+		/// Only "TargetSeries" is handled. With setId true, a null result clears the stored Id.
 		/// </summary>
 		internal override void SetSeriesProperty(string propName, Series result, bool setId = true)
 		{
@@ -162,7 +161,7 @@ namespace Infragistics.Win.DataVisualization
 			{
 				this.TargetSeries = result;
 				if (setId)
-					this.TargetSeriesId = result.Id;
+					this.TargetSeriesId = result != null ? result.Id : Guid.Empty;
 			}
 		}
 		#endregion //Internal Methods
