@@ -136,8 +136,8 @@ namespace Infragistics.Win.DataVisualization
                 this.TargetSeries = Series.SeriesFromId(seriesCollection, this.TargetSeriesId);
         }
         /// <summary>
-        /// Only "TargetSeries" is recognised; other names are ignored. With setId true, result must
-        /// not be null because its Id is read.
+        /// Only "TargetSeries" is recognised; other names are ignored. With setId true, a null
+        /// result clears the stored id.
         /// </summary>
         internal override void SetSeriesProperty(string propName, Series result, bool setId = true)
         {
@@ -150,7 +150,7 @@ namespace Infragistics.Win.DataVisualization
                         // The id is copied only when asked, so a caller restoring by id can skip
                         // overwriting the stored value.
                         if (setId)
-                            this.TargetSeriesId = result.Id;
+                            this.TargetSeriesId = result != null ? result.Id : Guid.Empty;
                         break;
                     }
             }
