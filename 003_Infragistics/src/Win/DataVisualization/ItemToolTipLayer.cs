@@ -114,8 +114,7 @@ namespace Infragistics.Win.DataVisualization
                 this.TargetSeries = Series.SeriesFromId(seriesCollection, this.TargetSeriesId);
         }
         /// <summary>
-        /// Only "TargetSeries" is handled. When setId is true, result must be non-null because its
-        /// Id is read.
+        /// Only "TargetSeries" is handled. When setId is true, a null result clears the stored Id.
         /// </summary>
         internal override void SetSeriesProperty(string propName, Series result, bool setId = true)
         {
@@ -126,7 +125,7 @@ namespace Infragistics.Win.DataVisualization
                         this.TargetSeries = result;
 
                         if (setId)
-                            this.TargetSeriesId = result.Id;
+                            this.TargetSeriesId = result != null ? result.Id : Guid.Empty;
                         break;
                     }
             }
