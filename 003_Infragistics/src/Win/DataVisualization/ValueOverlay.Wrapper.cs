@@ -212,9 +212,9 @@ namespace Infragistics.Win.DataVisualization
 				// The axis is set before the id, so AxisId returns result.Id either way while
 				// result is non-null.
 				this.Axis = result;
-				// A null result passed with setId true throws here at result.Id.
+				// A null result passed with setId true clears the stored id.
 				if (setId)
-					this.AxisId = result.Id;
+					this.AxisId = result != null ? result.Id : Guid.Empty;
 			}
 		}
 		#endregion // Internal Methods
