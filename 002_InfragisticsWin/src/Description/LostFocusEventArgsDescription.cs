@@ -14,7 +14,7 @@ namespace Infragistics.Win.Description
         /// <summary>
         /// Type property.
         /// </summary>
-		public virtual string Type { get { return "LostFocusEventArgs"; } }
+		public override string Type { get { return "LostFocusEventArgs"; } }
 		#endregion Type
 
 	}

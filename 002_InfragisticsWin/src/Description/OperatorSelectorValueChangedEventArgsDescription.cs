@@ -15,7 +15,7 @@ namespace Infragistics.Win.Description
 		/// <summary>
 		/// Gets the type of the object described by this description.
 		/// </summary>
-		public virtual string Type
+		public override string Type
 		{
 			get
 			{

@@ -61,9 +61,9 @@ namespace Infragistics.Win.Description
 		#region Properties 
 		
 		/// <summary>
-		/// Declared virtual rather than override, so subclasses may replace the key.
+		/// Overrides the base key; subclasses may still replace it.
 		/// </summary>
-		public virtual string Type
+		public override string Type
 		{
 			get
 			{

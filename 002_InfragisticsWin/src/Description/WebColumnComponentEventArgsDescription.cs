@@ -26,7 +26,7 @@ namespace Infragistics.Win.Description
     /// <summary>
     /// Must stay equal to the registered name "WebColumnComponentEventArgs".
     /// </summary>
-    public virtual string Type
+    public override string Type
     {
       get
       {

@@ -280,7 +280,7 @@ namespace Infragistics.Win.Description
     /// The Type string must match the name passed to RegisterDescriptionConstructor and to Register
     /// in the metadata class. Otherwise the description cannot be created or mapped by name.
     /// </summary>
-    public virtual string Type
+    public override string Type
     {
       get
       {

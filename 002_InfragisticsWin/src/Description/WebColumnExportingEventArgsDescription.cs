@@ -26,7 +26,7 @@ namespace Infragistics.Win.Description
     /// <summary>
     /// Must stay equal to the name registered for the constructor and the metadata.
     /// </summary>
-    public virtual string Type
+    public override string Type
     {
       get
       {

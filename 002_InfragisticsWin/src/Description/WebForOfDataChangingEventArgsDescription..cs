@@ -14,7 +14,7 @@ namespace Infragistics.Win.Description
     [DontObfuscateAttribute]
     public class WebForOfDataChangingEventArgsDescription : Description
     {
-        public virtual string Type { get { return "WebForOfDataChangingEventArgs"; } }
+        public override string Type { get { return "WebForOfDataChangingEventArgs"; } }
 
         /// <summary>
         /// Passed by value under the alias ForOfDataChangingEventArgs.

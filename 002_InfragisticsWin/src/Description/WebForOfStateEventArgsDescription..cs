@@ -14,7 +14,7 @@ namespace Infragistics.Win.Description
     [DontObfuscateAttribute]
     public class WebForOfStateEventArgsDescription : Description
     {
-        public virtual string Type { get { return "WebForOfStateEventArgs"; } }
+        public override string Type { get { return "WebForOfStateEventArgs"; } }
 
         /// <summary>
         /// Passed by value under the alias ForOfStateEventArgs.

@@ -14,7 +14,7 @@ namespace Infragistics.Win.Description
     [DontObfuscateAttribute]
     public class WebFormDataDescription : Description
     {
-        public virtual string Type { get { return "WebFormData"; } }
+        public override string Type { get { return "WebFormData"; } }
 
         /// <summary>
         /// Marked so that this type is passed by value under the alias FormData.

@@ -14,7 +14,7 @@ namespace Infragistics.Win.Description
     [DontObfuscateAttribute]
     public class WebFormDataEventArgsDescription : Description
     {
-        public virtual string Type { get { return "WebFormDataEventArgs"; } }
+        public override string Type { get { return "WebFormDataEventArgs"; } }
 
         /// <summary>
         /// Passed by value under the alias FormDataEventArgs.

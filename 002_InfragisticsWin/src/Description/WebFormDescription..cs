@@ -15,7 +15,7 @@ namespace Infragistics.Win.Description
     [DontObfuscateAttribute]
     public class WebFormDescription : Description
     {
-        public virtual string Type { get { return "WebForm"; } }
+        public override string Type { get { return "WebForm"; } }
 
         public WebFormDescription()
         {

@@ -18,7 +18,7 @@ namespace Infragistics.Win.Description
 		/// Type key that matches the name passed to RegisterDescriptionConstructor and Register in
 		/// the metadata class.
 		/// </summary>
-		public virtual string Type { get { return "WebGridActionButton"; } }
+		public override string Type { get { return "WebGridActionButton"; } }
 
         public WebGridActionButtonDescription() { }
 

@@ -9,7 +9,7 @@ namespace Infragistics.Win.Description
 	public abstract class WebGridActionStripContentDescription : Description
     {
 
-		public virtual string Type { get { return "WebGridActionStripContent"; } }
+		public override string Type { get { return "WebGridActionStripContent"; } }
 
         public WebGridActionStripContentDescription() { }
 

@@ -17,7 +17,7 @@ namespace Infragistics.Win.Description
 		WebActionStripDescription _strip;
 		string _name;
 
-		public virtual string Type { get { return "WebGridActionsBaseDirective"; } }
+		public override string Type { get { return "WebGridActionsBaseDirective"; } }
 
         public WebGridActionsBaseDirectiveDescription() { }
 

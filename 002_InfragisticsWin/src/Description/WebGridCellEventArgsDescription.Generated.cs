@@ -20,7 +20,7 @@ namespace Infragistics.Win.Description
         /// This value is the key that Register in the metadata class uses for both the constructor
         /// and the metadata. The two strings must match.
         /// </summary>
-        public virtual string Type { get { return "WebGridCellEventArgs"; } }
+        public override string Type { get { return "WebGridCellEventArgs"; } }
 
         
         /// <summary>

@@ -25,7 +25,7 @@ namespace Infragistics.Win.Description
         /// <summary>
         /// Register in the metadata class uses this name for both the constructor and the metadata.
         /// </summary>
-        public virtual string Type { get { return "WebGridCellIdentifier"; } }
+        public override string Type { get { return "WebGridCellIdentifier"; } }
 
         
         [ClientName("rowID")]        

@@ -21,7 +21,7 @@ namespace Infragistics.Win.Description
         {
         }
 
-        public virtual string Type { get { return "WebGridClipboardEvent"; } }
+        public override string Type { get { return "WebGridClipboardEvent"; } }
 
         
         /// <summary>

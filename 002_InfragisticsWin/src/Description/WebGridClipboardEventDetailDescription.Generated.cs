@@ -24,7 +24,7 @@ namespace Infragistics.Win.Description
         /// <summary>
         /// Register uses this exact string for both the constructor and the metadata.
         /// </summary>
-        public virtual string Type { get { return "WebGridClipboardEventDetail"; } }
+        public override string Type { get { return "WebGridClipboardEventDetail"; } }
 
         
         [ClientName("dataRef")]        

@@ -14,10 +14,9 @@ namespace Infragistics.Win.Description
 		{
 		}
 		/// <summary>
-		/// This is declared virtual rather than override, so it is the root of the Type chain for
-		/// this class.
+		/// Overrides the base key; subclasses may still replace it.
 		/// </summary>
-		public virtual string Type
+		public override string Type
 		{
 			get { return "WebMRLColumnSizeInfo"; }
 		}

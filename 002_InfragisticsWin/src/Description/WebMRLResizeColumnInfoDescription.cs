@@ -14,7 +14,7 @@ namespace Infragistics.Win.Description
 		public WebMRLResizeColumnInfoDescription() : base()
 		{
 		}
-		public virtual string Type
+		public override string Type
 		{
 			get { return "WebMRLResizeColumnInfo"; }
 		}

@@ -19,7 +19,7 @@ namespace Infragistics.Win.Description
 		public WebNavDrawerDescription() : base()
 		{
 		}
-		public virtual string Type
+		public override string Type
 		{
 			get { return "WebNavDrawer"; }
 		}

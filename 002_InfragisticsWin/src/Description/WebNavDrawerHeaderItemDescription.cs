@@ -13,7 +13,7 @@ namespace Infragistics.Win.Description
 		public WebNavDrawerHeaderItemDescription() : base()
 		{
 		}
-		public virtual string Type
+		public override string Type
 		{
 			get { return "WebNavDrawerHeaderItem"; }
 		}

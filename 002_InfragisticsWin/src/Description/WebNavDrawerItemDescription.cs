@@ -15,7 +15,7 @@ namespace Infragistics.Win.Description
 		public WebNavDrawerItemDescription() : base()
 		{
 		}
-		public virtual string Type
+		public override string Type
 		{
 			get { return "WebNavDrawerItem"; }
 		}

@@ -22,7 +22,7 @@ namespace Infragistics.Win.Description
 		public WebNumberEventArgsDescription() : base()
 		{
 		}
-		public virtual string Type
+		public override string Type
 		{
 			get { return "WebNumberEventArgs"; }
 		}

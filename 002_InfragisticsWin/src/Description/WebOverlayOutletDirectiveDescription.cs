@@ -13,7 +13,7 @@ namespace Infragistics.Win.Description
 		public WebOverlayOutletDirectiveDescription() : base()
 		{
 		}
-		public virtual string Type
+		public override string Type
 		{
 			get { return "WebOverlayOutletDirective"; }
 		}

@@ -28,7 +28,7 @@ namespace Infragistics.Win.Description
 		public WebOverlaySettingsDescription() : base()
 		{
 		}
-		public virtual string Type
+		public override string Type
 		{
 			get { return "WebOverlaySettings"; }
 		}

@@ -22,7 +22,7 @@ namespace Infragistics.Win.Description
 		public WebPageCancellableEventArgsDescription() : base()
 		{
 		}
-		public virtual string Type
+		public override string Type
 		{
 			get { return "WebPageCancellableEventArgs"; }
 		}

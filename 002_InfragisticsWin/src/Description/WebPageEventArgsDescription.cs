@@ -21,7 +21,7 @@ namespace Infragistics.Win.Description
 		public WebPageEventArgsDescription() : base()
 		{
 		}
-		public virtual string Type
+		public override string Type
 		{
 			get { return "WebPageEventArgs"; }
 		}

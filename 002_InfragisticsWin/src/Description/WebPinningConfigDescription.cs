@@ -23,7 +23,7 @@ namespace Infragistics.Win.Description
 		/// <summary>
 		///  Gets the type name 'PinningConfig'
 		/// </summary>
-		public virtual string Type
+		public override string Type
 		{
 			// The registry key carries the "Web" prefix. The client name without the prefix is
 			// given in the metadata as __qualifiedNameTS.

@@ -33,7 +33,7 @@ namespace Infragistics.Win.Description
 		/// <summary>
 		///  Gets the type name 'PivotAggregator'
 		/// </summary>
-		public virtual string Type
+		public override string Type
 		{
 			get { return "WebPivotAggregator"; }
 		}

@@ -23,7 +23,7 @@ namespace Infragistics.Win.Description
 		/// <summary>
 		///  Gets the type name 'PivotDataSelector'
 		/// </summary>
-		public virtual string Type
+		public override string Type
 		{
 			get { return "WebPivotDataSelector"; }
 		}

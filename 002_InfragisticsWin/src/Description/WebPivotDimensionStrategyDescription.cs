@@ -19,7 +19,7 @@ namespace Infragistics.Win.Description
 		#region Type
 
         [DontObfuscate]
-		public virtual string Type
+		public override string Type
 		{
 			get { return "WebPivotDimensionStrategy"; }
 		}

@@ -26,7 +26,7 @@ namespace Infragistics.Win.Description
 		#region Type
 
         [DontObfuscate]
-		public virtual string Type
+		public override string Type
 		{
 			get { return "WebPivotGridColumn"; }
 		}

@@ -17,7 +17,7 @@ namespace Infragistics.Win.Description
         /// Gets the type of this object.
         /// </summary>
         /// <value>"WebTabComponentEventArgs"</value>
-        public virtual string Type
+        public override string Type
         {
             get
             {

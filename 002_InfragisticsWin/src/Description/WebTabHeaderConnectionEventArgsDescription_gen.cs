@@ -16,7 +16,7 @@ namespace Infragistics.Win.Description
         /// Gets the type of this object.
         /// </summary>
         /// <value>"WebTabHeaderConnectionEventArgs"</value>
-        public virtual string Type
+        public override string Type
         {
             get
             {

@@ -18,7 +18,7 @@ namespace Infragistics.Win.Description
         /// Gets the type of this object.
         /// </summary>
         /// <value>"WebTabs"</value>
-        public virtual string Type
+        public override string Type
         {
             get
             {

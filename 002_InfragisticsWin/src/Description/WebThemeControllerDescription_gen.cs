@@ -11,7 +11,7 @@ namespace Infragistics.Win.Description
         /// Gets the type of this object.
         /// </summary>
         /// <value>"WebThemeController"</value>
-        public virtual string Type
+        public override string Type
         {
             get
             {
