@@ -1524,8 +1524,9 @@ namespace Control_Logistico.Surtido
 
             // count2 is a field, not a local, so it carries across the pages of one document.
             // Every print path resets it to 0 before the preview. With totLineas at 0 this loop
-            // never runs and the document is a single blank page.
-            for (; count <= linesPerPage && count2 < totLineas; count2++)
+            // never runs and the document is a single blank page. Past the row limit the page ends
+            // at the next CR line, so the texts of the last row are drawn with it.
+            for (; count2 < totLineas && (count <= linesPerPage || !((Linea)Lineas[count2]).CR); count2++)
             {
 
                 Linea lin;
