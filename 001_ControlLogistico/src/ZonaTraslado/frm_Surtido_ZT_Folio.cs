@@ -1257,12 +1257,13 @@ namespace Control_Logistico.ZonaTraslado
             }
 
             // Print each line.
-            for (; count <= linesPerPage && count2 < (totLineas); count2++)
+            for (; count2 < (totLineas) && (count <= linesPerPage || !((Linea)Lineas[count2]).CR); count2++)
             {
                 // Keys must run from 0 to totLineas - 1 with no gaps, because a missing key gives
                 // null and the unboxing cast throws. The loop keeps going while count <=
                 // linesPerPage and count is checked before each entry. With a capacity of 13, rows
-                // 0 to 13 can be placed on a page, 14 in all.
+                // 0 to 13 can be placed on a page, 14 in all. Past that the page ends at the next
+                // CR entry, so the texts of the last row are drawn with it.
                 lr_print = (Linea)Lineas[count2];
                 line = lr_print.Text;
 
