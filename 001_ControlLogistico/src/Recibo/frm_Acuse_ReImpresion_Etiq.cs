@@ -211,8 +211,9 @@ namespace Control_Logistico.Recibo
             // count2 is the cursor into Lineas and persists across PrintPage calls, while count
             // counts rows on this page only. With lineas_por_impresion at 13, rows 0 to 13 are
             // allowed, i.e. 14 per page. Each label built below uses 13 rows, so one label fits on
-            // a page.
-            for (; count <= lineHeight && count2 < totLineas; count2++)
+            // a page. Past the row limit the page ends at the next CR entry, so the texts of the
+            // last row are drawn with it.
+            for (; count2 < totLineas && (count <= lineHeight || !((Linea)Lineas[count2]).CR); count2++)
             {
                 la = (Linea)Lineas[count2];
                 linea = la.Text;
