@@ -510,8 +510,9 @@ namespace Control_Logistico.Embarque
             // gives 75 rows. Only CR entries use them up.
             lpp = (ev.MarginBounds.Height / printFont.GetHeight(ev.Graphics)); //calcula la cantidad de líneas por página
             // curLine counts only CR rows against lpp, while count2 walks every entry. count2 is a
-            // field, so the next PrintPage call resumes where this page stopped.
-            for (curLine = 0; curLine < lpp && count2 < totLineas; count2++)
+            // field, so the next PrintPage call resumes where this page stopped. The page ends at
+            // the first CR entry past lpp, so the texts of the last row are drawn with it.
+            for (curLine = 0; count2 < totLineas && (curLine < lpp || !((Linea)Lineas[count2]).CR); count2++)
             {
                 Linea actualLinea = (Linea)Lineas[count2];
                 lin = actualLinea.Text;
