@@ -1306,10 +1306,11 @@ namespace Control_Logistico.Surtido
             if (y > linesPerPage) linesPerPage = y;
             if (totLineas > (linesPerPage * totPages)) totPages++;
             
-            // Drawing stops once count passes linesPerPage or the lines run out. With 13 rows per
-            // page, a complete label of 13 CR rows fits, and the page ends on the page-break line
-            // that follows it.
-            while (count <= linesPerPage && count2 < totLineas)
+            // Drawing stops at the first CR line once count passes linesPerPage, so the texts of the
+            // last row are drawn with it, or when the lines run out. With 13 rows per page, a
+            // complete label of 13 CR rows fits, and the page ends on the page-break line that
+            // follows it.
+            while (count2 < totLineas && (count <= linesPerPage || !((Linea)Lineas[count2]).CR))
             {
                 // Lines are looked up by int key and unboxed. A gap in the keys would give null
                 // here and the cast would throw.
