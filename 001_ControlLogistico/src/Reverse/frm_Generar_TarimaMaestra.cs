@@ -607,8 +607,9 @@ namespace Control_Logistico.Reverse
 
             // The test is <=, so up to linesPerPage + 1 CR rows fit on a page, which is 14 when
             // the limit is 13. A label uses 8 rows, so one label always fits before its page
-            // break.
-            while (count1 <= linesPerPage && count2 < totLineas)
+            // break. Past the limit the page ends at the next CR entry, so the texts of the last
+            // row are drawn with it.
+            while (count2 < totLineas && (count1 <= linesPerPage || !((Linea)Lineas[count2]).CR))
             {
                 Linea l1 = (Linea)Lineas[count2];
                 line = l1.Text;
