@@ -612,7 +612,8 @@ namespace Control_Logistico.Recibo
                 totPages++;
             }
 
-            while (Count < Lineasporpagina && count2 < totLineas)
+            // Past the row limit the page ends at the next CR line, so the last row's texts stay on it.
+            while (count2 < totLineas && (Count < Lineasporpagina || !((Linea)Lineas[count2]).CR))
             {
                 // Keys are the ints 0 to totLineas-1 added by AgregaLinea, so an int lookup finds
                 // them. A gap in the keys would return null, and unboxing it to Linea would throw.
