@@ -761,8 +761,9 @@ namespace Control_Logistico.ZonaTraslado
 
             // count counts the rows placed on this page; count2 walks the whole document. Because
             // count starts at 0 and the test is <=, a page holds rows 0 through linesPerPage. With
-            // 13 that is 14 rows.
-            while (count <= linesPerPage && (count2) < totLineas)
+            // 13 that is 14 rows. The page ends at the next CR entry, so the texts of the last row
+            // are drawn with it.
+            while ((count2) < totLineas && (count <= linesPerPage || !((Linea)Lineas[count2]).CR))
             {
                 Linea pLinea = (Linea)Lineas[count2];
                 line = pLinea.Text;
