@@ -492,7 +492,8 @@ namespace Control_Logistico.Recibo
         private void txtSubtotal_KeyDown(object sender, KeyEventArgs e)
         {
             UltraTextEditor textbox = (UltraTextEditor)sender;
-            Control_Logistico.Clases.SoloNumeros soloNumeros = new Control_Logistico.Clases.SoloNumeros(ref textbox, e);
+            // The four amounts are read with Convert.ToSingle, so the period is let through.
+            Control_Logistico.Clases.SoloNumeros soloNumeros = new Control_Logistico.Clases.SoloNumeros(ref textbox, e, true);
             // Enter chains focus from Subtotal to IEPS, IVA, Total, and then the grid.
             if (e.KeyCode.Equals(Keys.Enter))
             {
@@ -503,7 +504,7 @@ namespace Control_Logistico.Recibo
         private void txtIEPS_KeyDown(object sender, KeyEventArgs e)
         {
             UltraTextEditor textbox = (UltraTextEditor)sender;
-            Control_Logistico.Clases.SoloNumeros soloNumeros = new Control_Logistico.Clases.SoloNumeros(ref textbox, e);
+            Control_Logistico.Clases.SoloNumeros soloNumeros = new Control_Logistico.Clases.SoloNumeros(ref textbox, e, true);
             if (e.KeyCode.Equals(Keys.Enter))
             {
                 this.txtIVA.Focus();
@@ -513,7 +514,7 @@ namespace Control_Logistico.Recibo
         private void txtIVA_KeyDown(object sender, KeyEventArgs e)
         {
             UltraTextEditor textbox = (UltraTextEditor)sender;
-            Control_Logistico.Clases.SoloNumeros soloNumeros = new Control_Logistico.Clases.SoloNumeros(ref textbox, e);
+            Control_Logistico.Clases.SoloNumeros soloNumeros = new Control_Logistico.Clases.SoloNumeros(ref textbox, e, true);
             if (e.KeyCode.Equals(Keys.Enter))
             {
                 this.txtTotal.Focus();
@@ -523,7 +524,7 @@ namespace Control_Logistico.Recibo
         private void txtTotal_KeyDown(object sender, KeyEventArgs e)
         {
             UltraTextEditor textbox = (UltraTextEditor)sender;
-            Control_Logistico.Clases.SoloNumeros soloNumeros = new Control_Logistico.Clases.SoloNumeros(ref textbox, e);
+            Control_Logistico.Clases.SoloNumeros soloNumeros = new Control_Logistico.Clases.SoloNumeros(ref textbox, e, true);
             if (e.KeyCode.Equals(Keys.Enter))
             {
                 this.gCaptura.Focus();
