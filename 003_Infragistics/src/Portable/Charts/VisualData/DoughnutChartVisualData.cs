@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Text;
 using Infragistics.Portable.Charts.VisualData;
 using Infragistics.Portable.VisualData;
@@ -103,8 +104,8 @@ namespace Infragistics.Portable.Charts.VisualData
             // The label text is put in quotes without any escaping. A null value gives an empty
             // string.
             serializedValue = "{ labelValue: '" + (LabelValue != null ? LabelValue.ToString() : string.Empty) + 
-                              "', labelSize: { width: " + this.LabelSize.Width.ToString() + ", height: " + this.LabelSize.Height.ToString() + "}, " + 
-                              "labelPosition: { x: " + this.LabelPosition.X.ToString() + ", y: " + this.LabelPosition.Y.ToString() + "}}";
+                              "', labelSize: { width: " + this.LabelSize.Width.ToString(CultureInfo.InvariantCulture) + ", height: " + this.LabelSize.Height.ToString(CultureInfo.InvariantCulture) + "}, " + 
+                              "labelPosition: { x: " + this.LabelPosition.X.ToString(CultureInfo.InvariantCulture) + ", y: " + this.LabelPosition.Y.ToString(CultureInfo.InvariantCulture) + "}}";
 
             return serializedValue;
         }
@@ -195,7 +196,7 @@ namespace Infragistics.Portable.Charts.VisualData
                 if (first) { first = false; } else { sb.Append(", "); }
 
                 sb.Append("explodedOrigin: ");
-                sb.AppendLine("{ x: " + this.ExplodedOrigin.X.ToString() + ", y: " + this.ExplodedOrigin.Y.ToString() + "}");
+                sb.AppendLine("{ x: " + this.ExplodedOrigin.X.ToString(CultureInfo.InvariantCulture) + ", y: " + this.ExplodedOrigin.Y.ToString(CultureInfo.InvariantCulture) + "}");
             }
 
             if (!TSharp.IsNaN(this.Origin.X) && !TSharp.IsNaN(this.Origin.Y))
@@ -203,7 +204,7 @@ namespace Infragistics.Portable.Charts.VisualData
                 if (first) { first = false; } else { sb.Append(", "); }
 
                 sb.Append("origin: ");
-                sb.AppendLine("{ x: " + this.Origin.X.ToString() + ", y: " + this.Origin.Y.ToString() + "}");   
+                sb.AppendLine("{ x: " + this.Origin.X.ToString(CultureInfo.InvariantCulture) + ", y: " + this.Origin.Y.ToString(CultureInfo.InvariantCulture) + "}");   
             }
             
             // Index is an int and can never be NaN, so it is always written.
@@ -220,7 +221,7 @@ namespace Infragistics.Portable.Charts.VisualData
                 if (first) { first = false; } else { sb.Append(", "); }
 
                 sb.Append("radius: ");
-                sb.AppendLine(this.Radius.ToString());
+                sb.AppendLine(this.Radius.ToString(CultureInfo.InvariantCulture));
             }
 
             // The comma is written here without checking the first flag. This is correct in
@@ -233,7 +234,7 @@ namespace Infragistics.Portable.Charts.VisualData
                 if (first) { first = false; } else { sb.Append(", "); }
 
                 sb.Append("startAngle: ");
-                sb.AppendLine(this.StartAngle.ToString());
+                sb.AppendLine(this.StartAngle.ToString(CultureInfo.InvariantCulture));
             }
 
             if (!TSharp.IsNaN(this.EndAngle))
@@ -241,7 +242,7 @@ namespace Infragistics.Portable.Charts.VisualData
                 if (first) { first = false; } else { sb.Append(", "); }
 
                 sb.Append("endAngle: ");
-                sb.AppendLine(this.EndAngle.ToString());
+                sb.AppendLine(this.EndAngle.ToString(CultureInfo.InvariantCulture));
             }
 
             sb.AppendLine("}");
@@ -339,7 +340,7 @@ namespace Infragistics.Portable.Charts.VisualData
                 if (first) { first = false; } else { sb.Append(", "); }
 
                 sb.Append("labelExtent: ");
-                sb.AppendLine(this.LabelExtent.ToString());
+                sb.AppendLine(this.LabelExtent.ToString(CultureInfo.InvariantCulture));
             }
 
             if (this.LabelsPosition != null)
@@ -368,7 +369,7 @@ namespace Infragistics.Portable.Charts.VisualData
                 if (first) { first = false; } else { sb.Append(", "); }
 
                 sb.Append("leaderLineMargin: ");
-                sb.AppendLine(this.LeaderLineMargin.ToString());
+                sb.AppendLine(this.LeaderLineMargin.ToString(CultureInfo.InvariantCulture));
             }
 
             sb.AppendLine(", rings: [");
@@ -445,7 +446,7 @@ namespace Infragistics.Portable.Charts.VisualData
                 if (first) { first = false; } else { sb.Append(", "); }
 
                 sb.Append("width: ");
-                sb.AppendLine(this.Width.ToString());
+                sb.AppendLine(this.Width.ToString(CultureInfo.InvariantCulture));
             }
 
             if (!TSharp.IsNaN(this.Height))
@@ -453,7 +454,7 @@ namespace Infragistics.Portable.Charts.VisualData
                 if (first) { first = false; } else { sb.Append(", "); }
 
                 sb.Append("height: ");
-                sb.AppendLine(this.Height.ToString());
+                sb.AppendLine(this.Height.ToString(CultureInfo.InvariantCulture));
             }
 
             if (!TSharp.IsNaN(this.HoleRadius))
@@ -461,7 +462,7 @@ namespace Infragistics.Portable.Charts.VisualData
                 if (first) { first = false; } else { sb.Append(", "); }
 
                 sb.Append("holeRadius: ");
-                sb.AppendLine(this.HoleRadius.ToString());
+                sb.AppendLine(this.HoleRadius.ToString(CultureInfo.InvariantCulture));
             }
 
             if (this.Viewport != null)
@@ -469,7 +470,7 @@ namespace Infragistics.Portable.Charts.VisualData
                 if (first) { first = false; } else { sb.Append(", "); }
                 
                 sb.AppendLine("viewport: {");
-                sb.Append("left: " + this.Viewport.Left.ToString() + ", top: " + this.Viewport.Top.ToString() + ", width: " + this.Viewport.Width.ToString() + ", height: " + this.Viewport.Height.ToString());
+                sb.Append("left: " + this.Viewport.Left.ToString(CultureInfo.InvariantCulture) + ", top: " + this.Viewport.Top.ToString(CultureInfo.InvariantCulture) + ", width: " + this.Viewport.Width.ToString(CultureInfo.InvariantCulture) + ", height: " + this.Viewport.Height.ToString(CultureInfo.InvariantCulture));
                 sb.AppendLine("}");
             }
 
@@ -488,7 +489,7 @@ namespace Infragistics.Portable.Charts.VisualData
 
             // dipScalingRatio is always written last, so the output is never an empty object.
             if (!first) { sb.Append(", "); }
-            sb.Append("dipScalingRatio: " + this.DipScalingRatio.ToString());
+            sb.Append("dipScalingRatio: " + this.DipScalingRatio.ToString(CultureInfo.InvariantCulture));
 
             sb.AppendLine("}");
 
@@ -515,7 +516,7 @@ namespace Infragistics.Portable.Charts.VisualData
             RectData asRectData = value as RectData;
             if (asRectData != null)
             {
-                return "{ left: " + asRectData.Left.ToString() + ", top: " + asRectData.Top.ToString() + ", width: " + asRectData.Width.ToString() + ", height: " + asRectData.Height.ToString() + " }";
+                return "{ left: " + asRectData.Left.ToString(CultureInfo.InvariantCulture) + ", top: " + asRectData.Top.ToString(CultureInfo.InvariantCulture) + ", width: " + asRectData.Width.ToString(CultureInfo.InvariantCulture) + ", height: " + asRectData.Height.ToString(CultureInfo.InvariantCulture) + " }";
             }
 
             ColorData asColorData = value as ColorData;
@@ -536,7 +537,7 @@ namespace Infragistics.Portable.Charts.VisualData
             // becomes the quoted word null.
             if (value is double || value is int || value is bool)
             {
-                return (value.ToString() ?? "");
+                return (System.Convert.ToString(value, CultureInfo.InvariantCulture) ?? "");
             }
 
             return "\"" + (value != null ? value.ToString() : "null") + "\"";
@@ -562,8 +563,8 @@ namespace Infragistics.Portable.Charts.VisualData
 
             // Width, height and viewport are always written, each followed by a separator, so rows
             // always comes after a comma.
-            sb.AppendLine(this.Prop("width") + this.Width.ToString() + separator);
-            sb.AppendLine(this.Prop("height") + this.Height.ToString() + separator);
+            sb.AppendLine(this.Prop("width") + this.Width.ToString(CultureInfo.InvariantCulture) + separator);
+            sb.AppendLine(this.Prop("height") + this.Height.ToString(CultureInfo.InvariantCulture) + separator);
             sb.AppendLine(this.Prop("viewport") + Serialize(this.Viewport) + separator);
             
             System.Collections.Generic.List<string> list = new System.Collections.Generic.List<string>();
