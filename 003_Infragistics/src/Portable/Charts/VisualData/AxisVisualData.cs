@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 using Infragistics.Portable.Runtime;
 using Infragistics.Portable.VisualData;
@@ -168,7 +169,7 @@ namespace Infragistics.Portable.Charts.VisualData
 			// Name is left out when null, but Type is always written, as the quoted text
 			// null-concatenated to an empty string when unset.
 			sb.AppendLine("type: \"" + this.Type + "\", ");
-			sb.AppendLine("tickMarksLength: \"" + this.TickMarksLength.ToString() + "\", ");
+			sb.AppendLine("tickMarksLength: \"" + this.TickMarksLength.ToString(CultureInfo.InvariantCulture) + "\", ");
 			// Viewport and LabelsViewport are required here; LabelsPlotArea is optional and left
 			// out when null.
 			sb.AppendLine("viewport: " + this.Viewport.Serialize() + ", ");
@@ -291,9 +292,9 @@ namespace Infragistics.Portable.Charts.VisualData
 			System.Text.StringBuilder sb = new StringBuilder();
 			sb.AppendLine("{");
 			// PanelPosition is not written out.
-			sb.AppendLine("position: { x: " + Position.X.ToString() + ", y: " + Position.Y.ToString() + "},");
-			sb.AppendLine("size: { width: " + this.Size.Width.ToString() + ", height: " + this.Size.Height.ToString() + "},");
-			sb.AppendLine("labelPosition: " + this.LabelPosition.ToString() + ",");
+			sb.AppendLine("position: { x: " + Position.X.ToString(CultureInfo.InvariantCulture) + ", y: " + Position.Y.ToString(CultureInfo.InvariantCulture) + "},");
+			sb.AppendLine("size: { width: " + this.Size.Width.ToString(CultureInfo.InvariantCulture) + ", height: " + this.Size.Height.ToString(CultureInfo.InvariantCulture) + "},");
+			sb.AppendLine("labelPosition: " + this.LabelPosition.ToString(CultureInfo.InvariantCulture) + ",");
 			sb.AppendLine("appearance: " + (this.Appearance != null ? this.Appearance.Serialize() : "null"));
 			sb.AppendLine("}");
 			return sb.ToString();
