@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text;
 using Infragistics.Controls.Charts;
 using Infragistics.Portable.VisualData;
@@ -47,10 +48,10 @@ namespace Infragistics.Portable.Charts.VisualData
             Func<RectData, string> serializeRect = rect =>
             {
                 if (rect == null) return "null";
-                return "{ left: " + rect.Left +
-                ", top: " + rect.Top +
-                ", width: " + rect.Width +
-                ", height: " + rect.Height + "}";
+                return "{ left: " + rect.Left.ToString(CultureInfo.InvariantCulture) +
+                ", top: " + rect.Top.ToString(CultureInfo.InvariantCulture) +
+                ", width: " + rect.Width.ToString(CultureInfo.InvariantCulture) +
+                ", height: " + rect.Height.ToString(CultureInfo.InvariantCulture) + "}";
             };
 
             sb.AppendLine("bounds: " + serializeRect(this.Bounds) + ", ");
