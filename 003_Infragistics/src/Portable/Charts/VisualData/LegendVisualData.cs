@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using Infragistics.Portable.VisualData;
@@ -37,8 +38,8 @@ namespace Infragistics.Portable.Charts.VisualData
         {
             var sb = new StringBuilder();
             sb.AppendLine("{");
-            sb.AppendLine("width: " + this.Width + ",");
-            sb.AppendLine("height: " + this.Height + ",");
+            sb.AppendLine("width: " + this.Width.ToString(CultureInfo.InvariantCulture) + ",");
+            sb.AppendLine("height: " + this.Height.ToString(CultureInfo.InvariantCulture) + ",");
             sb.AppendLine("items: [");
             for (int i = 0; i < this.Items.Count; i++)
             {
