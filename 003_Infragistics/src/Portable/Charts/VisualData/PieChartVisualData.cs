@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using Infragistics.Collections;
@@ -71,10 +72,10 @@ namespace Infragistics.Portable.Charts.VisualData
             // Name is written without quotes, unlike in ChartVisualData, and a null name produces
             // "name: ,".
             sb.AppendLine("name: " + this.Name + ",");
-            sb.AppendLine("leaderLineMargin: " + this.LeaderLineMargin + ",");
-            sb.AppendLine("radiusFactor: " + this.RadiusFactor + ",");
-            sb.AppendLine("width: " + this.Width + ",");
-            sb.AppendLine("height: " + this.Height + ",");
+            sb.AppendLine("leaderLineMargin: " + this.LeaderLineMargin.ToString(CultureInfo.InvariantCulture) + ",");
+            sb.AppendLine("radiusFactor: " + this.RadiusFactor.ToString(CultureInfo.InvariantCulture) + ",");
+            sb.AppendLine("width: " + this.Width.ToString(CultureInfo.InvariantCulture) + ",");
+            sb.AppendLine("height: " + this.Height.ToString(CultureInfo.InvariantCulture) + ",");
             sb.AppendLine("isViewportScaled: " + (this.IsViewportScaled ? "true" : "false") + ", ");
             sb.AppendLine("slices: [");
 
@@ -90,13 +91,13 @@ namespace Infragistics.Portable.Charts.VisualData
             sb.AppendLine("],");
             // Viewport is read directly with no null check, so it must be set before Serialize is
             // called.
-            sb.AppendLine("viewport: { left: " + this.Viewport.Left +
-            ", top: " + this.Viewport.Top +
-            ", width: " + this.Viewport.Width +
-            ", height: " + this.Viewport.Height + "}");
+            sb.AppendLine("viewport: { left: " + this.Viewport.Left.ToString(CultureInfo.InvariantCulture) +
+            ", top: " + this.Viewport.Top.ToString(CultureInfo.InvariantCulture) +
+            ", width: " + this.Viewport.Width.ToString(CultureInfo.InvariantCulture) +
+            ", height: " + this.Viewport.Height.ToString(CultureInfo.InvariantCulture) + "}");
             // dipScalingRatio is added after a leading ", " because the viewport line ends without
             // a comma.
-            sb.Append(", dipScalingRatio: " + this.DipScalingRatio);
+            sb.Append(", dipScalingRatio: " + this.DipScalingRatio.ToString(CultureInfo.InvariantCulture));
             sb.AppendLine("}");
             return sb.ToString();
         }
@@ -218,11 +219,11 @@ namespace Infragistics.Portable.Charts.VisualData
 					sb.AppendLine("leaderLinePath: " + leaderLinePath + ", ");
 			}
 
-			sb.AppendLine("labelAngle: " + this.LabelAngle + ", ");
-			sb.AppendLine("labelBounds: { left: " + this.LabelBounds.Left +
-				", top: " + this.LabelBounds.Top +
-				", width: " + this.LabelBounds.Width +
-				", height: " + this.LabelBounds.Height + "}");
+			sb.AppendLine("labelAngle: " + this.LabelAngle.ToString(CultureInfo.InvariantCulture) + ", ");
+			sb.AppendLine("labelBounds: { left: " + this.LabelBounds.Left.ToString(CultureInfo.InvariantCulture) +
+				", top: " + this.LabelBounds.Top.ToString(CultureInfo.InvariantCulture) +
+				", width: " + this.LabelBounds.Width.ToString(CultureInfo.InvariantCulture) +
+				", height: " + this.LabelBounds.Height.ToString(CultureInfo.InvariantCulture) + "}");
 
 			sb.AppendLine("}");
 
