@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using Infragistics.Portable.Runtime;
 using Infragistics.Portable.VisualData;
 
@@ -38,10 +39,10 @@ namespace Infragistics.Portable.Charts.VisualData
         {
 			System.Text.StringBuilder sb = new System.Text.StringBuilder();
 			sb.AppendLine("{");
-            sb.AppendLine("left: " + this.Left.ToString() + ",");
-            sb.AppendLine("top: " + this.Top.ToString() + ",");
-			sb.AppendLine("marginLeft: " + this.MarginLeft.ToString() + ",");
-            sb.AppendLine("marginTop: " + this.MarginTop.ToString() + ",");
+            sb.AppendLine("left: " + this.Left.ToString(CultureInfo.InvariantCulture) + ",");
+            sb.AppendLine("top: " + this.Top.ToString(CultureInfo.InvariantCulture) + ",");
+			sb.AppendLine("marginLeft: " + this.MarginLeft.ToString(CultureInfo.InvariantCulture) + ",");
+            sb.AppendLine("marginTop: " + this.MarginTop.ToString(CultureInfo.InvariantCulture) + ",");
             // Background, Text and Line must be non-null before serializing.
             sb.AppendLine("background: " + this.Background.Serialize() + ",");
             sb.AppendLine("text: " + this.Text.Serialize() + ",");
@@ -107,12 +108,12 @@ namespace Infragistics.Portable.Charts.VisualData
 			}
 			System.Text.StringBuilder sb = new System.Text.StringBuilder();
 			sb.AppendLine("{");
-            sb.AppendLine("offsetX: " + this.OffsetX.ToString() + ", ");
-            sb.AppendLine("offsetY: " + this.OffsetY.ToString() + ", ");
+            sb.AppendLine("offsetX: " + this.OffsetX.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.AppendLine("offsetY: " + this.OffsetY.ToString(CultureInfo.InvariantCulture) + ", ");
             sb.AppendLine("boxShape: " + this.BoxShape.Serialize() + ", ");
             sb.AppendLine("pointerFillShape: " + this.PointerFillShape.Serialize() + ", ");
 			// Viewport is written here, so it must be set even when scaling is never called.
-			sb.AppendLine("viewport: { left: " + this.Viewport.Left.ToString() + ", top: " + this.Viewport.Top.ToString() + ", width: " + this.Viewport.Width.ToString() + ", height: " + this.Viewport.Height.ToString() + "}, ");
+			sb.AppendLine("viewport: { left: " + this.Viewport.Left.ToString(CultureInfo.InvariantCulture) + ", top: " + this.Viewport.Top.ToString(CultureInfo.InvariantCulture) + ", width: " + this.Viewport.Width.ToString(CultureInfo.InvariantCulture) + ", height: " + this.Viewport.Height.ToString(CultureInfo.InvariantCulture) + "}, ");
             sb.AppendLine("pointerOutlineShape: " + this.PointerOutlineShape.Serialize() + ", ");
             sb.AppendLine("categoryNames: [" + categoryNames + "],");
             sb.AppendLine("content: " + content + ", ");
