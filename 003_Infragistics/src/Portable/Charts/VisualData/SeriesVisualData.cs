@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using Infragistics.Controls.Charts;
 using Infragistics.Portable.Components.Data;
 using Infragistics.Portable.Runtime;
@@ -36,8 +37,8 @@ namespace Infragistics.Portable.Charts.VisualData
 		/// </summary>
 		public string Serialize()
 		{
-			string str = "{ x: " + this.X + 
-				", y: " + this.Y +
+			string str = "{ x: " + this.X.ToString(CultureInfo.InvariantCulture) + 
+				", y: " + this.Y.ToString(CultureInfo.InvariantCulture) +
 				", index: " + this.Index +
                 ", markerAppearance: " + (MarkerAppearance != null ? MarkerAppearance.Serialize() : "null") +
                 ", markerType: \"" + MarkerType +
@@ -45,7 +46,7 @@ namespace Infragistics.Portable.Charts.VisualData
 
 			if (this.Bounds != null)
 			{
-				str += ", bounds: { left: " + this.Bounds.Left + ", top:" + this.Bounds.Top + ", width:" + this.Bounds.Width + ", height: " + this.Bounds.Height + "}";
+				str += ", bounds: { left: " + this.Bounds.Left.ToString(CultureInfo.InvariantCulture) + ", top:" + this.Bounds.Top.ToString(CultureInfo.InvariantCulture) + ", width:" + this.Bounds.Width.ToString(CultureInfo.InvariantCulture) + ", height: " + this.Bounds.Height.ToString(CultureInfo.InvariantCulture) + "}";
 			}
 
 			str += " }";
