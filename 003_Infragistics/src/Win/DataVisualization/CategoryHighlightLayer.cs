@@ -83,6 +83,7 @@ namespace Infragistics.Win.DataVisualization
 		public void ResetTargetAxis()
 		{
 			this.TargetAxis = null;
+			this._targetAxisId = Guid.Empty;
 		}
 		#endregion //TargetAxis	
 	
@@ -157,7 +158,7 @@ namespace Infragistics.Win.DataVisualization
 			{
 				this.TargetAxis = result as CategoryAxisBase;
 				if (setId)
-					this.TargetAxisId = result.Id;
+					this.TargetAxisId = result != null ? result.Id : Guid.Empty;
 			}
 		}
 		#endregion //Internal Methods
@@ -283,7 +284,7 @@ namespace Infragistics.Win.DataVisualization
 			this.ResetBandHighlightWidth();
 			this.ResetUseInterpolation();
 			// The target axis is cleared here as well, so a reset layer detaches from its axis.
-			// The stored ID field is not cleared.
+			// The stored ID field is cleared with it.
 			this.ResetInternal();
 
 			base.Reset();
