@@ -83,6 +83,7 @@ namespace Infragistics.Win.DataVisualization
 		public void ResetTargetAxis()
 		{
 			this.TargetAxis = null;
+			this._targetAxisId = Guid.Empty;
 		}
 		#endregion //TargetAxis
 
@@ -146,7 +147,7 @@ namespace Infragistics.Win.DataVisualization
 		}
 
 		/// <summary>
-		/// Only "TargetAxis" is handled. With setId true, a null result throws when its Id is read.
+		/// Only "TargetAxis" is handled. With setId true, a null result clears the stored Id.
 		/// </summary>
 		internal override void SetAxisProperty(string propName, Axis result, bool setId = true)
 		{
@@ -154,7 +155,7 @@ namespace Infragistics.Win.DataVisualization
 			{
 				this.TargetAxis = result;
 				if (setId)
-					this.TargetAxisId = result.Id;
+					this.TargetAxisId = result != null ? result.Id : Guid.Empty;
 			}
 		}
 		#endregion //Internal Methods
@@ -279,7 +280,7 @@ namespace Infragistics.Win.DataVisualization
 		{
 			this.ResetToolTipPosition();
 			this.ResetUseInterpolation();
-			// Reset detaches the layer from its axis but leaves the stored ID field unchanged.
+			// Reset detaches the layer from its axis and clears the stored ID field.
 			this.ResetInternal();
 
 			base.Reset();
