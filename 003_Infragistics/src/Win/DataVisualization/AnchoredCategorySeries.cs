@@ -248,12 +248,12 @@ namespace Infragistics.Win.DataVisualization
 			if ( propName == "XAxis" )
 			{
 				this.XAxis = result as CategoryAxisBase;
-                if (setId) this.XAxisId = result.Id;
+                if (setId) this.XAxisId = result != null ? result.Id : Guid.Empty;
 			}
 			else if ( propName == "YAxis" )
 			{
                 this.YAxis = result as NumericYAxis;
-                if (setId) this.YAxisId = result.Id;
+                if (setId) this.YAxisId = result != null ? result.Id : Guid.Empty;
 			}
 		}
 
