@@ -635,15 +635,15 @@ namespace Infragistics.Win.DataVisualization
 				// If result is not a CategoryAxisBase, the axis is cleared, but the id below still
 				// records result.Id when setId is true.
 				this.XAxis = result as CategoryAxisBase;
-					// This reads result.Id, so result must be non-null here.
-					if (setId) this.XAxisId = result.Id;
+					// A null result clears the stored id.
+					if (setId) this.XAxisId = result != null ? result.Id : Guid.Empty;
 			}
 			else if (propName == "YAxis")
 			{
 				// If result is not a NumericYAxis, the axis is cleared, but its id is still stored
 				// when setId is true.
 				this.YAxis = result as NumericYAxis;
-					if (setId) this.YAxisId = result.Id;
+					if (setId) this.YAxisId = result != null ? result.Id : Guid.Empty;
 			}
 		}
 		#endregion // AxisIds
