@@ -513,8 +513,8 @@ namespace Infragistics.Win.DataVisualization
         }
 
         /// <summary>
-        /// propName must be exactly "XAxis" or "YAxis"; any other name is ignored. result must not
-        /// be null, since its Id is read when setId is true.
+        /// propName must be exactly "XAxis" or "YAxis"; any other name is ignored. With setId true,
+        /// a null result clears the stored id.
         /// </summary>
         internal override void SetAxisProperty(string propName, Axis result, bool setId = true)
         {
@@ -524,13 +524,13 @@ namespace Infragistics.Win.DataVisualization
                 // null and the setter has just cleared the id.
                 XAxis = (result as CategoryAxisBase);
                 if (setId)
-                    this.XAxisId = result.Id;
+                    this.XAxisId = result != null ? result.Id : Guid.Empty;
             }
             else if (propName == "YAxis")
             {
                 YAxis = (result as NumericYAxis);
                 if (setId)
-                    this.YAxisId = result.Id;
+                    this.YAxisId = result != null ? result.Id : Guid.Empty;
             }
         }
 
