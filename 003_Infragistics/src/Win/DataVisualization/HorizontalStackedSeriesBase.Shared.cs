@@ -323,8 +323,8 @@ namespace Infragistics.Win.DataVisualization
         }
 
         /// <summary>
-        /// Only "XAxis" and "YAxis" are handled; result is dereferenced when setId is true, so it
-        /// must not be null then.
+        /// Only "XAxis" and "YAxis" are handled; with setId true, a null result clears the stored
+        /// id.
         /// </summary>
         internal override void SetAxisProperty(string propName, Axis result, bool setId = true)
         {
@@ -332,13 +332,13 @@ namespace Infragistics.Win.DataVisualization
             {
                 XAxis = (result as CategoryAxisBase);
                 if (setId)
-                    this.XAxisId = result.Id;
+                    this.XAxisId = result != null ? result.Id : Guid.Empty;
             }
             else if (propName == "YAxis")
             {
                 YAxis = (result as NumericYAxis);
                 if (setId)
-                    this.YAxisId = result.Id;
+                    this.YAxisId = result != null ? result.Id : Guid.Empty;
             }
         }
         #endregion Overrides
