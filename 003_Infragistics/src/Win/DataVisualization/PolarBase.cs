@@ -188,7 +188,7 @@ namespace Infragistics.Win.DataVisualization
 				this.AngleAxis = result as NumericAngleAxis;
 				if (setId)
 				{
-					this.AngleAxisId = result.Id;
+					this.AngleAxisId = result != null ? result.Id : System.Guid.Empty;
 				}
 			}
 			else if (propName == "RadiusAxis")
@@ -196,7 +196,7 @@ namespace Infragistics.Win.DataVisualization
 				this.RadiusAxis = result as NumericRadiusAxis;
 				if (setId)
 				{
-					this.RadiusAxisId = result.Id;
+					this.RadiusAxisId = result != null ? result.Id : System.Guid.Empty;
 				}
 			}
 		}
