@@ -118,7 +118,7 @@ namespace Infragistics.Win.DataVisualization
 
         /// <summary>
         /// The property name must match exactly, either "AngleAxis" or "ValueAxis"; any other name
-        /// is ignored. When setId is true, result must not be null, because its Id is read.
+        /// is ignored. When setId is true, a null result clears the stored id.
         /// </summary>
         internal override void SetAxisProperty(string propName, Axis result, bool setId = true)
         {
@@ -127,12 +127,12 @@ namespace Infragistics.Win.DataVisualization
                 this.AngleAxis = result as CategoryAngleAxis;
                 // Setting the id after the axis keeps the stored id in step with the axis for
                 // later serialization.
-                if (setId) { this.AngleAxisId = result.Id; }
+                if (setId) { this.AngleAxisId = result != null ? result.Id : Guid.Empty; }
             }
             else if (propName == "ValueAxis")
             {
                 this.ValueAxis = result as NumericRadiusAxis;
-                if (setId) { this.ValueAxisId = result.Id; }
+                if (setId) { this.ValueAxisId = result != null ? result.Id : Guid.Empty; }
             }
         }
 
