@@ -1062,17 +1062,17 @@ namespace Infragistics.Win.DataVisualization
 			{
 				case "XAxis":
 				// A result of another axis type sets null and clears the id, but when setId is
-				// true the id is then written back from result, which must not be null.
+				// true the id is then written back from result, or left empty for a null result.
 				this.XAxis = result as NumericXAxis;
 				if (setId)
-					this.XAxisId = result.Id;
+					this.XAxisId = result != null ? result.Id : System.Guid.Empty;
 				break;
 				case "YAxis":
 				// Same as for X: a non-Y-numeric result clears the axis while result.Id is still
 				// read when setId is true.
 				this.YAxis = result as NumericYAxis;
 				if (setId)
-					this.YAxisId = result.Id;
+					this.YAxisId = result != null ? result.Id : System.Guid.Empty;
 				break;
 			}
 		}
