@@ -252,12 +252,12 @@ namespace Infragistics.Win.DataVisualization
 				this.XAxis = result as NumericXAxis;
                 // setId false skips the assignment below. XAxisId reads the live axis's Id anyway
                 // while one is attached.
-                if (setId) this.XAxisId = result.Id;
+                if (setId) this.XAxisId = result != null ? result.Id : Guid.Empty;
 			}
 			else if ( propName == "YAxis" )
 			{
                 this.YAxis = result as CategoryYAxis;
-                if (setId) this.YAxisId = result.Id;
+                if (setId) this.YAxisId = result != null ? result.Id : Guid.Empty;
 			}
 		}
 
