@@ -258,9 +258,8 @@ namespace Infragistics.Win.DataVisualization
                 XAxis = result as NumericXAxis;
                 if (setId)
                 {
-                    // result is dereferenced here, so a null result with setId true throws after
-                    // the axis has already been cleared.
-                    XAxisId = result.Id;
+                    // A null result with setId true leaves the id cleared along with the axis.
+                    XAxisId = result != null ? result.Id : Guid.Empty;
                 }
             }
             else if (propName == "YAxis")
@@ -268,7 +267,7 @@ namespace Infragistics.Win.DataVisualization
                 YAxis = result as CategoryYAxis;
                 if (setId)
                 {
-                    YAxisId = result.Id;
+                    YAxisId = result != null ? result.Id : Guid.Empty;
                 }
             }
         }
