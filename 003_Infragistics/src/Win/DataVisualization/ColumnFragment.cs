@@ -134,7 +134,7 @@ namespace Infragistics.Win.DataVisualization
         {
             get
             {
-                return (NumericAxisBase)this.Implementation.YAxis.ToExternalObject();
+                return (NumericAxisBase)this.Implementation.YAxis?.ToExternalObject();
             }
         }
 
