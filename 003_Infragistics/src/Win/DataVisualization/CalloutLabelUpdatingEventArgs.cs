@@ -121,9 +121,9 @@ namespace Infragistics.Win.DataVisualization
         {
             get
             {
-                // The engine series is mapped to its wrapper on each read; the shown code does not
-                // check Series for null before calling ToExternalObject.
-                return (Infragistics.Win.DataVisualization.Series)this.Implementation.Series.ToExternalObject();
+                // The engine series is mapped to its wrapper on each read; an unset Series gives
+                // null.
+                return (Infragistics.Win.DataVisualization.Series)this.Implementation.Series?.ToExternalObject();
             }
         }
         #endregion // Series
