@@ -187,18 +187,18 @@ namespace Control_Logistico
 
             if (e.KeyCode.Equals(Keys.Enter))
             {
-                if (txt_rpe_tm.Text.Length == 0)
+                // Text beyond the int range is refused like an empty one.
+                int _tarimaMaestra;
+                if (txt_rpe_tm.Text.Length == 0 || !int.TryParse(txt_rpe_tm.Text, out _tarimaMaestra))
                 {
                     MessageBox.Show("Favor de capturar una tarima maestra válida", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     txt_rpe_tm.Focus();
                 }
                 else
                 {
-                    // The text must be digits within int range. Convert.ToInt32 throws otherwise,
-                    // and this call sits outside any try.
-                    int _tarimaMaestra = Convert.ToInt32(txt_rpe_tm.Text);
                     if (Validar_Tarima_Maestra(_tarimaMaestra))
                     {
+                        this.txt_rpe_confirm_loc_dest.Enabled = false;
                         var dr = MessageBox.Show("¿Desea hacer el trabajo de cnfirmar la tarima maestra en pre-embarque?", "Reverse a Pre-Embarque", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                         if(dr == DialogResult.Yes)
                         {
@@ -231,10 +231,11 @@ namespace Control_Logistico
                 }
                 else
                 {
-                    int LocalidadDestino = Convert.ToInt32(txt_rpe_confirm_loc_dest.Text);
+                    int LocalidadDestino;
+                    bool LocalidadValida = int.TryParse(txt_rpe_confirm_loc_dest.Text, out LocalidadDestino);
                     // The scan is compared with the numeric id from the server, not with the
                     // description shown in txt_rpe_Loc_Dest.
-                    if (Id_LocalidadDestino == LocalidadDestino)
+                    if (LocalidadValida && Id_LocalidadDestino == LocalidadDestino)
                     {
                         // The form closes only when the server finishes the task. On failure it
                         // stays open so the scan can be retried.

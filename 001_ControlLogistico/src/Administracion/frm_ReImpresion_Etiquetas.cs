@@ -96,9 +96,14 @@ namespace Control_Logistico.Administracion
                 return;
             }
 
-            // Convert.ToInt32 throws for non-digit text or values above 2147483647. This call is
-            // outside the try, so the catch below does not receive it.
-            int ptarima = Convert.ToInt32(txtTarima.Text);
+            // Non-digit text or values above 2147483647 are refused with the same message.
+            int ptarima;
+            if (!int.TryParse(txtTarima.Text, out ptarima))
+            {
+                MessageBox.Show("Debe de capturar un número válido de tarima", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                txtTarima.Focus();
+                return;
+            }
             dllWMSProPlus obj = new dllWMSProPlus(Globales.Configuracion);
             try
             {
@@ -1180,8 +1185,8 @@ namespace Control_Logistico.Administracion
             }
             // count counts rows, not entries, because only CR entries advance it. A label of 24
             // entries of which 12 are blank CR lines uses 12 rows. With 20 rows per page the loop
-            // stops once count reaches 20, after rows 0 to 19.
-            for (; count < linesPerPage && count2 < totLineas; count2++)
+            // stops at the first CR entry after count reaches 20, so row 19 is drawn whole.
+            for (; count2 < totLineas && (count < linesPerPage || !((Linea)Lineas[count2]).CR); count2++)
             {
                 Linea Lin = (Linea)Lineas[count2];
                 strLinea = Lin.Text;

@@ -379,8 +379,9 @@ namespace Control_Logistico.Almacen
 				totPages++;
 			}
 			// Only lines with CR move down a row; a line with CR false is drawn on the row set by
-			// the CR line before it. The <= lets one row past linesPerPage through.
-			for (linCount = 0; linCount <= linesPerPage && count2 < totLineas; count2++)
+			// the CR line before it. The <= lets one row past linesPerPage through, and the page
+			// ends at the first CR line past it, so the last row's texts are drawn with it.
+			for (linCount = 0; count2 < totLineas && (linCount <= linesPerPage || !((Linea)Lineas[count2]).CR); count2++)
 			{
 				Linea L = ((Linea)(Lineas[count2]));
 				line = L.Text;				
@@ -447,11 +448,13 @@ namespace Control_Logistico.Almacen
 			if (count2 < totLineas)
 				ev.HasMorePages = true;
 			else
+			{
 				ev.HasMorePages = false;
-			// count2 carries over between pages only through the early return on a page-break
-			// line. Any page that ends here resets it, so a later render of the same document,
-			// such as printing from the preview, starts again from the first line.
-			count2 = 0;
+				// count2 carries over between pages and goes back to 0 only after the last page,
+				// so a later render of the same document, such as printing from the preview,
+				// starts again from the first line.
+				count2 = 0;
+			}
 		}
 
 		private void chTodo_CheckedChanged(object sender, EventArgs e)

@@ -163,7 +163,7 @@ namespace Control_Logistico.Ensamble
                         int Intid_Num_SKU = Convert.ToInt32(row.Cells["Id_Num_SKU"].Value);
                         decimal decNum_CodigoBarra = Convert.ToDecimal(row.Cells["Num_CodigoBarra"].Value);
                         string strDesc_Codigo = row.Cells["Desc_Codigo"].Value.ToString();
-                        decimal intCant_Unidades = Convert.ToDecimal(row.Cells["Cant_Unidades"].Value);
+                        decimal intCant_Unidades = row.Cells["Cant_Unidades"].Value == DBNull.Value ? 0 : Convert.ToDecimal(row.Cells["Cant_Unidades"].Value);
 
                         DataRow dr = pDsDatos.Tables["Codigo"].NewRow();
                         dr["Id_Num_SKU"] = Intid_Num_SKU;
@@ -263,7 +263,7 @@ namespace Control_Logistico.Ensamble
             foreach (UltraGridRow row in gComponente.Rows)
             {
                 int Id_Num_SKU = Convert.ToInt32(row.Cells["Id_Num_SKU"].Value);
-                decimal Cant_Unidades = Convert.ToDecimal(row.Cells["Cant_Unidades"].Value);
+                decimal Cant_Unidades = row.Cells["Cant_Unidades"].Value == DBNull.Value ? 0 : Convert.ToDecimal(row.Cells["Cant_Unidades"].Value);
 
 
                 if (Cant_Unidades == 0)
@@ -385,6 +385,7 @@ namespace Control_Logistico.Ensamble
 
                     // NOTE: Set the reference to the current cell
                     orgCell = gComponente.ActiveCell;
+                    if (orgCell == null || gComponente.ActiveRow == null) break;
 
                     // NOTE: Move to the next cell on the same row so that
                     //       the current cell commits its data to its data source
@@ -393,7 +394,7 @@ namespace Control_Logistico.Ensamble
 
                     // NOTE: Set back the current cell (this will always set the cell back to the 
                     //       cell you were first on).
-                    gComponente.ActiveCell = gComponente.ActiveRow.Cells[orgCell.Column];
+                    if (gComponente.ActiveRow != null) gComponente.ActiveCell = gComponente.ActiveRow.Cells[orgCell.Column];
 
                     // NOTE: Cancel the automatic functionality of the Enter key so that
                     //       the GotFocus of the cell doesn't override the ActiveCell property

@@ -55,8 +55,9 @@ namespace Control_Logistico.Ensamble
                 foreach (DataRow row in (InternalDataCollectionBase)this.oDS.Tables[0].Rows)
                 {
                     int num1 = Convert.ToInt32(row["Id_Num_SKU"]);
-                    foreach (UltraGridRow row1 in this.gCodigos.Rows)
+                    for (int i = this.gCodigos.Rows.Count - 1; i >= 0; i--)
                     {
+                        UltraGridRow row1 = this.gCodigos.Rows[i];
                         int num2 = Convert.ToInt32(row1.Cells["Id_Num_SKU"].Value);
                         if (num1 == num2)
                         {
@@ -96,6 +97,18 @@ namespace Control_Logistico.Ensamble
                     // Must run after binding, because it walks the rows of the grid that was just
                     // bound.
                     this.QuitarCapturaPrevia();
+                    // Codes already in gSeleccion are hidden from the new results as well.
+                    this.gSeleccion.UpdateData();
+                    foreach (UltraGridRow row in this.gSeleccion.Rows)
+                    {
+                        int num1 = Convert.ToInt32(row.Cells["Id_Num_SKU"].Value);
+                        for (int i = this.gCodigos.Rows.Count - 1; i >= 0; i--)
+                        {
+                            if (Convert.ToInt32(this.gCodigos.Rows[i].Cells["Id_Num_SKU"].Value) == num1)
+                                this.gCodigos.Rows[i].Delete(false);
+                        }
+                    }
+                    this.gCodigos.UpdateData();
                 }
             }
             catch (Exception ex)

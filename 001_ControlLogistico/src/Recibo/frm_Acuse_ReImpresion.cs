@@ -333,6 +333,7 @@ namespace Control_Logistico.Recibo
                 if (j == 45)
                 {
                     this.AgregaPagina();
+                    LineaDer("<E>", 0);
                     this.LineaAvanza();
                     LineaCen("Datos de los Códigos", 0, true);
                     this.LineaAvanza();
@@ -358,6 +359,8 @@ namespace Control_Logistico.Recibo
                 j = j + 1;
             }
 
+            // Opens the pallet heading, so the "<E>" below ends it before the pallet rows.
+            LineaDer("<E04>", 0);
             LineaIzq("Detalle de Tarimas Recibidas",0,true);
             this.LineaAvanza();
             this.LineaAvanza();
@@ -383,6 +386,7 @@ namespace Control_Logistico.Recibo
                 if (j == 75)
                 {
                     this.AgregaPagina();
+                    LineaDer("<E04>", 0);
                     LineaIzq("Detalle de Tarimas Recibidas", 0, true);
                     this.LineaAvanza();
                     this.LineaAvanza();
@@ -433,6 +437,7 @@ namespace Control_Logistico.Recibo
                 if (j == 75)
                 {
                     this.AgregaPagina();
+                    LineaDer("<E04>", 0);
                     LineaIzq("Códigos no recibidos", 0, true);
                     this.LineaAvanza();
                     this.LineaAvanza();
@@ -456,8 +461,8 @@ namespace Control_Logistico.Recibo
                 this.LineaAvanza();
                 j = j + 1;
             }
+            // No marker here: the "<E>" of the missing codes heading already ended recording.
             this.LineaAvanza();
-            LineaDer("<E04>", 0);
             this.LineaAvanza();
             this.LineaAvanza();
             LineaCen("_".PadRight(130, '_'), 0);
@@ -515,14 +520,14 @@ namespace Control_Logistico.Recibo
             }
             else
             {
-                // This is outside the try, so text that is not a whole number within Int32 range
-                // throws here instead of reaching the message box below.
-                int cita = Convert.ToInt32(txtCita.Text);
                 //Obtener los datos de las citas
                 //credenciales de la conexion Sql
                 dllWMSProPlus wmsProPlus = new dllWMSProPlus(Globales.Configuracion);
                 try
                 {
+                    // Text that is not a whole number within Int32 range throws here and reaches
+                    // the message box below.
+                    int cita = Convert.ToInt32(txtCita.Text);
                     string consultarAcuse = wmsProPlus.ConsultarAcuseRecibo_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario,
                                 Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, cita);
                     //deserealizar datos de la respuesta
@@ -1107,13 +1112,14 @@ namespace Control_Logistico.Recibo
             }
             else
             {
-                int cita = Convert.ToInt32(txtCita.Text);
-
                 //Obtener los datos de las citas
                 //credenciales de la conexion Sql
                 dllWMSProPlus wmsProPlus = new dllWMSProPlus(Globales.Configuracion);
                 try
                 {
+                    // Inside the try, as in bImprimir_Click, so text that is not a whole number
+                    // reaches the message box below.
+                    int cita = Convert.ToInt32(txtCita.Text);
                     string consultarAcuse = wmsProPlus.ConsultarAcuseRecibo_Previo_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario,
                                 Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, cita);
                     //almacenamos el contenido de la respuesta
@@ -1352,11 +1358,11 @@ namespace Control_Logistico.Recibo
             }
             else
             {
-                int cita = Convert.ToInt32(txtCita.Text);
                 //credenciales de la conexion Sql
                 dllWMSProPlus wmsProPlus = new dllWMSProPlus(Globales.Configuracion);
                 try
                 {                    
+                    int cita = Convert.ToInt32(txtCita.Text);
                     string reImpresionEtiquetaTarimaRecibo_x_Cita = wmsProPlus.ReImpresionEtiquetaTarimaRecibo_x_Cita_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario,
                                 Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, cita);
                     // A response containing "ERROR" anywhere is shown as an error, and the dialog

@@ -211,8 +211,9 @@ namespace Control_Logistico.Recibo
             // count2 is the cursor into Lineas and persists across PrintPage calls, while count
             // counts rows on this page only. With lineas_por_impresion at 13, rows 0 to 13 are
             // allowed, i.e. 14 per page. Each label built below uses 13 rows, so one label fits on
-            // a page.
-            for (; count <= lineHeight && count2 < totLineas; count2++)
+            // a page. Past the row limit the page ends at the next CR entry, so the texts of the
+            // last row are drawn with it.
+            for (; count2 < totLineas && (count <= lineHeight || !((Linea)Lineas[count2]).CR); count2++)
             {
                 la = (Linea)Lineas[count2];
                 linea = la.Text;
@@ -220,9 +221,9 @@ namespace Control_Logistico.Recibo
                 {
                     // Only entries with CR set open a new row; an entry without CR is drawn on the
                     // row opened by the last CR entry. That is why the builders add an empty CR
-                    // entry before each piece of text. Row spacing always uses printFont's height,
-                    // whatever font the entry itself is drawn with.
-                    yCr = topMargin + (float)(count * printFont.GetHeight(ev.Graphics));
+                    // entry before each piece of text. Row spacing uses the first font of the CR
+                    // entry, which is the printFont in effect when that label was built.
+                    yCr = topMargin + (float)(count * la.Tipo_Tamaño_Letra.GetHeight(ev.Graphics));
                     count++;
                 }
                 if (la.PB)
@@ -361,9 +362,9 @@ namespace Control_Logistico.Recibo
         {
             Font fuente = printFont = new Font("Arial", 14);
             // Both chained assignments go to printFont, so it ends up as the bold font.
-            // pd_PrintPage reads printFont only after building has finished, so the row spacing on
-            // every page follows the bold font of the last row processed (Arial 14 or Arial 10
-            // bold in the per-row branch).
+            // The empty CR entries keep the printFont in effect when added, so the row spacing of
+            // each label follows that label's bold font (Arial 14 or Arial 10 bold in the per-row
+            // branch).
             Font fuenteB = printFont = new Font("Arial", 14, FontStyle.Bold);
             Font fuenteC = new Font("3 of 9 Barcode", 20);
             this.lineas_por_impresion = 13;
@@ -619,6 +620,7 @@ namespace Control_Logistico.Recibo
             // and Globales.alto.
             pd.DefaultPageSettings.PaperSize = new System.Drawing.Printing.PaperSize("Tamaño", Width, Height);
             pd.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.pd_PrintPage);
+            pd.BeginPrint += (s, a) => { count2 = 0; totPages = 0; };
             #endregion
 
             #region Configura Forma Tarima Recibo

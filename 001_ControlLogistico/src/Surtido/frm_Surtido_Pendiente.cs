@@ -718,9 +718,10 @@ namespace Control_Logistico.Surtido
         /// </summary>
         private void bSurtir_Click(object sender, EventArgs e)
         {
-            // This also covers the case with no folio loaded, since an unbound grid has no rows.
-            // Past this point, the DataSource is the DataSet bound by CargaGridInformacion.
-            if (gInformacion.Rows.Count == 0) return;
+            // This also covers the case with no folio loaded, since an unbound grid has no rows,
+            // and a combo text matching no folio of the list. Past this point, the DataSource is
+            // the DataSet bound by CargaGridInformacion.
+            if (gInformacion.Rows.Count == 0 || cbFolio.SelectedRow == null) return;
             // Every column is untyped, so the values go across as strings; a saldo of 3 is sent as
             // "3".
             DataSet ds = new DataSet();
@@ -778,11 +779,11 @@ namespace Control_Logistico.Surtido
         }
 
         /// <summary>
-        /// Only checks that the combo has text before sending the close request.
+        /// Checks that the combo holds a folio from the list before sending the close request.
         /// </summary>
         private void bFinalizar_Click(object sender, EventArgs e)
         {
-            if (cbFolio.Text.Length == 0)
+            if (cbFolio.Text.Length == 0 || cbFolio.SelectedRow == null)
             {
                 MessageBox.Show("Debe de seleccionar un folio de surtido válido.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -1054,6 +1055,7 @@ namespace Control_Logistico.Surtido
             pd.DefaultPageSettings.PaperSize = new PaperSize("Tamaño", Papel_Ancho, Papel_Alto);
 
             pd.PrintPage += new PrintPageEventHandler(pd_PrintPage);
+            pd.BeginPrint += (s, a) => count2 = 0;
 
             // Con_Formato false, so the pallet and location print as stored.
             Lineas = Formato_Tarima_Completa(pTarima, pCod, pDesc, pBultos, pLocalidad, pFolio, pDestino, false);
@@ -1103,6 +1105,7 @@ namespace Control_Logistico.Surtido
             pd.DefaultPageSettings.PaperSize = new PaperSize("Tamaño", Papel_Ancho, Papel_Alto);
 
             pd.PrintPage += new PrintPageEventHandler(pd_PrintPage);
+            pd.BeginPrint += (s, a) => count2 = 0;
 
             Lineas = Formato_Tarima_Viaje(pTarima, pLocalidad, pFolio, pDestino, false);
             totLineas = Lineas.Count;
@@ -1303,10 +1306,11 @@ namespace Control_Logistico.Surtido
             if (y > linesPerPage) linesPerPage = y;
             if (totLineas > (linesPerPage * totPages)) totPages++;
             
-            // Drawing stops once count passes linesPerPage or the lines run out. With 13 rows per
-            // page, a complete label of 13 CR rows fits, and the page ends on the page-break line
-            // that follows it.
-            while (count <= linesPerPage && count2 < totLineas)
+            // Drawing stops at the first CR line once count passes linesPerPage, so the texts of the
+            // last row are drawn with it, or when the lines run out. With 13 rows per page, a
+            // complete label of 13 CR rows fits, and the page ends on the page-break line that
+            // follows it.
+            while (count2 < totLineas && (count <= linesPerPage || !((Linea)Lineas[count2]).CR))
             {
                 // Lines are looked up by int key and unboxed. A gap in the keys would give null
                 // here and the cast would throw.
@@ -1639,7 +1643,7 @@ namespace Control_Logistico.Surtido
             totLineas = 0;
             count2 = 0;
 
-            if (cbFolio.Text.Length == 0)
+            if (cbFolio.Text.Length == 0 || cbFolio.SelectedRow == null)
             {
                 MessageBox.Show("Debe de seleccionar un folio de surtido válido.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -1719,6 +1723,7 @@ namespace Control_Logistico.Surtido
                 pd.DefaultPageSettings.PaperSize = new PaperSize("Tamaño", Papel_Ancho, Papel_Alto);
 
                 pd.PrintPage += new PrintPageEventHandler(pd_PrintPage);
+                pd.BeginPrint += (s, a) => count2 = 0;
 
                 // With no rows, Lineas is empty and the preview shows one blank page.
                 Lineas = Formatos(dsLocal, false);

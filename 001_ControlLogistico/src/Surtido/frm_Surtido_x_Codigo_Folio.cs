@@ -800,7 +800,7 @@ namespace Control_Logistico.Surtido
         /// </summary>
         private void bFinalizar_Click(object sender, EventArgs e)
         {
-            if (cbFolio.Text.Length == 0)
+            if (cbFolio.Text.Length == 0 || cbFolio.SelectedRow == null)
             {
                 MessageBox.Show("Debe de seleccionar un folio de surtido válido.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -1524,8 +1524,9 @@ namespace Control_Logistico.Surtido
 
             // count2 is a field, not a local, so it carries across the pages of one document.
             // Every print path resets it to 0 before the preview. With totLineas at 0 this loop
-            // never runs and the document is a single blank page.
-            for (; count <= linesPerPage && count2 < totLineas; count2++)
+            // never runs and the document is a single blank page. Past the row limit the page ends
+            // at the next CR line, so the texts of the last row are drawn with it.
+            for (; count2 < totLineas && (count <= linesPerPage || !((Linea)Lineas[count2]).CR); count2++)
             {
 
                 Linea lin;
@@ -1626,7 +1627,10 @@ namespace Control_Logistico.Surtido
             if (count2 < totLineas)
                 ev.HasMorePages = true;
             else
+            {
                 ev.HasMorePages = false;
+                count2 = 0;
+            }
         }
 
         /// <summary>
@@ -1935,9 +1939,9 @@ namespace Control_Logistico.Surtido
             totLineas = 0;
             count2 = 0;
 
-            // Only an empty text is rejected. The conversion below expects the combo's value to be
-            // a batch id.
-            if (cbFolio.Text.Length == 0)
+            // An empty text or one matching no batch in the list is rejected, so the conversion
+            // below receives a batch id.
+            if (cbFolio.Text.Length == 0 || cbFolio.SelectedRow == null)
             {
                 MessageBox.Show("Debe de seleccionar un folio de surtido válido.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;

@@ -488,6 +488,7 @@ namespace Control_Logistico.ZonaTraslado
 
             //Limpia los datos 
             Lineas = Formato_Tarima_Completa(pTarima, pCod, pDesc, pBultos, pLocalidad, pFolio, pDestino,false);
+            pd.BeginPrint += (s, a) => { count2 = 0; };
             // Keeps totLineas equal to the entry count that pd_PrintPage compares count2 against.
             totLineas = Lineas.Count;
 
@@ -543,6 +544,7 @@ namespace Control_Logistico.ZonaTraslado
 
             //Limpia los datos 
             Lineas = Formato_Tarima_Viaje(pTarima, pLocalidad, pFolio, pDestino, false);
+            pd.BeginPrint += (s, a) => { count2 = 0; };
             // Keeps totLineas equal to the entry count that pd_PrintPage compares count2 against.
             totLineas = Lineas.Count;
 
@@ -759,8 +761,9 @@ namespace Control_Logistico.ZonaTraslado
 
             // count counts the rows placed on this page; count2 walks the whole document. Because
             // count starts at 0 and the test is <=, a page holds rows 0 through linesPerPage. With
-            // 13 that is 14 rows.
-            while (count <= linesPerPage && (count2) < totLineas)
+            // 13 that is 14 rows. The page ends at the next CR entry, so the texts of the last row
+            // are drawn with it.
+            while ((count2) < totLineas && (count <= linesPerPage || !((Linea)Lineas[count2]).CR))
             {
                 Linea pLinea = (Linea)Lineas[count2];
                 line = pLinea.Text;
@@ -1443,8 +1446,8 @@ namespace Control_Logistico.ZonaTraslado
 
         private void bFinalizar_Click(object sender, EventArgs e)
         {
-            // Checks the combo text, not the selected value.
-            if(cbFolio.Text.Length == 0)
+            // Checks the combo text and that it names a folio of the list.
+            if(cbFolio.Text.Length == 0 || cbFolio.SelectedRow == null)
             {
                 MessageBox.Show("Debe de seleccionar un folio de surtido válido.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -1763,7 +1766,7 @@ namespace Control_Logistico.ZonaTraslado
             totLineas = 0;
             count2 = 0;
 
-            if (cbFolio.Text.Length == 0)
+            if (cbFolio.Text.Length == 0 || cbFolio.SelectedRow == null)
             {
                 MessageBox.Show("Debe de seleccionar un folio de surtido válido.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -1862,6 +1865,7 @@ namespace Control_Logistico.ZonaTraslado
 
                 //Limpia los datos 
                 Lineas = Formatos(etiqu, false);
+                pd.BeginPrint += (s, a) => { count2 = 0; };
                 // Keeps totLineas equal to the entry count that pd_PrintPage compares count2
                 // against.
                 totLineas = Lineas.Count;

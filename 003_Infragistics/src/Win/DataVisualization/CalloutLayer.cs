@@ -127,8 +127,9 @@ namespace Infragistics.Win.DataVisualization
         public void ResetTargetSeries()
         {
             // Clearing through the property setter also clears the implementation's TargetSeries.
-            // The stored _targetSeriesId is not touched here.
+            // The stored _targetSeriesId is cleared with it.
             this.TargetSeries = null;
+            this._targetSeriesId = System.Guid.Empty;
         }
         #endregion //TargetSeries
 
@@ -223,7 +224,7 @@ namespace Infragistics.Win.DataVisualization
                 // non-null, though, the TargetSeriesId getter returns result.Id anyway, so the
                 // flag only matters for what is kept in the backing field.
                 if (setId)
-                    this.TargetSeriesId = result.Id;
+                    this.TargetSeriesId = result != null ? result.Id : System.Guid.Empty;
             }
         }
 

@@ -92,6 +92,7 @@ namespace Infragistics.Win.DataVisualization
 		public void ResetTargetSeries()
 		{
 			this.TargetSeries = null;
+			this._targetSeriesId = Guid.Empty;
 		}
 		#endregion //TargetSeries	
 	
@@ -152,8 +153,7 @@ namespace Infragistics.Win.DataVisualization
 		}
 
 		/// <summary>
-		/// Only "TargetSeries" is handled. With setId true, a null result throws when its Id is
-		/// read.
+		/// Only "TargetSeries" is handled. With setId true, a null result clears the stored Id.
 		/// </summary>
 		internal override void SetSeriesProperty(string propName, Series result, bool setId = true)
 		{
@@ -161,7 +161,7 @@ namespace Infragistics.Win.DataVisualization
 			{
 				this.TargetSeries = result;
 				if (setId)
-					this.TargetSeriesId = result.Id;
+					this.TargetSeriesId = result != null ? result.Id : Guid.Empty;
 			}
 		}
 		#endregion //Internal Methods
@@ -534,7 +534,7 @@ namespace Infragistics.Win.DataVisualization
 			this.ResetTargetSeriesName();
 			this.ResetUseInterpolation();
 			// The series link is cleared last, after the appearance defaults. The stored series ID
-			// field is not cleared.
+			// field is cleared with it.
 			this.ResetInternal();
 
 			base.Reset();

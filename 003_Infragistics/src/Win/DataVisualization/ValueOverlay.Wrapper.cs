@@ -95,6 +95,7 @@ namespace Infragistics.Win.DataVisualization
 		public void ResetAxis()
 		{
 			this.Axis = null;
+			_axisId = Guid.Empty;
 		}
 		#endregion // Axis
 
@@ -211,9 +212,9 @@ namespace Infragistics.Win.DataVisualization
 				// The axis is set before the id, so AxisId returns result.Id either way while
 				// result is non-null.
 				this.Axis = result;
-				// A null result passed with setId true throws here at result.Id.
+				// A null result passed with setId true clears the stored id.
 				if (setId)
-					this.AxisId = result.Id;
+					this.AxisId = result != null ? result.Id : Guid.Empty;
 			}
 		}
 		#endregion // Internal Methods
@@ -798,8 +799,7 @@ namespace Infragistics.Win.DataVisualization
 			this.ResetAxisAnnotationTextColor();
 			this.ResetIsAxisAnnotationEnabled();
 			this.ResetValue();
-			// Clearing Axis sets the implementation axis to null; the stored AxisId is left
-			// unchanged.
+			// Clearing Axis sets the implementation axis to null and clears the stored AxisId.
 			this.ResetInternal();
 			base.Reset();
 		}
