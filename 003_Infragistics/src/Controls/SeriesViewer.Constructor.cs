@@ -151,7 +151,7 @@ namespace Infragistics.Controls
 		private bool _contentViewportDirty = true;
 		#endregion // _contentViewportDirty
 		#region _actualZoomTileCacheSize
-		int _actualZoomTileCacheSize = 30;
+		int _actualZoomTileCacheSize = DefaultZoomCacheSize;
 		#endregion
 
 		#region _componentsForView
@@ -162,10 +162,10 @@ namespace Infragistics.Controls
 		#endregion
 
 		#region _actualWindowRectMinWidth
-		double _actualWindowRectMinWidth = 0.0001;
+		double _actualWindowRectMinWidth = DefaultWindowRectMinWidth;
 		#endregion
 		#region _actualWindowRectMinHeight
-		double _actualWindowRectMinHeight = 0.0001;
+		double _actualWindowRectMinHeight = DefaultWindowRectMinHeight;
 		#endregion // _actualWindowRectMinHeight
 		#region _cachedZoomCoercionMode
 		ZoomCoercionMode _cachedZoomCoercionMode = ZoomCoercionMode.AxisConstrained;

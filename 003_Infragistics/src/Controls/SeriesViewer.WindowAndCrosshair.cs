@@ -708,11 +708,11 @@ namespace Infragistics.Controls
 				// viewport exists.
 				if (result <= 0 || result >= 1)
 				{
-					result = 0.0001;
+					result = DefaultWindowRectMinWidth;
 				}
 				return result;
 			}
-			return 0.0001;
+			return DefaultWindowRectMinWidth;
 		}
 
 		/// <summary>
@@ -733,11 +733,11 @@ namespace Infragistics.Controls
 
 				if (result <= 0 || result >= 1)
 				{
-					result = 0.0001;
+					result = DefaultWindowRectMinHeight;
 				}
 				return result;
 			}
-			return 0.0001;
+			return DefaultWindowRectMinHeight;
 		}
 
 		#endregion // Methods
