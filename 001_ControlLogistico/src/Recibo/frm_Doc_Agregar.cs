@@ -195,9 +195,8 @@ namespace Control_Logistico.Recibo
                 return false;
             }
             
-            // Despite its name, this flag turns true once any row carries a quantity above zero.
-            // Saving requires at least one such row.
-            bool error = false;
+            // Saving requires at least one row with a quantity above zero.
+            bool hayCantidad = false;
             foreach (UltraGridRow row in this.gCaptura.Rows)
             {
                 // A DBNull cell gives an empty string here and is skipped. The column mask set in
@@ -207,11 +206,11 @@ namespace Control_Logistico.Recibo
                 {
                     if (Convert.ToDecimal(Cantidad) > 0)
                     {
-                        error = true;
+                        hayCantidad = true;
                     }
                 }
             }
-            if (!error)
+            if (!hayCantidad)
             {
                 System.Windows.Forms.MessageBox.Show("Debe de capturar cantidades válidas en el documento.", "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 this.gCaptura.Focus();
