@@ -58,11 +58,11 @@ namespace Control_Logistico.Surtido
         /// </summary>
         private void CargaCombos()
         {
-            dllWMSProPlus sMDComprimir = new dllWMSProPlus(Globales.Configuracion);
+            dllWMSProPlus wms = new dllWMSProPlus(Globales.Configuracion);
 
             try
             {
-                string output2 = sMDComprimir.CargaCombo(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, "sos_Folio", "SurtCod", "");
+                string output2 = wms.CargaCombo(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, "sos_Folio", "SurtCod", "");
 
                 if (output2.Contains("ERROR"))
                 {
@@ -91,11 +91,11 @@ namespace Control_Logistico.Surtido
         /// </summary>
         private void CargaGridInformacion(int pFolio)
         {
-            dllWMSProPlus sMDComprimir = new dllWMSProPlus(Globales.Configuracion);
+            dllWMSProPlus wms = new dllWMSProPlus(Globales.Configuracion);
 
             try
             {
-                string output2 = sMDComprimir.ConsultaFolioSurtidoOrdenSalida_SxC_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pFolio, 1, considerar_inventario);
+                string output2 = wms.ConsultaFolioSurtidoOrdenSalida_SxC_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pFolio, 1, considerar_inventario);
 
                 if (output2.Contains("ERROR"))
                 {
@@ -138,11 +138,11 @@ namespace Control_Logistico.Surtido
         /// </summary>
         private void CargaGridTrabajos(int pFolio)
         {
-            dllWMSProPlus sMDComprimir = new dllWMSProPlus(Globales.Configuracion);
+            dllWMSProPlus wms = new dllWMSProPlus(Globales.Configuracion);
 
             try
             {
-                string output2 = sMDComprimir.ConsultaFolioSurtidoOrdenSalida_SxC_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pFolio, 2, considerar_inventario);
+                string output2 = wms.ConsultaFolioSurtidoOrdenSalida_SxC_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pFolio, 2, considerar_inventario);
 
                 if (output2.Contains("ERROR"))
                 {
@@ -183,12 +183,12 @@ namespace Control_Logistico.Surtido
         /// </summary>
         private void CargaGridPendiente(int pFolio)
         {
-            dllWMSProPlus sMDComprimir = new dllWMSProPlus(Globales.Configuracion);
+            dllWMSProPlus wms = new dllWMSProPlus(Globales.Configuracion);
 
             try
             {
                 //Lo obtengo directo de la consulta del layout ya que no tengo un detalle relacionado
-                string output2 = sMDComprimir.ConsultaFolioSurtidoOrdenSalida_SxC_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pFolio, 3, considerar_inventario);
+                string output2 = wms.ConsultaFolioSurtidoOrdenSalida_SxC_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pFolio, 3, considerar_inventario);
 
                 if (output2.Contains("ERROR"))
                 {
@@ -808,11 +808,11 @@ namespace Control_Logistico.Surtido
 
             int pFolio = Convert.ToInt32(cbFolio.Value);
 
-            dllWMSProPlus sMDComprimir = new dllWMSProPlus(Globales.Configuracion);
+            dllWMSProPlus wms = new dllWMSProPlus(Globales.Configuracion);
 
             try
             {
-                string output2 = sMDComprimir.TerminarFolioSurtido_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pFolio);
+                string output2 = wms.TerminarFolioSurtido_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pFolio);
 
                 if (output2.Contains("ERROR"))
                 {
@@ -1305,11 +1305,11 @@ namespace Control_Logistico.Surtido
         /// </summary>
         private void Imprimir(int pTarea, int pTipoTarea, int pTarima)
         {
-            dllWMSProPlus sMDComprimir = new dllWMSProPlus(Globales.Configuracion);
+            dllWMSProPlus wms = new dllWMSProPlus(Globales.Configuracion);
 
             try
             {
-                string output2 = sMDComprimir.ReImpresionEtiquetaTarima_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarima);
+                string output2 = wms.ReImpresionEtiquetaTarima_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarima);
 
                 if (output2.Contains("ERROR"))
                 {
@@ -1949,11 +1949,11 @@ namespace Control_Logistico.Surtido
 
             int pFolio = Convert.ToInt32(cbFolio.Value);
 
-            dllWMSProPlus sMDComprimir = new dllWMSProPlus(Globales.Configuracion);
+            dllWMSProPlus wms = new dllWMSProPlus(Globales.Configuracion);
 
             try
             {
-                string output2 = sMDComprimir.ReImpresionEtiquetaTarima_x_FolioSurtido_SxC_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pFolio);
+                string output2 = wms.ReImpresionEtiquetaTarima_x_FolioSurtido_SxC_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pFolio);
 
                 if (output2.Contains("ERROR"))
                 {
