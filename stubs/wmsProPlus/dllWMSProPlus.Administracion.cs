@@ -93,7 +93,7 @@ namespace wmsProPlus
                     return Error("La tarima ya tiene el trabajo " + abierta["Id_Tarea"] + " pendiente.");
                 DataTable tareas = ds.Tables["Tarea"];
                 int id = Siguiente(tareas, "Id_Tarea");
-                tareas.Rows.Add(id, 2, 1, pId_Fol_Tarima, pId_Num_Localidad, pId_Num_Localidad_Fin, ctxUsuario, DateTime.Now);
+                tareas.Rows.Add(id, EmuReubicacion, 1, pId_Fol_Tarima, pId_Num_Localidad, pId_Num_Localidad_Fin, ctxUsuario, DateTime.Now);
                 return Resultado("Id_Tarea", id, "Trabajo de reubicación " + id + " generado.");
             });
         }
@@ -233,7 +233,7 @@ namespace wmsProPlus
         internal static string TerminarReubicacion(DataSet ds, int idTarea)
         {
             DataRow x = ds.Tables["Tarea"].Rows.Find(idTarea);
-            if (x == null || Entero(x, "Id_Cnsc_TipoTarea") != 2 || Entero(x, "Id_TareaStat") > 2)
+            if (x == null || Entero(x, "Id_Cnsc_TipoTarea") != EmuReubicacion || Entero(x, "Id_TareaStat") > 2)
                 return Error("El trabajo " + idTarea + " no es una reubicación pendiente.");
             DataRow t = ds.Tables["Tarima"].Rows.Find(Entero(x, "Id_Fol_Tarima"));
             if (t == null || (Texto(t, "Estatus") != "A" && Texto(t, "Estatus") != "R"))

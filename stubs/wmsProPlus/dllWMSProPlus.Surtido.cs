@@ -315,7 +315,7 @@ namespace wmsProPlus
                                     return Error("No hay tarimas almacenadas del código " + sku + " para reabastecer.");
                                 continue;
                             }
-                            SurNuevaTarea(ds, 7, (int)origen["Id_Fol_Tarima"], Entero(origen, "Id_Num_Localidad"), loc);
+                            SurNuevaTarea(ds, EmuTarimaAlmacen, (int)origen["Id_Fol_Tarima"], Entero(origen, "Id_Num_Localidad"), loc);
                             tareas++;
                         }
                         if (tareas == 0)
@@ -966,7 +966,7 @@ namespace wmsProPlus
         /// <summary>Units on their way to a location in open restocking tasks (type 7).</summary>
         private static int SurResurtido(DataSet ds, int loc)
         {
-            var tarimas = Filas(ds, "Tarea").Where(t => Entero(t, "Id_Cnsc_TipoTarea") == 7 && (Entero(t, "Id_TareaStat") == 1 || Entero(t, "Id_TareaStat") == 2)
+            var tarimas = Filas(ds, "Tarea").Where(t => Entero(t, "Id_Cnsc_TipoTarea") == EmuTarimaAlmacen && (Entero(t, "Id_TareaStat") == 1 || Entero(t, "Id_TareaStat") == 2)
                 && Entero(t, "Id_LocalidadDestino") == loc).Select(t => Entero(t, "Id_Fol_Tarima")).ToList();
             return Filas(ds, "Tarima_Det").Where(d => tarimas.Contains((int)d["Id_Fol_Tarima"])).Sum(d => Entero(d, "Cant_Empaque"));
         }
