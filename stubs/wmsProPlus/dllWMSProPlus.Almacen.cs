@@ -78,7 +78,7 @@ namespace wmsProPlus
                         DataRow a = ds.Tables["Anden"].Rows.Find(pId_Num_Localidad);
                         if (a == null)
                             return Error("El andén " + pId_Num_Localidad + " no existe.");
-                        DataRow cita = Filas(ds, "Cita").FirstOrDefault(c => Entero(c, "Id_Num_Localidad") == pId_Num_Localidad && Entero(c, "Id_CitaStat") == 5);
+                        DataRow cita = Filas(ds, "Cita").FirstOrDefault(c => Entero(c, "Id_Num_Localidad") == pId_Num_Localidad && Entero(c, "Id_CitaStat") == CitaEnRecibo);
                         if (cita != null)
                             return Error("El andén " + Texto(a, "Cve_Anden") + " está asignado a la cita " + cita["Id_Num_Cita"] + " en recibo.");
                         a.Delete();

@@ -29,7 +29,7 @@ namespace wmsProPlus
                 foreach (DataRow a in Filas(ds, "Anden").Where(a => !a.IsNull("Bit_AndenEmbarque") && (bool)a["Bit_AndenEmbarque"]).OrderBy(a => Texto(a, "Cve_Anden")))
                 {
                     int loc = (int)a["Id_Num_Localidad"];
-                    DataRow cita = Filas(ds, "Cita").FirstOrDefault(c => Entero(c, "Id_Num_Localidad") == loc && Entero(c, "Id_CitaStat") >= 2 && Entero(c, "Id_CitaStat") <= 5);
+                    DataRow cita = Filas(ds, "Cita").FirstOrDefault(c => Entero(c, "Id_Num_Localidad") == loc && Entero(c, "Id_CitaStat") >= CitaArribada && Entero(c, "Id_CitaStat") <= CitaEnRecibo);
                     DataRow emb = EmbDelAnden(ds, loc);
                     DataRow n = dt.NewRow();
                     n["Id_Num_Localidad"] = loc;

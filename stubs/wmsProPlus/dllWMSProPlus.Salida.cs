@@ -22,7 +22,7 @@ namespace wmsProPlus
                 DataTable dt = Nueva("Citas", "Id_Num_Cita:int", "Id_Num_Prov:int", "Nom_Comercial", "Fecha_Arribo:DateTime", "Fecha_IniDoc:DateTime", "Fecha_FinDoc:DateTime",
                     "Fecha_IniRecibo:DateTime", "Fecha_FinRecibo:DateTime", "Fecha_EntregaDoc:DateTime", "Cant_OC:int", "Cant_Documentos:int", "Salida");
                 var salidas = Filas(ds, "Salida_CEDIS").Select(s => Entero(s, "Id_Num_Cita")).ToList();
-                foreach (DataRow c in Filas(ds, "Cita").Where(c => (Entero(c, "Id_CitaStat") == 6 || Entero(c, "Id_CitaStat") == 7) && !salidas.Contains((int)c["Id_Num_Cita"]))
+                foreach (DataRow c in Filas(ds, "Cita").Where(c => (Entero(c, "Id_CitaStat") == CitaReciboFinalizado || Entero(c, "Id_CitaStat") == CitaAcuse) && !salidas.Contains((int)c["Id_Num_Cita"]))
                     .OrderBy(c => (int)c["Id_Num_Cita"]))
                 {
                     int cita = (int)c["Id_Num_Cita"];
@@ -74,7 +74,7 @@ namespace wmsProPlus
                 DataRow c = ds.Tables["Cita"].Rows.Find(pId_Num_Cita);
                 if (c == null)
                     return Error("La cita " + pId_Num_Cita + " no existe.");
-                if (Entero(c, "Id_CitaStat") != 6 && Entero(c, "Id_CitaStat") != 7)
+                if (Entero(c, "Id_CitaStat") != CitaReciboFinalizado && Entero(c, "Id_CitaStat") != CitaAcuse)
                     return Error("La cita " + pId_Num_Cita + " no ha finalizado su recibo.");
                 if (Filas(ds, "Salida_CEDIS").Any(s => Entero(s, "Id_Num_Cita") == pId_Num_Cita))
                     return Error("La unidad de la cita " + pId_Num_Cita + " ya salió.");
@@ -118,7 +118,7 @@ namespace wmsProPlus
                         r["Id_Fol_Emb"] = pId_Fol_Emb;
                         r["Id_Num_OrigenEmb"] = Entero(e, "Id_Num_Destino");
                         r["Id_Num_Destino"] = destino;
-                        r["Id_RecMciaStat"] = 1;
+                        r["Id_RecMciaStat"] = RecMciaTransito;
                         r["Fec_Salida_Origen"] = ahora;
                         recibos.Rows.Add(r);
                         // The store checks the seals the unit left with.
