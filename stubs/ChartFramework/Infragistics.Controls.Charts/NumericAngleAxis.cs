@@ -17,12 +17,12 @@ namespace Infragistics.Controls.Charts
     {
         public double StartAngleOffset { get; set; }
 
-        public double GetScaledAngle(double arg0)
+        public double GetScaledAngle(double unscaledAngle)
         {
             return default(double);
         }
 
-        public double GetUnscaledAngle(double arg0)
+        public double GetUnscaledAngle(double scaledAngle)
         {
             return default(double);
         }

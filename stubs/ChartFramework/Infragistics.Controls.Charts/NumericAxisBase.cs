@@ -17,7 +17,7 @@ namespace Infragistics.Controls.Charts
     {
         public bool IsFormattingAbbreviatedLargeNumber { get; set; }
 
-        public string FormatAbbreviatedLabel(object arg0)
+        public string FormatAbbreviatedLabel(object dataItem)
         {
             return default(string);
         }
@@ -68,7 +68,7 @@ namespace Infragistics.Controls.Charts
 
         public double MinorInterval { get; set; }
 
-        public double UnscaleValue(double arg0)
+        public double UnscaleValue(double scaledValue)
         {
             return default(double);
         }

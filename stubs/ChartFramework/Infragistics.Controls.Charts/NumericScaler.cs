@@ -58,11 +58,11 @@ namespace Infragistics.Controls.Charts
             get { return new Rect(0, 0, 1, 1); }
         }
 
-        public void SetActualMaximumValue(double arg0)
+        public void SetActualMaximumValue(double value)
         {
         }
 
-        public void SetActualMinimumValue(double arg0)
+        public void SetActualMinimumValue(double value)
         {
         }
 

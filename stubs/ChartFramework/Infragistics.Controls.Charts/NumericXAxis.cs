@@ -15,7 +15,7 @@ namespace Infragistics.Controls.Charts
 {
     internal class NumericXAxis : StraightNumericAxisBase
     {
-        public void ScrollRangeIntoView(double arg0, double arg1)
+        public void ScrollRangeIntoView(double minimum, double maximum)
         {
         }
     }

@@ -35,7 +35,7 @@ namespace Infragistics.Controls.Charts
             return default(NumericAxisRenderer);
         }
 
-        public void ScrollRangeIntoView(double arg0, double arg1)
+        public void ScrollRangeIntoView(double minimum, double maximum)
         {
         }
     }
