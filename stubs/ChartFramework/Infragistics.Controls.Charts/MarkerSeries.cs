@@ -44,7 +44,7 @@ namespace Infragistics.Controls.Charts
             return default(bool);
         }
 
-        public static MarkerType ResolveMarkerType(Series arg0, MarkerType arg1)
+        public static MarkerType ResolveMarkerType(Series series, MarkerType markerType)
         {
             return default(MarkerType);
         }
@@ -69,7 +69,7 @@ namespace Infragistics.Controls.Charts
 
         public static Infragistics.Portable.Components.Data.DataTemplate NullMarkerTemplate { get; set; }
 
-        public static string GetMarkerTemplatePropertyName(object arg0)
+        public static string GetMarkerTemplatePropertyName(object markerType)
         {
             return default(string);
         }
@@ -86,7 +86,7 @@ namespace Infragistics.Controls.Charts
 
         public bool UseHighMarkerFidelity { get; set; }
 
-        public object[] GetCategoryItems(int arg0, int arg1)
+        public object[] GetCategoryItems(int startIndex, int endIndex)
         {
             return default(object[]);
         }

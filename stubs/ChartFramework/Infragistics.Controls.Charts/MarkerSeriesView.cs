@@ -31,18 +31,18 @@ namespace Infragistics.Controls.Charts
         {
         }
 
-        public void InitMarkers(Infragistics.Portable.Pool<Marker> arg0)
+        public void InitMarkers(Infragistics.Portable.Pool<Marker> markers)
         {
         }
 
         public CategoryBucketCalculator BucketCalculator { get; set; }
 
-        public bool CheckFrameDirty(CategoryFrame arg0)
+        public bool CheckFrameDirty(CategoryFrame frame)
         {
             return default(bool);
         }
 
-        public void UpdateFrameVersion(CategoryFrame arg0)
+        public void UpdateFrameVersion(CategoryFrame frame)
         {
         }
     }

@@ -65,17 +65,17 @@ namespace Infragistics.Controls.Charts
 
         public bool UseCartesianInterpolation { get; set; }
 
-        public bool CanUseAsAngleAxis(object arg0)
+        public bool CanUseAsAngleAxis(object axis)
         {
             return default(bool);
         }
 
-        public bool CanUseAsRadiusAxis(object arg0)
+        public bool CanUseAsRadiusAxis(object axis)
         {
             return default(bool);
         }
 
-        public object[] GetPolarItems(int arg0, int arg1)
+        public object[] GetPolarItems(int startIndex, int endIndex)
         {
             return default(object[]);
         }

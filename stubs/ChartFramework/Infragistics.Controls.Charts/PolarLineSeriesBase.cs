@@ -71,7 +71,7 @@ namespace Infragistics.Controls.Charts
             return default(bool);
         }
 
-        public void PerformPolarStyleOverride(int arg0, object arg1, object arg2)
+        public void PerformPolarStyleOverride(int selectedIndex, object count, object isThumbnail)
         {
         }
 

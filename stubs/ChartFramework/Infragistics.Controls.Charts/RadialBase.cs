@@ -25,7 +25,7 @@ namespace Infragistics.Controls.Charts
 
         public bool IsCustomRadialStyleAllowed { get; set; }
 
-        public double GetAngleFromWorld(object arg0)
+        public double GetAngleFromWorld(object world)
         {
             return default(double);
         }

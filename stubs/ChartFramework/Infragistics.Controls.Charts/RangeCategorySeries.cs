@@ -63,7 +63,7 @@ namespace Infragistics.Controls.Charts
 
         public Infragistics.Portable.IFastItemColumn<double> HighColumn { get; set; }
 
-        public double GetExactUnsortedItemIndex(Point arg0)
+        public double GetExactUnsortedItemIndex(Point world)
         {
             return default(double);
         }

@@ -63,7 +63,7 @@ namespace Infragistics.Controls.Charts
 
         public string YMemberPath { get; set; }
 
-        public object[] GetScatterItems(int arg0, int arg1)
+        public object[] GetScatterItems(int startIndex, int endIndex)
         {
             return default(object[]);
         }

@@ -78,14 +78,14 @@ namespace Infragistics.Controls.Charts
         {
         }
 
-        public void PrepAltSurface(RenderSurface arg0)
+        public void PrepAltSurface(RenderSurface surface)
         {
         }
 
-        public void GetViewInfo(out Rect arg0, out Rect arg1)
+        public void GetViewInfo(out Rect viewportRect, out Rect windowRect)
         {
-            arg0 = default;
-            arg1 = default;
+            viewportRect = default;
+            windowRect = default;
         }
 
         public bool IsThumbnailView { get; set; }
@@ -121,11 +121,11 @@ namespace Infragistics.Controls.Charts
         {
         }
 
-        public void DetachFromChart(Infragistics.Controls.SeriesViewer arg0)
+        public void DetachFromChart(Infragistics.Controls.SeriesViewer seriesViewer)
         {
         }
 
-        public void AttachToChart(Infragistics.Controls.SeriesViewer arg0)
+        public void AttachToChart(Infragistics.Controls.SeriesViewer seriesViewer)
         {
         }
 
@@ -166,7 +166,7 @@ namespace Infragistics.Controls.Charts
         {
         }
 
-        public Brush GetHitBrush(int arg0)
+        public Brush GetHitBrush(int index)
         {
             return default(Brush);
         }

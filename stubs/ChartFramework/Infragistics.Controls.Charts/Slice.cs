@@ -75,7 +75,7 @@ namespace Infragistics.Controls.Charts
 
         public Rect CorrectedExplodedBounds { get; set; }
 
-        public bool ContainsPoint(Point arg0)
+        public bool ContainsPoint(Point point)
         {
             return default(bool);
         }

@@ -58,22 +58,22 @@ namespace Infragistics.Controls.Charts
             return default(int);
         }
 
-        public static DependencyProperty CreatePeriodProperty(int arg0, Type arg1)
+        public static DependencyProperty CreatePeriodProperty(int defaultValue, Type ownerType)
         {
             return default(DependencyProperty);
         }
 
-        public static DependencyProperty CreateShortPeriodProperty(int arg0, Type arg1)
+        public static DependencyProperty CreateShortPeriodProperty(int defaultValue, Type ownerType)
         {
             return default(DependencyProperty);
         }
 
-        public static DependencyProperty CreateLongPeriodProperty(int arg0, Type arg1)
+        public static DependencyProperty CreateLongPeriodProperty(int defaultValue, Type ownerType)
         {
             return default(DependencyProperty);
         }
 
-        public static DependencyProperty CreatePeriodPropertyHelper(int arg0, Type arg1, string arg2)
+        public static DependencyProperty CreatePeriodPropertyHelper(int defaultValue, Type ownerType, string propertyName)
         {
             return default(DependencyProperty);
         }
@@ -84,7 +84,7 @@ namespace Infragistics.Controls.Charts
 
         public ItemwiseStrategyCalculationStrategy ActualCalculationStrategy { get; set; }
 
-        public static DependencyProperty CreateMultiplierProperty(int arg0, Type arg1)
+        public static DependencyProperty CreateMultiplierProperty(int defaultValue, Type ownerType)
         {
             return default(DependencyProperty);
         }
