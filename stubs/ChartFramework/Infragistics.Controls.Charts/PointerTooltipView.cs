@@ -42,16 +42,16 @@ namespace Infragistics.Controls.Charts
         {
         }
 
-        public void Render(double arg0, double arg1)
+        public void Render(double x, double y)
         {
         }
 
-        public bool ContentSizeChanged(object arg0)
+        public bool ContentSizeChanged(object content)
         {
             return default(bool);
         }
 
-        public Size GetDesiredContentSize(Size arg0)
+        public Size GetDesiredContentSize(Size availableSize)
         {
             return default(Size);
         }

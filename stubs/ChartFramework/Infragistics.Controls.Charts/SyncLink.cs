@@ -37,7 +37,7 @@ namespace Infragistics.Controls.Charts
 
         public event PropertyUpdatedEventHandler PropertyUpdated;
 
-        public void CrosshairNotify(Infragistics.Controls.SeriesViewer arg0, Point arg1)
+        public void CrosshairNotify(Infragistics.Controls.SeriesViewer chart, Point point)
         {
         }
 
@@ -45,7 +45,7 @@ namespace Infragistics.Controls.Charts
         {
         }
 
-        public void PreviewNotify(Infragistics.Controls.SeriesViewer arg0, Rect arg1)
+        public void PreviewNotify(Infragistics.Controls.SeriesViewer chart, Rect windowRect)
         {
         }
 
