@@ -72,11 +72,11 @@ namespace Infragistics.Controls
             return default(Rect);
         }
 
-        public void RemoveSpecificDataSource(string arg0, bool arg1)
+        public void RemoveSpecificDataSource(string targetName, bool dontUpdate)
         {
         }
 
-        public void SetSpecificDataSource(string arg0, object arg1)
+        public void SetSpecificDataSource(string targetName, object source)
         {
         }
 
@@ -110,7 +110,7 @@ namespace Infragistics.Controls
         {
         }
 
-        public void NotifyDataLegendsCursorPositionChanged(Point arg0)
+        public void NotifyDataLegendsCursorPositionChanged(Point position)
         {
         }
 
@@ -127,15 +127,15 @@ namespace Infragistics.Controls
         {
         }
 
-        public void NotifySetItem(object arg0, int arg1, object arg2, object arg3)
+        public void NotifySetItem(object source, int index, object oldItem, object newItem)
         {
         }
 
-        public void NotifyInsertItem(object arg0, int arg1, object arg2)
+        public void NotifyInsertItem(object source, int index, object newItem)
         {
         }
 
-        public void NotifyRemoveItem(object arg0, int arg1, object arg2)
+        public void NotifyRemoveItem(object source, int index, object oldItem)
         {
         }
 

@@ -34,7 +34,7 @@ namespace Infragistics.Controls
         {
         }
 
-        public void ViewportChanged(Rect arg0)
+        public void ViewportChanged(Rect viewport)
         {
         }
 
@@ -46,7 +46,7 @@ namespace Infragistics.Controls
         {
         }
 
-        public void UpdateInfoBoxYTranslation(double arg0)
+        public void UpdateInfoBoxYTranslation(double y)
         {
         }
 
@@ -56,7 +56,7 @@ namespace Infragistics.Controls
 
         public Infragistics.Portable.Controls.EventProxy EventProxy { get; set; }
 
-        public InteractionState ResolveDefaultInteraction(bool arg0)
+        public InteractionState ResolveDefaultInteraction(bool isFinger)
         {
             return default(InteractionState);
         }
@@ -69,19 +69,19 @@ namespace Infragistics.Controls
         {
         }
 
-        public void RemoveAxis(Axis arg0)
+        public void RemoveAxis(Axis axis)
         {
         }
 
-        public void RemoveLabelPanel(Axis arg0)
+        public void RemoveLabelPanel(Axis axis)
         {
         }
 
-        public void AttachAxis(Axis arg0)
+        public void AttachAxis(Axis axis)
         {
         }
 
-        public void AddLabelPanel(Axis arg0)
+        public void AddLabelPanel(Axis axis)
         {
         }
 
@@ -91,7 +91,7 @@ namespace Infragistics.Controls
 
         public SeriesViewerViewManager ViewManager { get; set; }
 
-        public static List<Series> GetAllSeries(Series arg0)
+        public static List<Series> GetAllSeries(Series series)
         {
             return default(List<Series>);
         }
@@ -100,11 +100,11 @@ namespace Infragistics.Controls
         {
         }
 
-        public void OnTitleAlignmentChanged(object arg0, object arg1)
+        public void OnTitleAlignmentChanged(object oldValue, object newValue)
         {
         }
 
-        public void OnSubtitleAlignmentChanged(object arg0, object arg1)
+        public void OnSubtitleAlignmentChanged(object oldValue, object newValue)
         {
         }
 
@@ -124,7 +124,7 @@ namespace Infragistics.Controls
         {
         }
 
-        public void OnPlotAreaBackgroundChanged(Brush arg0)
+        public void OnPlotAreaBackgroundChanged(Brush background)
         {
         }
 
@@ -140,12 +140,12 @@ namespace Infragistics.Controls
         {
         }
 
-        public AxisTitlePosition GetDefaultHorizontalAxisTitlePosition(Axis arg0)
+        public AxisTitlePosition GetDefaultHorizontalAxisTitlePosition(Axis axis)
         {
             return default(AxisTitlePosition);
         }
 
-        public AxisTitlePosition GetDefaultVerticalAxisTitlePosition(Axis arg0)
+        public AxisTitlePosition GetDefaultVerticalAxisTitlePosition(Axis axis)
         {
             return default(AxisTitlePosition);
         }
@@ -162,13 +162,13 @@ namespace Infragistics.Controls
 
         public double FontHeight { get; set; }
 
-        public void OnContainerProvided(object arg0)
+        public void OnContainerProvided(object container)
         {
         }
 
         public bool ShouldMergeOverlayContext { get; set; }
 
-        public void OnContainerResized(double arg0, double arg1)
+        public void OnContainerResized(double width, double height)
         {
         }
 
@@ -210,11 +210,11 @@ namespace Infragistics.Controls
             return default(Brush);
         }
 
-        public void AttachSeries(Series arg0)
+        public void AttachSeries(Series series)
         {
         }
 
-        public void RemoveSeries(Series arg0)
+        public void RemoveSeries(Series series)
         {
         }
 
@@ -222,7 +222,7 @@ namespace Infragistics.Controls
         {
         }
 
-        public void UpdatePreviewPath(Rect arg0, Rect arg1)
+        public void UpdatePreviewPath(Rect viewport, Rect previewRect)
         {
         }
 
@@ -234,11 +234,11 @@ namespace Infragistics.Controls
         {
         }
 
-        public void UpdateZoombars(object arg0)
+        public void UpdateZoombars(object windowRect)
         {
         }
 
-        public void DisplayZoomTiles(Dictionary<object, ITileZoomTile> arg0, List<ITileZoomTile> arg1, double arg2)
+        public void DisplayZoomTiles(Dictionary<object, ITileZoomTile> persistentTiles, List<ITileZoomTile> newTiles, double tileSize)
         {
         }
 
@@ -250,7 +250,7 @@ namespace Infragistics.Controls
         {
         }
 
-        public object AcquireTileContent(Rect arg0, TileZoomTile arg1, double arg2)
+        public object AcquireTileContent(Rect window, TileZoomTile tile, double tileSize)
         {
             return default(object);
         }
@@ -267,7 +267,7 @@ namespace Infragistics.Controls
         {
         }
 
-        public void DestroyTileContent(TileZoomTile arg0)
+        public void DestroyTileContent(TileZoomTile tile)
         {
         }
 
@@ -283,7 +283,7 @@ namespace Infragistics.Controls
         {
         }
 
-        public bool SeriesAttached(Series arg0)
+        public bool SeriesAttached(Series series)
         {
             return default(bool);
         }
@@ -340,7 +340,7 @@ namespace Infragistics.Controls
             return default(Thickness);
         }
 
-        public void EnsureContainerPropagated(object arg0)
+        public void EnsureContainerPropagated(object container)
         {
         }
 
@@ -357,7 +357,7 @@ namespace Infragistics.Controls
             return true;
         }
 
-        public void ProvideBackgroundContext(Infragistics.RenderingContext arg0)
+        public void ProvideBackgroundContext(Infragistics.RenderingContext backgroundContext)
         {
         }
 
@@ -369,7 +369,7 @@ namespace Infragistics.Controls
         {
         }
 
-        public void PropagateHitContext(Infragistics.RenderingContext arg0)
+        public void PropagateHitContext(Infragistics.RenderingContext hitContext)
         {
         }
 
@@ -380,15 +380,15 @@ namespace Infragistics.Controls
             return default(Series);
         }
 
-        public Series GetHitSeries(Point arg0, bool arg1, out DataContext arg2, bool arg3)
+        public Series GetHitSeries(Point point, bool forceUpdate, out DataContext context, bool isFinger)
         {
-            arg2 = default;
+            context = default;
             return default(Series);
         }
 
         public RenderingContext OverlayContext { get; set; }
 
-        public void UpdateVerticalCrosshair(double arg0, double arg1, double arg2, double arg3)
+        public void UpdateVerticalCrosshair(double x1, double y1, double x2, double y2)
         {
         }
 
@@ -396,7 +396,7 @@ namespace Infragistics.Controls
         {
         }
 
-        public void UpdateInfoBoxXTranslation(double arg0)
+        public void UpdateInfoBoxXTranslation(double x)
         {
         }
 
@@ -404,7 +404,7 @@ namespace Infragistics.Controls
         {
         }
 
-        public void UpdateHorizontalCrosshair(double arg0, double arg1, double arg2, double arg3)
+        public void UpdateHorizontalCrosshair(double x1, double y1, double x2, double y2)
         {
         }
 
@@ -436,7 +436,7 @@ namespace Infragistics.Controls
         {
         }
 
-        public void ClearInfoBox(bool arg0)
+        public void ClearInfoBox(bool verticalBox)
         {
         }
 
@@ -462,7 +462,7 @@ namespace Infragistics.Controls
         {
         }
 
-        public void UpdateDragPath(Rect arg0)
+        public void UpdateDragPath(Rect dragRect)
         {
         }
 
@@ -490,7 +490,7 @@ namespace Infragistics.Controls
         {
         }
 
-        public void CheckInteractionCompleted(Point arg0)
+        public void CheckInteractionCompleted(Point point)
         {
         }
 
@@ -498,7 +498,7 @@ namespace Infragistics.Controls
         {
         }
 
-        public void DeferEndToTiledZoom(int arg0)
+        public void DeferEndToTiledZoom(int delay)
         {
         }
 
