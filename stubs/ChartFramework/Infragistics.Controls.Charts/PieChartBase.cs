@@ -70,25 +70,25 @@ namespace Infragistics.Controls.Charts
             get { return this._selectedItems; }
         }
 
-        public void OnSelectedItemsChanging(PieChartSliceSelector arg0, SelectedItemsChangingEventArgs arg1)
+        public void OnSelectedItemsChanging(PieChartSliceSelector sender, SelectedItemsChangingEventArgs e)
         {
         }
 
         public Infragistics.Portable.Components.Data.DataTemplate LegendItemBadgeTemplate { get; set; }
 
-        public DiscreteLegendBadgeInformation GetDiscreteLegendBadgeInfo(PieSliceDataContext arg0)
+        public DiscreteLegendBadgeInformation GetDiscreteLegendBadgeInfo(PieSliceDataContext context)
         {
             return default(DiscreteLegendBadgeInformation);
         }
 
         public LegendBase Legend { get; set; }
 
-        public Infragistics.Portable.CustomContent GetDiscreteLegendItem(DataContext arg0)
+        public Infragistics.Portable.CustomContent GetDiscreteLegendItem(DataContext context)
         {
             return default(Infragistics.Portable.CustomContent);
         }
 
-        public static double RoundAngle(double arg0)
+        public static double RoundAngle(double angle)
         {
             return default(double);
         }
@@ -118,22 +118,22 @@ namespace Infragistics.Controls.Charts
 
         public Style LeaderLineStyle { get; set; }
 
-        public void ItemMouseLeft(Slice arg0, object arg1)
+        public void ItemMouseLeft(Slice slice, object e)
         {
         }
 
-        public void ItemMouseMoved(Slice arg0, object arg1)
+        public void ItemMouseMoved(Slice slice, object e)
         {
         }
 
         public bool IsDragInteractionEnabled { get; set; }
 
-        public bool LabelClicked(Slice arg0, object arg1)
+        public bool LabelClicked(Slice slice, object e)
         {
             return default(bool);
         }
 
-        public void SliceClicked(Slice arg0, object arg1)
+        public void SliceClicked(Slice slice, object e)
         {
         }
 
@@ -158,7 +158,7 @@ namespace Infragistics.Controls.Charts
 
         public bool IsSurfaceInteractionDisabled { get; set; }
 
-        public void NotifyClearItems(object arg0)
+        public void NotifyClearItems(object source)
         {
         }
 
@@ -166,7 +166,7 @@ namespace Infragistics.Controls.Charts
 
         public Brush FontBrush { get; set; }
 
-        public static bool SourcesEqual(object arg0, System.Collections.IEnumerable arg1)
+        public static bool SourcesEqual(object source, System.Collections.IEnumerable itemsSource)
         {
             return default(bool);
         }
@@ -275,19 +275,19 @@ namespace Infragistics.Controls.Charts
         {
         }
 
-        public void NotifyInsertItem(object arg0, int arg1, object arg2)
+        public void NotifyInsertItem(object source, int index, object newItem)
         {
         }
 
-        public void NotifyRemoveItem(object arg0, int arg1, object arg2)
+        public void NotifyRemoveItem(object source, int index, object oldItem)
         {
         }
 
-        public void NotifySetItem(object arg0, int arg1, object arg2, object arg3)
+        public void NotifySetItem(object source, int index, object oldItem, object newItem)
         {
         }
 
-        public void SimulateLeftClick(object arg0)
+        public void SimulateLeftClick(object point)
         {
         }
 
@@ -317,7 +317,7 @@ namespace Infragistics.Controls.Charts
 
         public event EventHandler<SliceEventArgs> SliceLeave;
 
-        public Infragistics.Win.DataVisualization.DefaultTooltipInfo GetDefaultTooltipInfo(PieSliceDataContext arg0)
+        public Infragistics.Win.DataVisualization.DefaultTooltipInfo GetDefaultTooltipInfo(PieSliceDataContext context)
         {
             return default(Infragistics.Win.DataVisualization.DefaultTooltipInfo);
         }
@@ -326,7 +326,7 @@ namespace Infragistics.Controls.Charts
         {
         }
 
-        public void RaisePropertyChanged(string arg0, object arg1, object arg2)
+        public void RaisePropertyChanged(string propertyName, object oldValue, object newValue)
         {
         }
 
@@ -358,14 +358,14 @@ namespace Infragistics.Controls.Charts
 
         public List<UIElement> LegendItems { get; set; }
 
-        public object GetLabel(Slice arg0)
+        public object GetLabel(Slice slice)
         {
             return default(object);
         }
 
         public IFastItemColumn<object> LegendLabelColumn { get; set; }
 
-        public double GetPercentValue(Slice arg0)
+        public double GetPercentValue(Slice slice)
         {
             return default(double);
         }
@@ -391,11 +391,11 @@ namespace Infragistics.Controls.Charts
 
         public Infragistics.Portable.Components.Data.DataTemplate LabelTemplate { get; set; }
 
-        public void ProvideContainer(Infragistics.Portable.ComponentContainer arg0)
+        public void ProvideContainer(Infragistics.Portable.ComponentContainer container)
         {
         }
 
-        public void OnContainerResized(double arg0, double arg1)
+        public void OnContainerResized(double width, double height)
         {
         }
 
