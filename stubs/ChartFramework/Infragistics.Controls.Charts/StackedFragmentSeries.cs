@@ -187,7 +187,7 @@ namespace Infragistics.Controls.Charts
 
         public Visibility Visibility { get; set; }
 
-        public Point FromWorldPosition(object arg0)
+        public Point FromWorldPosition(object world)
         {
             return default(Point);
         }
@@ -197,27 +197,27 @@ namespace Infragistics.Controls.Charts
             return default(Rect);
         }
 
-        public double GetExactItemIndexFromSeriesPixel(object arg0)
+        public double GetExactItemIndexFromSeriesPixel(object mouse)
         {
             return default(double);
         }
 
-        public object GetItem(object arg0)
+        public object GetItem(object world)
         {
             return default(object);
         }
 
-        public object GetItemFromSeriesPixel(object arg0)
+        public object GetItemFromSeriesPixel(object mouse)
         {
             return default(object);
         }
 
-        public int GetItemIndex(object arg0)
+        public int GetItemIndex(object world)
         {
             return default(int);
         }
 
-        public int GetItemIndexFromSeriesPixel(object arg0)
+        public int GetItemIndexFromSeriesPixel(object mouse)
         {
             return default(int);
         }
@@ -227,102 +227,102 @@ namespace Infragistics.Controls.Charts
             return default(double);
         }
 
-        public int GetNextOrExactIndex(object arg0, bool arg1)
+        public int GetNextOrExactIndex(object world, bool skipUnknowns)
         {
             return default(int);
         }
 
-        public int GetPreviousOrExactIndex(object arg0, bool arg1)
+        public int GetPreviousOrExactIndex(object world, bool skipUnknowns)
         {
             return default(int);
         }
 
-        public Infragistics.Win.DataVisualization.DefaultTooltipInfo GetDefaultTooltipInfo(DataContext arg0)
+        public Infragistics.Win.DataVisualization.DefaultTooltipInfo GetDefaultTooltipInfo(DataContext context)
         {
             return default(Infragistics.Win.DataVisualization.DefaultTooltipInfo);
         }
 
-        public double GetSeriesHighValue(object arg0, bool arg1, bool arg2)
+        public double GetSeriesHighValue(object world, bool useInterpolation, bool skipUnknowns)
         {
             return default(double);
         }
 
-        public double GetSeriesHighValueFromSeriesPixel(object arg0, bool arg1, bool arg2)
+        public double GetSeriesHighValueFromSeriesPixel(object mouse, bool useInterpolation, bool skipUnknowns)
         {
             return default(double);
         }
 
-        public Point GetSeriesHighValuePosition(object arg0, bool arg1, bool arg2)
+        public Point GetSeriesHighValuePosition(object world, bool useInterpolation, bool skipUnknowns)
         {
             return default(Point);
         }
 
-        public Point GetSeriesHighValuePositionFromSeriesPixel(object arg0, bool arg1, bool arg2)
+        public Point GetSeriesHighValuePositionFromSeriesPixel(object mouse, bool useInterpolation, bool skipUnknowns)
         {
             return default(Point);
         }
 
-        public double GetSeriesLowValue(object arg0, bool arg1, bool arg2)
+        public double GetSeriesLowValue(object world, bool useInterpolation, bool skipUnknowns)
         {
             return default(double);
         }
 
-        public double GetSeriesLowValueFromSeriesPixel(object arg0, bool arg1, bool arg2)
+        public double GetSeriesLowValueFromSeriesPixel(object mouse, bool useInterpolation, bool skipUnknowns)
         {
             return default(double);
         }
 
-        public Point GetSeriesLowValuePosition(object arg0, bool arg1, bool arg2)
+        public Point GetSeriesLowValuePosition(object world, bool useInterpolation, bool skipUnknowns)
         {
             return default(Point);
         }
 
-        public Point GetSeriesLowValuePositionFromSeriesPixel(object arg0, bool arg1, bool arg2)
+        public Point GetSeriesLowValuePositionFromSeriesPixel(object mouse, bool useInterpolation, bool skipUnknowns)
         {
             return default(Point);
         }
 
-        public double GetSeriesValue(object arg0, bool arg1, bool arg2)
+        public double GetSeriesValue(object world, bool useInterpolation, bool skipUnknowns)
         {
             return default(double);
         }
 
-        public Rect GetSeriesValueBoundingBox(object arg0)
+        public Rect GetSeriesValueBoundingBox(object world)
         {
             return default(Rect);
         }
 
-        public Rect GetSeriesValueBoundingBoxFromSeriesPixel(object arg0)
+        public Rect GetSeriesValueBoundingBoxFromSeriesPixel(object pixelPosition)
         {
             return default(Rect);
         }
 
-        public double GetSeriesValueFromSeriesPixel(object arg0, bool arg1, bool arg2)
+        public double GetSeriesValueFromSeriesPixel(object mouse, bool useInterpolation, bool skipUnknowns)
         {
             return default(double);
         }
 
-        public Rect GetSeriesValueMarkerBoundingBox(object arg0)
+        public Rect GetSeriesValueMarkerBoundingBox(object world)
         {
             return default(Rect);
         }
 
-        public Rect GetSeriesValueMarkerBoundingBoxFromSeriesPixel(object arg0)
+        public Rect GetSeriesValueMarkerBoundingBoxFromSeriesPixel(object pixelPosition)
         {
             return default(Rect);
         }
 
-        public Point GetSeriesValuePosition(object arg0, bool arg1, bool arg2)
+        public Point GetSeriesValuePosition(object world, bool useInterpolation, bool skipUnknowns)
         {
             return default(Point);
         }
 
-        public Point GetSeriesValuePositionFromSeriesPixel(object arg0, bool arg1, bool arg2)
+        public Point GetSeriesValuePositionFromSeriesPixel(object mouse, bool useInterpolation, bool skipUnknowns)
         {
             return default(Point);
         }
 
-        public void MoveCursorPoint(object arg0)
+        public void MoveCursorPoint(object point)
         {
         }
 
@@ -334,16 +334,16 @@ namespace Infragistics.Controls.Charts
         {
         }
 
-        public bool ScrollIntoView(object arg0)
+        public bool ScrollIntoView(object item)
         {
             return default(bool);
         }
 
-        public void SimulateHover(object arg0)
+        public void SimulateHover(object point)
         {
         }
 
-        public Point ToWorldPosition(object arg0)
+        public Point ToWorldPosition(object seriesPoint)
         {
             return default(Point);
         }
