@@ -417,7 +417,7 @@ namespace Infragistics.Controls.Charts
 
         public SeriesView View { get; set; }
 
-        public void RenderSeries(bool arg0)
+        public void RenderSeries(bool animate)
         {
         }
 
@@ -437,7 +437,7 @@ namespace Infragistics.Controls.Charts
 
         public bool IsPolar { get; set; }
 
-        public void UpdateProximityHighlights(Point arg0)
+        public void UpdateProximityHighlights(Point world)
         {
         }
 
@@ -462,12 +462,12 @@ namespace Infragistics.Controls.Charts
             return default(Thickness);
         }
 
-        public Thickness ResolveDesiredAutoMarginWith(SeriesPlotAreaMarginHorizontalMode arg0, SeriesPlotAreaMarginVerticalMode arg1)
+        public Thickness ResolveDesiredAutoMarginWith(SeriesPlotAreaMarginHorizontalMode horizontalMode, SeriesPlotAreaMarginVerticalMode verticalMode)
         {
             return default(Thickness);
         }
 
-        public Axis GetMatchingAxis(Axis arg0)
+        public Axis GetMatchingAxis(Axis axis)
         {
             return default(Axis);
         }
@@ -496,7 +496,7 @@ namespace Infragistics.Controls.Charts
 
         public bool HasSpecificHighlightingMode { get; set; }
 
-        public Point FromWorldPosition(Point arg0)
+        public Point FromWorldPosition(Point world)
         {
             return default(Point);
         }
@@ -513,7 +513,7 @@ namespace Infragistics.Controls.Charts
 
         public bool IsNegativeColorSupported { get; set; }
 
-        public void SetNegativeColors(object arg0, object arg1)
+        public void SetNegativeColors(object negativeBrush, object negativeOutline)
         {
         }
 
@@ -552,12 +552,12 @@ namespace Infragistics.Controls.Charts
             return default(CategoryAxisBase);
         }
 
-        public Point ToWorldPosition(Point arg0)
+        public Point ToWorldPosition(Point seriesPoint)
         {
             return default(Point);
         }
 
-        public double[][] GetMatchingBuckets(object arg0, List<double[]> arg1, int arg2, int arg3, Point arg4, bool arg5)
+        public double[][] GetMatchingBuckets(object categoryAxis, List<double[]> buckets, int bucketSize, int firstBucket, Point world, bool skipUnknowns)
         {
             return default(double[][]);
         }
@@ -597,19 +597,19 @@ namespace Infragistics.Controls.Charts
             return default(Infragistics.Portable.Charts.VisualData.SeriesVisualData);
         }
 
-        public Rect GetContentViewport(SeriesView arg0)
+        public Rect GetContentViewport(SeriesView view)
         {
             return default(Rect);
         }
 
         public bool IsPrimaryAxisSortingAxis { get; set; }
 
-        public int GetItemIndexSorted(Point arg0)
+        public int GetItemIndexSorted(Point world)
         {
             return default(int);
         }
 
-        public int GetItemIndex(Point arg0)
+        public int GetItemIndex(Point world)
         {
             return default(int);
         }
@@ -636,12 +636,12 @@ namespace Infragistics.Controls.Charts
 
         public double ActualAreaFillOpacity { get; set; }
 
-        public double GetSeriesValueTypeFromAxis(ValueLayerValueMode arg0, Axis arg1)
+        public double GetSeriesValueTypeFromAxis(ValueLayerValueMode mode, Axis axis)
         {
             return default(double);
         }
 
-        public Point GetSeriesValueTypePositionFromValue(double[] arg0)
+        public Point GetSeriesValueTypePositionFromValue(double[] values)
         {
             return default(Point);
         }
@@ -651,7 +651,7 @@ namespace Infragistics.Controls.Charts
             return default(string);
         }
 
-        public Point GetSeriesValueTypePosition(ValueLayerValueMode arg0)
+        public Point GetSeriesValueTypePosition(ValueLayerValueMode mode)
         {
             return default(Point);
         }
@@ -667,7 +667,7 @@ namespace Infragistics.Controls.Charts
 
         public bool IsFinancialIndicator { get; set; }
 
-        public Rect GetEffectiveViewportForUnitViewport(object arg0)
+        public Rect GetEffectiveViewportForUnitViewport(object view)
         {
             return default(Rect);
         }
@@ -686,7 +686,7 @@ namespace Infragistics.Controls.Charts
 
         public Brush ActualLegendItemBadgeOutline { get; set; }
 
-        public Infragistics.Portable.CustomContent GetDiscreteLegendItem(DataContext arg0)
+        public Infragistics.Portable.CustomContent GetDiscreteLegendItem(DataContext context)
         {
             return default(Infragistics.Portable.CustomContent);
         }
@@ -697,7 +697,7 @@ namespace Infragistics.Controls.Charts
 
         public SeriesHitTestMode ActualHitTestMode { get; set; }
 
-        public void MoveCursorPoint(Point arg0)
+        public void MoveCursorPoint(Point point)
         {
         }
 
@@ -707,72 +707,72 @@ namespace Infragistics.Controls.Charts
 
         public bool IsFinancialSeries { get; set; }
 
-        public void ShowTooltip(Point arg0, Action<object> arg1)
+        public void ShowTooltip(Point point, Action<object> addToInfoBox)
         {
         }
 
-        public int GetPreviousOrExactIndex(Point arg0, bool arg1)
+        public int GetPreviousOrExactIndex(Point world, bool skipUnknowns)
         {
             return default(int);
         }
 
-        public int GetNextOrExactIndex(Point arg0, bool arg1)
+        public int GetNextOrExactIndex(Point world, bool skipUnknowns)
         {
             return default(int);
         }
 
         public bool UsesPresortedValueColumn { get; set; }
 
-        public int GetPreviousOrExactIndexHelper(Point arg0, bool arg1, Axis arg2, Func<Point, double> arg3, IList<double> arg4)
+        public int GetPreviousOrExactIndexHelper(Point world, bool skipUnknowns, Axis indexAxis, Func<Point, double> getExactUnsortedIndex, IList<double> valueColumn)
         {
             return default(int);
         }
 
-        public int GetNextOrExactIndexHelper(Point arg0, bool arg1, Axis arg2, Func<Point, double> arg3, IList<double> arg4)
+        public int GetNextOrExactIndexHelper(Point world, bool skipUnknowns, Axis indexAxis, Func<Point, double> getExactUnsortedIndex, IList<double> valueColumn)
         {
             return default(int);
         }
 
-        public double GetDistanceToIndex(Point arg0, int arg1, Axis arg2, ScalerParams arg3, double arg4)
+        public double GetDistanceToIndex(Point world, int index, Axis axis, ScalerParams scalerParams, double offset)
         {
             return default(double);
         }
 
-        public double GetInterpolatedSeriesValue(double arg0, IList<double> arg1, int arg2, int arg3, int arg4, int arg5, double arg6, bool arg7)
+        public double GetInterpolatedSeriesValue(double p, IList<double> column, int prevItem, int nextItem, int unsortedPrevItem, int unsortedNextItem, double offset, bool isSorting)
         {
             return default(double);
         }
 
         public bool IsScatter { get; set; }
 
-        public Point[][] GetLowStrokeSegments(Point arg0)
+        public Point[][] GetLowStrokeSegments(Point position)
         {
             return default(Point[][]);
         }
 
-        public Point[][] GetHighStrokeSegments(Point arg0)
+        public Point[][] GetHighStrokeSegments(Point position)
         {
             return default(Point[][]);
         }
 
-        public double GetHitTestAllowance(bool arg0)
+        public double GetHitTestAllowance(bool isFinger)
         {
             return default(double);
         }
 
         public bool IsValueOverlay { get; set; }
 
-        public Rect GetSeriesValueBoundingBoxFromSeriesPixel(Point arg0)
+        public Rect GetSeriesValueBoundingBoxFromSeriesPixel(Point position)
         {
             return default(Rect);
         }
 
-        public double GetSeriesValue(Point arg0, bool arg1, bool arg2)
+        public double GetSeriesValue(Point world, bool useInterpolation, bool skipUnknowns)
         {
             return default(double);
         }
 
-        public object Item(object arg0, Point arg1)
+        public object Item(object source, Point point)
         {
             return default(object);
         }
@@ -788,7 +788,7 @@ namespace Infragistics.Controls.Charts
 
         public bool IsDefaultToolTipSelected { get; set; }
 
-        public DataContext GetTooltipContext(object arg0)
+        public DataContext GetTooltipContext(object item)
         {
             return default(DataContext);
         }
@@ -808,7 +808,7 @@ namespace Infragistics.Controls.Charts
 
         public Brush Outline { get; set; }
 
-        public DiscreteLegendBadgeInformation GetDiscreteLegendBadgeInfo(DataContext arg0)
+        public DiscreteLegendBadgeInformation GetDiscreteLegendBadgeInfo(DataContext context)
         {
             return default(DiscreteLegendBadgeInformation);
         }
@@ -837,7 +837,7 @@ namespace Infragistics.Controls.Charts
 
         public int UniqueIndex { get; set; }
 
-        public void OnMouseEnter(object arg0, DataContext arg1, object arg2, bool arg3)
+        public void OnMouseEnter(object position, DataContext context, object e, bool isFinger)
         {
         }
 
@@ -845,17 +845,17 @@ namespace Infragistics.Controls.Charts
 
         public string DataLegendKey { get; set; }
 
-        public string ResolveMemberPath(string arg0)
+        public string ResolveMemberPath(string memberPathName)
         {
             return default(string);
         }
 
-        public object GetItemValueByMemberPath(object arg0, string arg1, string arg2)
+        public object GetItemValueByMemberPath(object item, string memberPathName, string memberPath)
         {
             return default(object);
         }
 
-        public Infragistics.Portable.IFastItemColumn<double> RegisterDoubleColumn(string arg0)
+        public Infragistics.Portable.IFastItemColumn<double> RegisterDoubleColumn(string memberPath)
         {
             return default(Infragistics.Portable.IFastItemColumn<double>);
         }
@@ -864,7 +864,7 @@ namespace Infragistics.Controls.Charts
         {
         }
 
-        public double GetItemValueAsDouble(object arg0, string arg1)
+        public double GetItemValueAsDouble(object item, string memberPathName)
         {
             return default(double);
         }
@@ -876,7 +876,7 @@ namespace Infragistics.Controls.Charts
 
         public const string FastItemsSourcePropertyName = "FastItemsSource";
 
-        public bool ClearAndAbortIfInvalid(SeriesView arg0)
+        public bool ClearAndAbortIfInvalid(SeriesView view)
         {
             return default(bool);
         }
@@ -887,7 +887,7 @@ namespace Infragistics.Controls.Charts
 
         public double ActualHighlightingFadeOpacity { get; set; }
 
-        public bool IsSpecificHighlightingMode(SeriesHighlightingMode arg0)
+        public bool IsSpecificHighlightingMode(SeriesHighlightingMode highlightingMode)
         {
             return default(bool);
         }
@@ -906,7 +906,7 @@ namespace Infragistics.Controls.Charts
 
         public bool IsInteractivityLoaded { get; set; }
 
-        public string GetActualMarkerShapeFor(ScatterPolygonSeries arg0, Infragistics.Portable.Components.Data.DataTemplate arg1)
+        public string GetActualMarkerShapeFor(ScatterPolygonSeries series, Infragistics.Portable.Components.Data.DataTemplate template)
         {
             return default(string);
         }
