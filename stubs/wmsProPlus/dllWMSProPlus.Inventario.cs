@@ -124,14 +124,14 @@ namespace wmsProPlus
                     {
                         var almacenadas = Filas(ds, "Tarima").Where(t => Texto(t, "Estatus") == "A").Select(t => (int)t["Id_Fol_Tarima"]).ToList();
                         var dets = Filas(ds, "Tarima_Det").Where(d => almacenadas.Contains((int)d["Id_Fol_Tarima"])).ToList();
-                        DataTable t0 = Nueva("Existencia", "Cant_Codigos:int", "Tarimas:int", "Bultos:int");
-                        t0.Rows.Add(dets.Select(d => (int)d["Id_Num_SKU"]).Distinct().Count(), almacenadas.Count, dets.Sum(d => Entero(d, "Cant_Empaque")));
-                        DataTable t1 = Nueva("Configuracion", "Tiempo_Meses:int", "Bit_Lunes:bool", "Bit_Martes:bool", "Bit_Miercoles:bool", "Bit_Jueves:bool", "Bit_Viernes:bool",
+                        DataTable existencia = Nueva("Existencia", "Cant_Codigos:int", "Tarimas:int", "Bultos:int");
+                        existencia.Rows.Add(dets.Select(d => (int)d["Id_Num_SKU"]).Distinct().Count(), almacenadas.Count, dets.Sum(d => Entero(d, "Cant_Empaque")));
+                        DataTable configuracion = Nueva("Configuracion", "Tiempo_Meses:int", "Bit_Lunes:bool", "Bit_Martes:bool", "Bit_Miercoles:bool", "Bit_Jueves:bool", "Bit_Viernes:bool",
                             "Bit_Sabado:bool", "Bit_Domingo:bool");
                         DataRow c = ds.Tables["InvCiclico_Config"].Rows.Find(1);
                         if (c != null)
-                            t1.Rows.Add(Entero(c, "Tiempo_Meses"), c["Bit_Lunes"], c["Bit_Martes"], c["Bit_Miercoles"], c["Bit_Jueves"], c["Bit_Viernes"], c["Bit_Sabado"], c["Bit_Domingo"]);
-                        return Json(t0, t1);
+                            configuracion.Rows.Add(Entero(c, "Tiempo_Meses"), c["Bit_Lunes"], c["Bit_Martes"], c["Bit_Miercoles"], c["Bit_Jueves"], c["Bit_Viernes"], c["Bit_Sabado"], c["Bit_Domingo"]);
+                        return Json(existencia, configuracion);
                     });
                 case "G":
                     return Cambiar(ds =>
@@ -238,29 +238,29 @@ namespace wmsProPlus
             {
                 DateTime desde = SurFecha(pFecha, DateTime.MinValue);
                 var filas = Filas(ds, "InvCiclico").Where(i => op == "A" ? !EsVerdad(i, "Bit_Ajustado") : (!i.IsNull("Fec_Inventario") && ((DateTime)i["Fec_Inventario"]).Date >= desde)).ToList();
-                DataTable t0 = Nueva("Inventario", "Id_Num_Folio:int", "Id_Num_SKU:int", "Fec_Inventario:DateTime", "Num_CodigoBarra:decimal", "Id_Cve_Parte", "Desc_Codigo",
+                DataTable inventario = Nueva("Inventario", "Id_Num_Folio:int", "Id_Num_SKU:int", "Fec_Inventario:DateTime", "Num_CodigoBarra:decimal", "Id_Cve_Parte", "Desc_Codigo",
                     "Bit_Manual:bool", "Bit_Automatico:bool", "Bit_Cerrado:bool", "Id_Num_Categoria:int", "Desc_Categoria", "Id_Num_Linea:int", "Desc_Linea", "Abrir", "Ajustar");
-                DataTable t1 = Nueva("Detalle", "Id_Num_Folio:int", "Id_Num_SKU:int", "Id_Num_Localidad:int", "Desc_Localidad", "Id_Fol_Tarima:int", "Cant_Teorica:int", "Cant_Fisica:int");
-                DataTable t2 = Nueva("Ajustes", "Id_Num_Folio:int", "Id_Num_SKU:int", "Id_Num_Localidad:int", "Id_Cnsc_Ajuste:int", "Cant_Ajuste:int");
+                DataTable detalle = Nueva("Detalle", "Id_Num_Folio:int", "Id_Num_SKU:int", "Id_Num_Localidad:int", "Desc_Localidad", "Id_Fol_Tarima:int", "Cant_Teorica:int", "Cant_Fisica:int");
+                DataTable ajustes = Nueva("Ajustes", "Id_Num_Folio:int", "Id_Num_SKU:int", "Id_Num_Localidad:int", "Id_Cnsc_Ajuste:int", "Cant_Ajuste:int");
                 foreach (var g in filas.GroupBy(i => new { F = Entero(i, "Id_Num_Folio"), S = Entero(i, "Id_Num_SKU") }).OrderBy(g => g.Key.F).ThenBy(g => g.Key.S))
                 {
-                    DataRow i0 = g.First();
+                    DataRow primera = g.First();
                     DataRow c = ds.Tables["Codigo"].Rows.Find(g.Key.S);
                     DataRow l = c == null ? null : ds.Tables["Linea"].Rows.Find(Entero(c, "Id_Num_Linea"));
                     DataRow k = l == null ? null : ds.Tables["Categoria"].Rows.Find(Entero(l, "Id_Num_Categoria"));
-                    t0.Rows.Add(g.Key.F, g.Key.S, i0["Fec_Inventario"], c == null ? 0m : c["Num_CodigoBarra"], Texto(c, "Id_Cve_Parte"), Texto(c, "Desc_Codigo"),
-                        i0["Bit_Manual"], i0["Bit_Automatico"], i0["Bit_Cerrado"], Entero(k, "Id_Num_Categoria"), Texto(k, "Desc_Categoria"), Entero(l, "Id_Num_Linea"),
+                    inventario.Rows.Add(g.Key.F, g.Key.S, primera["Fec_Inventario"], c == null ? 0m : c["Num_CodigoBarra"], Texto(c, "Id_Cve_Parte"), Texto(c, "Desc_Codigo"),
+                        primera["Bit_Manual"], primera["Bit_Automatico"], primera["Bit_Cerrado"], Entero(k, "Id_Num_Categoria"), Texto(k, "Desc_Categoria"), Entero(l, "Id_Num_Linea"),
                         Texto(l, "Desc_Linea"), "Abrir", "Ajustar");
                     foreach (DataRow i in g.OrderBy(i => Entero(i, "Id_Fol_Tarima")))
                     {
-                        t1.Rows.Add(g.Key.F, g.Key.S, Entero(i, "Id_Num_Localidad"), Texto(ds.Tables["Localidad"].Rows.Find(Entero(i, "Id_Num_Localidad")), "Desc_Localidad"),
+                        detalle.Rows.Add(g.Key.F, g.Key.S, Entero(i, "Id_Num_Localidad"), Texto(ds.Tables["Localidad"].Rows.Find(Entero(i, "Id_Num_Localidad")), "Desc_Localidad"),
                             Entero(i, "Id_Fol_Tarima"), Entero(i, "Cant_Teorica"), i["Cant_Fisica"]);
                         foreach (DataRow a in Filas(ds, "InvCiclico_Ajuste").Where(a => Entero(a, "Id_Num_Folio") == g.Key.F && Entero(a, "Id_Fol_Tarima") == Entero(i, "Id_Fol_Tarima")
                             && Entero(a, "Id_Num_SKU") == g.Key.S))
-                            t2.Rows.Add(g.Key.F, g.Key.S, Entero(i, "Id_Num_Localidad"), a["Id_Cnsc_Ajuste"], Entero(a, "Cant_Ajuste"));
+                            ajustes.Rows.Add(g.Key.F, g.Key.S, Entero(i, "Id_Num_Localidad"), a["Id_Cnsc_Ajuste"], Entero(a, "Cant_Ajuste"));
                     }
                 }
-                return op == "A" ? Json(t0, t1) : Json(t0, t1, t2);
+                return op == "A" ? Json(inventario, detalle) : Json(inventario, detalle, ajustes);
             });
         }
 
