@@ -280,11 +280,11 @@ namespace Control_Logistico.Ensamble
             }
 
             string Desc_Codigo = txtDescripcion.Text;
-            string XML = string.Empty;
+            string operacion = string.Empty;
             // The action is chosen from the original id before the substitution below, so picking
             // an existing code while creating a new one still sends "I", but with the picked
             // code's id.
-            if (Id_Num_SKUEnsamble == 0) XML = "I"; else XML = "U";
+            if (Id_Num_SKUEnsamble == 0) operacion = "I"; else operacion = "U";
 
             //Cuando se guarda un SKU existente
             if (Id_Num_SKU_sel != 0)
@@ -298,7 +298,7 @@ namespace Control_Logistico.Ensamble
             {
                 var jsonRes = dllWMS.cat_ebCodEnsamble_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave,
                                                             Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name,
-                                                            XML, Desc_Codigo, pDsDatos, Id_Num_SKUEnsamble);
+                                                            operacion, Desc_Codigo, pDsDatos, Id_Num_SKUEnsamble);
 
                 // On a server error the dialog stays open with the user's edits intact.
                 if (jsonRes.Contains("ERROR")) { MessageBox.Show(jsonRes, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
