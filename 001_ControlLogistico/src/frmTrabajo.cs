@@ -182,18 +182,18 @@ namespace Control_Logistico
             if (pTipoTarea == 4) pTipoTarea = 7;
             try
             {
-                string xmlResultado = obj_dllWMSProPlus.emu_BuscarTrabajo_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTipoTarea, pId_Tarea);
+                string resultado = obj_dllWMSProPlus.emu_BuscarTrabajo_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTipoTarea, pId_Tarea);
                 // Any reply containing "ERROR" anywhere is treated as a failure and shown as-is.
                 // Parsing only happens otherwise.
-                if (xmlResultado.Contains("ERROR"))
+                if (resultado.Contains("ERROR"))
                 {
-                    MessageBox.Show(xmlResultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(resultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
 
                 // The reply is JSON. Newtonsoft builds one DataTable per top-level property, and
                 // Tables[0] is the table every filter in this form reads.
-                DataSet dataresult = JsonConvert.DeserializeObject<DataSet>(xmlResultado);
+                DataSet dataresult = JsonConvert.DeserializeObject<DataSet>(resultado);
                 // Tables[0] throws if the reply holds no table. The catch below then shows that as
                 // an availability error.
                 DataTable dataConsulta = dataresult.Tables[0];
@@ -238,14 +238,14 @@ namespace Control_Logistico
             if (pTipoTarea == 4) pTipoTarea = 7;
             try
             {
-                string xmlResultado = obj_dllWMSProPlus.emu_BuscarTrabajo_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTipoTarea, 0);
-                if (xmlResultado.Contains("ERROR"))
+                string resultado = obj_dllWMSProPlus.emu_BuscarTrabajo_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTipoTarea, 0);
+                if (resultado.Contains("ERROR"))
                 {
-                    MessageBox.Show(xmlResultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(resultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
 
-                DataSet dataresult = JsonConvert.DeserializeObject<DataSet>(xmlResultado);
+                DataSet dataresult = JsonConvert.DeserializeObject<DataSet>(resultado);
                 DataTable dataConsulta = dataresult.Tables[0];
                 informacion_trabajo = dataresult;
 
@@ -322,10 +322,10 @@ namespace Control_Logistico
             dllWMSProPlus obj_dllWMSProPlus = new dllWMSProPlus(Globales.Configuracion);
             try
             {
-                string xmlResultado = obj_dllWMSProPlus.emu_trs_DesAsignar_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarea);
-                if (xmlResultado.Contains("ERROR"))
+                string resultado = obj_dllWMSProPlus.emu_trs_DesAsignar_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarea);
+                if (resultado.Contains("ERROR"))
                 {
-                    MessageBox.Show((string)xmlResultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show((string)resultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
                 else
@@ -345,10 +345,10 @@ namespace Control_Logistico
             dllWMSProPlus obj_dllWMSProPlus = new dllWMSProPlus(Globales.Configuracion);
             try
             {
-                string xmlResultado = obj_dllWMSProPlus.emu_trs_PonerEnProceso_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarea);
-                if (xmlResultado.Contains("ERROR"))
+                string resultado = obj_dllWMSProPlus.emu_trs_PonerEnProceso_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarea);
+                if (resultado.Contains("ERROR"))
                 {
-                    MessageBox.Show((string)xmlResultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show((string)resultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
                 else
@@ -368,10 +368,10 @@ namespace Control_Logistico
             dllWMSProPlus obj_dllWMSProPlus = new dllWMSProPlus(Globales.Configuracion);
             try
             {
-                string xmlResultado = obj_dllWMSProPlus.emu_trs_Terminarla_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarea);
-                if (xmlResultado.Contains("ERROR"))
+                string resultado = obj_dllWMSProPlus.emu_trs_Terminarla_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarea);
+                if (resultado.Contains("ERROR"))
                 {
-                    MessageBox.Show((string)xmlResultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show((string)resultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
                 else
@@ -400,15 +400,15 @@ namespace Control_Logistico
                 // instead of keeping the previous pallet's value.
                 AlmCaotic = false;
 
-                string xmlResultado = obj_dllWMSProPlus.emu_trs_ValidarTarima_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarima);
-                if (xmlResultado.Contains("ERROR"))
+                string resultado = obj_dllWMSProPlus.emu_trs_ValidarTarima_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarima);
+                if (resultado.Contains("ERROR"))
                 {
-                    MessageBox.Show((string)xmlResultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show((string)resultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
                 else
                 {
-                    DataSet dataresult = JsonConvert.DeserializeObject<DataSet>(xmlResultado);
+                    DataSet dataresult = JsonConvert.DeserializeObject<DataSet>(resultado);
                     DataTable dataConsulta = dataresult.Tables[0];
                     informacion_trabajo = dataresult;
 
@@ -468,10 +468,10 @@ namespace Control_Logistico
             dllWMSProPlus obj_dllWMSProPlus = new dllWMSProPlus(Globales.Configuracion);
             try
             {
-                string xmlResultado = obj_dllWMSProPlus.emu_trs_CambioLocalidad_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarea, pId_LocalidadDestino_Nueva);
-                if (xmlResultado.Contains("ERROR"))
+                string resultado = obj_dllWMSProPlus.emu_trs_CambioLocalidad_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarea, pId_LocalidadDestino_Nueva);
+                if (resultado.Contains("ERROR"))
                 {
-                    MessageBox.Show((string)xmlResultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show((string)resultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
                 else
@@ -640,10 +640,10 @@ namespace Control_Logistico
             dllWMSProPlus obj_dllWMSProPlus = new dllWMSProPlus(Globales.Configuracion);
             try
             {
-                string xmlResultado = obj_dllWMSProPlus.emu_treu_DesAsignar_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarea);
-                if (xmlResultado.Contains("ERROR"))
+                string resultado = obj_dllWMSProPlus.emu_treu_DesAsignar_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarea);
+                if (resultado.Contains("ERROR"))
                 {
-                    MessageBox.Show((string)xmlResultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show((string)resultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
                 else
@@ -663,10 +663,10 @@ namespace Control_Logistico
             dllWMSProPlus obj_dllWMSProPlus = new dllWMSProPlus(Globales.Configuracion);
             try
             {
-                string xmlResultado = obj_dllWMSProPlus.emu_treu_PonerEnProceso_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarea);
-                if (xmlResultado.Contains("ERROR"))
+                string resultado = obj_dllWMSProPlus.emu_treu_PonerEnProceso_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarea);
+                if (resultado.Contains("ERROR"))
                 {
-                    MessageBox.Show((string)xmlResultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show((string)resultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
                 else
@@ -686,10 +686,10 @@ namespace Control_Logistico
             dllWMSProPlus obj_dllWMSProPlus = new dllWMSProPlus(Globales.Configuracion);
             try
             {
-                string xmlResultado = obj_dllWMSProPlus.emu_treu_Terminarla_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarea);
-                if (xmlResultado.Contains("ERROR"))
+                string resultado = obj_dllWMSProPlus.emu_treu_Terminarla_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarea);
+                if (resultado.Contains("ERROR"))
                 {
-                    MessageBox.Show((string)xmlResultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show((string)resultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
                 else
@@ -859,10 +859,10 @@ namespace Control_Logistico
             dllWMSProPlus obj_dllWMSProPlus = new dllWMSProPlus(Globales.Configuracion);
             try
             {
-                string xmlResultado = obj_dllWMSProPlus.emu_reabpickemp_DesAsignar_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarea);
-                if (xmlResultado.Contains("ERROR"))
+                string resultado = obj_dllWMSProPlus.emu_reabpickemp_DesAsignar_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarea);
+                if (resultado.Contains("ERROR"))
                 {
-                    MessageBox.Show((string)xmlResultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show((string)resultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
                 else
@@ -882,10 +882,10 @@ namespace Control_Logistico
             dllWMSProPlus obj_dllWMSProPlus = new dllWMSProPlus(Globales.Configuracion);
             try
             {
-                string xmlResultado = obj_dllWMSProPlus.emu_reabpickemp_PonerEnProceso_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarea);
-                if (xmlResultado.Contains("ERROR"))
+                string resultado = obj_dllWMSProPlus.emu_reabpickemp_PonerEnProceso_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarea);
+                if (resultado.Contains("ERROR"))
                 {
-                    MessageBox.Show((string)xmlResultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show((string)resultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
                 else
@@ -905,10 +905,10 @@ namespace Control_Logistico
             dllWMSProPlus obj_dllWMSProPlus = new dllWMSProPlus(Globales.Configuracion);
             try
             {
-                string xmlResultado = obj_dllWMSProPlus.emu_reabpickemp_Terminarla_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarea);
-                if (xmlResultado.Contains("ERROR"))
+                string resultado = obj_dllWMSProPlus.emu_reabpickemp_Terminarla_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarea);
+                if (resultado.Contains("ERROR"))
                 {
-                    MessageBox.Show((string)xmlResultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show((string)resultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
                 else
@@ -1217,10 +1217,10 @@ namespace Control_Logistico
             dllWMSProPlus obj_dllWMSProPlus = new dllWMSProPlus(Globales.Configuracion);
             try
             {
-                string xmlResultado = obj_dllWMSProPlus.emu_zes_DesAsignar_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarea);
-                if (xmlResultado.Contains("ERROR"))
+                string resultado = obj_dllWMSProPlus.emu_zes_DesAsignar_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarea);
+                if (resultado.Contains("ERROR"))
                 {
-                    MessageBox.Show((string)xmlResultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show((string)resultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
                 else
@@ -1240,10 +1240,10 @@ namespace Control_Logistico
             dllWMSProPlus obj_dllWMSProPlus = new dllWMSProPlus(Globales.Configuracion);
             try
             {
-                string xmlResultado = obj_dllWMSProPlus.emu_zes_PonerEnProceso_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarea);
-                if (xmlResultado.Contains("ERROR"))
+                string resultado = obj_dllWMSProPlus.emu_zes_PonerEnProceso_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarea);
+                if (resultado.Contains("ERROR"))
                 {
-                    MessageBox.Show((string)xmlResultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show((string)resultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
                 else
@@ -1263,10 +1263,10 @@ namespace Control_Logistico
             dllWMSProPlus obj_dllWMSProPlus = new dllWMSProPlus(Globales.Configuracion);
             try
             {
-                string xmlResultado = obj_dllWMSProPlus.emu_zes_Terminarla_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarea);
-                if (xmlResultado.Contains("ERROR"))
+                string resultado = obj_dllWMSProPlus.emu_zes_Terminarla_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarea);
+                if (resultado.Contains("ERROR"))
                 {
-                    MessageBox.Show((string)xmlResultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show((string)resultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
                 else
@@ -1290,15 +1290,15 @@ namespace Control_Logistico
             dllWMSProPlus obj_dllWMSProPlus = new dllWMSProPlus(Globales.Configuracion);
             try
             {
-                string xmlResultado = obj_dllWMSProPlus.emu_zes_ValidarTarima_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarima);
-                if (xmlResultado.Contains("ERROR"))
+                string resultado = obj_dllWMSProPlus.emu_zes_ValidarTarima_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarima);
+                if (resultado.Contains("ERROR"))
                 {
-                    MessageBox.Show((string)xmlResultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show((string)resultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
                 else
                 {
-                    DataSet dataresult = JsonConvert.DeserializeObject<DataSet>(xmlResultado);
+                    DataSet dataresult = JsonConvert.DeserializeObject<DataSet>(resultado);
                     DataTable dataConsulta = dataresult.Tables[0];
                     informacion_trabajo = dataresult;
 

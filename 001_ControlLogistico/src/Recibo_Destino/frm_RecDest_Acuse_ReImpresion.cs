@@ -1088,7 +1088,7 @@ namespace Control_Logistico.Recibo_Destino
 
                 try
                 {
-                    string pXmlResultado = wmspp.AcuseReciboMciaDestino_pUP(
+                    string pResultado = wmspp.AcuseReciboMciaDestino_pUP(
                         Globales.id_usuario,
                         Globales.Id_Ambiente,
                         Globales.Usuario,
@@ -1102,15 +1102,15 @@ namespace Control_Logistico.Recibo_Destino
 
                     // Any response containing "ERROR" is treated as a failure and shown as it is,
                     // without parsing.
-                    if (pXmlResultado.Contains("ERROR"))
+                    if (pResultado.Contains("ERROR"))
                     {
-                        MessageBox.Show(pXmlResultado, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(pResultado, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
 
                     // Expects four tables in order: receipt, seals, transfers, pallets. Fewer
                     // tables make the indexing below throw, which the outer handler reports.
-                    DataSet dsRetorno = JsonConvert.DeserializeObject<DataSet>(pXmlResultado);
+                    DataSet dsRetorno = JsonConvert.DeserializeObject<DataSet>(pResultado);
 
                     DataTable Acuse = dsRetorno.Tables[0];
                     DataTable Acuse_Mrch = dsRetorno.Tables[1];
@@ -1199,7 +1199,7 @@ namespace Control_Logistico.Recibo_Destino
 
                 try
                 {
-                    string pXmlResultado = wmspp.AcuseRecibo_Impresion_MciaDestino_pUP(
+                    string pResultado = wmspp.AcuseRecibo_Impresion_MciaDestino_pUP(
                         Globales.id_usuario,
                         Globales.Id_Ambiente,
                         Globales.Usuario,
@@ -1211,13 +1211,13 @@ namespace Control_Logistico.Recibo_Destino
                         Id_Fol_Recibo
                         );
 
-                    if (pXmlResultado.Contains("ERROR"))
+                    if (pResultado.Contains("ERROR"))
                     {
-                        MessageBox.Show(pXmlResultado, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(pResultado, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
 
-                    DataSet dsRetorno = JsonConvert.DeserializeObject<DataSet>(pXmlResultado);
+                    DataSet dsRetorno = JsonConvert.DeserializeObject<DataSet>(pResultado);
 
                     DataTable Acuse = dsRetorno.Tables[0];
                     DataTable Acuse_Mrch = dsRetorno.Tables[1];
