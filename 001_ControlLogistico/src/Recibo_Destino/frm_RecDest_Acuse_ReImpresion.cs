@@ -298,10 +298,10 @@ namespace Control_Logistico.Recibo_Destino
             string xLogo = System.IO.Path.Combine(Globales.ruta_logo, Globales.logo);
             // The logo is loaded from disk on every page. new Bitmap throws if the file is missing
             // or is not an image.
-            Bitmap flag1 = new Bitmap(xLogo);
+            Bitmap logo = new Bitmap(xLogo);
             // Drawn at fixed page coordinates, independent of the row flow that starts at
             // MarginBounds.Top.
-            ev.Graphics.DrawImage(flag1, ev.PageSettings.Margins.Left, ev.PageBounds.Top + 30);
+            ev.Graphics.DrawImage(logo, ev.PageSettings.Margins.Left, ev.PageBounds.Top + 30);
 
             //Dibujo de numero de página
             ev.Graphics.DrawString(sPage, this.Font, Brushes.Black, (ev.MarginBounds.Right) - 50, (float)ev.MarginBounds.Bottom);
