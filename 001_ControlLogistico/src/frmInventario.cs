@@ -75,12 +75,12 @@ namespace Control_Logistico
 
         bool Toma_Inventario_Inicio()
         {
-            wmsProPlus.dllWMSProPlus item = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
+            wmsProPlus.dllWMSProPlus wms = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
             try
             {
                 // Action "I" starts the count. All numeric arguments are zero because the folio
                 // and type are only known from this reply.
-                string rst = item.emu_ProcesoTomaInventario_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, "I", 0, 0, 0, 0, 0, 0, 0);
+                string rst = wms.emu_ProcesoTomaInventario_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, "I", 0, 0, 0, 0, 0, 0, 0);
                 // A reply containing ERROR is shown as it came and never parsed. Exceptions from
                 // the call or from parsing the JSON, including a reply with no tables, end in the
                 // catch with the "Error de Disponibilidad" caption. The same pattern repeats in
@@ -119,12 +119,12 @@ namespace Control_Logistico
 
         bool Toma_Inventario_Valida_Localidad(Int32 pLocalidad)
         {
-            wmsProPlus.dllWMSProPlus item = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
+            wmsProPlus.dllWMSProPlus wms = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
             try
             {
                 // "VL" sends Folio_Inv and Stipo from the start call, so this must run after
                 // Toma_Inventario_Inicio has succeeded.
-                string rst = item.emu_ProcesoTomaInventario_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, "VL", Folio_Inv, Stipo, pLocalidad, 0, 0, 0, 0);
+                string rst = wms.emu_ProcesoTomaInventario_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, "VL", Folio_Inv, Stipo, pLocalidad, 0, 0, 0, 0);
                 if (rst.Contains("ERROR"))
                 {
                     MessageBox.Show(rst.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -217,12 +217,12 @@ namespace Control_Logistico
 
         bool Valida_Tarima(Int32 pTarimaOrigen)
         {
-            wmsProPlus.dllWMSProPlus item = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
+            wmsProPlus.dllWMSProPlus wms = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
             try
             {
                 // "VT" here only checks the reply for ERROR. No data is read from it, and success
                 // just unlocks the code field.
-                string rst = item.emu_InvGenerarTarima_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, "VT", pTarimaOrigen, 0, 0, 0, 0);
+                string rst = wms.emu_InvGenerarTarima_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, "VT", pTarimaOrigen, 0, 0, 0, 0);
                 if (rst.Contains("ERROR"))
                 {
                     MessageBox.Show(rst.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -240,10 +240,10 @@ namespace Control_Logistico
 
         bool Valida_Codigo(Decimal pCodigo)
         {
-            wmsProPlus.dllWMSProPlus item = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
+            wmsProPlus.dllWMSProPlus wms = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
             try
             {
-                string rst = item.emu_InvGenerarTarima_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, "VC", 0, pCodigo, 0, 0, 0);
+                string rst = wms.emu_InvGenerarTarima_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, "VC", 0, pCodigo, 0, 0, 0);
                 if (rst.Contains("ERROR"))
                 {
                     MessageBox.Show(rst.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -278,10 +278,10 @@ namespace Control_Logistico
 
         bool Valida_Localidad(Int32 pLocalidad)
         {
-            wmsProPlus.dllWMSProPlus item = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
+            wmsProPlus.dllWMSProPlus wms = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
             try
             {
-                string rst = item.emu_InvGenerarTarima_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, "VL", 0, 0, pLocalidad, 0, 0);
+                string rst = wms.emu_InvGenerarTarima_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, "VL", 0, 0, pLocalidad, 0, 0);
                 if (rst.Contains("ERROR"))
                 {
                     MessageBox.Show(rst.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -315,12 +315,12 @@ namespace Control_Logistico
 
         bool Genera_Tarima(Int32 pTarima, Decimal pCodigo, Int32 pLocalidad, Int32 pCantidad)
         {
-            wmsProPlus.dllWMSProPlus item = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
+            wmsProPlus.dllWMSProPlus wms = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
             try
             {
                 // SKU is the one stored by the last successful Valida_Codigo call; it is not read
                 // again here.
-                string rst = item.emu_InvGenerarTarima_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, "G", pTarima, pCodigo, pLocalidad, SKU, pCantidad);
+                string rst = wms.emu_InvGenerarTarima_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, "G", pTarima, pCodigo, pLocalidad, SKU, pCantidad);
                 if (rst.Contains("ERROR"))
                 {
                     MessageBox.Show(rst.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -457,10 +457,10 @@ namespace Control_Logistico
 
         bool Toma_Inventario_Valida_Tarima(Int32 pLocalidad, Int32 pTarima)
         {
-            wmsProPlus.dllWMSProPlus item = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
+            wmsProPlus.dllWMSProPlus wms = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
             try
             {
-                string rst = item.emu_ProcesoTomaInventario_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, "VT", Folio_Inv, Stipo, pLocalidad, pTarima, Es_Picking, 0, 0);
+                string rst = wms.emu_ProcesoTomaInventario_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, "VT", Folio_Inv, Stipo, pLocalidad, pTarima, Es_Picking, 0, 0);
                 if (rst.Contains("ERROR"))
                 {
                     MessageBox.Show(rst.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -477,10 +477,10 @@ namespace Control_Logistico
 
         bool Toma_Inventario_Confirma_Tarima(Int32 pLocalidad, Int32 pTarima)
         {
-            wmsProPlus.dllWMSProPlus item = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
+            wmsProPlus.dllWMSProPlus wms = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
             try
             {
-                string rst = item.emu_ProcesoTomaInventario_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, "T", Folio_Inv, Stipo, pLocalidad, pTarima, Es_Picking, 0, 0);
+                string rst = wms.emu_ProcesoTomaInventario_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, "T", Folio_Inv, Stipo, pLocalidad, pTarima, Es_Picking, 0, 0);
                 if (rst.Contains("ERROR"))
                 {
                     MessageBox.Show(rst.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -624,12 +624,12 @@ namespace Control_Logistico
 
         bool Toma_Inventario_Confirma_Codigo(Int32 pLocalidad, Int32 pCantidad)
         {
-            wmsProPlus.dllWMSProPlus item = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
+            wmsProPlus.dllWMSProPlus wms = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
             try
             {
                 // Pallet is 0 here because picking is counted by SKU and quantity. The same "T"
                 // action records both kinds of count.
-                string rst = item.emu_ProcesoTomaInventario_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, "T", Folio_Inv, Stipo, pLocalidad, 0, Es_Picking, SKU, pCantidad);
+                string rst = wms.emu_ProcesoTomaInventario_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, "T", Folio_Inv, Stipo, pLocalidad, 0, Es_Picking, SKU, pCantidad);
                 if (rst.Contains("ERROR"))
                 {
                     MessageBox.Show(rst.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -96,12 +96,12 @@ namespace Control_Logistico
         /// </summary>
         private void BuscarTrabajoXIdTarea(int pTipoTarea, int pId_Tarea)
         {
-            dllWMSProPlus control = new dllWMSProPlus(Control_Logistico.Globales.Configuracion);
+            dllWMSProPlus wms = new dllWMSProPlus(Control_Logistico.Globales.Configuracion);
 
             try
             {
                 informacion_trabajo = null;
-                string str = control.emu_BuscarTrabajo_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTipoTarea, pId_Tarea);
+                string str = wms.emu_BuscarTrabajo_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTipoTarea, pId_Tarea);
                 // The service reports failure in the returned text rather than by throwing. Any
                 // response containing "ERROR" is shown to the worker as is.
                 if (str.Contains("ERROR"))
@@ -254,11 +254,11 @@ namespace Control_Logistico
         /// </summary>
         private bool BuscarTrabajo(int pTipoTarea)
         {
-            dllWMSProPlus control = new dllWMSProPlus(Control_Logistico.Globales.Configuracion);
+            dllWMSProPlus wms = new dllWMSProPlus(Control_Logistico.Globales.Configuracion);
 
             try
             {
-                string str = control.emu_BuscarTrabajo_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTipoTarea, 0);
+                string str = wms.emu_BuscarTrabajo_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTipoTarea, 0);
                 if (str.Contains("ERROR"))
                 {
                     MessageBox.Show(str.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -351,11 +351,11 @@ namespace Control_Logistico
         /// </summary>
         private bool STC_DesAsignar_Trabajo(int pTarea)
         {
-            dllWMSProPlus control = new dllWMSProPlus(Control_Logistico.Globales.Configuracion);
+            dllWMSProPlus wms = new dllWMSProPlus(Control_Logistico.Globales.Configuracion);
 
             try
             {
-                string str = control.emu_sos_tc_DesAsignar_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTarea);
+                string str = wms.emu_sos_tc_DesAsignar_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTarea);
                 if (str.Contains("ERROR"))
                 {
                     MessageBox.Show(str.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -378,11 +378,11 @@ namespace Control_Logistico
         /// </summary>
         private bool STC_PonerEnProceso_Trabajo(int pTarea)
         {
-            dllWMSProPlus control = new dllWMSProPlus(Control_Logistico.Globales.Configuracion);
+            dllWMSProPlus wms = new dllWMSProPlus(Control_Logistico.Globales.Configuracion);
 
             try
             {
-                string str = control.emu_sos_tc_PonerEnProceso_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTarea);
+                string str = wms.emu_sos_tc_PonerEnProceso_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTarea);
                 if (str.Contains("ERROR"))
                 {
                     MessageBox.Show(str.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -401,11 +401,11 @@ namespace Control_Logistico
 
         private bool STC_Terminar_Trabajo(int pTarea)
         {
-            dllWMSProPlus control = new dllWMSProPlus(Control_Logistico.Globales.Configuracion);
+            dllWMSProPlus wms = new dllWMSProPlus(Control_Logistico.Globales.Configuracion);
 
             try
             {
-                string str = control.emu_sos_tc_Terminarla_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTarea);
+                string str = wms.emu_sos_tc_Terminarla_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTarea);
                 if (str.Contains("ERROR"))
                 {
                     MessageBox.Show(str.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -428,11 +428,11 @@ namespace Control_Logistico
         /// </summary>
         private bool STC_Validar_Tarima(int pTarima)
         {
-            dllWMSProPlus control = new dllWMSProPlus(Control_Logistico.Globales.Configuracion);
+            dllWMSProPlus wms = new dllWMSProPlus(Control_Logistico.Globales.Configuracion);
 
             try
             {
-                string str = control.emu_sos_tc_ValidarTarima_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTarima);
+                string str = wms.emu_sos_tc_ValidarTarima_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTarima);
                 if (str.Contains("ERROR"))
                 {
                     MessageBox.Show(str.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -594,11 +594,11 @@ namespace Control_Logistico
 
         private bool SViaje_PonerEnProceso_Trabajo(int pTarea)
         {
-            dllWMSProPlus control = new dllWMSProPlus(Control_Logistico.Globales.Configuracion);
+            dllWMSProPlus wms = new dllWMSProPlus(Control_Logistico.Globales.Configuracion);
 
             try
             {
-                string str = control.emu_sos_tv_PonerEnProceso_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTarea);
+                string str = wms.emu_sos_tv_PonerEnProceso_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTarea);
                 if (str.Contains("ERROR"))
                 {
                     MessageBox.Show(str.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -625,11 +625,11 @@ namespace Control_Logistico
 
         private bool SViaje_Terminar_Trabajo(int pTarea)
         {
-            dllWMSProPlus control = new dllWMSProPlus(Control_Logistico.Globales.Configuracion);
+            dllWMSProPlus wms = new dllWMSProPlus(Control_Logistico.Globales.Configuracion);
 
             try
             {
-                string str = control.emu_sos_tv_Terminarla_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTarea);
+                string str = wms.emu_sos_tv_Terminarla_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTarea);
                 if (str.Contains("ERROR"))
                 {
                     MessageBox.Show(str.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -651,11 +651,11 @@ namespace Control_Logistico
         /// </summary>
         private bool SViaje_ConfirmarBultos(int pTarea, int pTareaDet, int pCant)
         {
-            dllWMSProPlus control = new dllWMSProPlus(Control_Logistico.Globales.Configuracion);
+            dllWMSProPlus wms = new dllWMSProPlus(Control_Logistico.Globales.Configuracion);
 
             try
             {
-                string str = control.emu_sos_tv_ConfirmarCodigoViaje_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTarea, pTareaDet, pCant);
+                string str = wms.emu_sos_tv_ConfirmarCodigoViaje_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTarea, pTareaDet, pCant);
                 if (str.Contains("ERROR"))
                 {
                     MessageBox.Show(str.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);

@@ -90,10 +90,10 @@ namespace Control_Logistico
         #region Marchamo
         private bool marcha_Validar_Folio(int pFolio)
         {
-            wmsProPlus.dllWMSProPlus ctrl = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
+            wmsProPlus.dllWMSProPlus wms = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
             try
             {
-                string Resultado = ctrl.emu_rd_Cap_March_Valida_Folio(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pFolio);
+                string Resultado = wms.emu_rd_Cap_March_Valida_Folio(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pFolio);
                 // The service reports failure inside the returned text. Any reply containing
                 // "ERROR" is shown as is and treated as failure, and anything else counts as
                 // success. An exception, such as an unreachable service, is shown as an
@@ -113,10 +113,10 @@ namespace Control_Logistico
         }
         private bool marcha_Grabar_Marchamo(int pFolio,int pEstado, string pMarchamo)
         {
-            wmsProPlus.dllWMSProPlus ctrl = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
+            wmsProPlus.dllWMSProPlus wms = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
             try
             {
-                string Resultado = ctrl.emu_rd_Cap_March_Grabar_Marchamo(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pFolio,pEstado, pMarchamo);
+                string Resultado = wms.emu_rd_Cap_March_Grabar_Marchamo(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pFolio,pEstado, pMarchamo);
                 if (Resultado.Contains("ERROR"))
                 {
                     MessageBox.Show(Resultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -132,10 +132,10 @@ namespace Control_Logistico
         }
         private bool marcha_Finalizar_Captura(int pFolio)
         {
-            wmsProPlus.dllWMSProPlus ctrl = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
+            wmsProPlus.dllWMSProPlus wms = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
             try
             {
-                string Resultado = ctrl.emu_rd_Cap_March_Finalizar_Captura(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pFolio);
+                string Resultado = wms.emu_rd_Cap_March_Finalizar_Captura(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pFolio);
                 if (Resultado.Contains("ERROR"))
                 {
                     MessageBox.Show(Resultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -267,10 +267,10 @@ namespace Control_Logistico
         #region Finalizar
         private bool Finalizar_Validar_Folio(int pFolio)
         {
-            wmsProPlus.dllWMSProPlus ctrl = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
+            wmsProPlus.dllWMSProPlus wms = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
             try
             {
-                string Resultado = ctrl.emu_rd_Fin_Rec_Valida_Folio(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pFolio);
+                string Resultado = wms.emu_rd_Fin_Rec_Valida_Folio(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pFolio);
                 if (Resultado.Contains("ERROR"))
                 {
                     MessageBox.Show(Resultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -286,10 +286,10 @@ namespace Control_Logistico
         }
         private bool Finalizar_Fin_Recibo(int pFolio)
         {
-            wmsProPlus.dllWMSProPlus ctrl = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
+            wmsProPlus.dllWMSProPlus wms = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
             try
             {
-                string Resultado = ctrl.emu_rd_Fin_Rec_Finalizar_Recibo(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pFolio);
+                string Resultado = wms.emu_rd_Fin_Rec_Finalizar_Recibo(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pFolio);
                 if (Resultado.Contains("ERROR"))
                 {
                     MessageBox.Show(Resultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -355,10 +355,10 @@ namespace Control_Logistico
         /// </summary>
         private bool Recibo_Validar_Folio(int pFolio)
         {
-            wmsProPlus.dllWMSProPlus ctrl = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
+            wmsProPlus.dllWMSProPlus wms = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
             try
             {
-                string Resultado = ctrl.emu_rd_Rec_Mcia_Valida_Folio(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pFolio);
+                string Resultado = wms.emu_rd_Rec_Mcia_Valida_Folio(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pFolio);
                 if (Resultado.Contains("ERROR"))
                 {
                     MessageBox.Show(Resultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -390,10 +390,10 @@ namespace Control_Logistico
             // the sole signal that the current code is outside the pallet's list and needs the
             // surplus prompt.
             this.agregado = false;
-            wmsProPlus.dllWMSProPlus ctrl = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
+            wmsProPlus.dllWMSProPlus wms = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
             try
             {
-                string Resultado = ctrl.emu_rd_Rec_Mcia_Valida_Tarima(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pFolio, pTarima);
+                string Resultado = wms.emu_rd_Rec_Mcia_Valida_Tarima(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pFolio, pTarima);
                 if (Resultado.Contains("ERROR"))
                 {
                     MessageBox.Show(Resultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -421,10 +421,10 @@ namespace Control_Logistico
         /// </summary>
         private bool Recibo_Obtener_Datos_Codigo(decimal pCodigo)
         {
-            wmsProPlus.dllWMSProPlus ctrl = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
+            wmsProPlus.dllWMSProPlus wms = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
             try
             {
-                string Resultado = ctrl.emu_rd_Rec_Mcia_Obtener_Datos_Codigo(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pCodigo);
+                string Resultado = wms.emu_rd_Rec_Mcia_Obtener_Datos_Codigo(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pCodigo);
                 if (Resultado.Contains("ERROR"))
                 {
                     MessageBox.Show(Resultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -500,10 +500,10 @@ namespace Control_Logistico
         /// </summary>
         private bool Recibo_Grabar_Recibo(int pFolio, int pTarima, int pSKU, int pCondicion, int pCantidad)
         {
-            wmsProPlus.dllWMSProPlus ctrl = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
+            wmsProPlus.dllWMSProPlus wms = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
             try
             {
-                string Resultado = ctrl.emu_rd_Rec_Mcia_Grabar_Recibo(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pFolio, pTarima, pSKU, pCondicion, pCantidad);
+                string Resultado = wms.emu_rd_Rec_Mcia_Grabar_Recibo(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pFolio, pTarima, pSKU, pCondicion, pCantidad);
                 if (Resultado.Contains("ERROR"))
                 {
                     MessageBox.Show(Resultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
