@@ -65,8 +65,8 @@ namespace Control_Logistico
             if (informacion_trabajo == null) return;
             // If no row carries pend_id_tarea, every v_ value stays an empty string and the fields
             // below are blanked. With several rows, the last one wins.
-            DataRow[] dr = informacion_trabajo.Tables[0].Select("Id_Tarea = " + pend_id_tarea.ToString());
-            foreach (DataRow registro in dr)
+            DataRow[] filas = informacion_trabajo.Tables[0].Select("Id_Tarea = " + pend_id_tarea.ToString());
+            foreach (DataRow registro in filas)
             {
                 v_Tarima = registro["Id_Fol_Tarima"].ToString();
                 v_LocOrigen = registro["Desc_LocalidadOrigen"].ToString();
@@ -202,10 +202,10 @@ namespace Control_Logistico
                 informacion_trabajo = dataresult;
 
                 // Verificar Información
-                DataRow[] dr = informacion_trabajo.Tables[0].Select("Id_Cnsc_TipoTarea = " + pTipoTarea.ToString());
+                DataRow[] filas = informacion_trabajo.Tables[0].Select("Id_Cnsc_TipoTarea = " + pTipoTarea.ToString());
                 // An empty match means no row of the requested type, which gets its own message,
                 // separate from a server error.
-                if (dr.Length == 0)
+                if (filas.Length == 0)
                 {
                     MessageBox.Show("No existen trabajos del tipo seleccionadoo", "Validando Trabajos", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
@@ -213,7 +213,7 @@ namespace Control_Logistico
 
                 // When several rows match the type, each pass overwrites Id_Tarea. The last row in
                 // the table decides which task the screen works on.
-                foreach (DataRow registro in dr)
+                foreach (DataRow registro in filas)
                 {
                     Id_Tarea = Convert.ToInt32(registro["Id_Tarea"]);
                 }
@@ -250,14 +250,14 @@ namespace Control_Logistico
                 informacion_trabajo = dataresult;
 
                 // Verificar Información
-                DataRow[] dr = informacion_trabajo.Tables[0].Select("Id_Cnsc_TipoTarea = " + pTipoTarea.ToString());
-                if (dr.Length == 0)
+                DataRow[] filas = informacion_trabajo.Tables[0].Select("Id_Cnsc_TipoTarea = " + pTipoTarea.ToString());
+                if (filas.Length == 0)
                 {
                     MessageBox.Show("No existen trabajos del tipo seleccionadoo", "Validando Trabajos", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
 
-                foreach (DataRow registro in dr)
+                foreach (DataRow registro in filas)
                 {
                     Id_Tarea = Convert.ToInt32(registro["Id_Tarea"]);
                 }
@@ -284,8 +284,8 @@ namespace Control_Logistico
             string v_LocDestino = string.Empty;
 
             // Mostrar Informacion
-            DataRow[] dr = informacion_trabajo.Tables[0].Select("Id_Tarea = " + Id_Tarea.ToString());
-            foreach (DataRow registro in dr)
+            DataRow[] filas = informacion_trabajo.Tables[0].Select("Id_Tarea = " + Id_Tarea.ToString());
+            foreach (DataRow registro in filas)
             {
                 v_Tarima = registro["Id_Fol_Tarima"].ToString();
                 v_LocOrigen = registro["Desc_LocalidadOrigen"].ToString();
@@ -413,13 +413,13 @@ namespace Control_Logistico
                     informacion_trabajo = dataresult;
 
                     // Verificar Información
-                    DataRow[] dr = informacion_trabajo.Tables[0].Select("Id_Fol_Tarima = " + pTarima.ToString());
-                    if (dr.Length == 0)
+                    DataRow[] filas = informacion_trabajo.Tables[0].Select("Id_Fol_Tarima = " + pTarima.ToString());
+                    if (filas.Length == 0)
                     {
                         MessageBox.Show("La tarima no cuenta con información de trabajo", "Validando Tarima de Recibo", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return false;
                     }
-                    foreach (DataRow registro in dr)
+                    foreach (DataRow registro in filas)
                     {
                         txt_rs_Desc.Text = registro["Desc_Codigo"].ToString();
                         txt_rs_Cod.Text = registro["Num_CodigoBarra"].ToString();
@@ -441,14 +441,14 @@ namespace Control_Logistico
         private bool TRS_Validar_Cantidad(int pCantidad)
         {
             // Verificar Información
-            DataRow[] dr = informacion_trabajo.Tables[0].Select("Cant_Empaque = " + pCantidad.ToString());
-            if (dr.Length == 0)
+            DataRow[] filas = informacion_trabajo.Tables[0].Select("Cant_Empaque = " + pCantidad.ToString());
+            if (filas.Length == 0)
             {
                 MessageBox.Show("La cantidad no es la correcta para la tarima capturada", "Validando capacidad de empaque", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
 
-            foreach (DataRow registro in dr)
+            foreach (DataRow registro in filas)
             {
                 // Shows the destination of the last row whose Cant_Empaque equals the entered
                 // number. For example, entering 12 when one row has Cant_Empaque 12 shows that
@@ -495,8 +495,8 @@ namespace Control_Logistico
             // Verificar Información
             if (!AlmCaotic)
             {
-                DataRow[] dr = informacion_trabajo.Tables[0].Select("Id_LocalidadDestino = " + pLocDestino.ToString());
-                if (dr.Length == 0)
+                DataRow[] filas = informacion_trabajo.Tables[0].Select("Id_LocalidadDestino = " + pLocDestino.ToString());
+                if (filas.Length == 0)
                 {
                     MessageBox.Show("La localidad destino es incorrecta.", "Validando Localidad Destino", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
@@ -711,8 +711,8 @@ namespace Control_Logistico
         private bool TReu_Validar_Tarima(int pTarima)
         {
             // Verificar Información
-            DataRow[] dr = informacion_trabajo.Tables[0].Select("Id_Fol_Tarima = " + pTarima.ToString() + " AND Id_Tarea = " + Id_Tarea.ToString());
-            if (dr.Length == 0)
+            DataRow[] filas = informacion_trabajo.Tables[0].Select("Id_Fol_Tarima = " + pTarima.ToString() + " AND Id_Tarea = " + Id_Tarea.ToString());
+            if (filas.Length == 0)
             {
                 MessageBox.Show("La tarima no es la que se esta solicitando.", "Validando Tarima", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
@@ -724,8 +724,8 @@ namespace Control_Logistico
         private bool TReu_Validar_Localidad_Origen(int pLocOrigen)
         {
             // Verificar Información
-            DataRow[] dr = informacion_trabajo.Tables[0].Select("Id_LocalidadOrigen = " + pLocOrigen.ToString());
-            if (dr.Length == 0)
+            DataRow[] filas = informacion_trabajo.Tables[0].Select("Id_LocalidadOrigen = " + pLocOrigen.ToString());
+            if (filas.Length == 0)
             {
                 MessageBox.Show("La localidad origen es incorrecta.", "Validando Localidad Origen", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
@@ -737,8 +737,8 @@ namespace Control_Logistico
         private bool TReu_Validar_Localidad_Destino(int pLocDestino)
         {
             // Verificar Información
-            DataRow[] dr = informacion_trabajo.Tables[0].Select("Id_LocalidadDestino = " + pLocDestino.ToString());
-            if (dr.Length == 0)
+            DataRow[] filas = informacion_trabajo.Tables[0].Select("Id_LocalidadDestino = " + pLocDestino.ToString());
+            if (filas.Length == 0)
             {
                 MessageBox.Show("La localidad destino es incorrecta.", "Validando Localidad Destino", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
@@ -929,8 +929,8 @@ namespace Control_Logistico
         private bool TReab_Validar_Tarima(int pTarima)
         {
             // Verificar Información
-            DataRow[] dr = informacion_trabajo.Tables[0].Select("Id_Fol_Tarima = " + pTarima.ToString() + " AND Id_Tarea = " + Id_Tarea.ToString());
-            if (dr.Length == 0)
+            DataRow[] filas = informacion_trabajo.Tables[0].Select("Id_Fol_Tarima = " + pTarima.ToString() + " AND Id_Tarea = " + Id_Tarea.ToString());
+            if (filas.Length == 0)
             {
                 MessageBox.Show("La tarima no es la que se esta solicitando.", "Validando Tarima", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
@@ -942,8 +942,8 @@ namespace Control_Logistico
         private bool TReab_Validar_Localidad_Origen(int pLocOrigen)
         {
             // Verificar Información
-            DataRow[] dr = informacion_trabajo.Tables[0].Select("Id_LocalidadOrigen = " + pLocOrigen.ToString());
-            if (dr.Length == 0)
+            DataRow[] filas = informacion_trabajo.Tables[0].Select("Id_LocalidadOrigen = " + pLocOrigen.ToString());
+            if (filas.Length == 0)
             {
                 MessageBox.Show("La localidad origen es incorrecta.", "Validando Localidad Origen", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
@@ -955,8 +955,8 @@ namespace Control_Logistico
         private bool TReab_Validar_Localidad_Destino(int pLocDestino)
         {
             // Verificar Información
-            DataRow[] dr = informacion_trabajo.Tables[0].Select("Id_LocalidadDestino = " + pLocDestino.ToString());
-            if (dr.Length == 0)
+            DataRow[] filas = informacion_trabajo.Tables[0].Select("Id_LocalidadDestino = " + pLocDestino.ToString());
+            if (filas.Length == 0)
             {
                 MessageBox.Show("La localidad destino es incorrecta.", "Validando Localidad Destino", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
@@ -1303,13 +1303,13 @@ namespace Control_Logistico
                     informacion_trabajo = dataresult;
 
                     // Verificar Información
-                    DataRow[] dr = informacion_trabajo.Tables[0].Select("Id_Fol_Tarima = " + pTarima.ToString());
-                    if (dr.Length == 0)
+                    DataRow[] filas = informacion_trabajo.Tables[0].Select("Id_Fol_Tarima = " + pTarima.ToString());
+                    if (filas.Length == 0)
                     {
                         MessageBox.Show("La tarima no cuenta con información de trabajo", "Validando Tarima de Recibo", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return false;
                     }
-                    foreach (DataRow registro in dr)
+                    foreach (DataRow registro in filas)
                     {
                         txt_zes_Desc.Text = registro["Desc_Codigo"].ToString();
                         txt_zes_cod.Text = registro["Num_CodigoBarra"].ToString();
@@ -1331,14 +1331,14 @@ namespace Control_Logistico
         private bool TZES_Validar_Cantidad(int pCantidad)
         {
             // Verificar Información
-            DataRow[] dr = informacion_trabajo.Tables[0].Select("Cant_Empaque = " + pCantidad.ToString());
-            if (dr.Length == 0)
+            DataRow[] filas = informacion_trabajo.Tables[0].Select("Cant_Empaque = " + pCantidad.ToString());
+            if (filas.Length == 0)
             {
                 MessageBox.Show("La cantidad no es la correcta para la tarima capturada", "Validando capacidad de empaque", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
 
-            foreach (DataRow registro in dr)
+            foreach (DataRow registro in filas)
             {
                 txt_zes_LocDest.Text = registro["Desc_LocalidadDestino"].ToString();
             }
@@ -1349,8 +1349,8 @@ namespace Control_Logistico
         private bool TZES_Validar_Localidad_Destino(int pLocDestino)
         {
             // Verificar Información
-            DataRow[] dr = informacion_trabajo.Tables[0].Select("Id_LocalidadDestino = " + pLocDestino.ToString());
-            if (dr.Length == 0)
+            DataRow[] filas = informacion_trabajo.Tables[0].Select("Id_LocalidadDestino = " + pLocDestino.ToString());
+            if (filas.Length == 0)
             {
                 MessageBox.Show("La localidad destino es incorrecta.", "Validando Localidad Destino", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;

@@ -117,15 +117,15 @@ namespace Control_Logistico
                 informacion_trabajo = d_data;
                 // If several rows match the task type, the loop below leaves Id_Tarea set to the
                 // last one.
-                DataRow[] row = informacion_trabajo.Tables[0].Select("Id_Cnsc_TipoTarea = " + pTipoTarea.ToString());
-                if (row.Length == 0)
+                DataRow[] filas = informacion_trabajo.Tables[0].Select("Id_Cnsc_TipoTarea = " + pTipoTarea.ToString());
+                if (filas.Length == 0)
                 {
                     MessageBox.Show("No existen trabajos del tipo seleccionadoo", "Validando Trabajos", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
-                else foreach (DataRow row1 in row)
+                else foreach (DataRow fila in filas)
                     {
-                        Id_Tarea = Convert.ToInt32(row1["Id_Tarea"]);
+                        Id_Tarea = Convert.ToInt32(fila["Id_Tarea"]);
                     }
             }
             catch (Exception ex)
@@ -168,15 +168,15 @@ namespace Control_Logistico
                 DataTable dt_data = d_data.Tables[0];
 
                 informacion_trabajo = d_data;
-                DataRow[] row = informacion_trabajo.Tables[0].Select("Id_Cnsc_TipoTarea = " + pTipoTarea.ToString());
-                if (row.Length == 0)
+                DataRow[] filas = informacion_trabajo.Tables[0].Select("Id_Cnsc_TipoTarea = " + pTipoTarea.ToString());
+                if (filas.Length == 0)
                 {
                     MessageBox.Show("No existen trabajos del tipo seleccionadoo", "Validando Trabajos", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
-                else foreach (DataRow row1 in row)
+                else foreach (DataRow fila in filas)
                     {
-                        Id_Tarea = Convert.ToInt32(row1["Id_Tarea"]);
+                        Id_Tarea = Convert.ToInt32(fila["Id_Tarea"]);
                     }
                 return true;
             }
@@ -203,15 +203,15 @@ namespace Control_Logistico
             string Desc_LocalidadDestino = string.Empty;
             string Qty_Empaque = string.Empty;
 
-            DataRow[] row = informacion_trabajo.Tables[0].Select("Id_Tarea = " + Id_Tarea.ToString());
-            foreach (DataRow row1 in row)
+            DataRow[] filas = informacion_trabajo.Tables[0].Select("Id_Tarea = " + Id_Tarea.ToString());
+            foreach (DataRow fila in filas)
             {
-                Fol_Tarima = row1["Id_Fol_Tarima"].ToString();
-                Desc_LocalidadOrigen = row1["Desc_LocalidadOrigen"].ToString();
-                Num_CodigoBarra = row1["Num_CodigoBarra"].ToString();
-                Desc_Codigo = row1["Desc_Codigo"].ToString();
-                Desc_LocalidadDestino = row1["Desc_LocalidadDestino"].ToString();
-                Qty_Empaque = row1["Cant_Empaque"].ToString();
+                Fol_Tarima = fila["Id_Fol_Tarima"].ToString();
+                Desc_LocalidadOrigen = fila["Desc_LocalidadOrigen"].ToString();
+                Num_CodigoBarra = fila["Num_CodigoBarra"].ToString();
+                Desc_Codigo = fila["Desc_Codigo"].ToString();
+                Desc_LocalidadDestino = fila["Desc_LocalidadDestino"].ToString();
+                Qty_Empaque = fila["Cant_Empaque"].ToString();
                 // Cant_Empaque in the row must hold an integer, because this method has no catch
                 // around the conversion.
                 Cant_Empaque = Convert.ToInt32(Qty_Empaque);
@@ -448,8 +448,8 @@ namespace Control_Logistico
                 informacion_trabajo = d_data;
                 // A response with no ERROR text but no row for the scanned pallet is still
                 // rejected.
-                DataRow[] row = informacion_trabajo.Tables[0].Select("Id_Fol_Tarima = " + pTarima.ToString());
-                if(row.Length == 0)
+                DataRow[] filas = informacion_trabajo.Tables[0].Select("Id_Fol_Tarima = " + pTarima.ToString());
+                if(filas.Length == 0)
                 {
                     MessageBox.Show("La tarima no cuenta con información de trabajo", "Validando Tarima de Recibo", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
@@ -469,8 +469,8 @@ namespace Control_Logistico
         /// </summary>
         private bool RZT_Validar_Localidad_Destino(int pLocDestino)
         {
-            DataRow[] row = informacion_trabajo.Tables[0].Select("Id_LocalidadDestino = " + pLocDestino.ToString());
-            if (row.Length == 0)
+            DataRow[] filas = informacion_trabajo.Tables[0].Select("Id_LocalidadDestino = " + pLocDestino.ToString());
+            if (filas.Length == 0)
             {
                 MessageBox.Show("La localidad destino es incorrecta.", "Validando Localidad Destino", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
@@ -695,8 +695,8 @@ namespace Control_Logistico
                 DataTable dt_data = d_data.Tables[0];
 
                 informacion_trabajo = d_data;
-                DataRow[] row = informacion_trabajo.Tables[0].Select("Id_Fol_Tarima = " + pTarima.ToString());
-                if (row.Length == 0)
+                DataRow[] filas = informacion_trabajo.Tables[0].Select("Id_Fol_Tarima = " + pTarima.ToString());
+                if (filas.Length == 0)
                 {
                     MessageBox.Show("La tarima no cuenta con información de trabajo", "Validando Tarima de Recibo", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
@@ -716,8 +716,8 @@ namespace Control_Logistico
         /// </summary>
         private bool PZT_Validar_Localidad_Origen(int pLocOrigen)
         {
-            DataRow[] row = informacion_trabajo.Tables[0].Select("Id_LocalidadOrigen = " + pLocOrigen.ToString());
-            if (row.Length == 0)
+            DataRow[] filas = informacion_trabajo.Tables[0].Select("Id_LocalidadOrigen = " + pLocOrigen.ToString());
+            if (filas.Length == 0)
             {
                 MessageBox.Show("La localidad origen es incorrecta.", "Validando Localidad Origen", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
@@ -727,8 +727,8 @@ namespace Control_Logistico
 
         private bool PZT_Validar_Localidad_Destino(int pLocDestino)
         {
-            DataRow[] row = informacion_trabajo.Tables[0].Select("Id_LocalidadDestino = " + pLocDestino.ToString());
-            if (row.Length == 0)
+            DataRow[] filas = informacion_trabajo.Tables[0].Select("Id_LocalidadDestino = " + pLocDestino.ToString());
+            if (filas.Length == 0)
             {
                 MessageBox.Show("La localidad destino es incorrecta.", "Validando Localidad Destino", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
