@@ -130,18 +130,18 @@ namespace Control_Logistico.Almacen
 
 		public void solo_numeros_KeyDown(ref UltraTextEditor textbox, KeyEventArgs e)
 		{
-			bool flag;
+			bool permitirTecla;
 			// Key values in valores_permitidos pass, and of the rest only Ctrl+C, Ctrl+V and
 			// Ctrl+X are let through.
 			if (!this.valores_permitidos.Contains(e.KeyValue))
 			{
-				flag = (e.KeyCode == Keys.C && e.Control) || (e.KeyCode == Keys.V && e.Control) || (e.KeyCode == Keys.X && e.Control);
+				permitirTecla = (e.KeyCode == Keys.C && e.Control) || (e.KeyCode == Keys.V && e.Control) || (e.KeyCode == Keys.X && e.Control);
 			}
 			else
 			{
-				flag = true;
+				permitirTecla = true;
 			}
-			if (flag)
+			if (permitirTecla)
 			{
 				e.SuppressKeyPress = false;
 				return;
@@ -158,47 +158,47 @@ namespace Control_Logistico.Almacen
 			dllWMSProPlus dllWMSProPlus = new dllWMSProPlus(Globales.Configuracion);
 			try
 			{
-				string text = dllWMSProPlus.BuscaLocalidadPicking_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, Name, pSKU);
+				string respuesta = dllWMSProPlus.BuscaLocalidadPicking_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, Name, pSKU);
 				// Any response containing "ERROR" is shown verbatim as a failure. Anything else is
 				// parsed as a JSON DataSet. Every service call in this form follows this rule.
-				if (!text.Contains("ERROR"))
+				if (!respuesta.Contains("ERROR"))
 				{
-					DataSet dataSet = JsonConvert.DeserializeObject<DataSet>(text);
+					DataSet dataSet = JsonConvert.DeserializeObject<DataSet>(respuesta);
 					DataTable dataTable = dataSet.Tables[0];
 					if (dataTable.Rows.Count != 0)
 					{
 						txtMinimo.Text = dataTable.Rows[0]["Cant_MinEmpaque"].ToString();
 						txtMaximo.Text = dataTable.Rows[0]["Cant_MaxEmpaque"].ToString();
-						int num = Convert.ToInt32(dataTable.Rows[0]["Id_Cnsc_Alm"]);
-						int num2 = Convert.ToInt32(dataTable.Rows[0]["Id_Num_Pasillo"]);
-						int num3 = Convert.ToInt32(dataTable.Rows[0]["Id_Cnsc_Lado"]);
+						int idAlmacen = Convert.ToInt32(dataTable.Rows[0]["Id_Cnsc_Alm"]);
+						int idPasillo = Convert.ToInt32(dataTable.Rows[0]["Id_Num_Pasillo"]);
+						int idLado = Convert.ToInt32(dataTable.Rows[0]["Id_Cnsc_Lado"]);
 						Id_Num_Localidad = Convert.ToInt32(dataTable.Rows[0]["Id_Num_Localidad"]);
 						// Each Value assignment can raise that combo's ValueChanged handler. Those
 						// handlers clear the combos below it and reload their lists. That is why
 						// the lists are loaded again here and the values are set in warehouse,
 						// aisle, side order.
-						cbAlm.Value = num;
+						cbAlm.Value = idAlmacen;
 						cbAlm.Text = dataTable.Rows[0]["Desc_Alm"].ToString();
 						// Hides the grid while the combos and grid are rebuilt, then shows it
 						// again once the current slot is painted.
 						gLocalidad.Visible = false;
-						CargaCombos(1, num, 0);
-						CargaCombos(2, num, num2);
-						cbPasillo.Value = num2;
+						CargaCombos(1, idAlmacen, 0);
+						CargaCombos(2, idAlmacen, idPasillo);
+						cbPasillo.Value = idPasillo;
 						cbPasillo.Text = dataTable.Rows[0]["Cve_Pas"].ToString();
-						cbLado.Value = num3;
+						cbLado.Value = idLado;
 						cbLado.Text = dataTable.Rows[0]["Cve_Lado"].ToString();
 						// CargaGrid paints occupied cells red before BuscarLocalidad paints the
 						// current slot green. If the current slot is also flagged 1, green
 						// overwrites red because of this order.
-						CargaGrid(num3);
+						CargaGrid(idLado);
 						BuscarLocalidad(Id_Num_Localidad);
 						gLocalidad.Visible = true;
 					}
 				}
 				else
 				{
-					MessageBox.Show(text, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					MessageBox.Show(respuesta, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				}
 			}
 			catch (Exception ex)
@@ -214,15 +214,15 @@ namespace Control_Logistico.Almacen
 			dllWMSProPlus dllWMSProPlus = new dllWMSProPlus(Globales.Configuracion);
 			try
 			{
-				string text = dllWMSProPlus.CargaCombo(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, Name, "Codigo", "", "-2");
-				if (!text.Contains("ERROR"))
+				string respuesta = dllWMSProPlus.CargaCombo(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, Name, "Codigo", "", "-2");
+				if (!respuesta.Contains("ERROR"))
 				{
-					DataTable table = JsonConvert.DeserializeObject<DataSet>(text).Tables[0];
+					DataTable table = JsonConvert.DeserializeObject<DataSet>(respuesta).Tables[0];
 					cbCodigo.DataSource = table;
 				}
 				else
 				{
-					MessageBox.Show(text, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					MessageBox.Show(respuesta, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				}
 			}
 			catch (Exception ex)
@@ -241,28 +241,28 @@ namespace Control_Logistico.Almacen
 				// of Pasillo. Only the argument matching the type is sent.
 				if (pTipo == 0)
 				{
-					string text = dllWMSProPlus.CargaCombo(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, Name, "Alm", "", "");
-					if (!text.Contains("ERROR"))
+					string respuestaAlmacen = dllWMSProPlus.CargaCombo(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, Name, "Alm", "", "");
+					if (!respuestaAlmacen.Contains("ERROR"))
 					{
-						DataTable table = JsonConvert.DeserializeObject<DataSet>(text).Tables[0];
+						DataTable table = JsonConvert.DeserializeObject<DataSet>(respuestaAlmacen).Tables[0];
 						cbAlm.DataSource = table;
 					}
 					else
 					{
-						MessageBox.Show(text, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						MessageBox.Show(respuestaAlmacen, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					}
 				}
 				if (pTipo == 1)
 				{
-					string text2 = dllWMSProPlus.CargaCombo(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, Name, "Pasillo", "", Almacen.ToString());
-					if (!text2.Contains("ERROR"))
+					string respuestaPasillo = dllWMSProPlus.CargaCombo(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, Name, "Pasillo", "", Almacen.ToString());
+					if (!respuestaPasillo.Contains("ERROR"))
 					{
-						DataTable table2 = JsonConvert.DeserializeObject<DataSet>(text2).Tables[0];
+						DataTable table2 = JsonConvert.DeserializeObject<DataSet>(respuestaPasillo).Tables[0];
 						cbPasillo.DataSource = table2;
 					}
 					else
 					{
-						MessageBox.Show(text2, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						MessageBox.Show(respuestaPasillo, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					}
 				}
 				// pTipo 0 and 1 also reach this point, and this return keeps them from loading
@@ -271,15 +271,15 @@ namespace Control_Logistico.Almacen
 				{
 					return;
 				}
-				string text3 = dllWMSProPlus.CargaCombo(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, Name, "Lado", "", Pasillo.ToString());
-				if (!text3.Contains("ERROR"))
+				string respuestaLado = dllWMSProPlus.CargaCombo(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, Name, "Lado", "", Pasillo.ToString());
+				if (!respuestaLado.Contains("ERROR"))
 				{
-					DataTable table3 = JsonConvert.DeserializeObject<DataSet>(text3).Tables[0];
+					DataTable table3 = JsonConvert.DeserializeObject<DataSet>(respuestaLado).Tables[0];
 					cbLado.DataSource = table3;
 				}
 				else
 				{
-					MessageBox.Show(text3, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					MessageBox.Show(respuestaLado, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				}
 			}
 			catch (Exception ex)
@@ -294,13 +294,13 @@ namespace Control_Logistico.Almacen
 			dllWMSProPlus dllWMSProPlus = new dllWMSProPlus(Globales.Configuracion);
 			try
 			{
-				string text = dllWMSProPlus.ConsultarLocalidad_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, Name, Lado);
-				if (!text.Contains("ERROR"))
+				string respuesta = dllWMSProPlus.ConsultarLocalidad_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, Name, Lado);
+				if (!respuesta.Contains("ERROR"))
 				{
 					// Cleared before parsing, so an empty first table or an error leaves no grid
 					// shown.
 					gLocalidad.DataSource = null;
-					DataSet dataSet = JsonConvert.DeserializeObject<DataSet>(text);
+					DataSet dataSet = JsonConvert.DeserializeObject<DataSet>(respuesta);
 					DataTable dataTable = dataSet.Tables[0];
 					DataTable dataTable2 = dataSet.Tables[1];
 					DataTable dataTable3 = dataSet.Tables[2];
@@ -323,7 +323,7 @@ namespace Control_Logistico.Almacen
 				}
 				else
 				{
-					MessageBox.Show(text, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					MessageBox.Show(respuesta, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				}
 			}
 			catch (Exception ex)
@@ -364,63 +364,63 @@ namespace Control_Logistico.Almacen
 
 		private void DespintaCoordenada()
 		{
-			string[] array = coordenada_seleccionada.Split('|');
-			string text = array[0];
-			string text2 = array[1];
-			int num = gLocalidad.Rows.GetRowWithListIndex(Convert.ToInt32(text) - 1).Index;
-			gLocalidad.Rows[num].Cells[text2].Selected = false;
-			gLocalidad.Rows[num].Cells[text2].Appearance.BackColor = Control.DefaultBackColor;
-			gLocalidad.Rows[num].Cells[text2].Appearance.ForeColor = Control.DefaultForeColor;
-			gLocalidad.Rows[num].Cells[text2].Appearance.ForeColorDisabled = Control.DefaultForeColor;
+			string[] partes = coordenada_seleccionada.Split('|');
+			string renglon = partes[0];
+			string columna = partes[1];
+			int indiceFila = gLocalidad.Rows.GetRowWithListIndex(Convert.ToInt32(renglon) - 1).Index;
+			gLocalidad.Rows[indiceFila].Cells[columna].Selected = false;
+			gLocalidad.Rows[indiceFila].Cells[columna].Appearance.BackColor = Control.DefaultBackColor;
+			gLocalidad.Rows[indiceFila].Cells[columna].Appearance.ForeColor = Control.DefaultForeColor;
+			gLocalidad.Rows[indiceFila].Cells[columna].Appearance.ForeColorDisabled = Control.DefaultForeColor;
 			// Goes back to Disabled, which matches the default activation that
 			// gLocalidad_InitializeLayout gives data columns.
-			gLocalidad.Rows[num].Cells[text2].Activation = Activation.Disabled;
+			gLocalidad.Rows[indiceFila].Cells[columna].Activation = Activation.Disabled;
 		}
 
 		private void BuscarLocalidad(int pLocalidad)
 		{
-			int num = 0;
-			int num2 = 0;
-			int num3 = 0;
-			int num4 = 0;
-			int num5 = 0;
-			num = dLocalidades.Rows.Count;
-			num2 = dLocalidades.Columns.Count;
-			num3 = num * num2;
-			string[] array = new string[num3];
-			num4 = 0;
-			num5 = 1;
+			int filas = 0;
+			int columnas = 0;
+			int celdas = 0;
+			int indice = 0;
+			int numeroRenglon = 0;
+			filas = dLocalidades.Rows.Count;
+			columnas = dLocalidades.Columns.Count;
+			celdas = filas * columnas;
+			string[] coordenadas = new string[celdas];
+			indice = 0;
+			numeroRenglon = 1;
 			// Flattens the table into "row|column|value" strings with a 1-based row. For example,
 			// a 3×4 table gives 12 entries, and the cell in the second row, third column becomes
 			// "2|<third column name>|<slot ID>".
 			foreach (DataRow row in dLocalidades.Rows)
 			{
-				int num6 = 1;
+				int numeroColumna = 1;
 				foreach (DataColumn column in dLocalidades.Columns)
 				{
-					array[num4] = num5 + "|" + column.ColumnName + "|" + row[num6 - 1];
-					num6++;
-					num4++;
+					coordenadas[indice] = numeroRenglon + "|" + column.ColumnName + "|" + row[numeroColumna - 1];
+					numeroColumna++;
+					indice++;
 				}
-				num5++;
+				numeroRenglon++;
 			}
 			int num7 = 0;
-			int num8 = array.Length - 1;
+			int num8 = coordenadas.Length - 1;
 			for (int i = num7; i <= num8; i++)
 			{
-				string[] array2 = array[i].ToString().Split('|');
-				string text = array2[0];
-				string text2 = array2[1];
-				string text3 = array2[2];
+				string[] partes = coordenadas[i].ToString().Split('|');
+				string renglon = partes[0];
+				string columna = partes[1];
+				string localidad = partes[2];
 				// Only depth columns (names containing "Fondo") whose slot ID equals pLocalidad
 				// are painted. This assumes dLocalidades (table 5) has the same row order and
 				// column names as the bound grid table (table 7).
-				if (!text2.Contains("Fondo") || !(text3 == pLocalidad.ToString()))
+				if (!columna.Contains("Fondo") || !(localidad == pLocalidad.ToString()))
 				{
 					continue;
 				}
-				int num9 = Convert.ToInt32(text) - 1;
-				PintaCoordenadaOcupada(num9, text2);
+				int indiceFila = Convert.ToInt32(renglon) - 1;
+				PintaCoordenadaOcupada(indiceFila, columna);
 			}
 		}
 
@@ -693,9 +693,9 @@ namespace Control_Logistico.Almacen
 				MessageBox.Show("Favor de seleccionar un código válido.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
-			string text = (e.Cell.Row.ListIndex + 1).ToString();
-			string text2 = e.Cell.Column.ToString();
-			if (!text2.Contains("Fondo"))
+			string renglon = (e.Cell.Row.ListIndex + 1).ToString();
+			string columna = e.Cell.Column.ToString();
+			if (!columna.Contains("Fondo"))
 			{
 				MessageBox.Show("Favor de seleccionar un fondo válido.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
@@ -721,7 +721,7 @@ namespace Control_Logistico.Almacen
 			// The format is "1-based row|column". For example, a double-click on data row index 0
 			// gives "1|<column>". DespintaCoordenada subtracts 1 to get back the data row index. An
 			// empty string means nothing is chosen.
-			coordenada_seleccionada = text + "|" + text2;
+			coordenada_seleccionada = renglon + "|" + columna;
 			e.Cell.Selected = true;
 			e.Cell.Appearance.BackColor = Color.Yellow;
 			e.Cell.Appearance.ForeColor = Color.Yellow;
@@ -736,8 +736,8 @@ namespace Control_Logistico.Almacen
 			try
 			{
 				// Action "D" sends zero quantities.
-				string text = dllWMSProPlus.GenerarLocalidadPicking_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, Name, "D", sKU, Id_Num_Localidad, 0, 0);
-				if (!text.Contains("ERROR"))
+				string respuesta = dllWMSProPlus.GenerarLocalidadPicking_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, Name, "D", sKU, Id_Num_Localidad, 0, 0);
+				if (!respuesta.Contains("ERROR"))
 				{
 					cbCodigo.Value = null;
 					txtMinimo.Value = null;
@@ -750,7 +750,7 @@ namespace Control_Logistico.Almacen
 				}
 				else
 				{
-					MessageBox.Show(text, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					MessageBox.Show(respuesta, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				}
 			}
 			catch (Exception ex)
@@ -770,8 +770,8 @@ namespace Control_Logistico.Almacen
 				int cantMaxEmpaque = Convert.ToInt32(txtMaximo.Text);
 				// Sends action "I" with the existing slot ID, so the same slot is kept and only
 				// the quantities change.
-				string text = dllWMSProPlus.GenerarLocalidadPicking_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, Name, "I", sKU, Id_Num_Localidad, cantMinEmpaque, cantMaxEmpaque);
-				if (!text.Contains("ERROR"))
+				string respuesta = dllWMSProPlus.GenerarLocalidadPicking_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, Name, "I", sKU, Id_Num_Localidad, cantMinEmpaque, cantMaxEmpaque);
+				if (!respuesta.Contains("ERROR"))
 				{
 					cbCodigo.Value = null;
 					txtMinimo.Value = null;
@@ -786,7 +786,7 @@ namespace Control_Logistico.Almacen
 				}
 				else
 				{
-					MessageBox.Show(text, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					MessageBox.Show(respuesta, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				}
 			}
 			catch (Exception ex)
@@ -798,41 +798,41 @@ namespace Control_Logistico.Almacen
 
 		private int BuscaLocalidadXCoordenada(string nombre_renglon, string nombre_columna)
 		{
-			int num = 0;
-			int num2 = 0;
-			int num3 = 0;
-			int num4 = 0;
-			int num5 = 0;
-			num = dLocalidades.Rows.Count;
-			num2 = dLocalidades.Columns.Count;
-			num3 = num * num2;
-			string[] array = new string[num3];
-			num4 = 0;
-			num5 = 1;
+			int filas = 0;
+			int columnas = 0;
+			int celdas = 0;
+			int indice = 0;
+			int numeroRenglon = 0;
+			filas = dLocalidades.Rows.Count;
+			columnas = dLocalidades.Columns.Count;
+			celdas = filas * columnas;
+			string[] coordenadas = new string[celdas];
+			indice = 0;
+			numeroRenglon = 1;
 			foreach (DataRow row in dLocalidades.Rows)
 			{
-				int num6 = 1;
+				int numeroColumna = 1;
 				foreach (DataColumn column in dLocalidades.Columns)
 				{
-					array[num4] = num5 + "|" + column.ColumnName + "|" + row[num6 - 1];
-					num6++;
-					num4++;
+					coordenadas[indice] = numeroRenglon + "|" + column.ColumnName + "|" + row[numeroColumna - 1];
+					numeroColumna++;
+					indice++;
 				}
-				num5++;
+				numeroRenglon++;
 			}
 			int num7 = 0;
-			int num8 = array.Length - 1;
+			int num8 = coordenadas.Length - 1;
 			for (int i = num7; i <= num8; i++)
 			{
-				string[] array2 = array[i].ToString().Split('|');
-				string text = array2[0];
-				string text2 = array2[1];
-				string text3 = array2[2];
+				string[] partes = coordenadas[i].ToString().Split('|');
+				string renglon = partes[0];
+				string columna = partes[1];
+				string localidad = partes[2];
 				// Matches on the same "row|column" pair stored in coordenada_seleccionada. The
 				// column text must equal the DataTable column name, or this returns 0.
-				if (text2.Contains("Fondo") && nombre_renglon == text && nombre_columna == text2)
+				if (columna.Contains("Fondo") && nombre_renglon == renglon && nombre_columna == columna)
 				{
-					return Convert.ToInt32(text3);
+					return Convert.ToInt32(localidad);
 				}
 			}
 			// 0 means no depth cell matched. AsignaPicking treats 0 as "location not found".
@@ -844,11 +844,11 @@ namespace Control_Logistico.Almacen
 			int sKU = Convert.ToInt32(cbCodigo.Value);
 			// Requires a non-empty coordenada_seleccionada. bGuardar_Click returns before this
 			// point when it is empty.
-			string[] array = coordenada_seleccionada.Split('|');
-			string nombre_renglon = array[0];
-			string nombre_columna = array[1];
-			int num = BuscaLocalidadXCoordenada(nombre_renglon, nombre_columna);
-			if (num == 0)
+			string[] partes = coordenada_seleccionada.Split('|');
+			string nombre_renglon = partes[0];
+			string nombre_columna = partes[1];
+			int idLocalidad = BuscaLocalidadXCoordenada(nombre_renglon, nombre_columna);
+			if (idLocalidad == 0)
 			{
 				MessageBox.Show("No se encontro la localidad", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
@@ -858,8 +858,8 @@ namespace Control_Logistico.Almacen
 			{
 				int cantMinEmpaque = Convert.ToInt32(txtMinimo.Text);
 				int cantMaxEmpaque = Convert.ToInt32(txtMaximo.Text);
-				string text = dllWMSProPlus.GenerarLocalidadPicking_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, Name, "I", sKU, num, cantMinEmpaque, cantMaxEmpaque);
-				if (!text.Contains("ERROR"))
+				string respuesta = dllWMSProPlus.GenerarLocalidadPicking_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, Name, "I", sKU, idLocalidad, cantMinEmpaque, cantMaxEmpaque);
+				if (!respuesta.Contains("ERROR"))
 				{
 					cbCodigo.Value = null;
 					cbPasillo.Value = null;
@@ -874,7 +874,7 @@ namespace Control_Logistico.Almacen
 				}
 				else
 				{
-					MessageBox.Show(text, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					MessageBox.Show(respuesta, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				}
 			}
 			catch (Exception ex)
