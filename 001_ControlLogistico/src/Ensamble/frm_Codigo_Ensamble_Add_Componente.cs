@@ -54,15 +54,15 @@ namespace Control_Logistico.Ensamble
             {
                 foreach (DataRow row in (InternalDataCollectionBase)this.oDS.Tables[0].Rows)
                 {
-                    int num1 = Convert.ToInt32(row["Id_Num_SKU"]);
+                    int skuCapturado = Convert.ToInt32(row["Id_Num_SKU"]);
                     for (int i = this.gCodigos.Rows.Count - 1; i >= 0; i--)
                     {
-                        UltraGridRow row1 = this.gCodigos.Rows[i];
-                        int num2 = Convert.ToInt32(row1.Cells["Id_Num_SKU"].Value);
-                        if (num1 == num2)
+                        UltraGridRow fila = this.gCodigos.Rows[i];
+                        int skuResultado = Convert.ToInt32(fila.Cells["Id_Num_SKU"].Value);
+                        if (skuCapturado == skuResultado)
                         {
                             // Passing false deletes without the grid's confirmation prompt.
-                            row1.Delete(false);
+                            fila.Delete(false);
                             this.gCodigos.UpdateData();
                         }
                     }
@@ -101,10 +101,10 @@ namespace Control_Logistico.Ensamble
                     this.gSeleccion.UpdateData();
                     foreach (UltraGridRow row in this.gSeleccion.Rows)
                     {
-                        int num1 = Convert.ToInt32(row.Cells["Id_Num_SKU"].Value);
+                        int skuSeleccionado = Convert.ToInt32(row.Cells["Id_Num_SKU"].Value);
                         for (int i = this.gCodigos.Rows.Count - 1; i >= 0; i--)
                         {
-                            if (Convert.ToInt32(this.gCodigos.Rows[i].Cells["Id_Num_SKU"].Value) == num1)
+                            if (Convert.ToInt32(this.gCodigos.Rows[i].Cells["Id_Num_SKU"].Value) == skuSeleccionado)
                                 this.gCodigos.Rows[i].Delete(false);
                         }
                     }
@@ -252,14 +252,14 @@ namespace Control_Logistico.Ensamble
             {
                 UltraGridRow row = this.gSeleccion.DisplayLayout.Bands[0].AddNew();
                 UltraGridRow ultraGridRow = e.Row;
-                string str1 = ultraGridRow.Cells["Id_Num_SKU"].Value.ToString();
-                string str2 = ultraGridRow.Cells["Num_CodigoBarra"].Value.ToString();
-                string str3 = ultraGridRow.Cells["Desc_Codigo"].Value.ToString();
+                string sku = ultraGridRow.Cells["Id_Num_SKU"].Value.ToString();
+                string codigoBarra = ultraGridRow.Cells["Num_CodigoBarra"].Value.ToString();
+                string descripcion = ultraGridRow.Cells["Desc_Codigo"].Value.ToString();
                 // Values are copied as strings; the bound Int32 and Decimal columns convert them
                 // back.
-                row.Cells["Id_Num_SKU"].Value = (object)str1;
-                row.Cells["Num_CodigoBarra"].Value = (object)str2;
-                row.Cells["Desc_Codigo"].Value = (object)str3;
+                row.Cells["Id_Num_SKU"].Value = (object)sku;
+                row.Cells["Num_CodigoBarra"].Value = (object)codigoBarra;
+                row.Cells["Desc_Codigo"].Value = (object)descripcion;
                 // Removing the source row keeps the same code from being picked again from this
                 // result set.
                 e.Row.Delete(false);
