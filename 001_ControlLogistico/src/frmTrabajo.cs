@@ -187,7 +187,7 @@ namespace Control_Logistico
                 // Parsing only happens otherwise.
                 if (resultado.Contains("ERROR"))
                 {
-                    MessageBox.Show(resultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(resultado, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
 
@@ -241,7 +241,7 @@ namespace Control_Logistico
                 string resultado = obj_dllWMSProPlus.emu_BuscarTrabajo_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTipoTarea, 0);
                 if (resultado.Contains("ERROR"))
                 {
-                    MessageBox.Show(resultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(resultado, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
 
@@ -325,7 +325,7 @@ namespace Control_Logistico
                 string resultado = obj_dllWMSProPlus.emu_trs_DesAsignar_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarea);
                 if (resultado.Contains("ERROR"))
                 {
-                    MessageBox.Show((string)resultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(resultado, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
                 else
@@ -348,7 +348,7 @@ namespace Control_Logistico
                 string resultado = obj_dllWMSProPlus.emu_trs_PonerEnProceso_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarea);
                 if (resultado.Contains("ERROR"))
                 {
-                    MessageBox.Show((string)resultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(resultado, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
                 else
@@ -371,7 +371,7 @@ namespace Control_Logistico
                 string resultado = obj_dllWMSProPlus.emu_trs_Terminarla_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarea);
                 if (resultado.Contains("ERROR"))
                 {
-                    MessageBox.Show((string)resultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(resultado, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
                 else
@@ -403,7 +403,7 @@ namespace Control_Logistico
                 string resultado = obj_dllWMSProPlus.emu_trs_ValidarTarima_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarima);
                 if (resultado.Contains("ERROR"))
                 {
-                    MessageBox.Show((string)resultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(resultado, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
                 else
@@ -471,7 +471,7 @@ namespace Control_Logistico
                 string resultado = obj_dllWMSProPlus.emu_trs_CambioLocalidad_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarea, pId_LocalidadDestino_Nueva);
                 if (resultado.Contains("ERROR"))
                 {
-                    MessageBox.Show((string)resultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(resultado, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
                 else
@@ -643,7 +643,7 @@ namespace Control_Logistico
                 string resultado = obj_dllWMSProPlus.emu_treu_DesAsignar_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarea);
                 if (resultado.Contains("ERROR"))
                 {
-                    MessageBox.Show((string)resultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(resultado, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
                 else
@@ -666,7 +666,7 @@ namespace Control_Logistico
                 string resultado = obj_dllWMSProPlus.emu_treu_PonerEnProceso_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarea);
                 if (resultado.Contains("ERROR"))
                 {
-                    MessageBox.Show((string)resultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(resultado, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
                 else
@@ -689,7 +689,7 @@ namespace Control_Logistico
                 string resultado = obj_dllWMSProPlus.emu_treu_Terminarla_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarea);
                 if (resultado.Contains("ERROR"))
                 {
-                    MessageBox.Show((string)resultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(resultado, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
                 else
@@ -862,7 +862,7 @@ namespace Control_Logistico
                 string resultado = obj_dllWMSProPlus.emu_reabpickemp_DesAsignar_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarea);
                 if (resultado.Contains("ERROR"))
                 {
-                    MessageBox.Show((string)resultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(resultado, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
                 else
@@ -885,7 +885,7 @@ namespace Control_Logistico
                 string resultado = obj_dllWMSProPlus.emu_reabpickemp_PonerEnProceso_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarea);
                 if (resultado.Contains("ERROR"))
                 {
-                    MessageBox.Show((string)resultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(resultado, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
                 else
@@ -908,7 +908,7 @@ namespace Control_Logistico
                 string resultado = obj_dllWMSProPlus.emu_reabpickemp_Terminarla_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarea);
                 if (resultado.Contains("ERROR"))
                 {
-                    MessageBox.Show((string)resultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(resultado, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
                 else
@@ -1220,7 +1220,7 @@ namespace Control_Logistico
                 string resultado = obj_dllWMSProPlus.emu_zes_DesAsignar_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarea);
                 if (resultado.Contains("ERROR"))
                 {
-                    MessageBox.Show((string)resultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(resultado, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
                 else
@@ -1243,7 +1243,7 @@ namespace Control_Logistico
                 string resultado = obj_dllWMSProPlus.emu_zes_PonerEnProceso_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarea);
                 if (resultado.Contains("ERROR"))
                 {
-                    MessageBox.Show((string)resultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(resultado, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
                 else
@@ -1266,7 +1266,7 @@ namespace Control_Logistico
                 string resultado = obj_dllWMSProPlus.emu_zes_Terminarla_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarea);
                 if (resultado.Contains("ERROR"))
                 {
-                    MessageBox.Show((string)resultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(resultado, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
                 else
@@ -1293,7 +1293,7 @@ namespace Control_Logistico
                 string resultado = obj_dllWMSProPlus.emu_zes_ValidarTarima_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, pTarima);
                 if (resultado.Contains("ERROR"))
                 {
-                    MessageBox.Show((string)resultado.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(resultado, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
                 else

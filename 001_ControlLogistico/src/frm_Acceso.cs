@@ -94,7 +94,7 @@ namespace Control_Logistico
 
                 // The reply is a DataSet serialized as JSON, and only the first row of the first
                 // table is read.
-                DataSet dataSet = Newtonsoft.Json.JsonConvert.DeserializeObject<DataSet>((string)valor);
+                DataSet dataSet = Newtonsoft.Json.JsonConvert.DeserializeObject<DataSet>(valor);
                 dataTable = dataSet.Tables[0];
 
                 if (dataTable.Rows.Count == 0)
@@ -109,18 +109,18 @@ namespace Control_Logistico
                     // info03. Every service object built after this point uses the value returned
                     // here.
                     Globales.Configuracion = (string)dataTable.Rows[0]["Configuracion"].ToString();
-                    Globales.Ver_Ids = (string)dataTable.Rows[0]["ver_ids"].ToString();
-                    Globales.ruta_temas = (string)dataTable.Rows[0]["ruta_temas"].ToString();
-                    Globales.tema = (string)dataTable.Rows[0]["tema"].ToString();
-                    Globales.ruta_logo = (string)dataTable.Rows[0]["ruta_logo"].ToString();
-                    Globales.archivo_temas = (string)dataTable.Rows[0]["Archivo_Temas"].ToString();
-                    Globales.logo = (string)dataTable.Rows[0]["logo"].ToString();
-                    Globales.ancho = (string)dataTable.Rows[0]["ancho_etiquetas"].ToString();
-                    Globales.alto = (string)dataTable.Rows[0]["alto_etiquetas"].ToString();
-                    Globales.margen_alto = (string)dataTable.Rows[0]["margen_alto_etiquetas"].ToString();
-                    Globales.margen_bajo = (string)dataTable.Rows[0]["margen_bajo_etiquetas"].ToString();
-                    Globales.margen_der = (string)dataTable.Rows[0]["margen_derecho_etiquetas"].ToString();
-                    Globales.margen_izq = (string)dataTable.Rows[0]["margen_izquierdo_etiquetas"].ToString();
+                    Globales.Ver_Ids = dataTable.Rows[0]["ver_ids"].ToString();
+                    Globales.ruta_temas = dataTable.Rows[0]["ruta_temas"].ToString();
+                    Globales.tema = dataTable.Rows[0]["tema"].ToString();
+                    Globales.ruta_logo = dataTable.Rows[0]["ruta_logo"].ToString();
+                    Globales.archivo_temas = dataTable.Rows[0]["Archivo_Temas"].ToString();
+                    Globales.logo = dataTable.Rows[0]["logo"].ToString();
+                    Globales.ancho = dataTable.Rows[0]["ancho_etiquetas"].ToString();
+                    Globales.alto = dataTable.Rows[0]["alto_etiquetas"].ToString();
+                    Globales.margen_alto = dataTable.Rows[0]["margen_alto_etiquetas"].ToString();
+                    Globales.margen_bajo = dataTable.Rows[0]["margen_bajo_etiquetas"].ToString();
+                    Globales.margen_der = dataTable.Rows[0]["margen_derecho_etiquetas"].ToString();
+                    Globales.margen_izq = dataTable.Rows[0]["margen_izquierdo_etiquetas"].ToString();
 
                     // This runs inside the try. A decrypt or parse failure reports an error and
                     // returns false, even though the globals above have already been replaced.
@@ -152,7 +152,7 @@ namespace Control_Logistico
                     return false;
                 }
 
-                DataSet dataSet = Newtonsoft.Json.JsonConvert.DeserializeObject<DataSet>((string)valor);
+                DataSet dataSet = Newtonsoft.Json.JsonConvert.DeserializeObject<DataSet>(valor);
                 dataTable = dataSet.Tables[0];
 
                 if (dataTable.Rows.Count == 0)
@@ -162,9 +162,9 @@ namespace Control_Logistico
                 }
                 else
                 {
-                    Globales.nombre_completo = (string)dataTable.Rows[0]["Nombre"].ToString();
-                    Globales.id_num_destino = (string)dataTable.Rows[0]["Id_Num_Destino"].ToString();
-                    Globales.ambiente = (string)dataTable.Rows[0]["Desc_Destino"].ToString();
+                    Globales.nombre_completo = dataTable.Rows[0]["Nombre"].ToString();
+                    Globales.id_num_destino = dataTable.Rows[0]["Id_Num_Destino"].ToString();
+                    Globales.ambiente = dataTable.Rows[0]["Desc_Destino"].ToString();
                     return true;
                 }
             }
