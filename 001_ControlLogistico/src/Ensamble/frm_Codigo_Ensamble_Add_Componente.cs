@@ -83,7 +83,7 @@ namespace Control_Logistico.Ensamble
                 // one containing [] clears the grid instead of binding an empty table.
                 if (json.Contains("ERROR"))
                 {
-                    int num = (int)MessageBox.Show(json, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(json, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
                 else if (json.Length == 0 || json.Contains("[]"))
                 {
@@ -113,7 +113,7 @@ namespace Control_Logistico.Ensamble
             }
             catch (Exception ex)
             {
-                int num = (int)MessageBox.Show(ex.Message, "Error de Disponibilidad", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(ex.Message, "Error de Disponibilidad", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
@@ -276,7 +276,7 @@ namespace Control_Logistico.Ensamble
             this.gSeleccion.UpdateData();
             if (this.gSeleccion.Rows.Count == 0)
             {
-                int num = (int)MessageBox.Show("Debe de seleccionar cuando menos un código.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("Debe de seleccionar cuando menos un código.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             else
             {

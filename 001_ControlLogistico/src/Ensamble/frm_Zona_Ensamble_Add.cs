@@ -49,13 +49,13 @@ namespace Control_Logistico.Ensamble
 			bool result;
 			if (string.IsNullOrEmpty(txtDescripcion.Text))
 			{
-				_ = MessageBox.Show("Debe de capturar una Descripción para la zona de ensamble.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show("Debe de capturar una Descripción para la zona de ensamble.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				txtDescripcion.Focus();
 				result = false;
 			}
 			else if (string.IsNullOrEmpty(txtAbrev.Text))
 			{
-				_ = MessageBox.Show("Debe de capturar una Abreviación para la zona de ensamble.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show("Debe de capturar una Abreviación para la zona de ensamble.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				txtAbrev.Focus();
 				result = false;
 			}
@@ -76,17 +76,17 @@ namespace Control_Logistico.Ensamble
 				string strVal = dllWMSProPlus.cat_ebZonaEnsamble_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, Name, "I", Descripcion, Abreviacion, 0);
 				if (strVal.Contains("ERROR"))
 				{
-					_ = MessageBox.Show(strVal, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					MessageBox.Show(strVal, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 				else
 				{
-					_ = MessageBox.Show("Zona de Ensamble generada.", "Catálogo de Zonas de Ensamble", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					MessageBox.Show("Zona de Ensamble generada.", "Catálogo de Zonas de Ensamble", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
 			}
 			catch (Exception ex)
 			{
 				Exception ex2 = ex;
-				_ = MessageBox.Show(ex2.Message, "Error de Disponibilidad", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show(ex2.Message, "Error de Disponibilidad", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 
@@ -100,17 +100,17 @@ namespace Control_Logistico.Ensamble
 				string strVal = dllWMSProPlus.cat_ebZonaEnsamble_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, Name, "U", Descripcion, Abreviacion, Id_Num_ZonaEnsamble);
 				if (strVal.Contains("ERROR"))
 				{
-					_ = MessageBox.Show(strVal, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					MessageBox.Show(strVal, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 				else
 				{
-					_ = MessageBox.Show("Zona de Ensamble modificada.", "Catálogo de Zonas de Ensamble", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					MessageBox.Show("Zona de Ensamble modificada.", "Catálogo de Zonas de Ensamble", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
 			}
 			catch (Exception ex)
 			{
 				Exception ex2 = ex;
-				_ = MessageBox.Show(ex2.Message, "Error de Disponibilidad", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show(ex2.Message, "Error de Disponibilidad", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 
