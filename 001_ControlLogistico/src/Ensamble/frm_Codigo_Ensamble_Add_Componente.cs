@@ -52,7 +52,7 @@ namespace Control_Logistico.Ensamble
         {
             if (oDS.Tables[0].Rows.Count != 0)
             {
-                foreach (DataRow row in (InternalDataCollectionBase)this.oDS.Tables[0].Rows)
+                foreach (DataRow row in this.oDS.Tables[0].Rows)
                 {
                     int skuCapturado = Convert.ToInt32(row["Id_Num_SKU"]);
                     for (int i = this.gCodigos.Rows.Count - 1; i >= 0; i--)
@@ -87,13 +87,13 @@ namespace Control_Logistico.Ensamble
                 }
                 else if (json.Length == 0 || json.Contains("[]"))
                 {
-                    this.gCodigos.DataSource = (object)null;
+                    this.gCodigos.DataSource = null;
                 }
                 else
                 {
                     // The response must deserialize to a DataSet; only its first table is shown.
                     DataTable table = JsonConvert.DeserializeObject<DataSet>(json).Tables[0];
-                    this.gCodigos.DataSource = (object)table;
+                    this.gCodigos.DataSource = table;
                     // Must run after binding, because it walks the rows of the grid that was just
                     // bound.
                     this.QuitarCapturaPrevia();
@@ -122,7 +122,7 @@ namespace Control_Logistico.Ensamble
         /// </summary>
         private void txtBuscar_KeyDown(object sender, KeyEventArgs e)
         {
-            if (!e.KeyCode.Equals((object)Keys.Return) || this.txtBuscar.Text.Length == 0)
+            if (!e.KeyCode.Equals(Keys.Return) || this.txtBuscar.Text.Length == 0)
                 return;
             // Split on the pipe, with terms past the third ignored and pieces not trimmed. For
             // example, "refrigerador | mabe" gives "refrigerador ", " mabe" and "".
@@ -151,8 +151,8 @@ namespace Control_Logistico.Ensamble
             dataSet.Tables["Codigo"].Columns.Add("Id_Num_SKU", Type.GetType("System.Int32"));
             dataSet.Tables["Codigo"].Columns.Add("Num_CodigoBarra", Type.GetType("System.Decimal"));
             dataSet.Tables["Codigo"].Columns.Add("Desc_Codigo", Type.GetType("System.String"));
-            this.gCodigos.DataSource = (object)dataSet;
-            this.gSeleccion.DataSource = (object)dataSet;
+            this.gCodigos.DataSource = dataSet;
+            this.gSeleccion.DataSource = dataSet;
         }
 
         /// <summary>
@@ -162,7 +162,7 @@ namespace Control_Logistico.Ensamble
         private void txtBuscar_ValueChanged(object sender, EventArgs e)
         {
             if (this.gCodigos.Rows.Count != 0)
-                this.gCodigos.DataSource = (object)null;
+                this.gCodigos.DataSource = null;
         }
 
         private void gCodigos_InitializeLayout(object sender, InitializeLayoutEventArgs e)
@@ -257,9 +257,9 @@ namespace Control_Logistico.Ensamble
                 string descripcion = ultraGridRow.Cells["Desc_Codigo"].Value.ToString();
                 // Values are copied as strings; the bound Int32 and Decimal columns convert them
                 // back.
-                row.Cells["Id_Num_SKU"].Value = (object)sku;
-                row.Cells["Num_CodigoBarra"].Value = (object)codigoBarra;
-                row.Cells["Desc_Codigo"].Value = (object)descripcion;
+                row.Cells["Id_Num_SKU"].Value = sku;
+                row.Cells["Num_CodigoBarra"].Value = codigoBarra;
+                row.Cells["Desc_Codigo"].Value = descripcion;
                 // Removing the source row keeps the same code from being picked again from this
                 // result set.
                 e.Row.Delete(false);
@@ -283,7 +283,7 @@ namespace Control_Logistico.Ensamble
                 List<Seleccion_Codigos> lseleccion = new List<Seleccion_Codigos>();
                 // Requires gSeleccion to still be bound to a DataSet; values come from its first
                 // table.
-                foreach (DataRow row in (InternalDataCollectionBase)((DataSet)this.gSeleccion.DataSource).Tables[0].Rows)
+                foreach (DataRow row in ((DataSet)this.gSeleccion.DataSource).Tables[0].Rows)
                 {
                     lseleccion.Add(new Seleccion_Codigos()
                     {
@@ -295,7 +295,7 @@ namespace Control_Logistico.Ensamble
                 // Copying to a local first keeps the null check and the call on the same delegate.
                 EventHandler<Seleccion_CodigosEventArgs> codSeleccionados = this.CodSeleccionados;
                 if (codSeleccionados != null)
-                    codSeleccionados((object)this, new Seleccion_CodigosEventArgs()
+                    codSeleccionados(this, new Seleccion_CodigosEventArgs()
                     {
                         lseleccion = lseleccion
                     });
