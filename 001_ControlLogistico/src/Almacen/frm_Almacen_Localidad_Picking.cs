@@ -203,9 +203,8 @@ namespace Control_Logistico.Almacen
 			}
 			catch (Exception ex)
 			{
-				Exception ex2 = ex;
 				gLocalidad.Visible = true;
-				MessageBox.Show(ex2.Message, "Error de Disponibilidad", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(ex.Message, "Error de Disponibilidad", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 
@@ -227,8 +226,7 @@ namespace Control_Logistico.Almacen
 			}
 			catch (Exception ex)
 			{
-				Exception ex2 = ex;
-				MessageBox.Show(ex2.Message, "Error de Disponibilidad", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(ex.Message, "Error de Disponibilidad", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 
@@ -284,8 +282,7 @@ namespace Control_Logistico.Almacen
 			}
 			catch (Exception ex)
 			{
-				Exception ex2 = ex;
-				MessageBox.Show(ex2.Message, "Error de Disponibilidad", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(ex.Message, "Error de Disponibilidad", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 
@@ -328,8 +325,7 @@ namespace Control_Logistico.Almacen
 			}
 			catch (Exception ex)
 			{
-				Exception ex2 = ex;
-				MessageBox.Show(ex2.Message, "Error de Disponibilidad", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(ex.Message, "Error de Disponibilidad", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 
@@ -755,8 +751,7 @@ namespace Control_Logistico.Almacen
 			}
 			catch (Exception ex)
 			{
-				Exception ex2 = ex;
-				MessageBox.Show(ex2.Message, "Error de Disponibilidad", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(ex.Message, "Error de Disponibilidad", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 
@@ -791,8 +786,7 @@ namespace Control_Logistico.Almacen
 			}
 			catch (Exception ex)
 			{
-				Exception ex2 = ex;
-				MessageBox.Show(ex2.Message, "Error de Disponibilidad", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(ex.Message, "Error de Disponibilidad", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 
@@ -879,8 +873,7 @@ namespace Control_Logistico.Almacen
 			}
 			catch (Exception ex)
 			{
-				Exception ex2 = ex;
-				MessageBox.Show(ex2.Message, "Error de Disponibilidad", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(ex.Message, "Error de Disponibilidad", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 

@@ -85,8 +85,7 @@ namespace Control_Logistico.Ensamble
 			}
 			catch (Exception ex)
 			{
-				Exception ex2 = ex;
-				MessageBox.Show(ex2.Message, "Error de Disponibilidad", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show(ex.Message, "Error de Disponibilidad", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 
@@ -109,8 +108,7 @@ namespace Control_Logistico.Ensamble
 			}
 			catch (Exception ex)
 			{
-				Exception ex2 = ex;
-				MessageBox.Show(ex2.Message, "Error de Disponibilidad", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show(ex.Message, "Error de Disponibilidad", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 
