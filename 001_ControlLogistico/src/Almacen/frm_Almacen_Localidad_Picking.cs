@@ -375,17 +375,12 @@ namespace Control_Logistico.Almacen
 
 		private void BuscarLocalidad(int pLocalidad)
 		{
-			int filas = 0;
-			int columnas = 0;
-			int celdas = 0;
-			int indice = 0;
-			int numeroRenglon = 0;
-			filas = dLocalidades.Rows.Count;
-			columnas = dLocalidades.Columns.Count;
-			celdas = filas * columnas;
+			int filas = dLocalidades.Rows.Count;
+			int columnas = dLocalidades.Columns.Count;
+			int celdas = filas * columnas;
 			string[] coordenadas = new string[celdas];
-			indice = 0;
-			numeroRenglon = 1;
+			int indice = 0;
+			int numeroRenglon = 1;
 			// Flattens the table into "row|column|value" strings with a 1-based row. For example,
 			// a 3×4 table gives 12 entries, and the cell in the second row, third column becomes
 			// "2|<third column name>|<slot ID>".
@@ -400,11 +395,9 @@ namespace Control_Logistico.Almacen
 				}
 				numeroRenglon++;
 			}
-			int num7 = 0;
-			int num8 = coordenadas.Length - 1;
-			for (int i = num7; i <= num8; i++)
+			for (int i = 0; i < coordenadas.Length; i++)
 			{
-				string[] partes = coordenadas[i].ToString().Split('|');
+				string[] partes = coordenadas[i].Split('|');
 				string renglon = partes[0];
 				string columna = partes[1];
 				string localidad = partes[2];
@@ -792,17 +785,12 @@ namespace Control_Logistico.Almacen
 
 		private int BuscaLocalidadXCoordenada(string nombre_renglon, string nombre_columna)
 		{
-			int filas = 0;
-			int columnas = 0;
-			int celdas = 0;
-			int indice = 0;
-			int numeroRenglon = 0;
-			filas = dLocalidades.Rows.Count;
-			columnas = dLocalidades.Columns.Count;
-			celdas = filas * columnas;
+			int filas = dLocalidades.Rows.Count;
+			int columnas = dLocalidades.Columns.Count;
+			int celdas = filas * columnas;
 			string[] coordenadas = new string[celdas];
-			indice = 0;
-			numeroRenglon = 1;
+			int indice = 0;
+			int numeroRenglon = 1;
 			foreach (DataRow row in dLocalidades.Rows)
 			{
 				int numeroColumna = 1;
@@ -814,11 +802,9 @@ namespace Control_Logistico.Almacen
 				}
 				numeroRenglon++;
 			}
-			int num7 = 0;
-			int num8 = coordenadas.Length - 1;
-			for (int i = num7; i <= num8; i++)
+			for (int i = 0; i < coordenadas.Length; i++)
 			{
-				string[] partes = coordenadas[i].ToString().Split('|');
+				string[] partes = coordenadas[i].Split('|');
 				string renglon = partes[0];
 				string columna = partes[1];
 				string localidad = partes[2];

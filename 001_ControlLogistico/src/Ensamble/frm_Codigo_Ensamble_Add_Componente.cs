@@ -171,35 +171,34 @@ namespace Control_Logistico.Ensamble
             this.gCodigos.DisplayLayout.Override.AllowDelete = DefaultableBoolean.True;
             this.gCodigos.DisplayLayout.Override.AllowRowFiltering = DefaultableBoolean.True;
             this.gCodigos.DisplayLayout.AutoFitStyle = AutoFitStyle.ResizeAllColumns;
-            foreach (UltraGridColumn ultraGridColumn in this.gCodigos.DisplayLayout.Bands[0].Columns)
+            foreach (UltraGridColumn column in this.gCodigos.DisplayLayout.Bands[0].Columns)
             {
-                UltraGridColumn layoutGColumn = ultraGridColumn;
-                switch (layoutGColumn.Key)
+                switch (column.Key)
                 {
                     case "Desc_Codigo":
-                        layoutGColumn.Header.Caption = "Descripción";
-                        layoutGColumn.Width = 250;
-                        layoutGColumn.CellActivation = Activation.NoEdit;
-                        layoutGColumn.CellAppearance.TextHAlign = HAlign.Left;
+                        column.Header.Caption = "Descripción";
+                        column.Width = 250;
+                        column.CellActivation = Activation.NoEdit;
+                        column.CellAppearance.TextHAlign = HAlign.Left;
                         break;
                     case "Id_Num_SKU":
-                        layoutGColumn.Header.Caption = "SKU";
-                        layoutGColumn.Width = 120;
-                        layoutGColumn.CellActivation = Activation.NoEdit;
-                        layoutGColumn.CellAppearance.TextHAlign = HAlign.Right;
+                        column.Header.Caption = "SKU";
+                        column.Width = 120;
+                        column.CellActivation = Activation.NoEdit;
+                        column.CellAppearance.TextHAlign = HAlign.Right;
                         // SKU is hidden but stays in the band, because duplicate removal and
                         // saving read it by key.
-                        layoutGColumn.Hidden = true;
+                        column.Hidden = true;
                         break;
                     case "Num_CodigoBarra":
-                        layoutGColumn.Header.Caption = "Código";
-                        layoutGColumn.Width = 120;
-                        layoutGColumn.CellActivation = Activation.NoEdit;
-                        layoutGColumn.CellAppearance.TextHAlign = HAlign.Left;
+                        column.Header.Caption = "Código";
+                        column.Width = 120;
+                        column.CellActivation = Activation.NoEdit;
+                        column.CellAppearance.TextHAlign = HAlign.Left;
                         break;
                     // Any extra columns returned by the service are hidden.
                     default:
-                        layoutGColumn.Hidden = true;
+                        column.Hidden = true;
                         break;
                 }
             }
@@ -212,32 +211,31 @@ namespace Control_Logistico.Ensamble
             this.gSeleccion.DisplayLayout.Override.AllowDelete = DefaultableBoolean.False;
             this.gSeleccion.DisplayLayout.Override.AllowRowFiltering = DefaultableBoolean.True;
             this.gSeleccion.DisplayLayout.AutoFitStyle = AutoFitStyle.ResizeAllColumns;
-            foreach (UltraGridColumn ultraGridColumn in this.gSeleccion.DisplayLayout.Bands[0].Columns)
+            foreach (UltraGridColumn column in this.gSeleccion.DisplayLayout.Bands[0].Columns)
             {
-                UltraGridColumn layoutGColumn = ultraGridColumn;
-                switch (layoutGColumn.Key)
+                switch (column.Key)
                 {
                     case "Desc_Codigo":
-                        layoutGColumn.Header.Caption = "Descripción";
-                        layoutGColumn.Width = 250;
-                        layoutGColumn.CellActivation = Activation.NoEdit;
-                        layoutGColumn.CellAppearance.TextHAlign = HAlign.Left;
+                        column.Header.Caption = "Descripción";
+                        column.Width = 250;
+                        column.CellActivation = Activation.NoEdit;
+                        column.CellAppearance.TextHAlign = HAlign.Left;
                         break;
                     case "Id_Num_SKU":
-                        layoutGColumn.Header.Caption = "SKU";
-                        layoutGColumn.Width = 120;
-                        layoutGColumn.CellActivation = Activation.NoEdit;
-                        layoutGColumn.CellAppearance.TextHAlign = HAlign.Right;
-                        layoutGColumn.Hidden = true;
+                        column.Header.Caption = "SKU";
+                        column.Width = 120;
+                        column.CellActivation = Activation.NoEdit;
+                        column.CellAppearance.TextHAlign = HAlign.Right;
+                        column.Hidden = true;
                         break;
                     case "Num_CodigoBarra":
-                        layoutGColumn.Header.Caption = "Código";
-                        layoutGColumn.Width = 120;
-                        layoutGColumn.CellActivation = Activation.NoEdit;
-                        layoutGColumn.CellAppearance.TextHAlign = HAlign.Left;
+                        column.Header.Caption = "Código";
+                        column.Width = 120;
+                        column.CellActivation = Activation.NoEdit;
+                        column.CellAppearance.TextHAlign = HAlign.Left;
                         break;
                     default:
-                        layoutGColumn.Hidden = true;
+                        column.Hidden = true;
                         break;
                 }
             }
@@ -251,10 +249,9 @@ namespace Control_Logistico.Ensamble
             try
             {
                 UltraGridRow row = this.gSeleccion.DisplayLayout.Bands[0].AddNew();
-                UltraGridRow ultraGridRow = e.Row;
-                string sku = ultraGridRow.Cells["Id_Num_SKU"].Value.ToString();
-                string codigoBarra = ultraGridRow.Cells["Num_CodigoBarra"].Value.ToString();
-                string descripcion = ultraGridRow.Cells["Desc_Codigo"].Value.ToString();
+                string sku = e.Row.Cells["Id_Num_SKU"].Value.ToString();
+                string codigoBarra = e.Row.Cells["Num_CodigoBarra"].Value.ToString();
+                string descripcion = e.Row.Cells["Desc_Codigo"].Value.ToString();
                 // Values are copied as strings; the bound Int32 and Decimal columns convert them
                 // back.
                 row.Cells["Id_Num_SKU"].Value = sku;
