@@ -101,18 +101,18 @@ namespace Control_Logistico
             try
             {
                 informacion_trabajo = null;
-                string str = wms.emu_BuscarTrabajo_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTipoTarea, pId_Tarea);
+                string respuesta = wms.emu_BuscarTrabajo_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTipoTarea, pId_Tarea);
                 // The service reports failure in the returned text rather than by throwing. Any
                 // response containing "ERROR" is shown to the worker as is.
-                if (str.Contains("ERROR"))
+                if (respuesta.Contains("ERROR"))
                 {
-                    MessageBox.Show(str.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(respuesta.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
 
                 // The response is a JSON-serialized DataSet whose first table holds one row per
                 // task or task detail.
-                DataSet dataSet = JsonConvert.DeserializeObject<DataSet>(str);
+                DataSet dataSet = JsonConvert.DeserializeObject<DataSet>(respuesta);
                 DataTable dataTable = dataSet.Tables[0];
                 informacion_trabajo = dataSet;
 
@@ -258,14 +258,14 @@ namespace Control_Logistico
 
             try
             {
-                string str = wms.emu_BuscarTrabajo_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTipoTarea, 0);
-                if (str.Contains("ERROR"))
+                string respuesta = wms.emu_BuscarTrabajo_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTipoTarea, 0);
+                if (respuesta.Contains("ERROR"))
                 {
-                    MessageBox.Show(str.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(respuesta.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return false;
                 }
 
-                DataSet dataSet = JsonConvert.DeserializeObject<DataSet>(str);
+                DataSet dataSet = JsonConvert.DeserializeObject<DataSet>(respuesta);
                 DataTable dataTable = dataSet.Tables[0];
                 informacion_trabajo = dataSet;
 
@@ -355,10 +355,10 @@ namespace Control_Logistico
 
             try
             {
-                string str = wms.emu_sos_tc_DesAsignar_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTarea);
-                if (str.Contains("ERROR"))
+                string respuesta = wms.emu_sos_tc_DesAsignar_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTarea);
+                if (respuesta.Contains("ERROR"))
                 {
-                    MessageBox.Show(str.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(respuesta.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return false;
                 }
 
@@ -382,10 +382,10 @@ namespace Control_Logistico
 
             try
             {
-                string str = wms.emu_sos_tc_PonerEnProceso_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTarea);
-                if (str.Contains("ERROR"))
+                string respuesta = wms.emu_sos_tc_PonerEnProceso_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTarea);
+                if (respuesta.Contains("ERROR"))
                 {
-                    MessageBox.Show(str.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(respuesta.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return false;
                 }
 
@@ -405,10 +405,10 @@ namespace Control_Logistico
 
             try
             {
-                string str = wms.emu_sos_tc_Terminarla_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTarea);
-                if (str.Contains("ERROR"))
+                string respuesta = wms.emu_sos_tc_Terminarla_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTarea);
+                if (respuesta.Contains("ERROR"))
                 {
-                    MessageBox.Show(str.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(respuesta.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return false;
                 }
 
@@ -432,10 +432,10 @@ namespace Control_Logistico
 
             try
             {
-                string str = wms.emu_sos_tc_ValidarTarima_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTarima);
-                if (str.Contains("ERROR"))
+                string respuesta = wms.emu_sos_tc_ValidarTarima_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTarima);
+                if (respuesta.Contains("ERROR"))
                 {
-                    MessageBox.Show(str.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(respuesta.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return false;
                 }
 
@@ -598,10 +598,10 @@ namespace Control_Logistico
 
             try
             {
-                string str = wms.emu_sos_tv_PonerEnProceso_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTarea);
-                if (str.Contains("ERROR"))
+                string respuesta = wms.emu_sos_tv_PonerEnProceso_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTarea);
+                if (respuesta.Contains("ERROR"))
                 {
-                    MessageBox.Show(str.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(respuesta.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return false;
                 }
 
@@ -629,10 +629,10 @@ namespace Control_Logistico
 
             try
             {
-                string str = wms.emu_sos_tv_Terminarla_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTarea);
-                if (str.Contains("ERROR"))
+                string respuesta = wms.emu_sos_tv_Terminarla_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTarea);
+                if (respuesta.Contains("ERROR"))
                 {
-                    MessageBox.Show(str.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(respuesta.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return false;
                 }
 
@@ -655,10 +655,10 @@ namespace Control_Logistico
 
             try
             {
-                string str = wms.emu_sos_tv_ConfirmarCodigoViaje_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTarea, pTareaDet, pCant);
-                if (str.Contains("ERROR"))
+                string respuesta = wms.emu_sos_tv_ConfirmarCodigoViaje_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTarea, pTareaDet, pCant);
+                if (respuesta.Contains("ERROR"))
                 {
-                    MessageBox.Show(str.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(respuesta.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return false;
                 }
 
