@@ -68,10 +68,10 @@ namespace Control_Logistico
         /// </summary>
         private bool Trabajo_Pendiente()
         {
-            dllWMSProPlus obj = new dllWMSProPlus(Globales.Configuracion);
+            dllWMSProPlus wms = new dllWMSProPlus(Globales.Configuracion);
             try
             {
-                string resultado = obj.emu_dr_TrabajoEnProceso_pUP(
+                string resultado = wms.emu_dr_TrabajoEnProceso_pUP(
                     Globales.id_usuario,
                     Globales.Id_Ambiente,
                     Globales.Usuario,
@@ -224,10 +224,10 @@ namespace Control_Logistico
         /// </summary>
         private bool Validar_Tarima_Datos(int pTarima)
         {
-            dllWMSProPlus obj = new dllWMSProPlus(Globales.Configuracion);
+            dllWMSProPlus wms = new dllWMSProPlus(Globales.Configuracion);
             try
             {
-                string resultado = obj.emu_dr_ValidarTarima_Datos_pUP(
+                string resultado = wms.emu_dr_ValidarTarima_Datos_pUP(
                     Globales.id_usuario,
                     Globales.Id_Ambiente,
                     Globales.Usuario,
@@ -291,10 +291,10 @@ namespace Control_Logistico
         /// </summary>
         private bool Validar_Tarima(int pTarima)
         {
-            dllWMSProPlus obj = new dllWMSProPlus(Globales.Configuracion);
+            dllWMSProPlus wms = new dllWMSProPlus(Globales.Configuracion);
             try
             {
-                string resultado = obj.emu_dr_ValidarTarima_pUP(
+                string resultado = wms.emu_dr_ValidarTarima_pUP(
                     Globales.id_usuario,
                     Globales.Id_Ambiente,
                     Globales.Usuario,
@@ -332,10 +332,10 @@ namespace Control_Logistico
         /// </summary>
         private bool DesAsignar()
         {
-            dllWMSProPlus obj = new dllWMSProPlus(Globales.Configuracion);
+            dllWMSProPlus wms = new dllWMSProPlus(Globales.Configuracion);
             try
             {
-                string resultado = obj.emu_dr_DesAsignar_pUP(
+                string resultado = wms.emu_dr_DesAsignar_pUP(
                     Globales.id_usuario,
                     Globales.Id_Ambiente,
                     Globales.Usuario,
@@ -372,10 +372,10 @@ namespace Control_Logistico
         /// </summary>
         private bool Validar_Bultos(int pBultos)
         {
-            dllWMSProPlus obj = new dllWMSProPlus(Globales.Configuracion);
+            dllWMSProPlus wms = new dllWMSProPlus(Globales.Configuracion);
             try
             {
-                string resultado = obj.emu_dr_ValidarBultos_pUP(
+                string resultado = wms.emu_dr_ValidarBultos_pUP(
                     Globales.id_usuario,
                     Globales.Id_Ambiente,
                     Globales.Usuario,
@@ -458,12 +458,12 @@ namespace Control_Logistico
             nuevafila["Id_Tarea_Detalle"] = Id_Tarea_Detalle;
             dsDatosEnvio.Tables[0].Rows.Add(nuevafila);
 
-            dllWMSProPlus obj = new dllWMSProPlus(Globales.Configuracion);
+            dllWMSProPlus wms = new dllWMSProPlus(Globales.Configuracion);
             try
             {
                 // Ultima_Actividad goes to the service with the row, and its value also decides
                 // below whether the reply is parsed.
-                string resultado = obj.emu_dr_ConfirmarIgual_pUP(
+                string resultado = wms.emu_dr_ConfirmarIgual_pUP(
                     Globales.id_usuario,
                     Globales.Id_Ambiente,
                     Globales.Usuario,
@@ -550,10 +550,10 @@ namespace Control_Logistico
             nuevafila["Id_Tarea_Detalle"] = Id_Tarea_Detalle;
             dsDatosEnvio.Tables[0].Rows.Add(nuevafila);
 
-            dllWMSProPlus obj = new dllWMSProPlus(Globales.Configuracion);
+            dllWMSProPlus wms = new dllWMSProPlus(Globales.Configuracion);
             try
             {
-                string resultado = obj.emu_dr_ConfirmarFaltante_pUP(
+                string resultado = wms.emu_dr_ConfirmarFaltante_pUP(
                     Globales.id_usuario,
                     Globales.Id_Ambiente,
                     Globales.Usuario,
@@ -642,11 +642,11 @@ namespace Control_Logistico
             nuevafila["Id_Tarea_Detalle"] = Id_Tarea_Detalle;
             dsDatosEnvio.Tables[0].Rows.Add(nuevafila);
 
-            dllWMSProPlus obj = new dllWMSProPlus(Globales.Configuracion);
+            dllWMSProPlus wms = new dllWMSProPlus(Globales.Configuracion);
             try
             {
                 // pDiferencia is the surplus only, the entered count minus Cant_Empaque.
-                string resultado = obj.emu_dr_ConfirmarSobrante_pUP(
+                string resultado = wms.emu_dr_ConfirmarSobrante_pUP(
                     Globales.id_usuario,
                     Globales.Id_Ambiente,
                     Globales.Usuario,

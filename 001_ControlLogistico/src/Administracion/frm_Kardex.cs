@@ -22,11 +22,11 @@ namespace Control_Logistico.Administracion
         /// </summary>
         private void CargaCombosCateg()
         {
-            wmsProPlus.dllWMSProPlus obj = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
+            wmsProPlus.dllWMSProPlus wms = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
 
             try
             {
-                string response = obj.CargaCombo(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, "Categoria", "", "");
+                string response = wms.CargaCombo(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, "Categoria", "", "");
 
                 // Same error rule as the search: any "ERROR" text in the response means failure,
                 // and the combo keeps its previous list.
@@ -56,11 +56,11 @@ namespace Control_Logistico.Administracion
         /// </summary>
         private void CargaCombosLinea(int pCateg)
         {
-            wmsProPlus.dllWMSProPlus obj = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
+            wmsProPlus.dllWMSProPlus wms = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
 
             try
             {
-                string response = obj.CargaCombo(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, "Linea", "",pCateg.ToString());
+                string response = wms.CargaCombo(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, "Linea", "",pCateg.ToString());
                 
                 if (response.Contains("ERROR"))
                 {
@@ -88,11 +88,11 @@ namespace Control_Logistico.Administracion
         /// </summary>
         private void CargaCombosCodigo(int pLinea)
         {
-            wmsProPlus.dllWMSProPlus obj = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
+            wmsProPlus.dllWMSProPlus wms = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
 
             try
             {
-                string response = obj.CargaCombo(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, "Codigo", "", pLinea.ToString());
+                string response = wms.CargaCombo(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, "Codigo", "", pLinea.ToString());
 
                 if (response.Contains("ERROR"))
                 {
@@ -305,13 +305,13 @@ namespace Control_Logistico.Administracion
                     pSku = Convert.ToInt32(cbCodigo.Value);
             }
 
-            wmsProPlus.dllWMSProPlus obj = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
+            wmsProPlus.dllWMSProPlus wms = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
 
             try
             {
                 // The server receives the three ids and the flag together; pTodo true always comes
                 // with all three ids at 0.
-                string response = obj.ConsultaKardex_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario , 
+                string response = wms.ConsultaKardex_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario , 
                     Globales.Clave, Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name, 
                     fInicio,fFinal, pTodo, pCateg, pLinea, pSku);
 

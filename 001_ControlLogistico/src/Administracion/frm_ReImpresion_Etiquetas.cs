@@ -104,13 +104,13 @@ namespace Control_Logistico.Administracion
                 txtTarima.Focus();
                 return;
             }
-            dllWMSProPlus obj = new dllWMSProPlus(Globales.Configuracion);
+            dllWMSProPlus wms = new dllWMSProPlus(Globales.Configuracion);
             try
             {
                 #region Obtiene Tarimas de la Plaza
                 // The service returns either a text containing "ERROR" or a JSON DataSet. Name
                 // passes this form's name.
-                string res = obj.ReImpresionEtiquetaTarima_pUP(
+                string res = wms.ReImpresionEtiquetaTarima_pUP(
                                  Globales.id_usuario,
                                  Globales.Id_Ambiente,
                                  Globales.Usuario,

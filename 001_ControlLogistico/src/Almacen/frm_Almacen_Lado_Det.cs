@@ -170,11 +170,11 @@ namespace Control_Logistico.Almacen
 
         private void CargaComboTipoClasificacion()
         {
-            wmsProPlus.dllWMSProPlus obj = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
+            wmsProPlus.dllWMSProPlus wms = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
 
             try
             {
-                string respuesta = obj.CargaCombo(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave,
+                string respuesta = wms.CargaCombo(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave,
                                          Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name,
                                          "Tipo_Clasificacion", "", "");
 
@@ -277,7 +277,7 @@ namespace Control_Logistico.Almacen
         }
         private void Agregar()
         {
-            wmsProPlus.dllWMSProPlus obj = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
+            wmsProPlus.dllWMSProPlus wms = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
 
             try
             {
@@ -301,7 +301,7 @@ namespace Control_Logistico.Almacen
                 if (chkBitCodMult.Checked) Bit_CodMult = 1;
 
                 // "I" inserts, and the consecutive is sent as 0 because the side has none yet.
-                string respuesta = obj.Catalogo_Lado(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave,
+                string respuesta = wms.Catalogo_Lado(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave,
                                                         Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name,
                                                         "I", Id_Num_Pasillo, Cve_Lado, CantFondos, PesoMax, Cant_Tarimas, Cant_Pza, Cant_Emp, Stipo_Manejo,
                                                         NivPicking, NivReserva, 0, Id_Num_TipoClasificacion, Bit_CodMult);
@@ -326,7 +326,7 @@ namespace Control_Logistico.Almacen
 
         private void Modificar()
         {
-            wmsProPlus.dllWMSProPlus obj = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
+            wmsProPlus.dllWMSProPlus wms = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
 
             try
             {
@@ -346,7 +346,7 @@ namespace Control_Logistico.Almacen
                 if (chkBitCodMult.Checked) Bit_CodMult = 1;
 
                 // "U" updates the side identified by Id_Cnsc_Lado within Id_Num_Pasillo.
-                string respuesta = obj.Catalogo_Lado(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave,
+                string respuesta = wms.Catalogo_Lado(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave,
                                                         Globales.Aplicacion, Globales.Equipo, Globales.Sesion, this.Name,
                                                         "U", Id_Num_Pasillo, Cve_Lado, CantFondos, PesoMax, Cant_Tarimas, Cant_Pza, Cant_Emp, Stipo_Manejo,
                                                         NivPicking, NivReserva, Id_Cnsc_Lado, Id_Num_TipoClasificacion, Bit_CodMult);

@@ -32,11 +32,11 @@ namespace Control_Logistico.Catalogos
         void CargaGrid(string pId_Cve_Tpta)
         {
             DataSet dsDatos = new DataSet();
-            dllWMSProPlus obj = new dllWMSProPlus(Globales.Configuracion);
+            dllWMSProPlus wms = new dllWMSProPlus(Globales.Configuracion);
 
             try
             {
-                string msgError = obj.catTarifaTpta_pUP(
+                string msgError = wms.catTarifaTpta_pUP(
                     Globales.id_usuario,
                     Globales.Id_Ambiente,
                     Globales.Usuario,
@@ -122,11 +122,11 @@ namespace Control_Logistico.Catalogos
 
         void CargaCombosTpta()
         {
-            dllWMSProPlus obj = new dllWMSProPlus(Globales.Configuracion);
+            dllWMSProPlus wms = new dllWMSProPlus(Globales.Configuracion);
 
             try
             {
-                string msgError = obj.CargaCombo(
+                string msgError = wms.CargaCombo(
                     Globales.id_usuario,
                     Globales.Id_Ambiente,
                     Globales.Usuario,
@@ -334,7 +334,7 @@ namespace Control_Logistico.Catalogos
             string lPv_Id_Cve_Tpta = cbTpta.Value.ToString();
             string lPv_Desc_Tpta = this.cbTpta.Text;
             DataSet dsDatos = new DataSet();
-            dllWMSProPlus obj = new dllWMSProPlus(Globales.Configuracion);
+            dllWMSProPlus wms = new dllWMSProPlus(Globales.Configuracion);
 
             string lPv_Tipo_Proceso = string.Empty;
             if (Vigente) lPv_Tipo_Proceso = "EV";
@@ -345,7 +345,7 @@ namespace Control_Logistico.Catalogos
 
             try
             {
-                string msgError = obj.catTarifaTpta_pUP(
+                string msgError = wms.catTarifaTpta_pUP(
                     Globales.id_usuario,
                     Globales.Id_Ambiente,
                     Globales.Usuario,
