@@ -36,7 +36,7 @@ namespace Control_Logistico.Catalogos
 
             try
             {
-                string msgError = wms.catTarifaTpta_pUP(
+                string respuesta = wms.catTarifaTpta_pUP(
                     Globales.id_usuario,
                     Globales.Id_Ambiente,
                     Globales.Usuario,
@@ -51,14 +51,14 @@ namespace Control_Logistico.Catalogos
                     "",
                     dsDatos);
 
-                if (msgError.Contains("ERROR"))
+                if (respuesta.Contains("ERROR"))
                 {
-                    MessageBox.Show(msgError, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(respuesta, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
 
                 // An empty reply clears the grid, the flags and dsTarifa.
-                if (msgError.Length == 0)
+                if (respuesta.Length == 0)
                 {
                     gTarifa.DataSource = null;
                     Bit_Tarifa_Actual = false;
@@ -68,7 +68,7 @@ namespace Control_Logistico.Catalogos
                 }
 
                 dsTarifa.Tables.Clear();
-                DataSet dsDataSet = JsonConvert.DeserializeObject<DataSet>(msgError);
+                DataSet dsDataSet = JsonConvert.DeserializeObject<DataSet>(respuesta);
                 System.Data.DataTable dtdTotales = dsDataSet.Tables[0];
                 System.Data.DataTable dtHeader = dsDataSet.Tables[1];
                 System.Data.DataTable dtItems = dsDataSet.Tables[2];
@@ -126,7 +126,7 @@ namespace Control_Logistico.Catalogos
 
             try
             {
-                string msgError = wms.CargaCombo(
+                string respuesta = wms.CargaCombo(
                     Globales.id_usuario,
                     Globales.Id_Ambiente,
                     Globales.Usuario,
@@ -139,13 +139,13 @@ namespace Control_Logistico.Catalogos
                     "", //pFiltro_Where
                     ""); //pFiltro_Output
 
-                if (msgError.Contains("ERROR"))
+                if (respuesta.Contains("ERROR"))
                 {
-                    MessageBox.Show(msgError, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(respuesta, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
 
-                DataSet dsDataSet = JsonConvert.DeserializeObject<DataSet>(msgError);
+                DataSet dsDataSet = JsonConvert.DeserializeObject<DataSet>(respuesta);
                 System.Data.DataTable dtdTotales = dsDataSet.Tables[0];
 
                 this.cbTpta.DataSource = dtdTotales;
