@@ -32,10 +32,10 @@ namespace Control_Logistico.Inventario
             //-------------------------------------------
             //Codigo nuevo para hacer uso de la DLL a traves de un objeto
             //-------------------------------------------
-            wmsProPlus.dllWMSProPlus i = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
+            wmsProPlus.dllWMSProPlus wms = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
             try
             {
-                string _resultado = i.CrearFolioInventario_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave,
+                string _resultado = wms.CrearFolioInventario_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave,
                                                                Globales.Aplicacion, Globales.Equipo, Globales.Sesion,this.Name, "P0", 0, oSel);
                 // Any reply containing "ERROR" anywhere is treated as a failure and shown to the
                 // user as received.
@@ -64,10 +64,10 @@ namespace Control_Logistico.Inventario
             //-------------------------------------------
             //Codigo nuevo para hacer uso de la DLL a traves de un objeto
             //-------------------------------------------
-            wmsProPlus.dllWMSProPlus i = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
+            wmsProPlus.dllWMSProPlus wms = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
             try
             {
-                string _resultado = i.CrearFolioInventario_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave,
+                string _resultado = wms.CrearFolioInventario_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave,
                                                                Globales.Aplicacion, Globales.Equipo, Globales.Sesion,this.Name, "P1", 0, oSel);
                 if (_resultado.Contains("ERROR"))
                 {
@@ -94,10 +94,10 @@ namespace Control_Logistico.Inventario
             //-------------------------------------------
             //Codigo nuevo para hacer uso de la DLL a traves de un objeto
             //-------------------------------------------
-            wmsProPlus.dllWMSProPlus i = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
+            wmsProPlus.dllWMSProPlus wms = new wmsProPlus.dllWMSProPlus(Globales.Configuracion);
             try
             {
-                string _resultado = i.CrearFolioInventario_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave,
+                string _resultado = wms.CrearFolioInventario_pUP(Globales.id_usuario, Globales.Id_Ambiente, Globales.Usuario, Globales.Clave,
                                                                Globales.Aplicacion, Globales.Equipo, Globales.Sesion,this.Name, "P2", pTipo, oSel);
                 if (_resultado.Contains("ERROR"))
                 {
