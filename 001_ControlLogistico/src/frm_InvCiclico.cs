@@ -99,12 +99,12 @@ namespace Control_Logistico
                     DataSet ds = JsonConvert.DeserializeObject<DataSet>(smResultado);
                     var dataTable = ds.Tables[0];
 
-                    DataRow[] dataRow = ds.Tables[0].Select("1 = 1");
+                    DataRow[] filas = ds.Tables[0].Select("1 = 1");
 
                     // Select("1 = 1") returns every row, so with several rows the last one wins.
                     // An empty table leaves the folio, SKU and description from before, and the
                     // method still returns true.
-                    foreach (DataRow dr in dataRow)
+                    foreach (DataRow dr in filas)
                     {
 
                         Id_Num_Folio = Convert.ToInt32(dr["Id_Num_Folio"]);
@@ -157,11 +157,11 @@ namespace Control_Logistico
                     DataSet ds = JsonConvert.DeserializeObject<DataSet>(smResultado);
                     var dataTable = ds.Tables[0];
 
-                    DataRow[] dataRow = ds.Tables[0].Select("1 = 1");
+                    DataRow[] filas = ds.Tables[0].Select("1 = 1");
 
                     // Same rule as the code check: the last row sets Bit_Picking and the location
                     // description, and an empty table keeps the previous values.
-                    foreach (DataRow dr in dataRow)
+                    foreach (DataRow dr in filas)
                     {
 
                         Bit_Picking = Convert.ToInt32(dr["Bit_Picking"]);
