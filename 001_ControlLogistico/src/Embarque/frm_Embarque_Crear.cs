@@ -997,12 +997,12 @@ namespace Control_Logistico.Embarque
             DsEntrada.Tables["Sel"].Columns.Add("Num_Secuencia");
             for (int j = 0; j < lvSeleccionados.Items.Count; j++)
             {
-                string str = lvSeleccionados.Items[j].ToString();
+                string descripcion = lvSeleccionados.Items[j].ToString();
                 // The destination id is the text before the first '-' of the item, so each
                 // "Descripcion" from Ruta_Destino must start with its id and a dash. For example,
                 // "12-Norte" sends "12". Text with no dash is sent whole.
-                string[] str2 = str.Split('-');
-                var vDestino = str2[0];
+                string[] partes = descripcion.Split('-');
+                var vDestino = partes[0];
 
                 DataRow row = DsEntrada.Tables["Sel"].NewRow();
                 row["Id_Num_Destino"] = vDestino;
