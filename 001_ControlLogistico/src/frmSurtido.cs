@@ -106,7 +106,7 @@ namespace Control_Logistico
                 // response containing "ERROR" is shown to the worker as is.
                 if (respuesta.Contains("ERROR"))
                 {
-                    MessageBox.Show(respuesta.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(respuesta, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
 
@@ -261,7 +261,7 @@ namespace Control_Logistico
                 string respuesta = wms.emu_BuscarTrabajo_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTipoTarea, 0);
                 if (respuesta.Contains("ERROR"))
                 {
-                    MessageBox.Show(respuesta.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(respuesta, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return false;
                 }
 
@@ -358,7 +358,7 @@ namespace Control_Logistico
                 string respuesta = wms.emu_sos_tc_DesAsignar_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTarea);
                 if (respuesta.Contains("ERROR"))
                 {
-                    MessageBox.Show(respuesta.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(respuesta, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return false;
                 }
 
@@ -385,7 +385,7 @@ namespace Control_Logistico
                 string respuesta = wms.emu_sos_tc_PonerEnProceso_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTarea);
                 if (respuesta.Contains("ERROR"))
                 {
-                    MessageBox.Show(respuesta.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(respuesta, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return false;
                 }
 
@@ -408,7 +408,7 @@ namespace Control_Logistico
                 string respuesta = wms.emu_sos_tc_Terminarla_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTarea);
                 if (respuesta.Contains("ERROR"))
                 {
-                    MessageBox.Show(respuesta.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(respuesta, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return false;
                 }
 
@@ -435,7 +435,7 @@ namespace Control_Logistico
                 string respuesta = wms.emu_sos_tc_ValidarTarima_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTarima);
                 if (respuesta.Contains("ERROR"))
                 {
-                    MessageBox.Show(respuesta.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(respuesta, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return false;
                 }
 
@@ -601,7 +601,7 @@ namespace Control_Logistico
                 string respuesta = wms.emu_sos_tv_PonerEnProceso_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTarea);
                 if (respuesta.Contains("ERROR"))
                 {
-                    MessageBox.Show(respuesta.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(respuesta, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return false;
                 }
 
@@ -632,7 +632,7 @@ namespace Control_Logistico
                 string respuesta = wms.emu_sos_tv_Terminarla_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTarea);
                 if (respuesta.Contains("ERROR"))
                 {
-                    MessageBox.Show(respuesta.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(respuesta, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return false;
                 }
 
@@ -658,7 +658,7 @@ namespace Control_Logistico
                 string respuesta = wms.emu_sos_tv_ConfirmarCodigoViaje_pUP(Control_Logistico.Globales.id_usuario, Control_Logistico.Globales.Id_Ambiente, Control_Logistico.Globales.Usuario, Control_Logistico.Globales.Clave, Control_Logistico.Globales.Aplicacion, Control_Logistico.Globales.Equipo, Control_Logistico.Globales.Sesion, this.Name, pTarea, pTareaDet, pCant);
                 if (respuesta.Contains("ERROR"))
                 {
-                    MessageBox.Show(respuesta.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(respuesta, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return false;
                 }
 
