@@ -211,6 +211,8 @@ namespace Control_Logistico.Embarque
             LineaAvanza();
             LineaAvanza();
             LineaDer("<E04>", 0f);
+            // Opens the pallet heading, so the "<E>" below ends it before the pallet rows.
+            LineaDer("<E04>", 0f);
             LineaAvanza();
             LineaIzq("Detalle de Tarimas Recibidas", 0f, true);
             LineaAvanza();
@@ -224,9 +226,7 @@ namespace Control_Logistico.Embarque
             LineaAvanza();
             LineaCen("_".PadRight(130, '_'), 0f);
             LineaAvanza();
-            // Opens a header block with no row requirement. The pallet rows after it are recorded
-            // until the next marker. That marker's digits are not read, because digits only apply
-            // to an opening marker.
+            // Closes the pallet heading, which is repeated at the top of each following page.
             LineaDer("<E>", 0f);
 
             foreach (DataRow r7 in dt_Detalle_Tarimas.Rows)
@@ -240,7 +240,7 @@ namespace Control_Logistico.Embarque
                 LineaAvanza();
             }
             LineaAvanza();
-            LineaDer("<E04>", 0f);
+            // No marker here: the "<E>" of the pallet heading already ended recording.
             LineaAvanza();
             LineaAvanza();
             bpagina = true;
