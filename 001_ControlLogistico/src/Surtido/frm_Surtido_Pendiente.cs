@@ -1055,7 +1055,6 @@ namespace Control_Logistico.Surtido
             pd.DefaultPageSettings.PaperSize = new PaperSize("Tamaño", Papel_Ancho, Papel_Alto);
 
             pd.PrintPage += new PrintPageEventHandler(pd_PrintPage);
-            pd.BeginPrint += (s, a) => count2 = 0;
 
             // Con_Formato false, so the pallet and location print as stored.
             Lineas = Formato_Tarima_Completa(pTarima, pCod, pDesc, pBultos, pLocalidad, pFolio, pDestino, false);
@@ -1105,7 +1104,6 @@ namespace Control_Logistico.Surtido
             pd.DefaultPageSettings.PaperSize = new PaperSize("Tamaño", Papel_Ancho, Papel_Alto);
 
             pd.PrintPage += new PrintPageEventHandler(pd_PrintPage);
-            pd.BeginPrint += (s, a) => count2 = 0;
 
             Lineas = Formato_Tarima_Viaje(pTarima, pLocalidad, pFolio, pDestino, false);
             totLineas = Lineas.Count;
@@ -1367,7 +1365,12 @@ namespace Control_Logistico.Surtido
                 count2++;
             }
             if (count2 < totLineas) ev.HasMorePages = true;
-            else ev.HasMorePages = false;
+            else
+            {
+                // Back to the first entry, so printing from the preview draws the document again.
+                ev.HasMorePages = false;
+                count2 = 0;
+            }
         }
 
         /// <summary>
@@ -1723,7 +1726,6 @@ namespace Control_Logistico.Surtido
                 pd.DefaultPageSettings.PaperSize = new PaperSize("Tamaño", Papel_Ancho, Papel_Alto);
 
                 pd.PrintPage += new PrintPageEventHandler(pd_PrintPage);
-                pd.BeginPrint += (s, a) => count2 = 0;
 
                 // With no rows, Lineas is empty and the preview shows one blank page.
                 Lineas = Formatos(dsLocal, false);

@@ -488,7 +488,6 @@ namespace Control_Logistico.ZonaTraslado
 
             //Limpia los datos 
             Lineas = Formato_Tarima_Completa(pTarima, pCod, pDesc, pBultos, pLocalidad, pFolio, pDestino,false);
-            pd.BeginPrint += (s, a) => { count2 = 0; };
             // Keeps totLineas equal to the entry count that pd_PrintPage compares count2 against.
             totLineas = Lineas.Count;
 
@@ -544,7 +543,6 @@ namespace Control_Logistico.ZonaTraslado
 
             //Limpia los datos 
             Lineas = Formato_Tarima_Viaje(pTarima, pLocalidad, pFolio, pDestino, false);
-            pd.BeginPrint += (s, a) => { count2 = 0; };
             // Keeps totLineas equal to the entry count that pd_PrintPage compares count2 against.
             totLineas = Lineas.Count;
 
@@ -832,7 +830,11 @@ namespace Control_Logistico.ZonaTraslado
             if (count2 < totLineas)
                 ev.HasMorePages = true;
             else
+            {
+                // Back to the first entry, so printing from the preview draws the document again.
                 ev.HasMorePages = false;
+                count2 = 0;
+            }
 
         }
 
@@ -1865,7 +1867,6 @@ namespace Control_Logistico.ZonaTraslado
 
                 //Limpia los datos 
                 Lineas = Formatos(etiqu, false);
-                pd.BeginPrint += (s, a) => { count2 = 0; };
                 // Keeps totLineas equal to the entry count that pd_PrintPage compares count2
                 // against.
                 totLineas = Lineas.Count;
