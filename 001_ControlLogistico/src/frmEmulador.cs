@@ -241,13 +241,13 @@ namespace Control_Logistico
         private bool EscribirRegistry()
         {
             string Usuario = txtUsuario.Text.Trim();
-            string Clave = txtClave.Text.Trim();
             try
             {
                 Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\EmuladorControlLogistico");
                 Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\EmuladorControlLogistico");
                 Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\EmuladorControlLogistico", true).SetValue("User", Usuario);
-                Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\EmuladorControlLogistico", true).SetValue("Password", Clave);
+                // As in frm_Acceso, only the name is kept; a password written by an earlier version is removed.
+                Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\EmuladorControlLogistico", true).DeleteValue("Password", false);
 
                 return true;
             }

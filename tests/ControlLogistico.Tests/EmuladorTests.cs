@@ -101,6 +101,8 @@ namespace ControlLogistico.Tests
             Assert.True(menu);
             Assert.False(login);
             Assert.DoesNotContain(Ui.Mensajes, m => m.Contains("ERROR"));
+            // Only the name is kept in the registry, as the desktop sign-in does.
+            Assert.Null(Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\EmuladorControlLogistico").GetValue("Password"));
         }
 
         [Fact]
