@@ -29,9 +29,9 @@ namespace Infragistics.Win.Description
                 return;
             }
             
-            // Unlike related types, no dependency is registered here, so WebContentPane, used by
-            // Panes, must be registered elsewhere.
             context.MarkSeen(_metadata);
+            // WebContentPane is the element type of Panes.
+            WebContentPaneDescriptionMetadata.Register(context);
         }
         
         internal static void FillMetadata(System.Collections.Generic.Dictionary<string, string> metadata)
