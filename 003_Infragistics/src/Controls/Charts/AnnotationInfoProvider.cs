@@ -10,7 +10,7 @@ namespace Infragistics.Controls.Charts
 	/// <summary>
 	/// Carries no state or behaviour; it exists so the container has a concrete type to hand out.
 	/// </summary>
-	internal class AnnotationInfoProvider
+	internal class AnnotationInfoProvider : IAnnotationInfoProvider
 	{
 		#region Constructor
 
