@@ -26,7 +26,7 @@ namespace Infragistics.Controls.Charts
 
         /// <summary>
         /// Positions one pooled marker per location, in order. Returns without change when the pool
-        /// is null, and leaves the pool untouched when the series does not display markers.
+        /// is null, and empties the pool when the series does not display markers.
         /// </summary>
         internal static void RasterizeMarkers(MarkerSeries series, List<Point> markerLocations, Pool<Marker> markers, bool lightweight)
         {
@@ -54,6 +54,10 @@ namespace Infragistics.Controls.Charts
 
                 _cachedSize = false;
                 markers.Count = markerLocations.Count;
+            }
+            else
+            {
+                markers.Count = 0;
             }
         }
 
