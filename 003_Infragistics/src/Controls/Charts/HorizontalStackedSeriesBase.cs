@@ -124,9 +124,9 @@ namespace Infragistics.Controls.Charts
         }
 
         /// <summary>
-        /// The buffer goes on the side where the value axis starts, bottom normally and top when
-        /// inverted. This must track YAxis.IsInverted, which is why a Y axis change invalidates the
-        /// computed margin.
+        /// The buffer goes on the side where the value axis ends, top normally and bottom when
+        /// inverted, as VerticalStackedSeriesBase puts it right or left. This must track
+        /// YAxis.IsInverted, which is why a Y axis change invalidates the computed margin.
         /// </summary>
         protected internal override SeriesPlotAreaMarginVerticalMode GetDesiredPlotAreaMarginVerticalMode()
         {
