@@ -34,13 +34,11 @@ namespace Infragistics.Win.DataVisualization
 		/// hides Implementation with a version cast to its own type.
 		/// </summary>
 		internal readonly MCAssigningSeriesStyleEventArgsBase _implementation;
-		private Brush _fill;
 		/// <summary>
 		/// This caches the delegate adapter between calls, so GetItems can keep returning the
 		/// adapter that is built once.
 		/// </summary>
 		private GetCategoryItemsHandlerDelegateAdapter _getItemsAdapter;
-		private Brush _stroke;
 
 		/// <summary>
 		/// The constructor is internal, so instances only come from the subclasses in this library.
@@ -108,22 +106,15 @@ namespace Infragistics.Win.DataVisualization
 		/// <seealso cref="AssigningSeriesStyleEventArgsBase.Fill"/>
 		public Brush Fill
 		{
+			// Read from and written to the implementation, which the chart reuses for every
+			// item and fills with the item's default before each event.
 			get
 			{
-				return _fill;
+				return Brush.FromBrush(this.Implementation.Fill);
 			}
 			set
 			{
-				// Reassigning the same brush is skipped, so the implementation is not given a
-				// freshly converted brush when nothing changed.
-				if (_fill != value)
-				{
-					_fill = value;
-					// The getter returns the wrapper brush from the field, not one read back from
-					// the implementation. A brush set directly on the implementation does not show
-					// up here.
-					Implementation.Fill = Brush.ToBrush(value);
-				}
+				Implementation.Fill = Brush.ToBrush(value);
 			}
 		}
 		#endregion // Fill
@@ -290,17 +281,11 @@ namespace Infragistics.Win.DataVisualization
 		{
 			get
 			{
-				return _stroke;
+				return Brush.FromBrush(this.Implementation.Stroke);
 			}
 			set
 			{
-				// Reassigning the same brush is skipped, so the implementation is not given a
-				// freshly converted brush when nothing changed.
-				if (_stroke != value)
-				{
-					_stroke = value;
-					Implementation.Stroke = Brush.ToBrush(value);
-				}
+				Implementation.Stroke = Brush.ToBrush(value);
 			}
 		}
 		#endregion // Stroke
