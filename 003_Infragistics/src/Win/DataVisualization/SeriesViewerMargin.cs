@@ -4,7 +4,7 @@ using System.Drawing.Design;
 using Infragistics.Win.DataVisualization.Design;
 using Padding = System.Windows.Forms.Padding;
 using Math = System.Math;
-using Rectangle = System.Drawing.Rectangle;
+using Rectangle = System.Drawing.RectangleF;
 
 namespace Infragistics.Win.DataVisualization
 {
@@ -129,10 +129,10 @@ namespace Infragistics.Win.DataVisualization
         [LocalizedCategoryAttribute("LC_Behavior")]
         public Rectangle WindowRect
         {
-            // Values are converted to and from the portable rectangle on each access; there is no
-            // local cache.
-            get { return DVAPIConverters.ConvertRect(this._implementation.WindowRect); }
-            set { this._implementation.WindowRect = DVAPIConverters.ConvertRect(value); }
+            // Values are converted to and from the portable rectangle on each access, fractions
+            // kept; there is no local cache.
+            get { return RendererUtilities.GetDrawingRectangle(this._implementation.WindowRect); }
+            set { this._implementation.WindowRect = new Infragistics.Portable.Rect(value.X, value.Y, value.Width, value.Height); }
         }
 
         protected bool ShouldSerializeWindowRect()
@@ -144,7 +144,7 @@ namespace Infragistics.Win.DataVisualization
         public void ResetWindowRect()
         {
             // DefaultWindowRect is (0, 0, 1, 1), that is, the full range on both axes.
-            this.WindowRect = Rectangle.Truncate(this.DefaultWindowRect);
+            this.WindowRect = this.DefaultWindowRect;
         }
 
         /// <summary>

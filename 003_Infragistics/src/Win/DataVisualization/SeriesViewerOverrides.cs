@@ -1,4 +1,4 @@
-using Rectangle = System.Drawing.Rectangle;
+using Rectangle = System.Drawing.RectangleF;
 namespace Infragistics.Win.DataVisualization
 {
     public partial class SeriesViewer
@@ -14,10 +14,10 @@ namespace Infragistics.Win.DataVisualization
                 return System.Drawing.Rectangle.Empty;
 
             Rectangle viewportRect = this.ViewportRect;
-            return (System.Drawing.Rectangle)new Rectangle(windowRect.X * viewportRect.Width,
+            return System.Drawing.Rectangle.Truncate(new Rectangle(windowRect.X * viewportRect.Width,
                                  windowRect.Y * viewportRect.Height,
                                  windowRect.Width * viewportRect.Width,
-                                 windowRect.Height * viewportRect.Height);
+                                 windowRect.Height * viewportRect.Height));
         }
     }
 }

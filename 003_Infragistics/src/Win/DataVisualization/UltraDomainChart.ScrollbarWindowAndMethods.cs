@@ -326,20 +326,20 @@ namespace Infragistics.Win.DataVisualization
 		/// Reset method and is never written by the designer.
 		/// </summary>
 		public Rectangle Viewport { get { return DVAPIConverters.ConvertRect(Implementation.Viewport); } }
-		public Rectangle WindowRect
+		public RectangleF WindowRect
 		{
-			get { return DVAPIConverters.ConvertRect(Implementation.WindowRect); }
-			// The rectangle is converted to the engine's type on set and back on get. A value read
-			// after a set therefore comes back through two conversions.
-			set { Implementation.WindowRect = DVAPIConverters.ConvertRect(value); }
+			// The window is normalized, so it keeps its fractions: (0.25, 0.25, 0.5, 0.5) is the
+			// zoomed middle of the chart.
+			get { return RendererUtilities.GetDrawingRectangle(Implementation.WindowRect); }
+			set { Implementation.WindowRect = new Infragistics.Portable.Rect(value.X, value.Y, value.Width, value.Height); }
 		}
 		/// <summary>
 		/// The default window is (0, 0, 1, 1). Any other window, such as a zoomed one, is
 		/// serialized. ResetWindowRect must use the same rectangle.
 		/// </summary>
-		protected bool ShouldSerializeWindowRect() { return this.WindowRect != new Rectangle(0, 0, 1, 1); }
+		protected bool ShouldSerializeWindowRect() { return this.WindowRect != new RectangleF(0, 0, 1, 1); }
 		[EditorBrowsable(EditorBrowsableState.Advanced)]
-		public void ResetWindowRect() { this.WindowRect = new Rectangle(0, 0, 1, 1); }
+		public void ResetWindowRect() { this.WindowRect = new RectangleF(0, 0, 1, 1); }
 		[ LocalizedCategory( "LC_Behavior" )]
 		public double WindowRectMinHeight
 		{
