@@ -2259,6 +2259,8 @@ namespace Infragistics.Win.DataVisualization
 		public void EndInit()
 		{
 			this.isInitializing = false;		   
+			foreach (BrushCollection collection in this.brushesToSync)
+				collection.SyncCachedBrushes();
 		}
 		#endregion EndIni		
 
