@@ -143,7 +143,7 @@ namespace wmsProPlus
         /// appointment's documentation.
         /// </summary>
         public string Genera_Documento(int pId_Usuario, int pId_Ambiente, string pUsuario, string pClave, int pAplicacion, string pEquipo, int pSesion, string pForma,
-            int pId_Num_Cita, string pCve_Documento, string pFecha, bool pBit_CumpleFiscales, float pSubTot, float pIEPS, float pIVA, float pTotal, DataSet pCaptura)
+            int pId_Num_Cita, string pCve_Documento, string pFecha, bool pBit_CumpleFiscales, decimal pSubTot, decimal pIEPS, decimal pIVA, decimal pTotal, DataSet pCaptura)
         {
             Sesion(pId_Usuario, pId_Ambiente, pUsuario, pClave, pAplicacion, pEquipo, pSesion, pForma);
             return Cambiar(ds =>
@@ -200,10 +200,10 @@ namespace wmsProPlus
                 d["Cve_Documento"] = cve;
                 d["Fecha_Cita"] = fecha;
                 d["Bit_CumpleFiscales"] = pBit_CumpleFiscales;
-                d["SubTot"] = (decimal)pSubTot;
-                d["IEPS"] = (decimal)pIEPS;
-                d["IVA"] = (decimal)pIVA;
-                d["Total"] = (decimal)pTotal;
+                d["SubTot"] = pSubTot;
+                d["IEPS"] = pIEPS;
+                d["IVA"] = pIVA;
+                d["Total"] = pTotal;
                 d["Fecha_EntregaDoc"] = DateTime.Now;
                 if (nuevo)
                     docs.Rows.Add(d);

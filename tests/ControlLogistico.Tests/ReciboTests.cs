@@ -40,7 +40,7 @@ namespace ControlLogistico.Tests
                     Cuando<frm_Doc_Agregar>(a =>
                     {
                         Ui.Texto(a, "txt_Cve_Documento", "FAC-1001");
-                        foreach (var campo in new[] { "txtSubtotal:100", "txtIEPS:0", "txtIVA:16", "txtTotal:116" })
+                        foreach (var campo in new[] { "txtSubtotal:12345678.91", "txtIEPS:0", "txtIVA:1975308.63", "txtTotal:14320987.54" })
                             Ui.Texto(a, campo.Split(':')[0], campo.Split(':')[1]);
                         Ui.Teclear(Ui.Campo<UltraGrid>(a, "gCaptura"), Ui.Campo<UltraGrid>(a, "gCaptura").Rows[0], "Cantidad_Capturada", "10");
                         Ui.Clic(a, "bGrabar");
@@ -59,6 +59,7 @@ namespace ControlLogistico.Tests
             });
             Assert.Equal(new[] { "Documento generado.", "Se finalizo la documentación de la cita." }, Avisos());
             Assert.Contains("2", citas);
+            Assert.Equal("12345678.91", Ui.Filas("Documento").Single(d => d["Id_Num_Cita"].ToString() == "2")["SubTot"].ToString());
         }
 
         [Fact]

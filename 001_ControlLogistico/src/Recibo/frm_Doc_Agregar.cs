@@ -272,13 +272,13 @@ namespace Control_Logistico.Recibo
                     string ClaveDocumento = txt_Cve_Documento.Text;
                     DateTime FechaDocumento = (DateTime)dt_Fecha_Cita.Value;
                     bool CumpleFiscal = ck_Bit_CumpleFiscales.Checked;
-                    // A float keeps about seven significant digits, so 12345678.91 reaches the
-                    // service as 12345679. Convert.ToSingle parses with the current culture, and
-                    // text it cannot parse throws into the catch below.
-                    float Subtotal = Convert.ToSingle(txtSubtotal.Text);
-                    float IEPS = Convert.ToSingle(txtIEPS.Text);
-                    float IVA = Convert.ToSingle(txtIVA.Text);
-                    float Total = Convert.ToSingle(txtTotal.Text);
+                    // Money amounts are decimal, so 12345678.91 reaches the service as typed.
+                    // Convert.ToDecimal parses with the current culture, and text it cannot parse
+                    // throws into the catch below.
+                    decimal Subtotal = Convert.ToDecimal(txtSubtotal.Text);
+                    decimal IEPS = Convert.ToDecimal(txtIEPS.Text);
+                    decimal IVA = Convert.ToDecimal(txtIVA.Text);
+                    decimal Total = Convert.ToDecimal(txtTotal.Text);
                     DataTable capturaSeriesDataTable = (System.Data.DataTable)this.gCaptura.DataSource;
 
                     int Year = FechaDocumento.Year;
@@ -491,7 +491,7 @@ namespace Control_Logistico.Recibo
         private void txtSubtotal_KeyDown(object sender, KeyEventArgs e)
         {
             UltraTextEditor textbox = (UltraTextEditor)sender;
-            // The four amounts are read with Convert.ToSingle, so the period is let through.
+            // The four amounts are read with Convert.ToDecimal, so the period is let through.
             Control_Logistico.Clases.SoloNumeros soloNumeros = new Control_Logistico.Clases.SoloNumeros(ref textbox, e, true);
             // Enter chains focus from Subtotal to IEPS, IVA, Total, and then the grid.
             if (e.KeyCode.Equals(Keys.Enter))
