@@ -824,11 +824,11 @@ namespace Control_Logistico
                 int LocOrigenValidar = Convert.ToInt32(txt_pzt_LocOri_Confirm.Text);
                 int CantidadValidar = Convert.ToInt32(txt_pzt_Bultos_Confirm.Text);
 
-                // The count is checked against Cant_Empaque before the service is asked to put the
-                // task in process.
+                // The count is checked against Cant_Empaque and confirmed with the service for the
+                // task's pallet before the service is asked to put the task in process.
                 if (PZT_Validar_Cantidad(CantidadValidar) == true)
                 {
-                    if(PZT_PonerEnProceso_Trabajo(Id_Tarea)==true)
+                    if(PZT_Confirmar_Codigo(Id_Tarea, Convert.ToInt32(txt_pzt_Tarima.Text), CantidadValidar) == true && PZT_PonerEnProceso_Trabajo(Id_Tarea)==true)
                     {
                         txt_pzt_Confirm_OtroCodigo.Enabled = true;
                         txt_pzt_Confirm_OtroCodigo.Focus();

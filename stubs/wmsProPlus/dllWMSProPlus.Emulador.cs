@@ -255,8 +255,8 @@ namespace wmsProPlus
         // ---- Picking to the transfer zone (pzt, type 11) ----
 
         /// <summary>
-        /// Confirms the units taken from the picking location onto a pallet of the transfer zone
-        /// (pId_Fol_Tarima: a pallet there, or a new folio). Answers the task's row for that pallet.
+        /// Confirms the units taken from the task's pallet (pId_Fol_Tarima) at the picking location.
+        /// Answers the task's row for that pallet.
         /// </summary>
         public string emu_pzt_ConfirmarCodigo_pUP(int pId_Usuario, int pId_Ambiente, string pUsuario, string pClave, int pAplicacion, string pEquipo, int pSesion, string pForma,
             int pId_Tarea, int pId_Fol_Tarima, int pBultos)
@@ -272,18 +272,11 @@ namespace wmsProPlus
                     return Error("El trabajo " + pId_Tarea + " no tiene código.");
                 if (pBultos <= 0 || pBultos > Entero(d, "Cant_Empaque"))
                     return Error("La cantidad " + pBultos + " no es válida.");
-                DataRow destino = ds.Tables["Tarima"].Rows.Find(pId_Fol_Tarima);
-                if (destino != null && (Texto(destino, "Estatus") != "A" || Entero(destino, "Id_Num_Localidad") != Entero(t, "Id_LocalidadDestino")))
-                    return Error("La tarima " + pId_Fol_Tarima + " no está en la zona de traslado.");
+                if (pId_Fol_Tarima != Entero(t, "Id_Fol_Tarima"))
+                    return Error("La tarima " + pId_Fol_Tarima + " no es la del trabajo " + pId_Tarea + ".");
                 d["Cant_Confirmada"] = pBultos;
-                d["Id_Fol_TarimaDestino"] = pId_Fol_Tarima;
-                t["Id_TareaStat"] = 2;
-                t["Id_Usuario"] = EmuUsuario(ds);
-                t["Fec_Movto"] = DateTime.Now;
                 DataTable dt = EmuTablaTrabajo();
                 EmuFilasTarea(ds, t, dt);
-                foreach (DataRow r in dt.Rows)
-                    r["Id_Fol_Tarima"] = pId_Fol_Tarima;
                 return Json(dt);
             });
         }
@@ -302,8 +295,8 @@ namespace wmsProPlus
 
         /// <summary>
         /// Ends every picking-to-transfer-zone task the user has in process: the units confirmed
-        /// (the task's units when none were confirmed) leave the picking pallet and go onto the
-        /// transfer zone's pallet confirmed, or onto one new pallet there.
+        /// (the task's units when none were confirmed) leave the picking pallet and go onto one new
+        /// pallet in the transfer zone.
         /// </summary>
         public string emu_pzt_Terminarla_pUP(int pId_Usuario, int pId_Ambiente, string pUsuario, string pClave, int pAplicacion, string pEquipo, int pSesion, string pForma)
         {
@@ -321,13 +314,9 @@ namespace wmsProPlus
                     if (d == null)
                         return Error("El trabajo " + t["Id_Tarea"] + " no tiene código.");
                     int cant = Entero(d, "Cant_Confirmada") > 0 ? Entero(d, "Cant_Confirmada") : Entero(d, "Cant_Empaque");
-                    int destino = Entero(d, "Id_Fol_TarimaDestino");
-                    if (destino == 0)
-                    {
-                        if (nueva == 0)
-                            nueva = Siguiente(ds.Tables["Tarima"], "Id_Fol_Tarima");
-                        destino = nueva;
-                    }
+                    if (nueva == 0)
+                        nueva = Siguiente(ds.Tables["Tarima"], "Id_Fol_Tarima");
+                    int destino = nueva;
                     d["Cant_Confirmada"] = cant;
                     d["Id_Fol_TarimaDestino"] = destino;
                     if (ds.Tables["Tarima"].Rows.Find(destino) == null)

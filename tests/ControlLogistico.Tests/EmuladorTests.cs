@@ -537,7 +537,7 @@ namespace ControlLogistico.Tests
                 EnPantalla<frm_ZonaTraslado>(Opcion(emu, "btT08"), z =>
                 {
                     Teclear(Ui.Campo<UltraTextEditor>(z, "txt_pzt_LocOri_Confirm"), "1");
-                    Teclear(Ui.Campo<UltraTextEditor>(z, "txt_pzt_Bultos_Confirm"), Ui.Campo<int>(z, "Cant_Empaque").ToString());
+                    Teclear(Ui.Campo<UltraTextEditor>(z, "txt_pzt_Bultos_Confirm"), (Ui.Campo<int>(z, "Cant_Empaque") - 3).ToString());
                     Teclear(Ui.Campo<UltraTextEditor>(z, "txt_pzt_Confirm_OtroCodigo"), "N");
                     Teclear(Ui.Campo<UltraTextEditor>(z, "txt_pzt_LocDest_Confirm"), "201");
                 });
@@ -547,6 +547,7 @@ namespace ControlLogistico.Tests
             Assert.Equal("201", Fila("Tarima", 2)["Id_Num_Localidad"].ToString());
             Assert.Equal("3", Fila("Tarea", 303)["Id_TareaStat"].ToString());
             Assert.Equal("3", Fila("Tarea", 304)["Id_TareaStat"].ToString());
+            Assert.Equal("7", Fila("Tarea_Emulador", 304)["Cant_Confirmada"].ToString());
         }
 
         [Fact]
