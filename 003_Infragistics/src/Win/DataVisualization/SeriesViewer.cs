@@ -124,11 +124,11 @@ namespace Infragistics.Win.DataVisualization
 
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public Rectangle ActualWindowRect
+        public RectangleF ActualWindowRect
         {
             // The engine rectangle is converted on every read, so callers get a snapshot, not a
-            // live view.
-            get { return DVAPIConverters.ConvertRect(_implementation.ActualWindowRect); }
+            // live view. The window is normalized, so its fractions are kept.
+            get { return RendererUtilities.GetDrawingRectangle(_implementation.ActualWindowRect); }
         }
 
         [Browsable(false)]
@@ -1770,9 +1770,9 @@ namespace Infragistics.Win.DataVisualization
             return DVAPIConverters.ConvertRect(this.Implementation.GetContainerRect());
         }
 
-        public Rectangle GetCurrentActualWindowRect()
+        public RectangleF GetCurrentActualWindowRect()
         {
-            return DVAPIConverters.ConvertRect(this.Implementation.GetCurrentActualWindowRect());
+            return RendererUtilities.GetDrawingRectangle(this.Implementation.GetCurrentActualWindowRect());
         }
 
         public Infragistics.Controls.Toolbar.ToolActionInfo[] GetDesiredToolbarActions()
