@@ -137,9 +137,9 @@ namespace Control_Logistico.Catalogos
                 }
                 int Id_Cnsc_TipoTpte = Convert.ToInt32(row.Cells["Id_Cnsc_TipoTpte"].Value);
                 int Id_Num_Destino = Convert.ToInt32(row.Cells["Id_Num_Destino"].Value);
-                float Imp_Flete = Convert.ToSingle(row.Cells["Imp_Flete"].Value);
-                float Imp_Maniobras = Convert.ToSingle(row.Cells["Imp_Maniobras"].Value);
-                float Imp_OtrosCgs = Convert.ToSingle(row.Cells["Imp_OtrosCgs"].Value);
+                decimal Imp_Flete = Convert.ToDecimal(row.Cells["Imp_Flete"].Value);
+                decimal Imp_Maniobras = Convert.ToDecimal(row.Cells["Imp_Maniobras"].Value);
+                decimal Imp_OtrosCgs = Convert.ToDecimal(row.Cells["Imp_OtrosCgs"].Value);
 
                 DataRow dr = ds.Tables["Tarifa"].NewRow();
                 dr["Id_Cnsc_TipoTpte"] = Id_Cnsc_TipoTpte;
