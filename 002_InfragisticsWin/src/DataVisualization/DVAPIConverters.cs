@@ -39,6 +39,26 @@ namespace Infragistics.Win.DataVisualization
 
         }
 
+        public static InfragisticsPortable.Rect ConvertRect(RectangleF rectangle)
+        {
+            if (rectangle.IsEmpty)
+            {
+                return InfragisticsPortable.Rect.Empty;
+            }
+
+            return new InfragisticsPortable.Rect(rectangle.X, rectangle.Y, rectangle.Width, rectangle.Height);
+        }
+
+        public static RectangleF ConvertRectF(InfragisticsPortable.Rect rectangle)
+        {
+            if (rectangle.IsEmpty)
+            {
+                return RectangleF.Empty;
+            }
+
+            return new RectangleF((float)rectangle.X, (float)rectangle.Y, (float)rectangle.Width, (float)rectangle.Height);
+        }
+
         public static string GetFontFamily(FontInfo info, string defaultFamily = null)
         {
             return info != null ? info.FontFamily : (defaultFamily ?? "Verdana");

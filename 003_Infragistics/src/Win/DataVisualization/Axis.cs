@@ -2407,7 +2407,7 @@ namespace Infragistics.Win.DataVisualization
         /// <returns>Returns a scaled value for the given unscaled value.</returns>
         [EditorBrowsable(EditorBrowsableState.Never)]
         [Obsolete("This method is deprecated. Use GetScaledValue(double unscaledValue, ScalerParams p) instead.")]
-        public double GetScaledValue(double unscaledValue, Rectangle windowRect, Rectangle viewportRect)
+        public double GetScaledValue(double unscaledValue, RectangleF windowRect, Rectangle viewportRect)
         {
             // Legacy overload. The GDI+ rectangles are converted to engine rectangles for this one
             // call.
@@ -2439,7 +2439,7 @@ namespace Infragistics.Win.DataVisualization
         /// <returns>Returns an unscaled value for the given scaled value.</returns>
         [EditorBrowsable(EditorBrowsableState.Never)]
         [Obsolete("This method is deprecated. Use GetUnscaledValue(double unscaledValue, ScalerParams p) instead.")]
-        public double GetUnscaledValue(double scaledValue, Rectangle windowRect, Rectangle viewportRect)
+        public double GetUnscaledValue(double scaledValue, RectangleF windowRect, Rectangle viewportRect)
         {
             // Legacy overload. It converts the rectangles the same way as the obsolete
             // GetScaledValue.

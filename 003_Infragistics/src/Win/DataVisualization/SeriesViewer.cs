@@ -128,7 +128,7 @@ namespace Infragistics.Win.DataVisualization
         {
             // The engine rectangle is converted on every read, so callers get a snapshot, not a
             // live view. The window is normalized, so its fractions are kept.
-            get { return RendererUtilities.GetDrawingRectangle(_implementation.ActualWindowRect); }
+            get { return DVAPIConverters.ConvertRectF(_implementation.ActualWindowRect); }
         }
 
         [Browsable(false)]
@@ -907,24 +907,25 @@ namespace Infragistics.Win.DataVisualization
 
         [LocalizedDescriptionAttribute("LD_SeriesViewer_P_PreviewRect")]
         [LocalizedCategoryAttribute("LC_Behavior")]
-        public Rectangle PreviewRect
+        public RectangleF PreviewRect
         {
-            get { return DVAPIConverters.ConvertRect(_implementation.PreviewRect); }
+            // Normalized like the window, so its fractions are kept.
+            get { return DVAPIConverters.ConvertRectF(_implementation.PreviewRect); }
             set { _implementation.PreviewRect = DVAPIConverters.ConvertRect(value); }
 
         }
 
         protected bool ShouldSerializePreviewRect()
         {
-            // Rectangle.Empty is the unset value, so an explicit zero-size rectangle at the origin
+            // RectangleF.Empty is the unset value, so an explicit zero-size rectangle at the origin
             // is treated as unset.
-            return (this.PreviewRect != Rectangle.Empty);
+            return (this.PreviewRect != RectangleF.Empty);
         }
 
         [EditorBrowsable(EditorBrowsableState.Advanced)]
         public void ResetPreviewRect()
         {
-            this.PreviewRect = Rectangle.Empty;
+            this.PreviewRect = RectangleF.Empty;
         }
 
 
@@ -1772,7 +1773,7 @@ namespace Infragistics.Win.DataVisualization
 
         public RectangleF GetCurrentActualWindowRect()
         {
-            return RendererUtilities.GetDrawingRectangle(this.Implementation.GetCurrentActualWindowRect());
+            return DVAPIConverters.ConvertRectF(this.Implementation.GetCurrentActualWindowRect());
         }
 
         public Infragistics.Controls.Toolbar.ToolActionInfo[] GetDesiredToolbarActions()

@@ -131,8 +131,8 @@ namespace Infragistics.Win.DataVisualization
         {
             // Values are converted to and from the portable rectangle on each access, fractions
             // kept; there is no local cache.
-            get { return RendererUtilities.GetDrawingRectangle(this._implementation.WindowRect); }
-            set { this._implementation.WindowRect = new Infragistics.Portable.Rect(value.X, value.Y, value.Width, value.Height); }
+            get { return DVAPIConverters.ConvertRectF(this._implementation.WindowRect); }
+            set { this._implementation.WindowRect = DVAPIConverters.ConvertRect(value); }
         }
 
         protected bool ShouldSerializeWindowRect()

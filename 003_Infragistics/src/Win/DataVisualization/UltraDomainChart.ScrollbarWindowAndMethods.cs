@@ -330,8 +330,8 @@ namespace Infragistics.Win.DataVisualization
 		{
 			// The window is normalized, so it keeps its fractions: (0.25, 0.25, 0.5, 0.5) is the
 			// zoomed middle of the chart.
-			get { return RendererUtilities.GetDrawingRectangle(Implementation.WindowRect); }
-			set { Implementation.WindowRect = new Infragistics.Portable.Rect(value.X, value.Y, value.Width, value.Height); }
+			get { return DVAPIConverters.ConvertRectF(Implementation.WindowRect); }
+			set { Implementation.WindowRect = DVAPIConverters.ConvertRect(value); }
 		}
 		/// <summary>
 		/// The default window is (0, 0, 1, 1). Any other window, such as a zoomed one, is
