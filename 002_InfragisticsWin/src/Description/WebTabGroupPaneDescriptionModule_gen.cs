@@ -12,7 +12,8 @@ namespace Infragistics.Win.Description
         /// <param name="context">The type description context in which to register.</param>
         public static void Register(TypeDescriptionContext context)
         {
-            // This module registers only the pane itself and no base or content pane modules.
+            // This module registers the pane itself; its metadata also registers WebContentPane,
+            // the element type of Panes.
             WebTabGroupPaneDescriptionMetadata.Register(context);
         }
     }

@@ -33,7 +33,7 @@ namespace Infragistics.Controls.Charts
 		LeftMarginRightBuffer = 3,
 		/// <summary>
 		/// Series determines left plot area begin with <see cref="PlotAreaMarginLeft"/> and right margin with
-		/// <see cref="PlotAreaMarginRight"/>. The right margin value is used as plot area buffer and is shared with all the series using
+		/// <see cref="PlotAreaMarginRight"/>. The left margin value is used as plot area buffer and is shared with all the series using
 		/// LeftBufferRightBuffer horizontal mode.
 		/// </summary>
 		LeftBufferRightMargin = 4,
