@@ -307,21 +307,18 @@ namespace wmsProPlus
                 var tareas = Filas(ds, "Tarea").Where(t => Entero(t, "Id_Cnsc_TipoTarea") == EmuPickingZT && Entero(t, "Id_TareaStat") == 2 && Entero(t, "Id_Usuario") == usuario).ToList();
                 if (tareas.Count == 0)
                     return Error("No tiene trabajos de picking a zona de traslado en proceso.");
-                int nueva = 0;
+                int nueva = Siguiente(ds.Tables["Tarima"], "Id_Fol_Tarima");
                 foreach (DataRow t in tareas)
                 {
                     DataRow d = ds.Tables["Tarea_Emulador"].Rows.Find(t["Id_Tarea"]);
                     if (d == null)
                         return Error("El trabajo " + t["Id_Tarea"] + " no tiene código.");
                     int cant = Entero(d, "Cant_Confirmada") > 0 ? Entero(d, "Cant_Confirmada") : Entero(d, "Cant_Empaque");
-                    if (nueva == 0)
-                        nueva = Siguiente(ds.Tables["Tarima"], "Id_Fol_Tarima");
-                    int destino = nueva;
                     d["Cant_Confirmada"] = cant;
-                    d["Id_Fol_TarimaDestino"] = destino;
-                    if (ds.Tables["Tarima"].Rows.Find(destino) == null)
-                        ds.Tables["Tarima"].Rows.Add(destino, Entero(t, "Id_LocalidadDestino"), 0, "A", DateTime.Now);
-                    string error = EmuPasarUnidades(ds, Entero(t, "Id_Fol_Tarima"), destino, Entero(d, "Id_Num_SKU"), cant);
+                    d["Id_Fol_TarimaDestino"] = nueva;
+                    if (ds.Tables["Tarima"].Rows.Find(nueva) == null)
+                        ds.Tables["Tarima"].Rows.Add(nueva, Entero(t, "Id_LocalidadDestino"), 0, "A", DateTime.Now);
+                    string error = EmuPasarUnidades(ds, Entero(t, "Id_Fol_Tarima"), nueva, Entero(d, "Id_Num_SKU"), cant);
                     if (error != null)
                         return error;
                     t["Id_TareaStat"] = 3;
